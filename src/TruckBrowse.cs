@@ -465,7 +465,7 @@ namespace Veldazo
             this.branchLookUp1 = new Veldazo.BranchLookUp();
             this.label43 = new System.Windows.Forms.Label();
             this.baseCombo_InOut = new Veldazo.BaseCombo();
-            this.button_TryKeywords = new System.Windows.Forms.Button();
+            this.button_TryKeywords = new Button();
             this.label4 = new System.Windows.Forms.Label();
             this.baseCombo_FuelType = new Veldazo.BaseCombo();
             this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();

@@ -7,8 +7,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Drawing;
 using DevExpress.XtraReports.UI;
 using Veldazo;
-using Veldazo.Abstraction;
-using VeldazoService;
 
 #endregion
 

@@ -1,0 +1,13 @@
+-- The plainest data the program needs to start: the company, its branch, the ADMIN user and
+-- staff member holding every security role, and one row in each settings table.
+INSERT INTO Company (Oid, Code, Description) VALUES (1, 'MAIN', 'Main Company');
+INSERT INTO Branch (Oid, Code, Description, Company) VALUES (1, 'HO', 'Head Office', 1);
+INSERT INTO Staff (Oid, Code, Description, Branch, EmailAddress) VALUES (1, 'ADMIN', 'Administrator', 1, 'admin@localhost');
+INSERT INTO StaffInputBranch (Staff, Branch) VALUES (1, 1);
+INSERT INTO StaffReportingBranch (Staff, Branch) VALUES (1, 1);
+INSERT INTO [User] (Oid, Code, Description, Staff, IsAdmin) VALUES (1, 'ADMIN', 'Administrator', 1, 1);
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (1, 'TRUCKMAINTENANCE', 'Truck Maintenance');
+INSERT INTO DatabaseManager (Oid, Name, IsTransportSystemActive) VALUES (1, 'Main Company', 1);
+INSERT INTO TransportManager (Oid, MaintenanceSecurityRole) VALUES (1, 1);
+INSERT INTO GeneralLedgerManager (Oid, FinancialEndOfYearDate) VALUES (1, '2026-03-31 00:00:00');
+INSERT INTO UserSecurityRole ([User], SecurityRole) SELECT 1, Oid FROM SecurityRole;

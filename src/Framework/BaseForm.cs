@@ -1,0 +1,190 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Veldazo
+{
+	/// <summary>
+	/// Base of every form: the status strip, the Accept/Cancel protocol and the close rule.
+	/// Closing by the window's X runs HandleCancel unless the program asked to close.
+	/// </summary>
+	public class BaseForm : Form
+	{
+		public enum enumFormCloseRequestedBy
+		{
+			User,
+			ProgramMustClose
+		}
+
+		public enumFormCloseRequestedBy FormCloseRequestBy = enumFormCloseRequestedBy.User;
+		/// <summary>When set, the form opens as tall as the main window's work area.</summary>
+		public bool MaximiseHeight;
+		public Callback AcceptHandler;
+		public Callback CancelHandler;
+
+		protected System.Windows.Forms.Button button_Accept;
+		protected System.Windows.Forms.Button button_Cancel;
+		private readonly System.Collections.Generic.List<Control> baseButtons = new System.Collections.Generic.List<Control>();
+		private StatusStrip statusStrip;
+		private ToolStripStatusLabel statusLabelText;
+		private ToolStripStatusLabel statusLabelOid;
+
+		public BaseForm()
+		{
+			statusStrip = new StatusStrip();
+			statusLabelText = new ToolStripStatusLabel();
+			statusLabelOid = new ToolStripStatusLabel();
+			statusLabelText.Spring = true;
+			statusLabelText.TextAlign = ContentAlignment.MiddleLeft;
+			statusStrip.Items.AddRange(new ToolStripItem[] { statusLabelText, statusLabelOid });
+			Controls.Add(statusStrip);
+			ClientSize = new Size(792, 473);
+			button_Accept = NewButton("Accept (F10)", 590);
+			button_Accept.Click += delegate { AcceptAndClose(); };
+			button_Cancel = NewButton("Cancel (Esc)", 690);
+			button_Cancel.Click += delegate { CancelAndClose(); };
+			KeyPreview = true;
+			StartPosition = FormStartPosition.WindowsDefaultLocation;
+		}
+
+		/// <summary>
+		/// A button of the form's bottom row. Designer code places it for the form's design size; it
+		/// is anchored to the bottom right when the form loads.
+		/// </summary>
+		protected System.Windows.Forms.Button NewButton(string text, int left)
+		{
+			System.Windows.Forms.Button button = new System.Windows.Forms.Button();
+			button.Text = text;
+			button.Bounds = new Rectangle(left, 425, 97, 22);
+			Controls.Add(button);
+			baseButtons.Add(button);
+			return button;
+		}
+
+		/// <summary>The message shown in the status strip.</summary>
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public string StatusStripText
+		{
+			get { return statusLabelText.Text; }
+			set { statusLabelText.Text = value; }
+		}
+
+		public void SetStatusPanelOid(string oid)
+		{
+			statusLabelOid.Text = "Oid: " + oid;
+		}
+
+		/// <summary>Puts Cancel in the bottom right corner and Accept to its left.</summary>
+		public void MoveCancelAndAcceptButton()
+		{
+			int top = ClientSize.Height - Math.Max(statusStrip.Height, 22) - button_Cancel.Height - 6;
+			button_Cancel.Location = new Point(ClientSize.Width - button_Cancel.Width - 10, top);
+			button_Accept.Location = new Point(button_Cancel.Left - button_Accept.Width - 10, top);
+			button_Accept.Anchor = button_Cancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+		}
+
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.F10 && button_Accept.Visible && button_Accept.Enabled)
+			{
+				e.Handled = true;
+				AcceptAndClose();
+			}
+			else if (e.KeyCode == Keys.Escape)
+			{
+				e.Handled = true;
+				CancelAndClose();
+			}
+			base.OnKeyDown(e);
+		}
+
+		public virtual bool HandleAccept()
+		{
+			return true;
+		}
+
+		public virtual bool HandleCancel()
+		{
+			if (CancelHandler != null)
+				CancelHandler(null);
+			return true;
+		}
+
+		/// <summary>Runs HandleAccept and closes the form when it succeeds.</summary>
+		protected void AcceptAndClose()
+		{
+			if (HandleAccept())
+			{
+				FormCloseRequestBy = enumFormCloseRequestedBy.ProgramMustClose;
+				Close();
+			}
+		}
+
+		/// <summary>Closes the form when HandleCancel allows it.</summary>
+		protected void CancelAndClose()
+		{
+			if (HandleCancel())
+			{
+				FormCloseRequestBy = enumFormCloseRequestedBy.ProgramMustClose;
+				Close();
+			}
+		}
+
+		protected override void OnLoad(EventArgs e)
+		{
+			foreach (Control control in baseButtons)
+			{
+				if (control.Anchor == (AnchorStyles.Top | AnchorStyles.Left))
+					control.Anchor = control.Left >= ClientSize.Width / 2 ? AnchorStyles.Bottom | AnchorStyles.Right : AnchorStyles.Bottom | AnchorStyles.Left;
+			}
+			base.OnLoad(e);
+			if (MaximiseHeight && MdiParent != null)
+			{
+				Top = 0;
+				Height = MdiParent.ClientSize.Height - 30;
+			}
+		}
+
+		protected override void OnFormClosing(FormClosingEventArgs e)
+		{
+			if (FormCloseRequestBy != enumFormCloseRequestedBy.ProgramMustClose && e.CloseReason == CloseReason.UserClosing)
+			{
+				e.Cancel = !HandleCancel();
+			}
+			base.OnFormClosing(e);
+		}
+
+		/// <summary>Shows the error's message in the status strip.</summary>
+		public void DisplayException(Exception ex)
+		{
+			StatusStripText = ex.Message;
+		}
+
+		public static void SetDefaultsForADataGridView(DataGridViewBase grid)
+		{
+			grid.SetDefaultsForADataGridView();
+		}
+
+		/// <summary>Makes every input control of the form read-only; Cancel stays usable.</summary>
+		public virtual void SetFormReadOnly()
+		{
+			SetReadOnly(Controls);
+		}
+
+		private void SetReadOnly(Control.ControlCollection controls)
+		{
+			foreach (Control control in controls)
+			{
+				if (control is TextBoxBase)
+					((TextBoxBase)control).ReadOnly = true;
+				else if (control is DataGridView)
+					((DataGridView)control).ReadOnly = true;
+				else if (control is ComboBox || control is CheckBox || control is DateTimePicker || control is LookUp)
+					control.Enabled = false;
+				else
+					SetReadOnly(control.Controls);
+			}
+		}
+	}
+}

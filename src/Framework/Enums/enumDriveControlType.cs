@@ -1,0 +1,8 @@
+namespace Veldazo
+{
+	public enum enumDriveControlType
+	{
+		AC = 0,
+		DC = 1,
+	}
+}

@@ -1,0 +1,10 @@
+namespace Veldazo
+{
+	public enum enumMastType
+	{
+		Simplex = 0,
+		Duplex = 1,
+		Triplex = 2,
+		Quad = 3,
+	}
+}

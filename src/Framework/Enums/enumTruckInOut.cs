@@ -1,0 +1,8 @@
+namespace Veldazo
+{
+	public enum enumTruckInOut
+	{
+		InService = 0,
+		Out = 1,
+	}
+}

@@ -1,0 +1,47 @@
+using System;
+
+namespace Veldazo
+{
+	/// <summary>
+	/// Converts column values, where DBNull and null read as zero, "", false or DateTime.MinValue.
+	/// </summary>
+	public static class HelperObject
+	{
+		private static bool IsEmpty(object value)
+		{
+			return value == null || value == DBNull.Value || (value is string && ((string)value).Trim().Length == 0);
+		}
+
+		public static int ObjectToInt(object value)
+		{
+			return IsEmpty(value) ? 0 : Convert.ToInt32(value is Enum ? (object)(int)value : value);
+		}
+
+		public static decimal ObjectToDecimal(object value)
+		{
+			return IsEmpty(value) ? 0m : Convert.ToDecimal(value);
+		}
+
+		public static string ObjectToString(object value)
+		{
+			return value == null || value == DBNull.Value ? "" : value.ToString();
+		}
+
+		public static bool ObjectToBool(object value)
+		{
+			if (IsEmpty(value))
+				return false;
+			if (value is string)
+			{
+				string text = ((string)value).Trim().ToUpper();
+				return text == "TRUE" || text == "Y" || text == "YES" || text == "1";
+			}
+			return Convert.ToBoolean(value);
+		}
+
+		public static DateTime ObjectToDateTime(object value)
+		{
+			return IsEmpty(value) ? DateTime.MinValue : Convert.ToDateTime(value);
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class AccountInterestProfileLookUp : LookUp
+	{
+		public AccountInterestProfileLookUp() : base("AccountInterestProfile", "Code")
+		{
+		}
+	}
+}

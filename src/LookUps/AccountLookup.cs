@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class AccountLookup : LookUp
+	{
+		public AccountLookup() : base("Account", "Code")
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class AccountTypeGroupLookUp : LookUp
+	{
+		public AccountTypeGroupLookUp() : base("AccountTypeGroup", "Code")
+		{
+		}
+	}
+}

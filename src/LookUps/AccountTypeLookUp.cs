@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class AccountTypeLookUp : LookUp
+	{
+		public AccountTypeLookUp() : base("AccountType", "Code")
+		{
+		}
+	}
+}

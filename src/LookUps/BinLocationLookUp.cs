@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class BinLocationLookUp : LookUp
+	{
+		public BinLocationLookUp() : base("BinLocation", "Code")
+		{
+		}
+	}
+}

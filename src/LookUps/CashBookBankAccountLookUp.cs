@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class CashBookBankAccountLookUp : LookUp
+	{
+		public CashBookBankAccountLookUp() : base("CashBookBankAccount", "Code")
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class ChannelLookup : LookUp
+	{
+		public ChannelLookup() : base("Channel", "Code")
+		{
+		}
+	}
+}

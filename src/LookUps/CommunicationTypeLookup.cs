@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class CommunicationTypeLookup : LookUp
+	{
+		public CommunicationTypeLookup() : base("CommunicationType", "Code")
+		{
+		}
+	}
+}

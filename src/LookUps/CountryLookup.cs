@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class CountryLookup : LookUp
+	{
+		public CountryLookup() : base("Country", "Code")
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class CurrencyLookUp : LookUp
+	{
+		public CurrencyLookUp() : base("Currency", "Code")
+		{
+		}
+	}
+}

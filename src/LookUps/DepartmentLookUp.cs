@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class DepartmentLookUp : LookUp
+	{
+		public DepartmentLookUp() : base("Department", "Code")
+		{
+		}
+	}
+}

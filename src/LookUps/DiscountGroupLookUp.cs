@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class DiscountGroupLookUp : LookUp
+	{
+		public DiscountGroupLookUp() : base("DiscountGroup", "Code")
+		{
+		}
+	}
+}

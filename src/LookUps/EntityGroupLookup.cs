@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class EntityGroupLookup : LookUp
+	{
+		public EntityGroupLookup() : base("EntityGroup", "Code")
+		{
+		}
+	}
+}

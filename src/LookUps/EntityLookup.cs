@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class EntityLookup : LookUp
+	{
+		public EntityLookup() : base("Entity", "Code")
+		{
+		}
+	}
+}

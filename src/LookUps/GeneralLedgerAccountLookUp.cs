@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class GeneralLedgerAccountLookUp : LookUp
+	{
+		public GeneralLedgerAccountLookUp() : base("GeneralLedgerAccount", "Code")
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class IndustryLookUp : LookUp
+	{
+		public IndustryLookUp() : base("Industry", "Code")
+		{
+		}
+	}
+}

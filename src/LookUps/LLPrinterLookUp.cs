@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class LLPrinterLookUp : LookUp
+	{
+		public LLPrinterLookUp() : base("LLPrinter", "Code")
+		{
+		}
+	}
+}

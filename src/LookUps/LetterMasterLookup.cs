@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class LetterMasterLookup : LookUp
+	{
+		public LetterMasterLookup() : base("LetterMaster", "Code")
+		{
+		}
+	}
+}

@@ -1,0 +1,12 @@
+namespace Veldazo
+{
+	/// <summary>Lookup of the national price file's NationalStockDiscountGroup table.</summary>
+	public class NationalStockDiscountGroupLookUp : LookUp
+	{
+		public NationalStockDiscountGroupLookUp() : base("NationalStockDiscountGroup", "Code")
+		{
+			if (ClientApplicationManager.Instance != null)
+				Factory = ClientApplicationManager.Instance.NationalStockFactory;
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class PayItemLookUp : LookUp
+	{
+		public PayItemLookUp() : base("PayItem", "Code")
+		{
+		}
+	}
+}

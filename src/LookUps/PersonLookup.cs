@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class PersonLookup : LookUp
+	{
+		public PersonLookup() : base("Person", "Code")
+		{
+		}
+	}
+}

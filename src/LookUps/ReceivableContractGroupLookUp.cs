@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class ReceivableContractGroupLookUp : LookUp
+	{
+		public ReceivableContractGroupLookUp() : base("ReceivableContractGroup", "Code")
+		{
+		}
+	}
+}

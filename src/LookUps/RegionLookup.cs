@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class RegionLookup : LookUp
+	{
+		public RegionLookup() : base("Region", "Code")
+		{
+		}
+	}
+}

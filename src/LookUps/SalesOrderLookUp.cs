@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class SalesOrderLookUp : LookUp
+	{
+		public SalesOrderLookUp() : base("SalesOrder", "Code", "ClientOrderNo")
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class SalesPromotionLookUp : LookUp
+	{
+		public SalesPromotionLookUp() : base("SalesPromotion", "Code")
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class SalesQuoteLookUp : LookUp
+	{
+		public SalesQuoteLookUp() : base("SalesQuote", "Code", "ClientReferenceNo")
+		{
+		}
+	}
+}

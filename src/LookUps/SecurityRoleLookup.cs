@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class SecurityRoleLookup : LookUp
+	{
+		public SecurityRoleLookup() : base("SecurityRole", "Code")
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class StaffLookup : LookUp
+	{
+		public StaffLookup() : base("Staff", "Code")
+		{
+		}
+	}
+}

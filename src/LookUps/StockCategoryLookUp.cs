@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class StockCategoryLookUp : LookUp
+	{
+		public StockCategoryLookUp() : base("StockCategory", "Code")
+		{
+		}
+	}
+}

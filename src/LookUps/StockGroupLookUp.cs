@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class StockGroupLookUp : LookUp
+	{
+		public StockGroupLookUp() : base("StockGroup", "Code")
+		{
+		}
+	}
+}

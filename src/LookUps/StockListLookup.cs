@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class StockListLookup : LookUp
+	{
+		public StockListLookup() : base("StockList", "Code")
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class TaxLookUp : LookUp
+	{
+		public TaxLookUp() : base("Tax", "Code")
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class TradingChainLookUp : LookUp
+	{
+		public TradingChainLookUp() : base("TradingChain", "Code")
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class UserLookUp : LookUp
+	{
+		public UserLookUp() : base("User", "Code")
+		{
+		}
+	}
+}
