@@ -5,7 +5,7 @@ namespace Veldazo
 	/// <summary>
 	/// The single row of the DatabaseManager settings table: the company's name and switches.
 	/// </summary>
-	public class DatabaseManagerDR : VeldazoDR
+	public partial class DatabaseManagerDR : VeldazoDR
 	{
 		public DatabaseManagerDR(DataSet dataSet) : base(dataSet, "DatabaseManager") { }
 

@@ -6,7 +6,7 @@ namespace Veldazo
 	/// <summary>
 	/// The single row of the GeneralLedgerManager settings table.
 	/// </summary>
-	public class GeneralLedgerManagerDR : VeldazoDR
+	public partial class GeneralLedgerManagerDR : VeldazoDR
 	{
 		public GeneralLedgerManagerDR(DataSet dataSet) : base(dataSet, "GeneralLedgerManager") { }
 

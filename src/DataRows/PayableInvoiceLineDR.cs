@@ -7,7 +7,7 @@ namespace Veldazo
 	/// A row of the PayableInvoiceLine table: one line of a supplier invoice. The discounted price
 	/// and the amount excluding tax are not stored; they are worked out when the quantity is set.
 	/// </summary>
-	public class PayableInvoiceLineDR : VeldazoDR
+	public partial class PayableInvoiceLineDR : VeldazoDR
 	{
 		public PayableInvoiceLineDR(DataRow row) : base(row) { }
 

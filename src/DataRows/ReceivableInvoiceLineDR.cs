@@ -5,7 +5,7 @@ namespace Veldazo
 	/// <summary>
 	/// A row of the ReceivableInvoiceLine table: one line of a sales invoice.
 	/// </summary>
-	public class ReceivableInvoiceLineDR : VeldazoDR
+	public partial class ReceivableInvoiceLineDR : VeldazoDR
 	{
 		public ReceivableInvoiceLineDR(DataRow row) : base(row) { }
 

@@ -7,7 +7,7 @@ namespace Veldazo
 	/// A row of a "SecurityCrud" table: what the user may do with a record (create, read, update,
 	/// delete) and the reason shown when a right is missing.
 	/// </summary>
-	public class SecurityCrudDR : VeldazoDR
+	public partial class SecurityCrudDR : VeldazoDR
 	{
 		public SecurityCrudDR(DataRow row) : base(row) { }
 

@@ -5,7 +5,7 @@ namespace Veldazo
 	/// <summary>
 	/// The single row of the TransportManager settings table.
 	/// </summary>
-	public class TransportManagerDR : VeldazoDR
+	public partial class TransportManagerDR : VeldazoDR
 	{
 		public TransportManagerDR(DataSet dataSet) : base(dataSet, "TransportManager") { }
 

@@ -5,7 +5,7 @@ namespace Veldazo
 	/// <summary>
 	/// A row of the Truck table: a fleet vehicle, forklift or trailer.
 	/// </summary>
-	public class TruckDR : VeldazoDR
+	public partial class TruckDR : VeldazoDR
 	{
 		public TruckDR(DataRow row) : base(row) { }
 		public TruckDR(DataSet dataSet) : base(dataSet, "Truck") { }

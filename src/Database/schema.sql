@@ -239,3 +239,30 @@ CREATE TABLE Truck (
 	TyreSteerType INT NOT NULL DEFAULT 0,
 	VinOrSerialNo VARCHAR(100)
 );
+
+-- Issue 3: Stock
+-- End of issue 3
+
+-- Issue 4: National price file
+-- End of issue 4
+
+-- Issue 5: Customer accounts and quotes
+-- End of issue 5
+
+-- Issue 6: Sales orders
+-- End of issue 6
+
+-- Issue 7: Purchase orders
+-- End of issue 7
+
+-- Issue 8: Payables
+-- End of issue 8
+
+-- Issue 9: Receivable invoices and reports
+-- End of issue 9
+
+-- Issue 10: Contacts
+-- End of issue 10
+
+-- Issue 11: Accounts, cash book, payroll, administration
+-- End of issue 11

@@ -7,7 +7,7 @@ namespace Veldazo
 	/// The running program: its service factory, the signed-in user and staff member, and the
 	/// security-role checks.
 	/// </summary>
-	public class ClientApplicationManager
+	public partial class ClientApplicationManager
 	{
 		public static ClientApplicationManager Instance;
 

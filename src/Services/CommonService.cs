@@ -6,7 +6,7 @@ namespace Veldazo
 	/// <summary>
 	/// The services every module shares: SQL reads, settings rows, security, communications.
 	/// </summary>
-	public class CommonService
+	public partial class CommonService
 	{
 		private readonly ServiceFactory factory;
 		private readonly DataAccess dataAccess;

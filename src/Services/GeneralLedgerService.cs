@@ -5,7 +5,7 @@ namespace Veldazo
 	/// <summary>
 	/// The general ledger's services: its settings, accounts and month totals.
 	/// </summary>
-	public class GeneralLedgerService
+	public partial class GeneralLedgerService
 	{
 		private readonly ServiceFactory factory;
 		private readonly DataAccess dataAccess;

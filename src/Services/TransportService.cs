@@ -6,7 +6,7 @@ namespace Veldazo
 	/// <summary>
 	/// The transport module's services: trucks and the transport settings.
 	/// </summary>
-	public class TransportService
+	public partial class TransportService
 	{
 		private readonly ServiceFactory factory;
 		private readonly DataAccess dataAccess;

@@ -1,0 +1,19 @@
+using System.Data;
+
+namespace Veldazo
+{
+	/// <summary>
+	/// A row of the AccountStatement table.
+	/// </summary>
+	public partial class AccountStatementDR : VeldazoDR
+	{
+		public const string TableName = "AccountStatement";
+
+		public AccountStatementDR(DataRow row) : base(row) { }
+		public AccountStatementDR(DataSet dataSet) : base(dataSet, TableName) { }
+		public AccountStatementDR(DataTable table) : base(table) { }
+
+		public static DataSet ConstructDataSet() { return ConstructDataSet(TableName); }
+		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
+	}
+}

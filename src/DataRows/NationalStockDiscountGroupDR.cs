@@ -1,0 +1,19 @@
+using System.Data;
+
+namespace Veldazo
+{
+	/// <summary>
+	/// A row of the NationalStockDiscountGroup table.
+	/// </summary>
+	public partial class NationalStockDiscountGroupDR : VeldazoDR
+	{
+		public const string TableName = "NationalStockDiscountGroup";
+
+		public NationalStockDiscountGroupDR(DataRow row) : base(row) { }
+		public NationalStockDiscountGroupDR(DataSet dataSet) : base(dataSet, TableName) { }
+		public NationalStockDiscountGroupDR(DataTable table) : base(table) { }
+
+		public static DataSet ConstructDataSet() { return ConstructDataSet(TableName); }
+		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
+	}
+}

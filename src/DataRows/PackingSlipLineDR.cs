@@ -1,0 +1,19 @@
+using System.Data;
+
+namespace Veldazo
+{
+	/// <summary>
+	/// A row of the PackingSlipLine table.
+	/// </summary>
+	public partial class PackingSlipLineDR : VeldazoDR
+	{
+		public const string TableName = "PackingSlipLine";
+
+		public PackingSlipLineDR(DataRow row) : base(row) { }
+		public PackingSlipLineDR(DataSet dataSet) : base(dataSet, TableName) { }
+		public PackingSlipLineDR(DataTable table) : base(table) { }
+
+		public static DataSet ConstructDataSet() { return ConstructDataSet(TableName); }
+		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
+	}
+}

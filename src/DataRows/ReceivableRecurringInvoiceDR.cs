@@ -1,0 +1,19 @@
+using System.Data;
+
+namespace Veldazo
+{
+	/// <summary>
+	/// A row of the ReceivableRecurringInvoice table.
+	/// </summary>
+	public partial class ReceivableRecurringInvoiceDR : VeldazoDR
+	{
+		public const string TableName = "ReceivableRecurringInvoice";
+
+		public ReceivableRecurringInvoiceDR(DataRow row) : base(row) { }
+		public ReceivableRecurringInvoiceDR(DataSet dataSet) : base(dataSet, TableName) { }
+		public ReceivableRecurringInvoiceDR(DataTable table) : base(table) { }
+
+		public static DataSet ConstructDataSet() { return ConstructDataSet(TableName); }
+		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
+	}
+}

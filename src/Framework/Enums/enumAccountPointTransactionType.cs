@@ -1,0 +1,7 @@
+namespace Veldazo
+{
+	public enum enumAccountPointTransactionType
+	{
+		Adjustment,
+	}
+}

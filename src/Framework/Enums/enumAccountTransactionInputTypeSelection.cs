@@ -1,0 +1,6 @@
+namespace Veldazo
+{
+	public enum enumAccountTransactionInputTypeSelection
+	{
+	}
+}

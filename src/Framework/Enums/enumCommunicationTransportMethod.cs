@@ -1,0 +1,13 @@
+namespace Veldazo
+{
+	public enum enumCommunicationTransportMethod
+	{
+		Email,
+		Fax,
+		None,
+		NotApplicable,
+		Offline,
+		Post,
+		Print,
+	}
+}

@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public enum enumOwnedBySelection
+	{
+		AdminOnly,
+		Any,
+		Receptionist,
+	}
+}

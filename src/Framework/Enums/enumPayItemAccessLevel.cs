@@ -1,0 +1,8 @@
+namespace Veldazo
+{
+	public enum enumPayItemAccessLevel
+	{
+		Level1,
+		Level2,
+	}
+}

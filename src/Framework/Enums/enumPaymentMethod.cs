@@ -1,0 +1,11 @@
+namespace Veldazo
+{
+	public enum enumPaymentMethod
+	{
+		Cash,
+		Cheque,
+		Credit,
+		NotSet,
+		Unknown,
+	}
+}

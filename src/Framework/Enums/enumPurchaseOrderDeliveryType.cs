@@ -1,0 +1,14 @@
+namespace Veldazo
+{
+	public enum enumPurchaseOrderDeliveryType
+	{
+		ClientPickup,
+		Delivered,
+		InPersonCollection,
+		Split,
+		Standard,
+		UrgentOurTruck,
+		UrgentSupplierTruck,
+		WillCollect,
+	}
+}

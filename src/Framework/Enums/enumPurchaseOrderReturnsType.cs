@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public enum enumPurchaseOrderReturnsType
+	{
+		CreditRequest,
+		GoodsReturnNoteOnly,
+		ReturnAll,
+	}
+}

@@ -1,0 +1,8 @@
+namespace Veldazo
+{
+	public enum enumReceivableAccountPackingSlipFormat
+	{
+		DeferTo_IndividualPackingSlipSetting,
+		Undefined,
+	}
+}

@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public enum enumReceivableAccountPackingSlipTime
+	{
+		AskToPrintPackingSlip,
+		Interval_30,
+		MustNotPrintPackingSlip,
+	}
+}

@@ -1,0 +1,11 @@
+namespace Veldazo
+{
+	public enum enumReceivablePointsCalculationMethod
+	{
+		DeferToReceivableAccount,
+		NoPoints,
+		None,
+		SalesMarginAboveCostPrice,
+		Static,
+	}
+}

@@ -1,0 +1,11 @@
+namespace Veldazo
+{
+	public enum enumSalesOrderInvoiceStatus
+	{
+		Chargeable,
+		CompletelyInvoiced,
+		NoneSomeOrAllToInvoice,
+		NotInvoiced,
+		PartiallyInvoiced,
+	}
+}

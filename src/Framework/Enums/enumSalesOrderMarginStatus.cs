@@ -1,0 +1,12 @@
+namespace Veldazo
+{
+	public enum enumSalesOrderMarginStatus
+	{
+		Confirmed,
+		EnoughAndNoLessThanMin,
+		ManagementForceAway,
+		NotApproved,
+		NotSet,
+		Pending,
+	}
+}

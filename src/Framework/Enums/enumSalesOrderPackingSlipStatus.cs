@@ -1,0 +1,17 @@
+namespace Veldazo
+{
+	public enum enumSalesOrderPackingSlipStatus
+	{
+		Expired,
+		NoneLeftToPack,
+		NotDelivered,
+		NotPackedYet,
+		NothingToPack,
+		Opened,
+		PartPacked,
+		PartiallyDelivered,
+		SomeLeftToPack,
+		SomePackingSlips,
+		ToBeStatused,
+	}
+}

@@ -1,0 +1,10 @@
+namespace Veldazo
+{
+	public enum enumSalesQuoteLineType
+	{
+		Normal,
+		OptionA,
+		OptionB,
+		OptionC,
+	}
+}

@@ -1,0 +1,8 @@
+namespace Veldazo
+{
+	public enum enumSalesQuoteType
+	{
+		Contract,
+		Quote,
+	}
+}

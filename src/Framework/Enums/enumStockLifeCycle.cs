@@ -1,0 +1,10 @@
+namespace Veldazo
+{
+	public enum enumStockLifeCycle
+	{
+		Active,
+		Mature,
+		Obsolete,
+		Post,
+	}
+}

@@ -1,0 +1,11 @@
+namespace Veldazo
+{
+	public enum enumStockLifeCycleSelection
+	{
+		ActivePost,
+		All,
+		MatureOrAbove,
+		None,
+		__UnSpecified,
+	}
+}

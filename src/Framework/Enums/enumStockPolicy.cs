@@ -1,0 +1,10 @@
+namespace Veldazo
+{
+	public enum enumStockPolicy
+	{
+		BoughtInOnly,
+		Buy,
+		Normal,
+		Sell,
+	}
+}

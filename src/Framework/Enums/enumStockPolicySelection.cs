@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public enum enumStockPolicySelection
+	{
+		All,
+		None,
+		__UnSpecified,
+	}
+}

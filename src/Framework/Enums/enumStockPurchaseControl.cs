@@ -1,0 +1,13 @@
+namespace Veldazo
+{
+	public enum enumStockPurchaseControl
+	{
+		AddOnlyWhenSalesOrder,
+		Buy,
+		DeleteNoUsage,
+		ForStock,
+		Normal,
+		SaleOrderOnlyPurchase,
+		StopPurchase,
+	}
+}

@@ -1,0 +1,8 @@
+namespace Veldazo
+{
+	public enum enumStockPurchaseControlSelection
+	{
+		All,
+		None,
+	}
+}

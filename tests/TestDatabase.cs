@@ -1,0 +1,40 @@
+using System;
+using System.IO;
+
+namespace Veldazo.Tests
+{
+	/// <summary>
+	/// Starts the program as Program.Main does, on a new database made from schema.sql and seed.sql,
+	/// with ADMIN signed in.
+	/// </summary>
+	public static class TestDatabase
+	{
+		public static ClientApplicationManager Start()
+		{
+			string path = Path.Combine(Path.GetTempPath(), "enterprise-test-" + Guid.NewGuid().ToString("N") + ".db");
+			return Program.Start(path, "ADMIN");
+		}
+
+		/// <summary>Runs SQL with its values as parameters (name, value, ...).</summary>
+		public static int Execute(string sql, params object[] nameValuePairs)
+		{
+			return ClientApplicationManager.Instance.Factory.DataAccess.ExecuteNonQuery(sql, nameValuePairs);
+		}
+
+		public static object Scalar(string sql, params object[] nameValuePairs)
+		{
+			return ClientApplicationManager.Instance.Factory.DataAccess.ExecuteScalar(sql, nameValuePairs);
+		}
+
+		/// <summary>A private field or method of a form, as the form's own events use it.</summary>
+		public static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(owner);
+		}
+
+		public static object Call(object owner, string name, params object[] arguments)
+		{
+			return owner.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(owner, arguments);
+		}
+	}
+}
