@@ -23,8 +23,18 @@ namespace Veldazo
 			WindowState = FormWindowState.Maximized;
 
 			AddMenuItem("&Transport", "&Trucks", delegate { return new TruckBrowse(); });
-			menuStrip.Items.Add(new ToolStripMenuItem("&Window") { Name = "Window" });
-			menuStrip.MdiWindowListItem = (ToolStripMenuItem)menuStrip.Items["Window"];
+			// Issue 3
+			// Issue 4
+			// Issue 5
+			// Issue 6
+			// Issue 7
+			// Issue 8
+			// Issue 9
+			// Issue 10
+			// Issue 11
+			ToolStripMenuItem window = new ToolStripMenuItem("&Window");
+			menuStrip.Items.Add(window);
+			menuStrip.MdiWindowListItem = window;
 		}
 
 		/// <summary>Adds an item to the module's menu (made on first use) that opens the form.</summary>
