@@ -10,6 +10,7 @@ namespace Veldazo
 		public DatabaseManagerDR(DataSet dataSet) : base(dataSet, "DatabaseManager") { }
 
 		public string Name { get { return GetString("Name"); } }
+		public string ErrorLogPathAndFilename { get { return GetString("ErrorLogPathAndFilename"); } }
 		public bool IsTransportSystemActive { get { return GetBool("IsTransportSystemActive"); } }
 	}
 }

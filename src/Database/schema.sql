@@ -63,6 +63,7 @@ CREATE TABLE UserSecurityRole (
 CREATE TABLE DatabaseManager (
 	Oid INTEGER PRIMARY KEY,
 	Name VARCHAR(100),
+	ErrorLogPathAndFilename VARCHAR(255),
 	IsTransportSystemActive BIT NOT NULL DEFAULT 0
 );
 

@@ -161,6 +161,24 @@ namespace Veldazo
 			StatusStripText = ex.Message;
 		}
 
+		/// <summary>
+		/// Appends the error, with its inner errors, to the error log named in the DatabaseManager
+		/// settings, and shows its message.
+		/// </summary>
+		public static void LogException(Exception ex)
+		{
+			try
+			{
+				string path = ClientApplicationManager.Instance.DatabaseManagerDR.ErrorLogPathAndFilename;
+				if (!string.IsNullOrEmpty(path))
+					HelperIO.WriteToTextFile(path, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + ClientApplicationManager.Instance.UserDescription + "\r\n" + ex + "\r\n\r\n", true);
+			}
+			finally
+			{
+				MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+		}
+
 		public static void SetDefaultsForADataGridView(DataGridViewBase grid)
 		{
 			grid.SetDefaultsForADataGridView();

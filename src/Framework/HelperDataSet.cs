@@ -40,6 +40,17 @@ namespace Veldazo
 			return details.ToString().TrimEnd();
 		}
 
+		/// <summary>A table of the enum's values (ValueMember) and their names in words (DisplayMember), for a grid's combo column.</summary>
+		public static DataTable MakeDataTableFromEnum(Type enumType)
+		{
+			DataTable table = new DataTable(enumType.Name);
+			table.Columns.Add("ValueMember", typeof(int));
+			table.Columns.Add("DisplayMember", typeof(string));
+			foreach (object value in Enum.GetValues(enumType))
+				table.Rows.Add(Convert.ToInt32(value), value.ToString().ExplodePascalCaseString());
+			return table;
+		}
+
 		private static bool IsBlank(object value)
 		{
 			return value == DBNull.Value || value == null || (value is string && ((string)value).Length == 0)

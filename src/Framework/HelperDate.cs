@@ -23,6 +23,13 @@ namespace Veldazo
 			return new DateTime(date.Year, date.Month, 1);
 		}
 
+		/// <summary>The month end that many months before the date's month end.</summary>
+		public static DateTime GetPriorDate(DateTime date, enumFrequency frequency)
+		{
+			int months = frequency == enumFrequency.SixMonths ? 6 : frequency == enumFrequency.Year ? 12 : 1;
+			return GetMonthEndDate(GetMonthBeginDate(date).AddMonths(-months));
+		}
+
 		public static DateTime GetMonthEndDate(DateTime date)
 		{
 			return GetMonthBeginDate(date).AddMonths(1).AddDays(-1);
