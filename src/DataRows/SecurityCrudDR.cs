@@ -33,6 +33,7 @@ namespace Veldazo
 				table.Columns.Add(right + "ErrorText", typeof(string));
 			}
 			table.Rows.Add(permitted, permitted ? null : reason, true, null, permitted, permitted ? null : reason, permitted, permitted ? null : reason);
+			table.AcceptChanges();
 			return table;
 		}
 

@@ -75,13 +75,18 @@ namespace Veldazo
 			statusLabelOid.Text = "Oid: " + oid;
 		}
 
-		/// <summary>Puts Cancel in the bottom right corner and Accept to its left.</summary>
+		/// <summary>
+		/// Puts Cancel in the bottom right corner, on the status strip's row, and Accept to its left,
+		/// in front of the form's other controls.
+		/// </summary>
 		public void MoveCancelAndAcceptButton()
 		{
-			int top = ClientSize.Height - Math.Max(statusStrip.Height, 22) - button_Cancel.Height - 6;
-			button_Cancel.Location = new Point(ClientSize.Width - button_Cancel.Width - 10, top);
-			button_Accept.Location = new Point(button_Cancel.Left - button_Accept.Width - 10, top);
+			int top = ClientSize.Height - button_Cancel.Height - 1;
+			button_Cancel.Location = new Point(ClientSize.Width - button_Cancel.Width - 16, top);
+			button_Accept.Location = new Point(button_Cancel.Left - button_Accept.Width - 6, top);
 			button_Accept.Anchor = button_Cancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+			button_Cancel.BringToFront();
+			button_Accept.BringToFront();
 		}
 
 		protected override void OnKeyDown(KeyEventArgs e)
