@@ -18,8 +18,9 @@ namespace Veldazo
 		}
 
 		public enumFormCloseRequestedBy FormCloseRequestBy = enumFormCloseRequestedBy.User;
-		/// <summary>When set, the form opens as tall as the main window's work area.</summary>
+		/// <summary>When set, the form opens as tall (or as wide) as the main window's work area.</summary>
 		public bool MaximiseHeight;
+		public bool MaximiseWidth;
 		public Callback AcceptHandler;
 		public Callback CancelHandler;
 
@@ -148,6 +149,11 @@ namespace Veldazo
 			{
 				Top = 0;
 				Height = MdiParent.ClientSize.Height - 30;
+			}
+			if (MaximiseWidth && MdiParent != null)
+			{
+				Left = 0;
+				Width = MdiParent.ClientSize.Width - 10;
 			}
 		}
 
