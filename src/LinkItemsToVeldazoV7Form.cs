@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
-using VeldazoClient.Core;
 
 
 namespace Veldazo
@@ -126,8 +125,8 @@ namespace Veldazo
 			this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.Column2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.Column3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-			this.button_SearchNationalStock = new System.Windows.Forms.Button();
-			this.button_AddListToV7Database = new System.Windows.Forms.Button();
+			this.button_SearchNationalStock = new Button();
+			this.button_AddListToV7Database = new Button();
 			this.label10 = new System.Windows.Forms.Label();
 			this.integerEdit_CountItems = new Veldazo.IntegerEdit();
 			this.nationalStockDiscountGroupLookUp1 = new Veldazo.NationalStockDiscountGroupLookUp();
@@ -135,15 +134,15 @@ namespace Veldazo
 			this.nationalStockCategoryLookUp1 = new Veldazo.NationalStockCategoryLookUp();
 			this.nationalSupplierLookUp1 = new Veldazo.NationalSupplierLookUp();
 			this.baseListBox1 = new Veldazo.BaseListBox();
-			this.button_CheckAndLinkListedOnly = new System.Windows.Forms.Button();
+			this.button_CheckAndLinkListedOnly = new Button();
 			this.label6 = new System.Windows.Forms.Label();
 			this.label8 = new System.Windows.Forms.Label();
 			this.discountGroupLookUp1 = new Veldazo.DiscountGroupLookUp();
 			this.stockGroupLookUp1 = new Veldazo.StockGroupLookUp();
 			this.splitContainer1 = new System.Windows.Forms.SplitContainer();
-			this.button_UnlinkSupplier = new System.Windows.Forms.Button();
-			this.button_CheckAndLinkAllSuppliers = new System.Windows.Forms.Button();
-			this.button_ImportFromFile = new System.Windows.Forms.Button();
+			this.button_UnlinkSupplier = new Button();
+			this.button_CheckAndLinkAllSuppliers = new Button();
+			this.button_ImportFromFile = new Button();
 			this.label9 = new System.Windows.Forms.Label();
 			this.upperCaseEdit_Brand = new Veldazo.UpperCaseEdit();
 			this.label14 = new System.Windows.Forms.Label();
@@ -702,7 +701,7 @@ namespace Veldazo
 				// codes.
 				if (this.upperCaseEdit_Code.Text.Length > 0)
 				{
-					string code = VeldazoClient.Core.HelperString.SqlSafe(this.upperCaseEdit_Code.Text) ;
+					string code = HelperString.SqlSafe(this.upperCaseEdit_Code.Text) ;
 
 					where += " AND (NationalStock.Code like '" + code + "%'"
 						+ " OR NationalStock.ReplacementAlternateCode like '" + code + "%'"
@@ -712,7 +711,7 @@ namespace Veldazo
 				}
 				if (this.upperCaseEdit_Brand.Text.Length > 0)
 				{
-					string brand = VeldazoClient.Core.HelperString.SqlSafe(this.upperCaseEdit_Brand.Text) ;
+					string brand = HelperString.SqlSafe(this.upperCaseEdit_Brand.Text) ;
 
 					where += " AND NationalStock.Brand like '" + brand + "%'"; 									
 					
@@ -724,9 +723,9 @@ namespace Veldazo
 
 					// Each space-separated keyword adds its own condition, so an item must contain
 					// every keyword somewhere in its codes, brand or description.
-					for (int i=0 ; i < VeldazoClient.Core.HelperString.FieldCount(keywords, ' ') ; i++)
+					for (int i=0 ; i < HelperString.FieldCount(keywords, ' ') ; i++)
 					{
-						string keyword = VeldazoClient.Core.HelperString.SqlSafe(VeldazoClient.Core.HelperString.Field(keywords, i, ' '));
+						string keyword = HelperString.SqlSafe(HelperString.Field(keywords, i, ' '));
 						where +=" AND NationalStock.Code+' '+NationalStock.ReplacementAlternateCode+' '+NationalStock.StandardisedCode+' '+ NationalStock.Brand+' '+NationalStock.Description like '%" + keyword + "%' " ;
 	
 						somethingSelected = true ;
@@ -829,7 +828,7 @@ namespace Veldazo
 	
 			NationalStockDR nationalStockDR = new NationalStockDR(row);
 
-			string stockCode =  VeldazoClient.Core.HelperString.SqlSafe(nationalStockDR.Code);
+			string stockCode =  HelperString.SqlSafe(nationalStockDR.Code);
 			string baseCode = nationalStockDR.StandardisedCode ;
 			if (String.IsNullOrEmpty(baseCode))
 				baseCode = nationalStockDR.Code ;
@@ -839,8 +838,8 @@ namespace Veldazo
 
 			stockDR.Code = baseCode ;
 
-			stockDR.DescriptionLineOne = VeldazoClient.Core.HelperObject.ObjectToString(row["Description"]);	
-			string replacementDescription =  VeldazoClient.Core.HelperObject.ObjectToString(row["ReplacementDescription"]);
+			stockDR.DescriptionLineOne = HelperObject.ObjectToString(row["Description"]);	
+			string replacementDescription =  HelperObject.ObjectToString(row["ReplacementDescription"]);
 			
 			
 			if (!String.IsNullOrEmpty(replacementDescription))
@@ -848,8 +847,8 @@ namespace Veldazo
 				stockDR.DescriptionLineOne = replacementDescription ;
 			}
 
-			stockDR.Brand = VeldazoClient.Core.HelperObject.ObjectToString(row["Brand"]);
-			stockDR.UnitDescription = VeldazoClient.Core.HelperObject.ObjectToString(row["UnitDescription"]);
+			stockDR.Brand = HelperObject.ObjectToString(row["Brand"]);
+			stockDR.UnitDescription = HelperObject.ObjectToString(row["UnitDescription"]);
 			// A marking equal to the supplier code adds nothing, so it is only copied when it
 			// differs.
 			if (!String.IsNullOrEmpty(nationalStockDR.ManufactureMarking) && 
@@ -863,7 +862,7 @@ namespace Veldazo
 			stockDR.AdditionalKeywords = "" ;
 			stockDR.AlternateCode = "" ;
 
-			string alternateCode =  VeldazoClient.Core.HelperObject.ObjectToString(row["ReplacementAlternateCode"]);
+			string alternateCode =  HelperObject.ObjectToString(row["ReplacementAlternateCode"]);
 			
 			if (!String.IsNullOrEmpty(alternateCode))
 			{
@@ -885,19 +884,19 @@ namespace Veldazo
 	
 			stockDR.PreferredPayableAccount = payableAccountDR.Oid ;
 
-			stockDR.SellingPrice = VeldazoClient.Core.HelperObject.ObjectToDecimal(row["Price"]);
+			stockDR.SellingPrice = HelperObject.ObjectToDecimal(row["Price"]);
 			stockDR.LastSellingPriceChangeDate = nationalStockDR.LastSignificantChangeDateTime.Date ; 
 
 			if (ClientApplicationManager.Instance.IsPowerbaseVeldazoClient)
 			{
-				stockDR.StandardCostPrice =  VeldazoClient.Core.HelperObject.ObjectToDecimal(row["BuyPrice"]) ;
+				stockDR.StandardCostPrice =  HelperObject.ObjectToDecimal(row["BuyPrice"]) ;
 				
 				// With no buy price given, cost is derived from the selling price less the
 				// discount and rounded to 3 places. For example, a price of 10.00 with a discount
 				// of 25 gives 7.500. With neither a buy price nor a discount, cost stays 0.
 				if (stockDR.StandardCostPrice == 0)
 				{
-					decimal discount =  VeldazoClient.Core.HelperObject.ObjectToDecimal(row["DiscountPercent"]);
+					decimal discount =  HelperObject.ObjectToDecimal(row["DiscountPercent"]);
 					if (discount != 0)
 					{
 						stockDR.StandardCostPrice = System.Decimal.Round(stockDR.SellingPrice * (100 - discount) / 100,3);
@@ -909,7 +908,7 @@ namespace Veldazo
 			stockDR.LastPriceFeedCheckedDateTime = DateTime.Now; 
 
 			if (ClientApplicationManager.Instance.IsPowerbaseVeldazoClient)
-				stockDR.PowerbaseCode =  VeldazoClient.Core.HelperObject.ObjectToString(row["PowerbaseCode"]);
+				stockDR.PowerbaseCode =  HelperObject.ObjectToString(row["PowerbaseCode"]);
 
 			stockDR.InitialAvailabilityDate = nationalStockDR.InitialAvailabilityDate  ;
 
@@ -936,11 +935,11 @@ namespace Veldazo
 			PayableAccountDR payableAccountDR, StockManagerDR stockManagerDR)
 		{
 		
-			string stockCode =  VeldazoClient.Core.HelperObject.ObjectToString(row["Code"]);
-			string nationalStockGroupCode =  VeldazoClient.Core.HelperObject.ObjectToString(row["NationalStockGroupCode"]);
-			string nationalStockCategoryCode =  VeldazoClient.Core.HelperObject.ObjectToString(row["NationalStockCategoryCode"]);
-			string nationalStockDiscountGroupCode =  VeldazoClient.Core.HelperObject.ObjectToString(row["NationalStockDiscountGroupCode"]);
-			int nationalSupplierOid = VeldazoClient.Core.HelperObject.ObjectToInt(row["NationalSupplier"]);
+			string stockCode =  HelperObject.ObjectToString(row["Code"]);
+			string nationalStockGroupCode =  HelperObject.ObjectToString(row["NationalStockGroupCode"]);
+			string nationalStockCategoryCode =  HelperObject.ObjectToString(row["NationalStockCategoryCode"]);
+			string nationalStockDiscountGroupCode =  HelperObject.ObjectToString(row["NationalStockDiscountGroupCode"]);
+			int nationalSupplierOid = HelperObject.ObjectToInt(row["NationalSupplier"]);
 
 			CreateLinkForStockItemAndUpdateLinkDetails(stockCode, nationalStockGroupCode, nationalStockCategoryCode, 
 				nationalStockDiscountGroupCode, nationalSupplierOid,  stockOid,
@@ -1021,7 +1020,7 @@ namespace Veldazo
 				 // Now create stock group / stock category
 
                 CommonService commonService = ClientApplicationManager.Instance.Factory.GetCommonService();
-				string select="SELECT Oid FROM StockGroup where Code = '" + VeldazoClient.Core.HelperString.SqlSafe(payableStockDR.SupplierStockGroup) +"'";
+				string select="SELECT Oid FROM StockGroup where Code = '" + HelperString.SqlSafe(payableStockDR.SupplierStockGroup) +"'";
 				DataTable groupTable =commonService.GetDataTableFromSql(select);
 				StockGroupDR stockGroupDR = null ;
 				// A missing group is created under the supplier's code, so the first item carrying
@@ -1047,7 +1046,7 @@ namespace Veldazo
 				 // Now create stock group / stock category
 
 				CommonService commonService = ClientApplicationManager.Instance.Factory.GetCommonService();
-				string select="SELECT Oid FROM StockGroup where Code = '" + VeldazoClient.Core.HelperString.SqlSafe(payableStockDR.SupplierStockGroup) +"'";
+				string select="SELECT Oid FROM StockGroup where Code = '" + HelperString.SqlSafe(payableStockDR.SupplierStockGroup) +"'";
 				DataTable groupTable =commonService.GetDataTableFromSql(select);
 				StockGroupDR stockGroupDR = null ;
 				if (groupTable.Rows.Count == 0)
@@ -1069,7 +1068,7 @@ namespace Veldazo
 				payableStockDR.SupplierDiscountGroup.Length > 0 && !stockDR.OverrideDiscountGroupLocked)
 			{
 				CommonService commonService = ClientApplicationManager.Instance.Factory.GetCommonService();
-				string select="SELECT Oid FROM DiscountGroup where Code = '" + VeldazoClient.Core.HelperString.SqlSafe(payableStockDR.SupplierDiscountGroup) +"'";
+				string select="SELECT Oid FROM DiscountGroup where Code = '" + HelperString.SqlSafe(payableStockDR.SupplierDiscountGroup) +"'";
 				DataTable discountGroupTable =commonService.GetDataTableFromSql(select);
 				DiscountGroupDR discountGroupDR = null ;
 				if (discountGroupTable.Rows.Count == 0)
@@ -1091,7 +1090,7 @@ namespace Veldazo
 				payableStockDR.SupplierDiscountGroup.Length > 0 )
 			{
 				CommonService commonService = ClientApplicationManager.Instance.Factory.GetCommonService();
-				string select="SELECT Oid FROM DiscountGroup where Code = '" + VeldazoClient.Core.HelperString.SqlSafe(payableStockDR.SupplierDiscountGroup) +"'";
+				string select="SELECT Oid FROM DiscountGroup where Code = '" + HelperString.SqlSafe(payableStockDR.SupplierDiscountGroup) +"'";
 				DataTable discountGroupTable =commonService.GetDataTableFromSql(select);
 				DiscountGroupDR discountGroupDR = null ;
 				if (discountGroupTable.Rows.Count == 0)
@@ -1139,9 +1138,9 @@ GROUP BY E.Description", payableAccountDR.Oid );
 			DataTable table = commonService.GetDataTableFromSql(addedItemsSelectStatement);
 			if (table.Rows.Count > 0)
 			{
-				string description = VeldazoClient.Core.HelperObject.ObjectToString(table.Rows[0]["PreferredPayableAccount"]);
-				int items = VeldazoClient.Core.HelperObject.ObjectToInt(table.Rows[0]["Items"]);
-				int  linkedItems = VeldazoClient.Core.HelperObject.ObjectToInt(table.Rows[0]["LinkedItems"]);
+				string description = HelperObject.ObjectToString(table.Rows[0]["PreferredPayableAccount"]);
+				int items = HelperObject.ObjectToInt(table.Rows[0]["Items"]);
+				int  linkedItems = HelperObject.ObjectToInt(table.Rows[0]["LinkedItems"]);
 				DisplayProgressInList("Payable Account" + description + ", Items " + items + ", Linked Items " + linkedItems);
 			}
 		}
@@ -1198,7 +1197,7 @@ GROUP BY E.Description", payableAccountDR.Oid );
 			selectCommand =   "SELECT PayableStock.*,Stock.Code As StockCode FROM PayableStock ";
 			selectCommand += " INNER JOIN Stock ON PayableStock.Stock = Stock.Oid ";
 			selectCommand += "WHERE PayableStock.OID is not null ";
-			selectCommand +="\tAND PayableStock.SupplierStockCode='" +  VeldazoClient.Core.HelperString.SqlSafe(nationalStockDR.Code) +"' ";
+			selectCommand +="\tAND PayableStock.SupplierStockCode='" +  HelperString.SqlSafe(nationalStockDR.Code) +"' ";
 			selectCommand +="\tAND PayableStock.PayableAccount=" + payableAccountDR.Oid ;
 
 			DataTable table = commonService.GetDataTableFromSql(selectCommand);
@@ -1209,7 +1208,7 @@ GROUP BY E.Description", payableAccountDR.Oid );
 				foreach (DataRow linkedRow in table.Rows)
 				{
 					PayableStockDR payableStockDR = new PayableStockDR(linkedRow);
-					string veldazoStockCode = VeldazoClient.Core.HelperObject.ObjectToString(linkedRow["StockCode"]);
+					string veldazoStockCode = HelperObject.ObjectToString(linkedRow["StockCode"]);
 					// A NationalSupplierOid of zero marks a link set up by hand rather than from
 					// the price file. The message tells the two apart, and both are rewritten the
 					// same way.
@@ -1233,13 +1232,13 @@ GROUP BY E.Description", payableAccountDR.Oid );
 			{
 				selectCommand =  "SELECT *,Stock.Code As StockCode FROM StockBarcode ";
 				selectCommand += " INNER JOIN Stock ON stock.Oid = StockBarcode.Stock ";
-				selectCommand += " WHERE StockBarcode.Code = '" +VeldazoClient.Core.HelperString.SqlSafe(nationalStockDR.Barcode) + "' ";
+				selectCommand += " WHERE StockBarcode.Code = '" +HelperString.SqlSafe(nationalStockDR.Barcode) + "' ";
 				selectCommand +=" AND Stock.PreferredPayableAccount=" + payableAccountDR.Oid ;
 
 				DataTable barcodeTable = commonService.GetDataTableFromSql(selectCommand);
 				if (barcodeTable.Rows.Count == 1)
 				{
-					string veldazoStockCode = VeldazoClient.Core.HelperObject.ObjectToString(barcodeTable.Rows[0]["StockCode"]);
+					string veldazoStockCode = HelperObject.ObjectToString(barcodeTable.Rows[0]["StockCode"]);
 					DisplayProgressInList("Item:" + count + " [" + nationalStockDR.Code + "] Found in database via barcode [" +
 						nationalStockDR.Barcode + "]. Created Link to [" + veldazoStockCode + "].");
 
@@ -1253,7 +1252,7 @@ GROUP BY E.Description", payableAccountDR.Oid );
 			if (!String.IsNullOrEmpty(nationalStockDR.PowerbaseCode))
 			{
 				selectCommand =  "SELECT * FROM Stock ";
-				selectCommand +=" WHERE Stock.PowerbaseCode = '" +VeldazoClient.Core.HelperString.SqlSafe(nationalStockDR.PowerbaseCode) + "' ";
+				selectCommand +=" WHERE Stock.PowerbaseCode = '" +HelperString.SqlSafe(nationalStockDR.PowerbaseCode) + "' ";
 				selectCommand +=" AND Stock.PreferredPayableAccount=" + payableAccountDR.Oid ;
 
 				DataTable powerbaseTable= commonService.GetDataTableFromSql(selectCommand);
@@ -1261,7 +1260,7 @@ GROUP BY E.Description", payableAccountDR.Oid );
 				// first row returned is used.
 				if (powerbaseTable.Rows.Count > 0)
 				{
-				string veldazoStockCode = VeldazoClient.Core.HelperObject.ObjectToString(powerbaseTable.Rows[0]["Code"]);
+				string veldazoStockCode = HelperObject.ObjectToString(powerbaseTable.Rows[0]["Code"]);
 
 					
 					DisplayProgressInList("Item:" + count + " [" + nationalStockDR.Code + "] Found in database via powerbase [" +
@@ -1284,17 +1283,17 @@ GROUP BY E.Description", payableAccountDR.Oid );
 			// form. Exactly one hit is needed, so duplicates fall through to the next step.
 			if (String.IsNullOrEmpty(nationalStockDR.StandardisedCode))
 			{
-				selectCommand +="\tAND ( Stock.Code='" +  VeldazoClient.Core.HelperString.SqlSafe(nationalStockDR.Code) + "' ) ";
+				selectCommand +="\tAND ( Stock.Code='" +  HelperString.SqlSafe(nationalStockDR.Code) + "' ) ";
 			}
 			else
 			{
-				selectCommand +="\tAND ( Stock.Code='" +  VeldazoClient.Core.HelperString.SqlSafe(nationalStockDR.Code) + 
-					"' OR Stock.Code='" + VeldazoClient.Core.HelperString.SqlSafe(nationalStockDR.StandardisedCode) + "' ) ";
+				selectCommand +="\tAND ( Stock.Code='" +  HelperString.SqlSafe(nationalStockDR.Code) + 
+					"' OR Stock.Code='" + HelperString.SqlSafe(nationalStockDR.StandardisedCode) + "' ) ";
 			}
 			table = commonService.GetDataTableFromSql(selectCommand);
 			if (table.Rows.Count == 1)
 			{
-				string veldazoStockCode = VeldazoClient.Core.HelperObject.ObjectToString(table.Rows[0]["Code"]);
+				string veldazoStockCode = HelperObject.ObjectToString(table.Rows[0]["Code"]);
 				DisplayProgressInList("Item:" + count + " [" + nationalStockDR.Code + "] Found in database via our Stock Code.  Created Link to [" + veldazoStockCode + "].");
 
 				int stockOid = (int) table.Rows[0]["Oid"];
@@ -1310,18 +1309,18 @@ GROUP BY E.Description", payableAccountDR.Oid );
 			// Same two codes again, this time matched against our manufacture marking.
 			if (String.IsNullOrEmpty(nationalStockDR.StandardisedCode))
 			{
-				selectCommand +="\tAND ( Stock.ManufactureMarking='" +  VeldazoClient.Core.HelperString.SqlSafe(nationalStockDR.Code) + "' ) ";
+				selectCommand +="\tAND ( Stock.ManufactureMarking='" +  HelperString.SqlSafe(nationalStockDR.Code) + "' ) ";
 			}
 			else
 			{
-				selectCommand +="\tAND ( Stock.ManufactureMarking='" +  VeldazoClient.Core.HelperString.SqlSafe(nationalStockDR.Code) + 
-					"' OR Stock.ManufactureMarking='" + VeldazoClient.Core.HelperString.SqlSafe(nationalStockDR.StandardisedCode) + "' ) ";
+				selectCommand +="\tAND ( Stock.ManufactureMarking='" +  HelperString.SqlSafe(nationalStockDR.Code) + 
+					"' OR Stock.ManufactureMarking='" + HelperString.SqlSafe(nationalStockDR.StandardisedCode) + "' ) ";
 			}
 			table = commonService.GetDataTableFromSql(selectCommand);
 			if (table.Rows.Count == 1)
 			{
-				string veldazoStockCode = VeldazoClient.Core.HelperObject.ObjectToString(table.Rows[0]["Code"]);
-				string ourManufactureMarking = VeldazoClient.Core.HelperObject.ObjectToString(table.Rows[0]["ManufactureMarking"]);
+				string veldazoStockCode = HelperObject.ObjectToString(table.Rows[0]["Code"]);
+				string ourManufactureMarking = HelperObject.ObjectToString(table.Rows[0]["ManufactureMarking"]);
 				DisplayProgressInList("Item:" + count + " [" + nationalStockDR.Code + "] Found in database via our ManufactureMarking [" + ourManufactureMarking + "] matching NPF Code.  Created Link to [" + veldazoStockCode + "].");
 
 				int stockOid = (int) table.Rows[0]["Oid"];
@@ -1336,13 +1335,13 @@ GROUP BY E.Description", payableAccountDR.Oid );
 			if (!String.IsNullOrEmpty(nationalStockDR.ManufactureMarking))
 			{
 				selectCommand =  "SELECT * FROM Stock ";
-				selectCommand +=" WHERE Stock.ManufactureMarking = '" +VeldazoClient.Core.HelperString.SqlSafe(nationalStockDR.ManufactureMarking) + "' ";
+				selectCommand +=" WHERE Stock.ManufactureMarking = '" +HelperString.SqlSafe(nationalStockDR.ManufactureMarking) + "' ";
 				selectCommand +=" AND Stock.PreferredPayableAccount=" + payableAccountDR.Oid ;
 
 				table = commonService.GetDataTableFromSql(selectCommand);
 				if (table.Rows.Count == 1)
 				{
-					string veldazoStockCode = VeldazoClient.Core.HelperObject.ObjectToString(table.Rows[0]["Code"]);
+					string veldazoStockCode = HelperObject.ObjectToString(table.Rows[0]["Code"]);
 					DisplayProgressInList("Item:" + count + " [" + nationalStockDR.Code + "] Found in database via our ManufactureMarking matching NPF ManufactureMarking [" + 
 						nationalStockDR.ManufactureMarking + "].  Created Link to  [" + veldazoStockCode + "].");
 
@@ -1352,13 +1351,13 @@ GROUP BY E.Description", payableAccountDR.Oid );
 				}
 
 				selectCommand =  "SELECT * FROM Stock ";
-				selectCommand +=" WHERE Stock.Code = '" +VeldazoClient.Core.HelperString.SqlSafe(nationalStockDR.ManufactureMarking) + "' ";
+				selectCommand +=" WHERE Stock.Code = '" +HelperString.SqlSafe(nationalStockDR.ManufactureMarking) + "' ";
 				selectCommand +=" AND Stock.PreferredPayableAccount=" + payableAccountDR.Oid ;
 
 				table = commonService.GetDataTableFromSql(selectCommand);
 				if (table.Rows.Count == 1)
 				{
-					string veldazoStockCode = VeldazoClient.Core.HelperObject.ObjectToString(table.Rows[0]["Code"]);
+					string veldazoStockCode = HelperObject.ObjectToString(table.Rows[0]["Code"]);
 					DisplayProgressInList("Item:" + count + " [" + nationalStockDR.Code + "] Found in database via our Code matching NPF ManufactureMarking [" + 
 						nationalStockDR.ManufactureMarking + "].  Created Link to [" + veldazoStockCode + "].");
 
@@ -1368,13 +1367,13 @@ GROUP BY E.Description", payableAccountDR.Oid );
 				}
 
 				selectCommand =  "SELECT * FROM Stock ";
-				selectCommand +=" WHERE Stock.AlternateCode = '" +VeldazoClient.Core.HelperString.SqlSafe(nationalStockDR.ManufactureMarking) + "' ";
+				selectCommand +=" WHERE Stock.AlternateCode = '" +HelperString.SqlSafe(nationalStockDR.ManufactureMarking) + "' ";
 				selectCommand +=" AND Stock.PreferredPayableAccount=" + payableAccountDR.Oid ;
 
 				table = commonService.GetDataTableFromSql(selectCommand);
 				if (table.Rows.Count == 1)
 				{
-					string veldazoStockCode = VeldazoClient.Core.HelperObject.ObjectToString(table.Rows[0]["Code"]);
+					string veldazoStockCode = HelperObject.ObjectToString(table.Rows[0]["Code"]);
 					DisplayProgressInList("Item:" + count + " [" + nationalStockDR.Code + "] Found in database via our Alternate Code matching NPF ManufactureMarking [" + 
 						nationalStockDR.ManufactureMarking + "].  Created Link to [" + veldazoStockCode + "].");
 
@@ -1392,17 +1391,17 @@ GROUP BY E.Description", payableAccountDR.Oid );
 			selectCommand +="\tAND Stock.PreferredPayableAccount=" + payableAccountDR.Oid ;
 			if (String.IsNullOrEmpty(nationalStockDR.StandardisedCode))
 			{
-				selectCommand +="\tAND ( Stock.AlternateCode='" +  VeldazoClient.Core.HelperString.SqlSafe(nationalStockDR.Code) + "' ) ";
+				selectCommand +="\tAND ( Stock.AlternateCode='" +  HelperString.SqlSafe(nationalStockDR.Code) + "' ) ";
 			}
 			else
 			{
-				selectCommand +="\tAND ( Stock.AlternateCode='" +  VeldazoClient.Core.HelperString.SqlSafe(nationalStockDR.Code) + 
-					"' OR Stock.AlternateCode='" + VeldazoClient.Core.HelperString.SqlSafe(nationalStockDR.StandardisedCode) + "' ) ";
+				selectCommand +="\tAND ( Stock.AlternateCode='" +  HelperString.SqlSafe(nationalStockDR.Code) + 
+					"' OR Stock.AlternateCode='" + HelperString.SqlSafe(nationalStockDR.StandardisedCode) + "' ) ";
 			}
 			table = commonService.GetDataTableFromSql(selectCommand);
 			if (table.Rows.Count == 1)
 			{
-				string veldazoStockCode = VeldazoClient.Core.HelperObject.ObjectToString(table.Rows[0]["Code"]);
+				string veldazoStockCode = HelperObject.ObjectToString(table.Rows[0]["Code"]);
 				DisplayProgressInList("Item:" + count + " [" + nationalStockDR.Code + "] Found in database via our Alternate Code matching NPF Code.  Created Link to [" + veldazoStockCode + "].");
 
 				int stockOid = (int) table.Rows[0]["Oid"];
@@ -1429,15 +1428,15 @@ GROUP BY E.Description", payableAccountDR.Oid );
 		{
 			string selectCommand =  "";
             CommonService commonService = ClientApplicationManager.Instance.Factory.GetCommonService();
-			string stockCode = VeldazoClient.Core.HelperObject.ObjectToString(row["Code"]);
+			string stockCode = HelperObject.ObjectToString(row["Code"]);
 			// Built the same way as the code a new item is given (standardised code, a colon, then
 			// the supplier suffix), so an item added on an earlier run is found here and not added
 			// twice.
-			string baseCode = VeldazoClient.Core.HelperObject.ObjectToString(row["StandardisedCode"]) + ":" + nationalSupplierDR.StockCodeSuffix;
+			string baseCode = HelperObject.ObjectToString(row["StandardisedCode"]) + ":" + nationalSupplierDR.StockCodeSuffix;
 			
 			selectCommand =  "SELECT * FROM PayableStock ";
 			selectCommand += "WHERE PayableStock.OID is not null ";
-			selectCommand +="\tAND PayableStock.SupplierStockCode='" +  VeldazoClient.Core.HelperString.SqlSafe(stockCode) +"' ";
+			selectCommand +="\tAND PayableStock.SupplierStockCode='" +  HelperString.SqlSafe(stockCode) +"' ";
 			selectCommand +="\tAND PayableStock.PayableAccount=" + payableAccountDR.Oid ;
 
 			DataTable table = commonService.GetDataTableFromSql(selectCommand);
@@ -1455,15 +1454,15 @@ GROUP BY E.Description", payableAccountDR.Oid );
 			
 			if (String.IsNullOrEmpty(baseCode))
 			{
-				selectCommand +="\tAND ( Stock.Code='" +  VeldazoClient.Core.HelperString.SqlSafe(stockCode) + 
-					"' OR Stock.ManufactureMarking='" + VeldazoClient.Core.HelperString.SqlSafe(stockCode) + "' ) ";
+				selectCommand +="\tAND ( Stock.Code='" +  HelperString.SqlSafe(stockCode) + 
+					"' OR Stock.ManufactureMarking='" + HelperString.SqlSafe(stockCode) + "' ) ";
 			}
 			else
 			{
-				selectCommand +="\tAND ( Stock.Code='" +  VeldazoClient.Core.HelperString.SqlSafe(stockCode) + 
-					"' OR Stock.ManufactureMarking='" + VeldazoClient.Core.HelperString.SqlSafe(stockCode) + 
-					"'  OR Stock.Code='" + VeldazoClient.Core.HelperString.SqlSafe(baseCode) + 
-					"' OR Stock.ManufactureMarking='" + VeldazoClient.Core.HelperString.SqlSafe(baseCode) + "' ) ";
+				selectCommand +="\tAND ( Stock.Code='" +  HelperString.SqlSafe(stockCode) + 
+					"' OR Stock.ManufactureMarking='" + HelperString.SqlSafe(stockCode) + 
+					"'  OR Stock.Code='" + HelperString.SqlSafe(baseCode) + 
+					"' OR Stock.ManufactureMarking='" + HelperString.SqlSafe(baseCode) + "' ) ";
 			}
 		
 
@@ -1703,7 +1702,7 @@ GROUP BY E.Description", payableAccountDR.Oid );
 				{
 					count ++ ;
 					this.baseListBox1.DisplayProgressInListBox("Loading " + count + " of " + inputTable.Rows.Count + " NPF details for stock required");
-					string stockCode = VeldazoClient.Core.HelperObject.ObjectToString(row["StockCode"]);
+					string stockCode = HelperObject.ObjectToString(row["StockCode"]);
 					string selectCommand = GetBaseNationalPriceFileSelectStatement() ;
 					object select = selectCommand ;
 					select += "  WHERE NationalStock.NationalSupplier=" + nationalSupplierOid 
@@ -1772,7 +1771,7 @@ GROUP BY E.Description", payableAccountDR.Oid );
 				{
 					count ++ ;
 					this.baseListBox1.DisplayProgressInListBox("Checking " + count + " of " + payableAccountTable.Rows.Count + " Suppliers");
-					int nationalSupplierOid = VeldazoClient.Core.HelperObject.ObjectToInt(row["NationalSupplier"]);
+					int nationalSupplierOid = HelperObject.ObjectToInt(row["NationalSupplier"]);
 					// Throws if the supplier is on more than one account, which stops the whole
 					// run at that supplier.
 					PayableAccountDR payableAccountDR = this.GetPayableAccountDRFromNationalSupplierOid(nationalSupplierOid);

@@ -245,6 +245,135 @@ CREATE TABLE Truck (
 -- End of issue 3
 
 -- Issue 4: National price file
+ALTER TABLE Stock ADD DescriptionLineOne VARCHAR(255);
+ALTER TABLE Stock ADD AlternateCode VARCHAR(40);
+ALTER TABLE Stock ADD PowerbaseCode VARCHAR(40);
+ALTER TABLE Stock ADD Brand VARCHAR(100);
+ALTER TABLE Stock ADD ManufactureMarking VARCHAR(100);
+ALTER TABLE Stock ADD UnitDescription VARCHAR(20);
+ALTER TABLE Stock ADD AdditionalKeywords VARCHAR(255);
+ALTER TABLE Stock ADD BuyingInstructions VARCHAR(255);
+ALTER TABLE Stock ADD DescriptionLocked BIT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD SellingPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD SellingPriceLocked BIT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD StandardCostPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD OnHand DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD LastSellingPriceChangeDate DATETIME;
+ALTER TABLE Stock ADD LastSignificantChangeDateTime DATETIME;
+ALTER TABLE Stock ADD LastPriceFeedCheckedDateTime DATETIME;
+ALTER TABLE Stock ADD LastPriceFeedStandardCostPriceUpdateDateTime DATETIME;
+ALTER TABLE Stock ADD InitialAvailabilityDate DATETIME;
+ALTER TABLE Stock ADD ObsoleteDate DATETIME;
+ALTER TABLE Stock ADD ObsoleteDateLocked BIT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD LifeCycle INT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD StockPolicy INT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD StockControl INT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD PurchaseControl INT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD KeyProductIndicator INT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD StockGroup INT;
+ALTER TABLE Stock ADD StockGroupLocked BIT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD SecondaryStockGroup INT;
+ALTER TABLE Stock ADD OverrideDiscountGroup INT;
+ALTER TABLE Stock ADD OverrideDiscountGroupLocked BIT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD SecondaryDiscountGroup INT;
+ALTER TABLE Stock ADD PreferredPayableAccount INT;
+ALTER TABLE Stock ADD IsLinkedToNationalStockFile BIT NOT NULL DEFAULT 0;
+ALTER TABLE DatabaseManager ADD IsDalderoVeldazoClient BIT NOT NULL DEFAULT 0;
+ALTER TABLE DatabaseManager ADD IsPowerbaseVeldazoClient BIT NOT NULL DEFAULT 0;
+
+CREATE TABLE StockManager (
+	Oid INTEGER PRIMARY KEY,
+	MaintenanceSecurityRole INT,
+	StripStockCodeNpfSuffix BIT NOT NULL DEFAULT 0
+);
+
+CREATE TABLE StockGroup (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(40) NOT NULL,
+	Description VARCHAR(100)
+);
+
+CREATE TABLE DiscountGroup (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(40) NOT NULL,
+	Description VARCHAR(100),
+	NpfMaintained BIT NOT NULL DEFAULT 0,
+	NpfHighDiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	NpfLowDiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	NpfMeanDiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	NpfModeDiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE StockBarcode (
+	Oid INTEGER PRIMARY KEY,
+	Stock INT NOT NULL,
+	Code VARCHAR(40) NOT NULL,
+	Quantity DECIMAL(18,4) NOT NULL DEFAULT 1
+);
+
+CREATE TABLE PayableAccount (
+	Oid INTEGER PRIMARY KEY,
+	NationalSupplier INT NOT NULL DEFAULT 0,
+	NationalStockUpdateStockCode BIT NOT NULL DEFAULT 0,
+	NationalStockOverwriteAlternateCode BIT NOT NULL DEFAULT 0,
+	NationalStockAlternateCodeUpdateAlternateCode BIT NOT NULL DEFAULT 0,
+	NationalStockUpdateStockDescription BIT NOT NULL DEFAULT 0,
+	NationalStockUpdateSellingPrice BIT NOT NULL DEFAULT 0,
+	NationalStockUpdateStandardCostPrice BIT NOT NULL DEFAULT 0,
+	NationalStockUpdateStockGroup BIT NOT NULL DEFAULT 0,
+	NationalStockUpdateSecondaryStockGroup BIT NOT NULL DEFAULT 0,
+	NationalStockUpdateDiscountGroup BIT NOT NULL DEFAULT 0,
+	NationalStockUpdateSecondaryDiscountGroup BIT NOT NULL DEFAULT 0,
+	NationalStockUpdateStockGroupAndDiscountDescription BIT NOT NULL DEFAULT 0
+);
+
+CREATE TABLE PayableStock (
+	Oid INTEGER PRIMARY KEY,
+	Stock INT NOT NULL,
+	PayableAccount INT NOT NULL,
+	SupplierStockCode VARCHAR(40),
+	SupplierStockGroup VARCHAR(40),
+	SupplierStockCategory VARCHAR(40),
+	SupplierDiscountGroup VARCHAR(40),
+	NationalSupplierOid INT NOT NULL DEFAULT 0,
+	BuyingUnit DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SellingUnit DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE CommunicationType (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	StoragePath VARCHAR(255)
+);
+
+CREATE TABLE CommunicationManager (
+	Oid INTEGER PRIMARY KEY,
+	OutboundCommunicationType INT,
+	TempDirectoryPath VARCHAR(255)
+);
+
+CREATE TABLE Communication (
+	Oid INTEGER PRIMARY KEY,
+	CommunicationType INT,
+	Staff INT,
+	EnteredByStaff INT,
+	EnteredDateTime DATETIME,
+	Entity INT,
+	Account INT,
+	Description VARCHAR(255),
+	BodyNotes TEXT,
+	TransportMethod INT NOT NULL DEFAULT 0,
+	TransportDateTime DATETIME,
+	Transported BIT NOT NULL DEFAULT 0,
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE CommunicationAttachment (
+	Oid INTEGER PRIMARY KEY,
+	Communication INT NOT NULL,
+	PathFilename VARCHAR(255) NOT NULL
+);
 -- End of issue 4
 
 -- Issue 5: Customer accounts and quotes

@@ -15,6 +15,10 @@ INSERT INTO GeneralLedgerManager (Oid, FinancialEndOfYearDate) VALUES (1, '2026-
 -- End of issue 3
 
 -- Issue 4: National price file
+UPDATE DatabaseManager SET IsDalderoVeldazoClient = 1, IsPowerbaseVeldazoClient = 1;
+INSERT INTO StockManager (Oid, StripStockCodeNpfSuffix) VALUES (1, 0);
+INSERT INTO CommunicationType (Oid, Code, Description, StoragePath) VALUES (1, 'OUTBOUND', 'Outbound', '');
+INSERT INTO CommunicationManager (Oid, OutboundCommunicationType, TempDirectoryPath) VALUES (1, 1, '');
 -- End of issue 4
 
 -- Issue 5: Customer accounts and quotes

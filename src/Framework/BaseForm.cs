@@ -70,6 +70,13 @@ namespace Veldazo
 			set { statusLabelText.Text = value; }
 		}
 
+		/// <summary>Shows a progress message in the status strip at once.</summary>
+		public void DisplayProgress(string message)
+		{
+			StatusStripText = message;
+			Application.DoEvents();
+		}
+
 		public void SetStatusPanelOid(string oid)
 		{
 			statusLabelOid.Text = "Oid: " + oid;

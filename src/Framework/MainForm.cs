@@ -25,6 +25,8 @@ namespace Veldazo
 			AddMenuItem("&Transport", "&Trucks", delegate { return new TruckBrowse(); });
 			// Issue 3
 			// Issue 4
+			AddMenuItem("&Stock", "&Update from National Price File", delegate { ClientApplicationManager.Instance.LoginNationalStock(); return new UpdateFromNationalStockForm(); });
+			AddMenuItem("&Stock", "&Link Items to National Price File", delegate { ClientApplicationManager.Instance.LoginNationalStock(); return new LinkItemsToVeldazoV7Form(); });
 			// Issue 5
 			// Issue 6
 			// Issue 7

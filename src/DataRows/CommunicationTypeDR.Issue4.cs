@@ -1,0 +1,7 @@
+namespace Veldazo
+{
+	public partial class CommunicationTypeDR
+	{
+		public string StoragePath { get { return GetString("StoragePath"); } }
+	}
+}
