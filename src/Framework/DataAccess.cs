@@ -127,14 +127,14 @@ namespace Veldazo
 				}
 				int oldOid = row["Oid"] is DBNull ? 0 : Convert.ToInt32(row["Oid"]);
 				foreach (string column in columns)
-					if (row.RowState == DataRowState.Added ? oldOid > 0 || !column.Equals("Oid", StringComparison.OrdinalIgnoreCase)
+					if (row.RowState == DataRowState.Added || oldOid <= 0 ? oldOid > 0 || !column.Equals("Oid", StringComparison.OrdinalIgnoreCase)
 						: !column.Equals("Oid", StringComparison.OrdinalIgnoreCase) && !Equals(row[column, DataRowVersion.Original], row[column]))
 					{
 						names.Add(column);
 						pairs.Add("@p" + pairs.Count / 2);
 						pairs.Add(row[column]);
 					}
-				if (row.RowState == DataRowState.Modified)
+				if (row.RowState == DataRowState.Modified && oldOid > 0)
 				{
 					if (names.Count > 0)
 						ExecuteNonQuery("UPDATE [" + databaseTableName + "] SET " + string.Join(", ", names.ConvertAll(x => "[" + x + "] = @p" + names.IndexOf(x)))
