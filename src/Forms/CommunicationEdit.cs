@@ -144,6 +144,7 @@ namespace Veldazo
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.communicationTypeLookup1);
 			this.Controls.Add(this.label1);
+			this.StartPosition = FormStartPosition.CenterScreen;
 			this.Text = "Communication";
 			this.Load += new EventHandler(this.CommunicationEdit_Load);
 			((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).EndInit();

@@ -89,6 +89,8 @@ namespace Veldazo
 			button_Cancel.Location = new Point(ClientSize.Width - button_Cancel.Width - 10, top);
 			button_Accept.Location = new Point(button_Cancel.Left - button_Accept.Width - 10, top);
 			button_Accept.Anchor = button_Cancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+			button_Accept.BringToFront();
+			button_Cancel.BringToFront();
 		}
 
 		protected override void OnKeyDown(KeyEventArgs e)
