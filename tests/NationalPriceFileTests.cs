@@ -302,5 +302,35 @@ namespace Veldazo.Tests
 			Assert.Equal(0, Convert.ToInt32(TestDatabase.Scalar("SELECT NationalSupplierOid FROM PayableStock WHERE Stock = @Oid", "@Oid", item)));
 			Assert.Equal(0, Convert.ToInt32(StockValue(item, "IsLinkedToNationalStockFile")));
 		}
+
+		[Fact]
+		public void NationalStockBrowseReturnsTheHighlightedItemToItsCaller()
+		{
+			NationalStockBrowse browse = new NationalStockBrowse { InLookup = true };
+			NationalStockDR picked = null;
+			browse.AcceptHandler = x => picked = (NationalStockDR)x;
+			Show(browse);
+			browse.nationalSupplierLookUp1.IntValue = 2;
+			browse.upperCaseEdit_Keywords.Text = "bolt";
+			browse.HandleSearch();
+
+			Assert.True(browse.HandleAccept());
+			Assert.Equal("B500", picked.Code);
+			Assert.Equal("Bolt Ltd", picked.NationalSupplierName);
+		}
+
+		[Fact]
+		public void CommunicationEditSavesTheTransportedFlagAndKeepsTheAttachments()
+		{
+			CommonService commonService = ClientApplicationManager.Instance.Factory.GetCommonService();
+			int oid = commonService.MakeCommunicationWithAttachments(1, "NPF Price Update", "Body", new System.Collections.Generic.List<string> { "a.csv" }, 0, 0, 0, false);
+			CommunicationEdit edit = new CommunicationEdit { DataSet = commonService.GetCommunicationDataSet(false, oid) };
+			Show(edit);
+			edit.Controls.OfType<SwitchEdit>().Single().Checked = true;
+
+			Assert.True(edit.HandleAccept());
+			Assert.Equal(1, Convert.ToInt32(TestDatabase.Scalar("SELECT Transported FROM Communication WHERE Oid = @Oid", "@Oid", oid)));
+			Assert.Equal("a.csv", TestDatabase.Scalar("SELECT PathFilename FROM CommunicationAttachment WHERE Communication = @Oid", "@Oid", oid));
+		}
 	}
 }

@@ -26,7 +26,18 @@ namespace Veldazo
 			bool create = !File.Exists(path);
 			DataAccess dataAccess = new DataAccess(new SqlServer.SqlServerConnection(path));
 			if (create)
-				dataAccess.ExecuteNonQuery(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "nationalstock.sql")));
+			{
+				try
+				{
+					dataAccess.ExecuteNonQuery(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "nationalstock.sql")));
+				}
+				catch
+				{
+					dataAccess.Connection.Close();
+					File.Delete(path);
+					throw;
+				}
+			}
 			return new ServiceFactory(dataAccess);
 		}
 
