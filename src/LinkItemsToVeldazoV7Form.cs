@@ -1141,7 +1141,7 @@ GROUP BY E.Description", payableAccountDR.Oid );
 				string description = HelperObject.ObjectToString(table.Rows[0]["PreferredPayableAccount"]);
 				int items = HelperObject.ObjectToInt(table.Rows[0]["Items"]);
 				int  linkedItems = HelperObject.ObjectToInt(table.Rows[0]["LinkedItems"]);
-				DisplayProgressInList("Payable Account" + description + ", Items " + items + ", Linked Items " + linkedItems);
+				DisplayProgressInList("Payable Account " + description + ", Items " + items + ", Linked Items " + linkedItems);
 			}
 		}
 
