@@ -23,22 +23,7 @@ namespace Veldazo
 		/// <summary>A factory over the national price file at that path, made from Database/nationalstock.sql when missing.</summary>
 		public static ServiceFactory OpenNationalStockDatabase(string path)
 		{
-			bool create = !File.Exists(path);
-			DataAccess dataAccess = new DataAccess(new SqlServer.SqlServerConnection(path));
-			if (create)
-			{
-				try
-				{
-					dataAccess.ExecuteNonQuery(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "nationalstock.sql")));
-				}
-				catch
-				{
-					dataAccess.Connection.Close();
-					File.Delete(path);
-					throw;
-				}
-			}
-			return new ServiceFactory(dataAccess);
+			return new ServiceFactory(DataAccess.OpenDatabase(path, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "nationalstock.sql"), null));
 		}
 
 		/// <summary>Clients whose stock carries a standard cost the price file keeps up to date.</summary>

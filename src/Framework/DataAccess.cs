@@ -25,7 +25,7 @@ namespace Veldazo
 				connection.Open();
 		}
 
-		/// <summary>Opens the database file, first creating it from the schema and seed scripts when it does not exist.</summary>
+		/// <summary>Opens the database file, first creating it from the schema and seed scripts (a null seed: none) when it does not exist.</summary>
 		public static DataAccess OpenDatabase(string databasePath, string schemaSqlPath, string seedSqlPath)
 		{
 			bool create = !File.Exists(databasePath);
@@ -38,7 +38,8 @@ namespace Veldazo
 				{
 					dataAccess.BeginTransaction();
 					dataAccess.ExecuteNonQuery(File.ReadAllText(schemaSqlPath));
-					dataAccess.ExecuteNonQuery(File.ReadAllText(seedSqlPath));
+					if (seedSqlPath != null)
+						dataAccess.ExecuteNonQuery(File.ReadAllText(seedSqlPath));
 					dataAccess.Commit();
 				}
 				catch

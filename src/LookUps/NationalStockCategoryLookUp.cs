@@ -6,7 +6,10 @@ namespace Veldazo
 		public NationalStockCategoryLookUp() : base("NationalStockCategory", "Code")
 		{
 			if (ClientApplicationManager.Instance != null)
+			{
+				ClientApplicationManager.Instance.LoginNationalStock();
 				Factory = ClientApplicationManager.Instance.NationalStockFactory;
+			}
 		}
 	}
 }

@@ -6,7 +6,10 @@ namespace Veldazo
 		public NationalStockDiscountGroupLookUp() : base("NationalStockDiscountGroup", "Code")
 		{
 			if (ClientApplicationManager.Instance != null)
+			{
+				ClientApplicationManager.Instance.LoginNationalStock();
 				Factory = ClientApplicationManager.Instance.NationalStockFactory;
+			}
 		}
 	}
 }

@@ -6,7 +6,10 @@ namespace Veldazo
 		public NationalSupplierLookUp() : base("NationalSupplier", "Code")
 		{
 			if (ClientApplicationManager.Instance != null)
+			{
+				ClientApplicationManager.Instance.LoginNationalStock();
 				Factory = ClientApplicationManager.Instance.NationalStockFactory;
+			}
 		}
 	}
 }
