@@ -690,7 +690,7 @@ namespace Veldazo
 			this.components = new System.ComponentModel.Container();
 			System.Windows.Forms. DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms. DataGridViewCellStyle();
 			System.Windows.Forms. DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms. DataGridViewCellStyle();
-			this.button_MarkAsProcessed = new System.Windows.Forms. Button();
+			this.button_MarkAsProcessed = new Button();
 			this.baseCombo_OtherCompanyDatabase = new Veldazo. BaseCombo();
 			this.dataGridViewBase1 = new Veldazo. DataGridViewBase();
 			this.label2 = new System.Windows.Forms. Label();

@@ -733,7 +733,7 @@ namespace Veldazo
 
             catch (Exception ex)
             {
-                BaseForm.DisplayException(ex);
+                DisplayException(ex);
             }
             return;
         }
@@ -843,9 +843,9 @@ namespace Veldazo
             this.switchEdit_SundryOnly = new Veldazo.SwitchEdit();
             this.contactPointLookUp1 = new Veldazo.ContactPointLookUp();
             this.baseCombo1 = new Veldazo.BaseCombo();
-            this.button_SendHighlighted = new System.Windows.Forms.Button();
-            this.button_PreviewHighlighted = new System.Windows.Forms.Button();
-            this.button_PrintSendAll = new System.Windows.Forms.Button();
+            this.button_SendHighlighted = new Button();
+            this.button_PreviewHighlighted = new Button();
+            this.button_PrintSendAll = new Button();
             this.label11 = new System.Windows.Forms.Label();
             this.moneyEdit_TotalExcludingTax = new Veldazo.MoneyEdit();
             this.moneyEdit_TotalIncludingTax = new Veldazo.MoneyEdit();

@@ -4,9 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using VeldazoClient;
-using VeldazoAbstractClientServices;
-using VeldazoV7DataDefinition;
 
 
 namespace Veldazo

@@ -343,7 +343,7 @@ NOT (ISNULL(Opening.Amount,0) = 0 AND ISNULL(Closing.Amount,0) = 0 AND Mth.Accou
 		#region Windows Form Designer generated code
 		private void InitializeComponent()
 		{
-            this.button_Transport = new System.Windows.Forms.Button();
+            this.button_Transport = new Button();
             this.baseListBox1 = new Veldazo.BaseListBox();
             this.SuspendLayout();
             // 

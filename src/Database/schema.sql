@@ -260,6 +260,258 @@ CREATE TABLE Truck (
 -- End of issue 8
 
 -- Issue 9: Receivable invoices and reports
+ALTER TABLE Account ADD Branch INT;
+ALTER TABLE Account ADD Company INT;
+ALTER TABLE Account ADD Department INT;
+ALTER TABLE Account ADD Currency INT;
+ALTER TABLE Account ADD Region INT;
+ALTER TABLE Account ADD Balance DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD BalanceCurrent DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD MonthThis DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD Month1 DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD Month2 DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD Month3 DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD Month4 DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD Month5 DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD Month6 DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD Unallocated DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD OpenedDate DATETIME;
+ALTER TABLE Account ADD OverdueNextActionDate DATETIME;
+ALTER TABLE Account ADD OverdueNotes TEXT;
+ALTER TABLE Account ADD LastSettlorTransactionAmount DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD LastSettlorTransactionDate DATETIME;
+ALTER TABLE Account ADD CreditLimit DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD OverdueCreditStaff INT;
+ALTER TABLE Account ADD StatementNextDate DATETIME;
+ALTER TABLE Account ADD StatementTransactionCountSinceLastStatement INT NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD StatementContactPoint INT;
+ALTER TABLE Account ADD DirectDebitStatementBalance BIT NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD DirectDebitStatementBalanceDiscount DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD InternalNotes TEXT;
+ALTER TABLE Entity ADD Staff INT;
+ALTER TABLE Entity ADD Industry INT;
+ALTER TABLE Entity ADD EntityGroup INT;
+ALTER TABLE AccountTransaction ADD AccountTransactionType INT;
+ALTER TABLE AccountTransaction ADD OurReference VARCHAR(100);
+ALTER TABLE AccountTransaction ADD YourReference VARCHAR(100);
+ALTER TABLE AccountTransaction ADD Description VARCHAR(255);
+ALTER TABLE AccountTransaction ADD TaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE AccountTransaction ADD OtherSystemAllocated BIT NOT NULL DEFAULT 0;
+ALTER TABLE AccountTransaction ADD OtherSystemAllocatedDetails VARCHAR(100);
+ALTER TABLE Stock ADD StockCategory INT;
+ALTER TABLE Stock ADD StockGroup INT;
+ALTER TABLE Stock ADD DiscountGroup INT;
+ALTER TABLE Stock ADD SecondaryStockGroup INT;
+ALTER TABLE Stock ADD SecondaryDiscountGroup INT;
+ALTER TABLE Stock ADD PreferredPayableAccount INT;
+ALTER TABLE Stock ADD StockControl INT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD StockPolicy INT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD KeyProductIndicator INT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD LifeCycle INT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD PurchaseControl INT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD IsMiscStock BIT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD IsLinkedToNationalStockFile BIT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD SellingPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD LastPurchaseCostPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD StandardCost DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD PurchasesGeneralLedgerAccount INT;
+ALTER TABLE ReceivableInvoice ADD BillToReceivableAccount INT;
+ALTER TABLE ReceivableInvoice ADD Branch INT;
+ALTER TABLE ReceivableInvoice ADD Staff INT;
+ALTER TABLE ReceivableInvoice ADD MarginApprovedBy INT;
+ALTER TABLE ReceivableInvoice ADD InvoiceDeliveredDateTime DATETIME;
+ALTER TABLE ReceivableInvoice ADD PackingSlipNos VARCHAR(255);
+ALTER TABLE ReceivableInvoiceLine ADD GeneralLedgerAccount INT;
+ALTER TABLE ReceivableInvoiceLine ADD PricingReference VARCHAR(40);
+ALTER TABLE ReceivableInvoiceLine ADD OurReference VARCHAR(100);
+ALTER TABLE ReceivableInvoiceLine ADD YourReference VARCHAR(100);
+ALTER TABLE ReceivableInvoiceLine ADD CostPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE PayableInvoice ADD Branch INT;
+ALTER TABLE PayableInvoice ADD InvoiceDate DATETIME;
+ALTER TABLE PayableInvoice ADD SupplierInvoiceNo VARCHAR(40);
+ALTER TABLE PayableInvoice ADD YourReference VARCHAR(100);
+ALTER TABLE PayableInvoiceLine ADD GeneralLedgerAccount INT;
+ALTER TABLE PayableInvoiceLine ADD Tax INT;
+ALTER TABLE PayableInvoiceLine ADD SortOrder INT NOT NULL DEFAULT 0;
+ALTER TABLE PayableInvoiceLine ADD DiscountedPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE PayableInvoiceLine ADD ExcludingTaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE DatabaseManager ADD BranchAdministratorSecurityRole INT;
+ALTER TABLE DatabaseManager ADD BranchManagerSecurityRole INT;
+ALTER TABLE DatabaseManager ADD BackOfficeAdministratorSecurityRole INT;
+ALTER TABLE DatabaseManager ADD DefaultBranch INT;
+ALTER TABLE DatabaseManager ADD OtherDatabaseNames VARCHAR(255);
+ALTER TABLE DatabaseManager ADD ThisDatabaseAccountPrefixForTransfers VARCHAR(20);
+
+CREATE TABLE ReceivableAccount (
+	Oid INTEGER PRIMARY KEY,
+	InvoiceDeliverTime INT NOT NULL DEFAULT 0,
+	InvoiceContactPoint INT,
+	InvoiceCreateTime INT NOT NULL DEFAULT 0,
+	PackingSlipFormat INT NOT NULL DEFAULT 0,
+	SalesOrderReferenceRequired BIT NOT NULL DEFAULT 0,
+	ReceivableContractGroup INT,
+	TradingChain INT,
+	Channel INT
+);
+
+CREATE TABLE ContactPoint (
+	Oid INTEGER PRIMARY KEY,
+	Entity INT,
+	Type INT NOT NULL DEFAULT 0,
+	Description VARCHAR(100),
+	DeliveryAddress VARCHAR(255),
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE AccountType (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	Description VARCHAR(100),
+	AccountTypeGroup INT,
+	DefaultTax INT
+);
+
+CREATE TABLE AccountStatement (
+	Oid INTEGER PRIMARY KEY,
+	Account INT NOT NULL,
+	OpeningDate DATETIME,
+	ClosingDate DATETIME,
+	OpeningBalance DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ClosingBalance DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TransportContactPoint INT,
+	TransportDateTime DATETIME,
+	CreatedDateTime DATETIME
+);
+
+CREATE TABLE DirectDebit (
+	Oid INTEGER PRIMARY KEY,
+	Account INT NOT NULL,
+	DueDate DATETIME,
+	Amount DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	AccountStatement INT,
+	Description VARCHAR(100),
+	Processed BIT NOT NULL DEFAULT 0
+);
+
+CREATE TABLE ReceivableManager (
+	Oid INTEGER PRIMARY KEY,
+	AccountTypeGroup INT,
+	MonthEndingDate DATETIME,
+	ViewInvoiceBrowseSecurityRole INT,
+	PrintSendInvoiceSecurityRole INT,
+	OverdueManagementSecurityRole INT,
+	ReceivableOverdueAccountReportSecurityRole INT,
+	ReceivableStockConfidentialReportSecurityRole INT,
+	InvoiceAnalysisReportSecurityRole INT,
+	PackingSlipAnalysisReportSecurityRole INT,
+	InterCompanyChargingSecurityRole INT,
+	InterCompanyNonStockItem INT,
+	ReceivableStatementPrintBranchDetails BIT NOT NULL DEFAULT 0,
+	ReceivableStatementSuppressAccountType BIT NOT NULL DEFAULT 0
+);
+
+CREATE TABLE StockManager (
+	Oid INTEGER PRIMARY KEY,
+	StockMarginSummaryReportSecurityRole INT,
+	PurchasesGeneralLedgerAccount INT
+);
+
+CREATE TABLE EmailManager (
+	Oid INTEGER PRIMARY KEY,
+	SMTPHost VARCHAR(100),
+	SMTPPort INT NOT NULL DEFAULT 0,
+	DefaultEmailAddress VARCHAR(255)
+);
+
+CREATE TABLE SalesOrder (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	ReceivableAccount INT,
+	Branch INT,
+	Status INT NOT NULL DEFAULT 0,
+	PackingSlipStatus INT NOT NULL DEFAULT 0,
+	InvoiceStatus INT NOT NULL DEFAULT 0,
+	MarginStatus INT NOT NULL DEFAULT 0,
+	EnteredDateTime DATETIME,
+	EnteredByStaff INT,
+	InvoiceCreateTime INT NOT NULL DEFAULT 0,
+	PackingSlipFormat INT NOT NULL DEFAULT 0,
+	ClientOrderNo VARCHAR(40),
+	ClientOrderReference VARCHAR(40),
+	TakenBy VARCHAR(100),
+	InternalNotes TEXT,
+	ClientNotes TEXT
+);
+
+CREATE TABLE SalesOrderLine (
+	Oid INTEGER PRIMARY KEY,
+	SalesOrder INT NOT NULL,
+	SortOrder INT NOT NULL DEFAULT 0,
+	Stock INT,
+	Tax INT,
+	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DeliveredToday DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SuppliedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	NotYetSuppliedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Price DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DiscountedPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ReferencePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	CostPriceMarginReport DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ExcludingTaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+	PricingReference VARCHAR(40),
+	OverrideSalesGeneralLedgerAccount INT,
+	OverrideClientOrderNo VARCHAR(40),
+	SomeInvoiced BIT NOT NULL DEFAULT 0,
+	DeliveredIn BIT NOT NULL DEFAULT 0,
+	ClientNotes TEXT,
+	InternalNotes TEXT,
+	SalesQuoteSupplierContractRef VARCHAR(40),
+	SalesQuoteSupplierPayableAccount INT,
+	SupplierOverridePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SupplierOverrideDiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE PackingSlip (
+	Oid INTEGER PRIMARY KEY,
+	SalesOrder INT NOT NULL,
+	PackingSlipNo INT NOT NULL DEFAULT 0,
+	Staff INT,
+	DispatchedDateTime DATETIME,
+	TakenBy VARCHAR(100),
+	PackingSlipNotes TEXT,
+	InternalNotes TEXT,
+	ReceivableInvoice INT
+);
+
+CREATE TABLE PackingSlipLine (
+	Oid INTEGER PRIMARY KEY,
+	PackingSlip INT NOT NULL,
+	SalesOrderLine INT,
+	Stock INT,
+	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Tax (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	Description VARCHAR(100),
+	TaxRate1 DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE AccountTransactionType (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	Description VARCHAR(100)
+);
+
+CREATE TABLE StockListItem (
+	Oid INTEGER PRIMARY KEY,
+	StockList INT NOT NULL,
+	Stock INT NOT NULL
+);
+
 -- End of issue 9
 
 -- Issue 10: Contacts

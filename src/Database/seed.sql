@@ -30,6 +30,21 @@ INSERT INTO GeneralLedgerManager (Oid, FinancialEndOfYearDate) VALUES (1, '2026-
 -- End of issue 8
 
 -- Issue 9: Receivable invoices and reports
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (900, 'VIEWINVOICEBROWSE', 'View Invoice Browse');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (901, 'PRINTSENDINVOICE', 'Print Send Invoice');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (902, 'OVERDUEMANAGEMENT', 'Overdue Management');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (903, 'OVERDUEACCOUNTREPORT', 'Overdue Account Report');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (904, 'STOCKCONFIDENTIALREPORT', 'Stock Confidential Report');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (905, 'INVOICEANALYSISREPORT', 'Invoice Analysis Report');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (906, 'PACKINGSLIPANALYSISREPORT', 'Packing Slip Analysis Report');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (907, 'MARGINSUMMARYREPORT', 'Margin Summary Report');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (908, 'INTERCOMPANYCHARGING', 'Inter Company Charging');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (909, 'BACKOFFICEADMINISTRATOR', 'Back Office Administrator');
+INSERT INTO AccountType (Oid, Code, Description, AccountTypeGroup) VALUES (900, 'DEBTORS', 'Debtors', 1);
+INSERT INTO ReceivableManager (Oid, AccountTypeGroup, MonthEndingDate, ViewInvoiceBrowseSecurityRole, PrintSendInvoiceSecurityRole, OverdueManagementSecurityRole, ReceivableOverdueAccountReportSecurityRole, ReceivableStockConfidentialReportSecurityRole, InvoiceAnalysisReportSecurityRole, PackingSlipAnalysisReportSecurityRole, InterCompanyChargingSecurityRole) VALUES (1, 1, '2026-11-30 00:00:00', 900, 901, 902, 903, 904, 905, 906, 908);
+INSERT INTO StockManager (Oid, StockMarginSummaryReportSecurityRole) VALUES (1, 907);
+INSERT INTO EmailManager (Oid, SMTPHost, SMTPPort, DefaultEmailAddress) VALUES (1, 'localhost', 25, 'accounts@localhost');
+UPDATE DatabaseManager SET BackOfficeAdministratorSecurityRole = 909, DefaultBranch = 1;
 -- End of issue 9
 
 -- Issue 10: Contacts

@@ -30,6 +30,18 @@ namespace Veldazo
 			// Issue 7
 			// Issue 8
 			// Issue 9
+			AddMenuItem("&Receivables", "&Invoices", delegate { return new ReceivableInvoiceBrowse(); });
+			AddMenuItem("&Receivables", "&Overdue Management", delegate { return new ReceivableOverdueManagementBrowse(); });
+			AddMenuItem("&Receivables", "&Statements", delegate { return new ReceivableStatementCreateForm(); });
+			AddMenuItem("&Receivables", "Charge &Inter-Company Customers", delegate { return new ChargeOurInterCompanyCustomersForm(); });
+			AddMenuItem("&Reports", "&Overdue Accounts", delegate { return new ReceivableOverdueAccountReportEdit(); });
+			AddMenuItem("&Reports", "Stock &Confidential", delegate { return new ReceivableStockConfidentialReportEdit(); });
+			AddMenuItem("&Reports", "Invoice Analysis &Across Months", delegate { return new ReceivableInvoiceAnalysisAcrossMonthReportEdit(); });
+			AddMenuItem("&Reports", "C&ustomer Invoice Analysis", delegate { return new CustomerInvoiceAnalysisReportEdit(); });
+			AddMenuItem("&Reports", "&Invoice Analysis", delegate { return new InvoiceAnalysisReportEdit(); });
+			AddMenuItem("&Reports", "Invoiced &Packing Slip Analysis", delegate { return new InvoicedPackingSlipAnalysisReportEdit(); });
+			AddMenuItem("&Reports", "Packing &Slip Analysis", delegate { return new PackingSlipAnalysisReportEdit(); });
+			AddMenuItem("&Reports", "&Margin Summary", delegate { return new MarginSummaryReportEdit(); });
 			// Issue 10
 			// Issue 11
 			ToolStripMenuItem window = new ToolStripMenuItem("&Window");

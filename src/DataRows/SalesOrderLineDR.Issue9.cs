@@ -1,0 +1,9 @@
+using System.Data;
+
+namespace Veldazo
+{
+	public partial class SalesOrderLineDR
+	{
+		public int OverrideSalesGeneralLedgerAccount { get { return GetInt("OverrideSalesGeneralLedgerAccount"); } set { SetValue("OverrideSalesGeneralLedgerAccount", value); } }
+	}
+}
