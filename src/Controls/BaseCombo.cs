@@ -127,11 +127,14 @@ namespace Veldazo
 			DataTable table = DataSource as DataTable;
 			if (table == null)
 				return;
+			object selected = SelectedValue;
 			foreach (DataRow row in table.Select())
 			{
 				if (Convert.ToInt32(row["Value"]) == value)
 					table.Rows.Remove(row);
 			}
+			if (selected != null && Convert.ToInt32(selected) != value)
+				SelectedValue = selected;
 		}
 	}
 }

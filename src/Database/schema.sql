@@ -506,6 +506,30 @@ CREATE TABLE AccountTransactionType (
 	Description VARCHAR(100)
 );
 
+CREATE TABLE Currency (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	Description VARCHAR(100)
+);
+
+CREATE TABLE Department (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	Description VARCHAR(100)
+);
+
+CREATE TABLE Region (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	Description VARCHAR(100)
+);
+
+CREATE TABLE StockGroup (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	Description VARCHAR(100)
+);
+
 CREATE TABLE StockListItem (
 	Oid INTEGER PRIMARY KEY,
 	StockList INT NOT NULL,

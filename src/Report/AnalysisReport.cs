@@ -47,7 +47,7 @@ namespace Veldazo.Report
 
 		protected void Where(string condition, object value)
 		{
-			where += " AND " + condition.Replace("@p", Parameter(value));
+			where += " AND " + System.Text.RegularExpressions.Regex.Replace(condition, @"@p(?!\d)", Parameter(value));
 		}
 
 		/// <summary>A parameter of the query holding the value: its name.</summary>
