@@ -335,8 +335,8 @@ namespace Veldazo
 				
 				if(receivableAccountDR==null)
 				{
-					dataSet = rService.GetReceivableAccountDataSet(false,ourReceivableAccountOid,false,false);
-					receivableAccountDR = new ReceivableAccountDR(dataSet);
+					accountDataSet = rService.GetReceivableAccountDataSet(false,ourReceivableAccountOid,false,false);
+					receivableAccountDR = new ReceivableAccountDR(accountDataSet);
 				}
 				// The branch falls back from the order, to the account, to the database default.
 				if(salesOrderDR.Branch==0) salesOrderDR.Branch=ourReceivableAccountDR.Branch;

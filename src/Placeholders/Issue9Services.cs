@@ -5,6 +5,18 @@ using System.Data;
 
 namespace Veldazo
 {
+	/// <summary>New rows' empty numbers and switches become zero, as the not-null columns need.</summary>
+	internal static class Issue9Placeholder
+	{
+		public static void ZeroNulls(DataTable table)
+		{
+			foreach (DataRow row in table.Rows)
+				foreach (DataColumn column in table.Columns)
+					if (row.RowState == DataRowState.Added && row[column] is DBNull && column.ColumnName != "Oid" && (column.DataType == typeof(decimal) || column.DataType == typeof(int) || column.DataType == typeof(bool)))
+						row[column] = Convert.ChangeType(0, column.DataType);
+		}
+	}
+
 	public partial class AccountService
 	{
 		/// <summary>The account of that code with its type's default tax as table V7Tax; null when there is none.</summary>
@@ -57,6 +69,8 @@ namespace Veldazo
 					lineDR.Quantity = lineDR.Quantity;
 				}
 				dataSet.Tables["PayableInvoice"].Rows[0]["Oid"] = -1;
+				Issue9Placeholder.ZeroNulls(dataSet.Tables["PayableInvoice"]);
+				Issue9Placeholder.ZeroNulls(lines);
 				dataSet.Tables["PayableInvoice"].Rows[0]["YourReference"] = yourReference;
 				Dictionary<int, int> oids = dataAccess.SaveTable(dataSet.Tables["PayableInvoice"], "PayableInvoice");
 				foreach (DataRow line in lines.Rows)
@@ -111,6 +125,7 @@ namespace Veldazo
 			dataAccess.BeginTransaction();
 			try
 			{
+				Issue9Placeholder.ZeroNulls(dataSet.Tables["SalesOrderLine"]);
 				Dictionary<int, int> oids = dataAccess.SaveTable(dataSet.Tables["SalesOrder"], "SalesOrder");
 				DataAccess.CarryNewOids(dataSet.Tables["SalesOrderLine"], "SalesOrder", oids);
 				dataAccess.SaveTable(dataSet.Tables["SalesOrderLine"], "SalesOrderLine");
