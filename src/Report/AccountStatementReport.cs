@@ -23,10 +23,10 @@ namespace Veldazo.Report
 			Where("T.Account = @p", statement["Account"]);
 			FilterDates("T.TransactionDate", HelperObject.ObjectToDateTime(statement["OpeningDate"]), HelperObject.ObjectToDateTime(statement["ClosingDate"]));
 			Filter(!includeTransactions, "1 = 0");
-			Layout("Statement", Read("SELECT T.TransactionDate, T.OurReference AS Reference, T.Description, T.Amount FROM AccountTransaction T", "T.TransactionDate, T.Oid"), null, false,
+			Layout("Transactions", Read("SELECT T.TransactionDate, T.OurReference AS Reference, T.Description, T.Amount FROM AccountTransaction T", "T.TransactionDate, T.Oid"), null, false,
 				"TransactionDate", "Reference", "Description", "Amount");
 			ReportHeaderBand header = new ReportHeaderBand();
-			AddLines(header, statement["Code"] + "  " + statement["Name"], printBranchDetails ? "Branch: " + statement["BranchDescription"] : null,
+			AddLines(header, "STATEMENT", statement["Code"] + "  " + statement["Name"], printBranchDetails ? "Branch: " + statement["BranchDescription"] : null,
 				suppressAccountType ? null : "Account Type: " + statement["AccountTypeDescription"], "Statement to " + HelperObject.ObjectToDateTime(statement["ClosingDate"]).ToString("dd-MMM-yy"),
 				"Opening Balance: " + HelperObject.ObjectToDecimal(statement["OpeningBalance"]).ToString("n2"));
 			ReportFooterBand footer = new ReportFooterBand();

@@ -108,8 +108,8 @@ namespace Veldazo.Report
 		}
 
 		/// <summary>
-		/// Lays out the rows: a title, a heading per column, a line per row (none when summaryOnly), totals of the
-		/// decimal columns per value of the group column (if any) and for the report.
+		/// Lays out the rows: a title, a heading per column, a line per row (none when summaryOnly), totals of the amount
+		/// columns (prices and percents aside) per value of the group column (if any) and for the report.
 		/// </summary>
 		protected void Layout(string title, DataTable table, string groupColumn, bool summaryOnly, params string[] columns)
 		{
@@ -135,14 +135,15 @@ namespace Veldazo.Report
 			{
 				Type type = table.Columns[column].DataType;
 				bool amount = type == typeof(decimal) || type == typeof(double);
-				float width = amount ? 96 : type == typeof(DateTime) ? 88 : type == typeof(string) ? 176 : 64;
-				header.Controls.Add(NewLabel(column, left, 20, width));
+				float width = amount ? 96 : type == typeof(DateTime) ? 88 : type != typeof(string) ? 64 : column.EndsWith("Code") || column.EndsWith("No") ? 104 : 176;
+				header.Controls.Add(NewLabel(System.Text.RegularExpressions.Regex.Replace(column, "(?<=[a-z0-9])(?=[A-Z])", " "), left, 20, width));
 				XRLabel label = NewLabel(null, left, 0, width);
 				label.DataBindings.Add("Text", null, column, amount ? "n2" : type == typeof(DateTime) ? "dd-MMM-yy" : null);
-				detail.Controls.Add(label);
 				if (amount)
-				{
 					header.Controls[header.Controls.Count - 1].TextAlignment = label.TextAlignment = TextAlignment.TopRight;
+				detail.Controls.Add(label);
+				if (amount && !column.EndsWith("Price") && !column.EndsWith("Percent"))
+				{
 					footer.Controls.Add(NewSum(column, left, width, SummaryRunning.Report));
 					groupFooter.Controls.Add(NewSum(column, left, width, SummaryRunning.Group));
 				}
