@@ -163,6 +163,21 @@ namespace Veldazo.Tests
 			edit.Close();
 		}
 
+		[Theory]
+		[InlineData(enumAccountOverdueSelection.AllOverduePeriods, "ACME,BETA")]
+		[InlineData(enumAccountOverdueSelection.Only30Days, "BETA")]
+		[InlineData(enumAccountOverdueSelection.OverdueAmountWorseThan30Days, "ACME")]
+		[InlineData(enumAccountOverdueSelection.OverdueAmountWorseThan60Days, "")]
+		public void OverdueBucketsStartAtTheirMonth(enumAccountOverdueSelection selection, string codes)
+		{
+			TestDatabase.Execute("UPDATE Account SET Month2 = 20 WHERE Oid = 11");
+			ReceivableOverdueManagementBrowse browse = Show(new ReceivableOverdueManagementBrowse());
+			TestDatabase.Field<BaseCombo>(browse, "baseCombo_OverdueSelection").SelectedValue = selection;
+			browse.HandleSearch();
+			Assert.Equal(codes, string.Join(",", TestDatabase.Field<DataGridViewBase>(browse, "dataGridViewBase1").Rows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem)["Code"])));
+			browse.Close();
+		}
+
 		[Fact]
 		public void H10_StatementsAreCreatedWithBalancesAndADirectDebit()
 		{

@@ -524,6 +524,60 @@ CREATE TABLE Region (
 	Description VARCHAR(100)
 );
 
+CREATE TABLE Channel (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	Description VARCHAR(100)
+);
+
+CREATE TABLE DiscountGroup (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	Description VARCHAR(100)
+);
+
+CREATE TABLE EntityGroup (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	Description VARCHAR(100)
+);
+
+CREATE TABLE GeneralLedgerAccount (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	Description VARCHAR(100)
+);
+
+CREATE TABLE Industry (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	Description VARCHAR(100)
+);
+
+CREATE TABLE ReceivableContractGroup (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	Description VARCHAR(100)
+);
+
+CREATE TABLE StockCategory (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	Description VARCHAR(100)
+);
+
+CREATE TABLE StockList (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	Description VARCHAR(100)
+);
+
+CREATE TABLE TradingChain (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	Description VARCHAR(100)
+);
+
 CREATE TABLE StockGroup (
 	Oid INTEGER PRIMARY KEY,
 	Code VARCHAR(20),
