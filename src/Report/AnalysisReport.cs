@@ -135,7 +135,7 @@ namespace Veldazo.Report
 			{
 				Type type = table.Columns[column].DataType;
 				bool amount = type == typeof(decimal) || type == typeof(double);
-				float width = amount ? 96 : type == typeof(DateTime) ? 88 : type != typeof(string) ? 64 : column.EndsWith("Code") || column.EndsWith("No") ? 104 : 176;
+				float width = amount ? 96 : type == typeof(DateTime) ? 104 : type != typeof(string) ? 64 : column.EndsWith("Code") || column.EndsWith("No") ? 104 : 176;
 				header.Controls.Add(NewLabel(System.Text.RegularExpressions.Regex.Replace(column, "(?<=[a-z0-9])(?=[A-Z])", " "), left, 20, width));
 				XRLabel label = NewLabel(null, left, 0, width);
 				label.DataBindings.Add("Text", null, column, amount ? "n2" : type == typeof(DateTime) ? "dd-MMM-yy" : null);
