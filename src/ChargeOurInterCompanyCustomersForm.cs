@@ -335,8 +335,8 @@ namespace Veldazo
 				
 				if(receivableAccountDR==null)
 				{
-					dataSet = rService.GetReceivableAccountDataSet(false,ourReceivableAccountOid,false,false);
-					receivableAccountDR = new ReceivableAccountDR(dataSet);
+					accountDataSet = rService.GetReceivableAccountDataSet(false,ourReceivableAccountOid,false,false);
+					receivableAccountDR = new ReceivableAccountDR(accountDataSet);
 				}
 				// The branch falls back from the order, to the account, to the database default.
 				if(salesOrderDR.Branch==0) salesOrderDR.Branch=ourReceivableAccountDR.Branch;
@@ -690,7 +690,7 @@ namespace Veldazo
 			this.components = new System.ComponentModel.Container();
 			System.Windows.Forms. DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms. DataGridViewCellStyle();
 			System.Windows.Forms. DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms. DataGridViewCellStyle();
-			this.button_MarkAsProcessed = new System.Windows.Forms. Button();
+			this.button_MarkAsProcessed = new Button();
 			this.baseCombo_OtherCompanyDatabase = new Veldazo. BaseCombo();
 			this.dataGridViewBase1 = new Veldazo. DataGridViewBase();
 			this.label2 = new System.Windows.Forms. Label();
