@@ -64,7 +64,15 @@ CREATE TABLE DatabaseManager (
 	Oid INTEGER PRIMARY KEY,
 	Name VARCHAR(100),
 	ErrorLogPathAndFilename VARCHAR(255),
-	IsTransportSystemActive BIT NOT NULL DEFAULT 0
+	IsTransportSystemActive BIT NOT NULL DEFAULT 0,
+	IsDalderoVeldazoClient BIT NOT NULL DEFAULT 0,
+	IsPowerbaseVeldazoClient BIT NOT NULL DEFAULT 0,
+	BranchAdministratorSecurityRole INT,
+	BranchManagerSecurityRole INT,
+	BackOfficeAdministratorSecurityRole INT,
+	DefaultBranch INT,
+	OtherDatabaseNames VARCHAR(255),
+	ThisDatabaseAccountPrefixForTransfers VARCHAR(20)
 );
 
 CREATE TABLE TransportManager (
@@ -81,7 +89,10 @@ CREATE TABLE Entity (
 	Oid INTEGER PRIMARY KEY,
 	Code VARCHAR(20),
 	Description VARCHAR(100),
-	Active BIT NOT NULL DEFAULT 1
+	Active BIT NOT NULL DEFAULT 1,
+	Staff INT,
+	Industry INT,
+	EntityGroup INT
 );
 
 CREATE TABLE Account (
@@ -90,7 +101,35 @@ CREATE TABLE Account (
 	Description VARCHAR(100),
 	MainEntity INT,
 	AccountType INT,
-	Active BIT NOT NULL DEFAULT 1
+	Active BIT NOT NULL DEFAULT 1,
+	Branch INT,
+	Company INT,
+	Department INT,
+	Currency INT,
+	Region INT,
+	Balance DECIMAL(18,4) NOT NULL DEFAULT 0,
+	BalanceCurrent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	MonthThis DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Month1 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Month2 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Month3 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Month4 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Month5 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Month6 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Unallocated DECIMAL(18,4) NOT NULL DEFAULT 0,
+	OpenedDate DATETIME,
+	OverdueNextActionDate DATETIME,
+	OverdueNotes TEXT,
+	LastSettlorTransactionAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+	LastSettlorTransactionDate DATETIME,
+	CreditLimit DECIMAL(18,4) NOT NULL DEFAULT 0,
+	OverdueCreditStaff INT,
+	StatementNextDate DATETIME,
+	StatementTransactionCountSinceLastStatement INT NOT NULL DEFAULT 0,
+	StatementContactPoint INT,
+	DirectDebitStatementBalance BIT NOT NULL DEFAULT 0,
+	DirectDebitStatementBalanceDiscount DECIMAL(18,4) NOT NULL DEFAULT 0,
+	InternalNotes TEXT
 );
 
 CREATE TABLE AccountTransaction (
@@ -98,21 +137,73 @@ CREATE TABLE AccountTransaction (
 	Account INT,
 	TransactionDate DATETIME,
 	Reference VARCHAR(100),
-	Amount DECIMAL(18,2) NOT NULL DEFAULT 0
+	Amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	AccountTransactionType INT,
+	OurReference VARCHAR(100),
+	YourReference VARCHAR(100),
+	Description VARCHAR(255),
+	TaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+	OtherSystemAllocated BIT NOT NULL DEFAULT 0,
+	OtherSystemAllocatedDetails VARCHAR(100)
 );
 
 CREATE TABLE Stock (
 	Oid INTEGER PRIMARY KEY,
 	Code VARCHAR(40) NOT NULL,
 	Description VARCHAR(255),
-	Active BIT NOT NULL DEFAULT 1
+	Active BIT NOT NULL DEFAULT 1,
+	DescriptionLineOne VARCHAR(255),
+	AlternateCode VARCHAR(40),
+	PowerbaseCode VARCHAR(40),
+	Brand VARCHAR(100),
+	ManufactureMarking VARCHAR(100),
+	UnitDescription VARCHAR(20),
+	AdditionalKeywords VARCHAR(255),
+	BuyingInstructions VARCHAR(255),
+	DescriptionLocked BIT NOT NULL DEFAULT 0,
+	SellingPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SellingPriceLocked BIT NOT NULL DEFAULT 0,
+	StandardCostPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	OnHand DECIMAL(18,4) NOT NULL DEFAULT 0,
+	LastSellingPriceChangeDate DATETIME,
+	LastSignificantChangeDateTime DATETIME,
+	LastPriceFeedCheckedDateTime DATETIME,
+	LastPriceFeedStandardCostPriceUpdateDateTime DATETIME,
+	InitialAvailabilityDate DATETIME,
+	ObsoleteDate DATETIME,
+	ObsoleteDateLocked BIT NOT NULL DEFAULT 0,
+	LifeCycle INT NOT NULL DEFAULT 0,
+	StockPolicy INT NOT NULL DEFAULT 0,
+	StockControl INT NOT NULL DEFAULT 0,
+	PurchaseControl INT NOT NULL DEFAULT 0,
+	KeyProductIndicator INT NOT NULL DEFAULT 0,
+	StockGroup INT,
+	StockGroupLocked BIT NOT NULL DEFAULT 0,
+	SecondaryStockGroup INT,
+	OverrideDiscountGroup INT,
+	OverrideDiscountGroupLocked BIT NOT NULL DEFAULT 0,
+	SecondaryDiscountGroup INT,
+	PreferredPayableAccount INT,
+	IsLinkedToNationalStockFile BIT NOT NULL DEFAULT 0,
+	StockCategory INT,
+	DiscountGroup INT,
+	IsMiscStock BIT NOT NULL DEFAULT 0,
+	LastPurchaseCostPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	StandardCost DECIMAL(18,4) NOT NULL DEFAULT 0,
+	PurchasesGeneralLedgerAccount INT
 );
 
 CREATE TABLE ReceivableInvoice (
 	Oid INTEGER PRIMARY KEY,
 	Code VARCHAR(20),
 	ReceivableAccount INT,
-	AccountTransaction INT
+	AccountTransaction INT,
+	BillToReceivableAccount INT,
+	Branch INT,
+	Staff INT,
+	MarginApprovedBy INT,
+	InvoiceDeliveredDateTime DATETIME,
+	PackingSlipNos VARCHAR(255)
 );
 
 CREATE TABLE ReceivableInvoiceLine (
@@ -126,14 +217,23 @@ CREATE TABLE ReceivableInvoiceLine (
 	Price DECIMAL(18,4) NOT NULL DEFAULT 0,
 	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
 	DiscountedPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
-	ExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0
+	ExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	GeneralLedgerAccount INT,
+	PricingReference VARCHAR(40),
+	OurReference VARCHAR(100),
+	YourReference VARCHAR(100),
+	CostPrice DECIMAL(18,4) NOT NULL DEFAULT 0
 );
 
 CREATE TABLE PayableInvoice (
 	Oid INTEGER PRIMARY KEY,
 	Code VARCHAR(20),
 	PayableAccount INT,
-	AccountTransaction INT
+	AccountTransaction INT,
+	Branch INT,
+	InvoiceDate DATETIME,
+	SupplierInvoiceNo VARCHAR(40),
+	YourReference VARCHAR(100)
 );
 
 CREATE TABLE PayableInvoiceLine (
@@ -145,7 +245,12 @@ CREATE TABLE PayableInvoiceLine (
 	Unit VARCHAR(20),
 	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
 	Price DECIMAL(18,4) NOT NULL DEFAULT 0,
-	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0
+	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	GeneralLedgerAccount INT,
+	Tax INT,
+	SortOrder INT NOT NULL DEFAULT 0,
+	DiscountedPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ExcludingTaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Truck (
@@ -245,46 +350,13 @@ CREATE TABLE Truck (
 -- End of issue 3
 
 -- Issue 4: National price file
-ALTER TABLE Stock ADD DescriptionLineOne VARCHAR(255);
-ALTER TABLE Stock ADD AlternateCode VARCHAR(40);
-ALTER TABLE Stock ADD PowerbaseCode VARCHAR(40);
-ALTER TABLE Stock ADD Brand VARCHAR(100);
-ALTER TABLE Stock ADD ManufactureMarking VARCHAR(100);
-ALTER TABLE Stock ADD UnitDescription VARCHAR(20);
-ALTER TABLE Stock ADD AdditionalKeywords VARCHAR(255);
-ALTER TABLE Stock ADD BuyingInstructions VARCHAR(255);
-ALTER TABLE Stock ADD DescriptionLocked BIT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD SellingPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD SellingPriceLocked BIT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD StandardCostPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD OnHand DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD LastSellingPriceChangeDate DATETIME;
-ALTER TABLE Stock ADD LastSignificantChangeDateTime DATETIME;
-ALTER TABLE Stock ADD LastPriceFeedCheckedDateTime DATETIME;
-ALTER TABLE Stock ADD LastPriceFeedStandardCostPriceUpdateDateTime DATETIME;
-ALTER TABLE Stock ADD InitialAvailabilityDate DATETIME;
-ALTER TABLE Stock ADD ObsoleteDate DATETIME;
-ALTER TABLE Stock ADD ObsoleteDateLocked BIT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD LifeCycle INT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD StockPolicy INT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD StockControl INT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD PurchaseControl INT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD KeyProductIndicator INT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD StockGroup INT;
-ALTER TABLE Stock ADD StockGroupLocked BIT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD SecondaryStockGroup INT;
-ALTER TABLE Stock ADD OverrideDiscountGroup INT;
-ALTER TABLE Stock ADD OverrideDiscountGroupLocked BIT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD SecondaryDiscountGroup INT;
-ALTER TABLE Stock ADD PreferredPayableAccount INT;
-ALTER TABLE Stock ADD IsLinkedToNationalStockFile BIT NOT NULL DEFAULT 0;
-ALTER TABLE DatabaseManager ADD IsDalderoVeldazoClient BIT NOT NULL DEFAULT 0;
-ALTER TABLE DatabaseManager ADD IsPowerbaseVeldazoClient BIT NOT NULL DEFAULT 0;
 
 CREATE TABLE StockManager (
 	Oid INTEGER PRIMARY KEY,
 	MaintenanceSecurityRole INT,
-	StripStockCodeNpfSuffix BIT NOT NULL DEFAULT 0
+	StripStockCodeNpfSuffix BIT NOT NULL DEFAULT 0,
+	StockMarginSummaryReportSecurityRole INT,
+	PurchasesGeneralLedgerAccount INT
 );
 
 CREATE TABLE StockGroup (
@@ -389,87 +461,6 @@ CREATE TABLE CommunicationAttachment (
 -- End of issue 8
 
 -- Issue 9: Receivable invoices and reports
-ALTER TABLE Account ADD Branch INT;
-ALTER TABLE Account ADD Company INT;
-ALTER TABLE Account ADD Department INT;
-ALTER TABLE Account ADD Currency INT;
-ALTER TABLE Account ADD Region INT;
-ALTER TABLE Account ADD Balance DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD BalanceCurrent DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD MonthThis DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD Month1 DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD Month2 DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD Month3 DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD Month4 DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD Month5 DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD Month6 DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD Unallocated DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD OpenedDate DATETIME;
-ALTER TABLE Account ADD OverdueNextActionDate DATETIME;
-ALTER TABLE Account ADD OverdueNotes TEXT;
-ALTER TABLE Account ADD LastSettlorTransactionAmount DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD LastSettlorTransactionDate DATETIME;
-ALTER TABLE Account ADD CreditLimit DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD OverdueCreditStaff INT;
-ALTER TABLE Account ADD StatementNextDate DATETIME;
-ALTER TABLE Account ADD StatementTransactionCountSinceLastStatement INT NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD StatementContactPoint INT;
-ALTER TABLE Account ADD DirectDebitStatementBalance BIT NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD DirectDebitStatementBalanceDiscount DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD InternalNotes TEXT;
-ALTER TABLE Entity ADD Staff INT;
-ALTER TABLE Entity ADD Industry INT;
-ALTER TABLE Entity ADD EntityGroup INT;
-ALTER TABLE AccountTransaction ADD AccountTransactionType INT;
-ALTER TABLE AccountTransaction ADD OurReference VARCHAR(100);
-ALTER TABLE AccountTransaction ADD YourReference VARCHAR(100);
-ALTER TABLE AccountTransaction ADD Description VARCHAR(255);
-ALTER TABLE AccountTransaction ADD TaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE AccountTransaction ADD OtherSystemAllocated BIT NOT NULL DEFAULT 0;
-ALTER TABLE AccountTransaction ADD OtherSystemAllocatedDetails VARCHAR(100);
-ALTER TABLE Stock ADD StockCategory INT;
-ALTER TABLE Stock ADD StockGroup INT;
-ALTER TABLE Stock ADD DiscountGroup INT;
-ALTER TABLE Stock ADD SecondaryStockGroup INT;
-ALTER TABLE Stock ADD SecondaryDiscountGroup INT;
-ALTER TABLE Stock ADD PreferredPayableAccount INT;
-ALTER TABLE Stock ADD StockControl INT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD StockPolicy INT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD KeyProductIndicator INT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD LifeCycle INT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD PurchaseControl INT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD IsMiscStock BIT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD IsLinkedToNationalStockFile BIT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD SellingPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD LastPurchaseCostPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD StandardCost DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD PurchasesGeneralLedgerAccount INT;
-ALTER TABLE ReceivableInvoice ADD BillToReceivableAccount INT;
-ALTER TABLE ReceivableInvoice ADD Branch INT;
-ALTER TABLE ReceivableInvoice ADD Staff INT;
-ALTER TABLE ReceivableInvoice ADD MarginApprovedBy INT;
-ALTER TABLE ReceivableInvoice ADD InvoiceDeliveredDateTime DATETIME;
-ALTER TABLE ReceivableInvoice ADD PackingSlipNos VARCHAR(255);
-ALTER TABLE ReceivableInvoiceLine ADD GeneralLedgerAccount INT;
-ALTER TABLE ReceivableInvoiceLine ADD PricingReference VARCHAR(40);
-ALTER TABLE ReceivableInvoiceLine ADD OurReference VARCHAR(100);
-ALTER TABLE ReceivableInvoiceLine ADD YourReference VARCHAR(100);
-ALTER TABLE ReceivableInvoiceLine ADD CostPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE PayableInvoice ADD Branch INT;
-ALTER TABLE PayableInvoice ADD InvoiceDate DATETIME;
-ALTER TABLE PayableInvoice ADD SupplierInvoiceNo VARCHAR(40);
-ALTER TABLE PayableInvoice ADD YourReference VARCHAR(100);
-ALTER TABLE PayableInvoiceLine ADD GeneralLedgerAccount INT;
-ALTER TABLE PayableInvoiceLine ADD Tax INT;
-ALTER TABLE PayableInvoiceLine ADD SortOrder INT NOT NULL DEFAULT 0;
-ALTER TABLE PayableInvoiceLine ADD DiscountedPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE PayableInvoiceLine ADD ExcludingTaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE DatabaseManager ADD BranchAdministratorSecurityRole INT;
-ALTER TABLE DatabaseManager ADD BranchManagerSecurityRole INT;
-ALTER TABLE DatabaseManager ADD BackOfficeAdministratorSecurityRole INT;
-ALTER TABLE DatabaseManager ADD DefaultBranch INT;
-ALTER TABLE DatabaseManager ADD OtherDatabaseNames VARCHAR(255);
-ALTER TABLE DatabaseManager ADD ThisDatabaseAccountPrefixForTransfers VARCHAR(20);
 
 CREATE TABLE ReceivableAccount (
 	Oid INTEGER PRIMARY KEY,
@@ -538,12 +529,6 @@ CREATE TABLE ReceivableManager (
 	InterCompanyNonStockItem INT,
 	ReceivableStatementPrintBranchDetails BIT NOT NULL DEFAULT 0,
 	ReceivableStatementSuppressAccountType BIT NOT NULL DEFAULT 0
-);
-
-CREATE TABLE StockManager (
-	Oid INTEGER PRIMARY KEY,
-	StockMarginSummaryReportSecurityRole INT,
-	PurchasesGeneralLedgerAccount INT
 );
 
 CREATE TABLE EmailManager (
@@ -659,12 +644,6 @@ CREATE TABLE Channel (
 	Description VARCHAR(100)
 );
 
-CREATE TABLE DiscountGroup (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20),
-	Description VARCHAR(100)
-);
-
 CREATE TABLE EntityGroup (
 	Oid INTEGER PRIMARY KEY,
 	Code VARCHAR(20),
@@ -702,12 +681,6 @@ CREATE TABLE StockList (
 );
 
 CREATE TABLE TradingChain (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20),
-	Description VARCHAR(100)
-);
-
-CREATE TABLE StockGroup (
 	Oid INTEGER PRIMARY KEY,
 	Code VARCHAR(20),
 	Description VARCHAR(100)

@@ -16,7 +16,7 @@ INSERT INTO GeneralLedgerManager (Oid, FinancialEndOfYearDate) VALUES (1, '2026-
 
 -- Issue 4: National price file
 UPDATE DatabaseManager SET IsDalderoVeldazoClient = 1, IsPowerbaseVeldazoClient = 1;
-INSERT INTO StockManager (Oid, StripStockCodeNpfSuffix) VALUES (1, 0);
+INSERT INTO StockManager (Oid, StripStockCodeNpfSuffix, StockMarginSummaryReportSecurityRole) VALUES (1, 0, 907);
 INSERT INTO CommunicationType (Oid, Code, Description, StoragePath) VALUES (1, 'OUTBOUND', 'Outbound', '');
 INSERT INTO CommunicationManager (Oid, OutboundCommunicationType, TempDirectoryPath) VALUES (1, 1, '');
 -- End of issue 4
@@ -46,7 +46,6 @@ INSERT INTO SecurityRole (Oid, Code, Description) VALUES (908, 'INTERCOMPANYCHAR
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (909, 'BACKOFFICEADMINISTRATOR', 'Back Office Administrator');
 INSERT INTO AccountType (Oid, Code, Description, AccountTypeGroup) VALUES (900, 'DEBTORS', 'Debtors', 1);
 INSERT INTO ReceivableManager (Oid, AccountTypeGroup, MonthEndingDate, ViewInvoiceBrowseSecurityRole, PrintSendInvoiceSecurityRole, OverdueManagementSecurityRole, ReceivableOverdueAccountReportSecurityRole, ReceivableStockConfidentialReportSecurityRole, InvoiceAnalysisReportSecurityRole, PackingSlipAnalysisReportSecurityRole, InterCompanyChargingSecurityRole) VALUES (1, 1, '2026-11-30 00:00:00', 900, 901, 902, 903, 904, 905, 906, 908);
-INSERT INTO StockManager (Oid, StockMarginSummaryReportSecurityRole) VALUES (1, 907);
 INSERT INTO EmailManager (Oid, SMTPHost, SMTPPort, DefaultEmailAddress) VALUES (1, 'localhost', 25, 'accounts@localhost');
 UPDATE DatabaseManager SET BackOfficeAdministratorSecurityRole = 909, DefaultBranch = 1;
 -- End of issue 9

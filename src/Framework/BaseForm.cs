@@ -173,12 +173,6 @@ namespace Veldazo
 			base.OnFormClosing(e);
 		}
 
-		/// <summary>Shows a service's progress message in the status strip.</summary>
-		public void DisplayProgress(string details)
-		{
-			StatusStripText = details;
-		}
-
 		/// <summary>Shows the error's message in the status strip.</summary>
 		public void DisplayException(Exception ex)
 		{

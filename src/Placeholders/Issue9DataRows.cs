@@ -120,7 +120,6 @@ namespace Veldazo
 	public partial class StockDR
 	{
 		public bool IsMiscStock { get { return GetBool("IsMiscStock"); } }
-		public enumStockControl StockControl { get { return (enumStockControl)GetInt("StockControl"); } }
 		public static int GetPurchasesGeneralLedgerAccount(DataSet stockDataSet, StockManagerDR stockManagerDR)
 		{
 			int account = HelperObject.ObjectToInt(stockDataSet.Tables["Stock"].Rows[0]["PurchasesGeneralLedgerAccount"]);

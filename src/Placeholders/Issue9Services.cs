@@ -188,12 +188,6 @@ namespace Veldazo
 
 	public partial class StockService
 	{
-		public DataSet GetStockDataSet(bool forUpdate, int stockOid, bool a, bool b, bool c, bool d, bool e, bool f, bool g, bool h)
-		{
-			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, "Stock", "SELECT * FROM Stock WHERE Oid = @Oid", "@Oid", stockOid);
-			return dataSet;
-		}
 
 		public DataSet GetStockDataSet(string code)
 		{
@@ -204,11 +198,5 @@ namespace Veldazo
 			return dataSet;
 		}
 
-		public StockManagerDR GetStockManagerDR()
-		{
-			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, StockManagerDR.TableName, "SELECT * FROM StockManager");
-			return new StockManagerDR(dataSet);
-		}
 	}
 }
