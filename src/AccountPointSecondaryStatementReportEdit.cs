@@ -6,7 +6,7 @@ using Veldazo.Report;
 
 namespace Veldazo
 {
-    public partial class AccountPointSecondaryStatementReportEdit : VeldazoUI.BaseReportForm
+    public partial class AccountPointSecondaryStatementReportEdit : Veldazo.BaseReportForm
     {
         public bool isReceivable = false;
         public bool isDeposit = false;
@@ -48,7 +48,7 @@ namespace Veldazo
                 DateTime toDate = DateMonthEndEdit1.DateTimeValue;
                 // The statement period runs from the first day of the chosen month to the month
                 // end date.
-                DateTime fromDate = Veldazo.VeldazoUI.HelperDate.GetMonthBeginDate(DateMonthEndEdit1.DateTimeValue);
+                DateTime fromDate = Veldazo.HelperDate.GetMonthBeginDate(DateMonthEndEdit1.DateTimeValue);
 
                 progress("Loading statements to print");
 

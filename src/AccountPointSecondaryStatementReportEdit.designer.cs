@@ -25,16 +25,16 @@ namespace Veldazo {
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
             this.label1 = new System.Windows.Forms.Label();
-            this.DateMonthEndEdit1 = new VeldazoUI.DateMonthEndEdit();
+            this.DateMonthEndEdit1 = new Veldazo.DateMonthEndEdit();
             this.label5 = new System.Windows.Forms.Label();
-            this.RegionLookUp1 = new VeldazoUI.RegionLookup();
+            this.RegionLookUp1 = new Veldazo.RegionLookup();
             this.label4 = new System.Windows.Forms.Label();
-            this.BranchLookUp1 = new VeldazoUI.BranchLookUp();
+            this.BranchLookUp1 = new Veldazo.BranchLookUp();
             this.label3 = new System.Windows.Forms.Label();
-            this.AccountTypeLookUp1 = new VeldazoUI.AccountTypeLookUp();
+            this.AccountTypeLookUp1 = new Veldazo.AccountTypeLookUp();
             this.label2 = new System.Windows.Forms.Label();
-            this.AccountTypeGroupLookUp1 = new VeldazoUI.AccountTypeGroupLookUp();
-            this.baseListBox1 = new VeldazoUI.BaseListBox();
+            this.AccountTypeGroupLookUp1 = new Veldazo.AccountTypeGroupLookUp();
+            this.baseListBox1 = new Veldazo.BaseListBox();
             this.SuspendLayout();
             // 
             // button_Cancel
@@ -189,15 +189,15 @@ namespace Veldazo {
         #endregion
 
         private System.Windows.Forms.Label label1;
-        private VeldazoUI.DateMonthEndEdit DateMonthEndEdit1;
+        private Veldazo.DateMonthEndEdit DateMonthEndEdit1;
         private System.Windows.Forms.Label label5;
-        private VeldazoUI.RegionLookup RegionLookUp1;
+        private Veldazo.RegionLookup RegionLookUp1;
         private System.Windows.Forms.Label label4;
-        private VeldazoUI.BranchLookUp BranchLookUp1;
+        private Veldazo.BranchLookUp BranchLookUp1;
         private System.Windows.Forms.Label label3;
-        private VeldazoUI.AccountTypeLookUp AccountTypeLookUp1;
+        private Veldazo.AccountTypeLookUp AccountTypeLookUp1;
         private System.Windows.Forms.Label label2;
-        private VeldazoUI.BaseListBox baseListBox1;
-        public VeldazoUI.AccountTypeGroupLookUp AccountTypeGroupLookUp1;
+        private Veldazo.BaseListBox baseListBox1;
+        public Veldazo.AccountTypeGroupLookUp AccountTypeGroupLookUp1;
     }
 }

@@ -6,7 +6,7 @@ using Veldazo.Report;
 
 namespace Veldazo
 {
-    public partial class AccountPointSecondaryTransactionEdit : VeldazoUI.BaseEditForm
+    public partial class AccountPointSecondaryTransactionEdit : Veldazo.BaseEditForm
     {
         #region Fields
         public DataSet DataSet;

@@ -29,16 +29,16 @@ namespace Veldazo
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.generalTextEdit2 = new VeldazoUI.GeneralTextEdit();
+            this.generalTextEdit2 = new Veldazo.GeneralTextEdit();
             this.bindingSource1 = new System.Windows.Forms.BindingSource(this.components);
             this.label9 = new System.Windows.Forms.Label();
-            this.dateTimeReadOnly1 = new VeldazoUI.DateTimeReadOnly();
-            this.moneyEdit1 = new VeldazoUI.MoneyEdit();
-            this.generalTextEdit1 = new VeldazoUI.GeneralTextEdit();
-            this.upperCaseEdit1 = new VeldazoUI.UpperCaseEdit();
-            this.dateEdit1 = new VeldazoUI.DateEdit();
-            this.baseCombo_PostingType = new VeldazoUI.BaseCombo();
-            this.accountLookup1 = new VeldazoUI.AccountLookup();
+            this.dateTimeReadOnly1 = new Veldazo.DateTimeReadOnly();
+            this.moneyEdit1 = new Veldazo.MoneyEdit();
+            this.generalTextEdit1 = new Veldazo.GeneralTextEdit();
+            this.upperCaseEdit1 = new Veldazo.UpperCaseEdit();
+            this.dateEdit1 = new Veldazo.DateEdit();
+            this.baseCombo_PostingType = new Veldazo.BaseCombo();
+            this.accountLookup1 = new Veldazo.AccountLookup();
             this.label8 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
@@ -47,7 +47,7 @@ namespace Veldazo
             this.label3 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.userLookUp1 = new VeldazoUI.UserLookUp();
+            this.userLookUp1 = new Veldazo.UserLookUp();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -286,15 +286,15 @@ namespace Veldazo
 
         #endregion
 
-        private VeldazoUI.GeneralTextEdit generalTextEdit2;
+        private Veldazo.GeneralTextEdit generalTextEdit2;
         private System.Windows.Forms.Label label9;
-        private VeldazoUI.DateTimeReadOnly dateTimeReadOnly1;
-        private VeldazoUI.MoneyEdit moneyEdit1;
-        private VeldazoUI.GeneralTextEdit generalTextEdit1;
-        private VeldazoUI.UpperCaseEdit upperCaseEdit1;
-        private VeldazoUI.DateEdit dateEdit1;
-        public VeldazoUI.BaseCombo baseCombo_PostingType;
-        public VeldazoUI.AccountLookup accountLookup1;
+        private Veldazo.DateTimeReadOnly dateTimeReadOnly1;
+        private Veldazo.MoneyEdit moneyEdit1;
+        private Veldazo.GeneralTextEdit generalTextEdit1;
+        private Veldazo.UpperCaseEdit upperCaseEdit1;
+        private Veldazo.DateEdit dateEdit1;
+        public Veldazo.BaseCombo baseCombo_PostingType;
+        public Veldazo.AccountLookup accountLookup1;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label label6;
@@ -304,6 +304,6 @@ namespace Veldazo
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.BindingSource bindingSource1;
-        private VeldazoUI.UserLookUp userLookUp1;
+        private Veldazo.UserLookUp userLookUp1;
     }
 }

@@ -1,10 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using Veldazo.ClientServices;
-using Veldazo.Global;
-using Veldazo.DataObjects;
-using Veldazo.Reports.CommonReports;
 using DevExpress.XtraReports.UI;
 
 namespace Veldazo
@@ -176,7 +172,7 @@ namespace Veldazo
                 commonService.MakeStandardSecurityRoles();
                 // ProgramMustClose makes Close skip the unsaved-changes prompt in HandleCancel,
                 // since the role assignments are saved by the service.
-                FormCloseRequestBy = Veldazo.Global.BaseForm.enumFormCloseRequestedBy.ProgramMustClose;
+                FormCloseRequestBy = Veldazo.BaseForm.enumFormCloseRequestedBy.ProgramMustClose;
                 this.Close();
             }
             catch (Exception ex)

@@ -54,7 +54,7 @@ namespace Veldazo
 			this.generalTextEdit7 = new Veldazo.GeneralTextEdit();
 			this.generalTextEdit9 = new Veldazo.GeneralTextEdit();
 			this.generalTextEdit11 = new Veldazo.GeneralTextEdit();
-			this.button_Test = new System.Windows.Forms.Button();
+			this.button_Test = new Button();
 			this.integerEdit1 = new Veldazo.IntegerEdit();
 			this.generalTextEdit12 = new Veldazo.GeneralTextEdit();
 			this.integerEdit3 = new Veldazo.IntegerEdit();

@@ -402,7 +402,7 @@ namespace Veldazo
             // 
             // generalLedgerAccountLookUp2
             // 
-            this.generalLedgerAccountLookUp2.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindingSource1, "SuspenseAccount", true));
+            this.generalLedgerAccountLookUp2.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindingSource1, "ForeignCurrencyContraAccount", true));
             this.generalLedgerAccountLookUp2.IntValue = 0;
             this.generalLedgerAccountLookUp2.Location = new System.Drawing.Point(18, 135);
             this.generalLedgerAccountLookUp2.Name = "generalLedgerAccountLookUp2";

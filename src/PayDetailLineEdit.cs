@@ -1,4 +1,3 @@
-using Veldazo.Payable;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -263,7 +263,197 @@ CREATE TABLE Truck (
 -- End of issue 9
 
 -- Issue 10: Contacts
+ALTER TABLE Account ADD OverdueCreditStaff INT;
+ALTER TABLE Account ADD OverdueNotes TEXT;
+ALTER TABLE Account ADD OverdueNextActionDate DATETIME;
+ALTER TABLE Account ADD Company INT;
+ALTER TABLE Account ADD Branch INT;
+ALTER TABLE Account ADD Department INT;
+ALTER TABLE Entity ADD EmailAddress VARCHAR(255);
+ALTER TABLE DatabaseManager ADD DatabaseMaintenanceSecurityRole INT;
+
+CREATE TABLE SalesQuote (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	ReceivableAccount INT,
+	EnteredByStaff INT
+);
+
+CREATE TABLE FollowUp (
+	Oid INTEGER PRIMARY KEY,
+	FollowUpDate DATETIME,
+	OverrideDescription VARCHAR(255),
+	OverrideFollowUpStaff INT,
+	EnteredByStaff INT,
+	EnteredDateTime DATETIME,
+	Account INT,
+	SalesQuote INT
+);
+
+CREATE TABLE CommunicationType (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	UpdateSecurityRole INT,
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE CommunicationManager (
+	Oid INTEGER PRIMARY KEY,
+	MemoType INT
+);
+
+CREATE TABLE Communication (
+	Oid INTEGER PRIMARY KEY,
+	Description VARCHAR(255),
+	BodyNotes TEXT,
+	CommunicationType INT,
+	Entity INT,
+	Account INT,
+	Staff INT,
+	EnteredByStaff INT,
+	EnteredDateTime DATETIME,
+	OwnedByStaff INT,
+	OwnedBy INT NOT NULL DEFAULT 0,
+	EmailAddress VARCHAR(255),
+	TransportMethod INT NOT NULL DEFAULT 0,
+	TransportDateTime DATETIME,
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IncomingEmailAddress (
+	Oid INTEGER PRIMARY KEY,
+	Address VARCHAR(255),
+	DisplayName VARCHAR(255)
+);
+
+CREATE TABLE IncomingEmail (
+	Oid INTEGER PRIMARY KEY,
+	FromAddress INT,
+	MessageId VARCHAR(255),
+	Subject VARCHAR(255),
+	ReceivedDateTime DATETIME,
+	Actioned BIT NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Person (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Entity INT,
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE ContactPoint (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	Description VARCHAR(100),
+	Entity INT,
+	Person INT,
+	Active BIT NOT NULL DEFAULT 1
+);
 -- End of issue 10
 
 -- Issue 11: Accounts, cash book, payroll, administration
+ALTER TABLE DatabaseManager ADD BackUpPathAndFilename VARCHAR(255);
+ALTER TABLE DatabaseManager ADD LastBackupDatetime DATETIME;
+ALTER TABLE DatabaseManager ADD BackOfficeAdministratorSecurityRole INT;
+ALTER TABLE DatabaseManager ADD AccountPointsManagementSecurityRole INT;
+ALTER TABLE DatabaseManager ADD AddressLabelPrinter INT;
+ALTER TABLE DatabaseManager ADD BankAccountManagementSecurityRole INT;
+ALTER TABLE DatabaseManager ADD BranchAdministratorSecurityRole INT;
+ALTER TABLE DatabaseManager ADD BranchManagerSecurityRole INT;
+ALTER TABLE DatabaseManager ADD ConfigurationIssueEmailAddress VARCHAR(255);
+ALTER TABLE DatabaseManager ADD ConfigurationSecurityRole INT;
+ALTER TABLE DatabaseManager ADD ContactPointCanDelete BIT NOT NULL DEFAULT 0;
+ALTER TABLE DatabaseManager ADD CreditControllerSecurityRole INT;
+ALTER TABLE DatabaseManager ADD DefaultBranch INT;
+ALTER TABLE DatabaseManager ADD DefaultCompany INT;
+ALTER TABLE DatabaseManager ADD DefaultCountry INT;
+ALTER TABLE DatabaseManager ADD DefaultCurrency INT;
+ALTER TABLE DatabaseManager ADD DefaultDepartment INT;
+ALTER TABLE DatabaseManager ADD DefaultStaff INT;
+ALTER TABLE DatabaseManager ADD DefaultUser INT;
+ALTER TABLE DatabaseManager ADD DirectDebitSecurityRole INT;
+ALTER TABLE DatabaseManager ADD DirectorOwnerSecurityRole INT;
+ALTER TABLE DatabaseManager ADD EndOfDayLastRunTime DATETIME;
+ALTER TABLE DatabaseManager ADD EndOfDayPreferredStartTime DATETIME;
+ALTER TABLE DatabaseManager ADD EndOfDayReportListEmail VARCHAR(255);
+ALTER TABLE DatabaseManager ADD EndOfDayReportListEmailSenderName VARCHAR(255);
+ALTER TABLE DatabaseManager ADD EndOfDayStartTime DATETIME;
+ALTER TABLE DatabaseManager ADD EntityCodeEditable BIT NOT NULL DEFAULT 0;
+ALTER TABLE DatabaseManager ADD EntityGroupManagementSecurityRole INT;
+ALTER TABLE DatabaseManager ADD EntityMaintenanceSecurityRole INT;
+ALTER TABLE DatabaseManager ADD ExcludeSaturdayEODRun BIT NOT NULL DEFAULT 0;
+ALTER TABLE DatabaseManager ADD ExcludeSundayEODRun BIT NOT NULL DEFAULT 0;
+ALTER TABLE DatabaseManager ADD FaxHelperSecurityRole INT;
+ALTER TABLE DatabaseManager ADD FollowUpSecurityRole INT;
+ALTER TABLE DatabaseManager ADD GeneralLedgerProcessCubeJobName VARCHAR(255);
+ALTER TABLE DatabaseManager ADD GroupAccountTransactionSecurityRole INT;
+ALTER TABLE DatabaseManager ADD HtmlQuickSummaryPathAndFilename VARCHAR(255);
+ALTER TABLE DatabaseManager ADD OnlyShowBrowseInAllLookups BIT NOT NULL DEFAULT 0;
+ALTER TABLE DatabaseManager ADD OtherDatabaseNames VARCHAR(255);
+ALTER TABLE DatabaseManager ADD PowerbaseImportHelperSecurityRole INT;
+ALTER TABLE DatabaseManager ADD PriceDecimalPlaces INT;
+ALTER TABLE DatabaseManager ADD QuantityDecimalPlaces INT;
+ALTER TABLE DatabaseManager ADD ReportSecurityRole INT;
+ALTER TABLE DatabaseManager ADD ShowCodeInAllLookups BIT NOT NULL DEFAULT 0;
+ALTER TABLE DatabaseManager ADD SplashScreenImagePathAndFilename VARCHAR(255);
+ALTER TABLE DatabaseManager ADD SplashScreenTradeDesktopPathAndFilename VARCHAR(255);
+ALTER TABLE DatabaseManager ADD StaffMaintenanceSecurityRole INT;
+ALTER TABLE DatabaseManager ADD ThisDatabaseAccountPrefixForTransfers VARCHAR(255);
+ALTER TABLE DatabaseManager ADD UserMaintenanceSecurityRole INT;
+ALTER TABLE DatabaseManager ADD WebInterfaceStaff INT;
+ALTER TABLE DatabaseManager ADD WholesalerDatabase VARCHAR(255);
+ALTER TABLE DatabaseManager ADD WholesalerPassword VARCHAR(255);
+ALTER TABLE DatabaseManager ADD WholesalerUserID VARCHAR(255);
+ALTER TABLE DatabaseManager ADD WholesalerWebSite VARCHAR(255);
+ALTER TABLE GeneralLedgerManager ADD BackDateJournalSecurityRole INT;
+ALTER TABLE GeneralLedgerManager ADD CurrentMonthEndDate DATETIME;
+ALTER TABLE GeneralLedgerManager ADD InterCompanyAssetOrLiabilityAccount INT;
+ALTER TABLE GeneralLedgerManager ADD JournalSecurityRole INT;
+ALTER TABLE GeneralLedgerManager ADD MaintenanceSecurityRole INT;
+ALTER TABLE GeneralLedgerManager ADD ReportSecurityRole INT;
+ALTER TABLE GeneralLedgerManager ADD SuspenseAccount INT;
+ALTER TABLE GeneralLedgerManager ADD ForeignCurrencyContraAccount INT;
+ALTER TABLE GeneralLedgerManager ADD UpdateCubeSecurityRole INT;
+ALTER TABLE GeneralLedgerManager ADD ViewSecurityRole INT;
+
+CREATE TABLE EmailManager (
+	Oid INTEGER PRIMARY KEY,
+	SMTPHost VARCHAR(100),
+	SMTPPort INT,
+	SMTPEnableSSL BIT NOT NULL DEFAULT 0,
+	SMTPUserName VARCHAR(100),
+	SMTPPassword VARCHAR(100),
+	DefaultEmailAddress VARCHAR(255),
+	DefaultEmailSenderName VARCHAR(100),
+	IncomingEmailCommunicationType INT,
+	POP3Host VARCHAR(100),
+	POP3Port INT,
+	POP3UserName VARCHAR(100),
+	POP3Password VARCHAR(100),
+	SecondaryPOP3Host VARCHAR(100),
+	SecondaryPOP3Port INT,
+	SecondaryPOP3UserName VARCHAR(100),
+	SecondaryPOP3Password VARCHAR(100)
+);
+
+CREATE TABLE PayStandard (
+	Oid INTEGER PRIMARY KEY,
+	Staff INT,
+	PayItem INT,
+	Rate DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SecondaryRate DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Reference VARCHAR(50),
+	BankAccount INT
+);
+
+CREATE TABLE GeneralLedgerAccount (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
+);
 -- End of issue 11

@@ -33,9 +33,20 @@ INSERT INTO GeneralLedgerManager (Oid, FinancialEndOfYearDate) VALUES (1, '2026-
 -- End of issue 9
 
 -- Issue 10: Contacts
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (1000, 'COMMUNICATIONUPDATE', 'Communication Update');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (1001, 'DATABASEMAINTENANCE', 'Database Maintenance');
+INSERT INTO CommunicationType (Oid, Code, Description, UpdateSecurityRole) VALUES (1, 'MEMO', 'Memo', 1000);
+INSERT INTO CommunicationType (Oid, Code, Description, UpdateSecurityRole) VALUES (2, 'EMAIL', 'Email', 1000);
+INSERT INTO CommunicationType (Oid, Code, Description, UpdateSecurityRole) VALUES (3, 'LETTER', 'Letter', 1000);
+INSERT INTO CommunicationManager (Oid, MemoType) VALUES (1, 1);
+UPDATE DatabaseManager SET DatabaseMaintenanceSecurityRole = 1001;
 -- End of issue 10
 
 -- Issue 11: Accounts, cash book, payroll, administration
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (1100, 'BACKOFFICEADMINISTRATOR', 'Back Office Administrator');
+UPDATE DatabaseManager SET BackOfficeAdministratorSecurityRole = 1100, QuantityDecimalPlaces = 2, PriceDecimalPlaces = 2;
+INSERT INTO EmailManager (Oid, SMTPHost, SMTPPort, DefaultEmailAddress, DefaultEmailSenderName, IncomingEmailCommunicationType, POP3Host, POP3Port)
+	VALUES (1, 'localhost', 25, 'admin@localhost', 'Administrator', 2, 'localhost', 110);
 -- End of issue 11
 
 -- ADMIN holds every security role.

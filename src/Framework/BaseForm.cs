@@ -155,10 +155,16 @@ namespace Veldazo
 			base.OnFormClosing(e);
 		}
 
-		/// <summary>Shows the error's message in the status strip.</summary>
-		public void DisplayException(Exception ex)
+		/// <summary>Shows the error's message in a message box.</summary>
+		public static void DisplayException(Exception ex)
 		{
-			StatusStripText = ex.Message;
+			MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+		}
+
+		public void DisplayProgress(string message)
+		{
+			StatusStripText = message;
+			Application.DoEvents();
 		}
 
 		/// <summary>

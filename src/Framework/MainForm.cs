@@ -31,7 +31,14 @@ namespace Veldazo
 			// Issue 8
 			// Issue 9
 			// Issue 10
+			AddMenuItem("&Contacts", "&Calendar", delegate { return new CalendarForm(); });
+			AddMenuItem("&Contacts", "C&ommunications", delegate { return new CommunicationBrowse(); });
+			AddMenuItem("&Administration", "Consolidate &Persons", delegate { return new PersonConsolidateForm(); });
 			// Issue 11
+			AddMenuItem("&Administration", "&Database Settings", delegate { DatabaseManagerEdit form = new DatabaseManagerEdit(); form.MdiParent = this; form.Show(); return form; });
+			AddMenuItem("&Administration", "&Email Settings", delegate { EmailManagerEdit form = new EmailManagerEdit(); form.MdiParent = this; form.Show(); return form; });
+			AddMenuItem("&Administration", "&General Ledger Settings", delegate { GeneralLedgerManagerEdit form = new GeneralLedgerManagerEdit(); form.MdiParent = this; form.Show(); return form; });
+			AddMenuItem("&Administration", "&Backup", delegate { return new BackupEdit(); });
 			ToolStripMenuItem window = new ToolStripMenuItem("&Window");
 			menuStrip.Items.Add(window);
 			menuStrip.MdiWindowListItem = window;

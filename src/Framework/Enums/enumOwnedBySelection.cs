@@ -2,8 +2,8 @@ namespace Veldazo
 {
 	public enum enumOwnedBySelection
 	{
-		AdminOnly,
-		Any,
-		Receptionist,
+		AdminOnly = 1,
+		Any = 0,
+		Receptionist = 2,
 	}
 }

@@ -1,0 +1,7 @@
+namespace Veldazo
+{
+	public partial class EmailManagerDR
+	{
+		public string DefaultEmailSenderName { get { return GetString("DefaultEmailSenderName"); } }
+	}
+}

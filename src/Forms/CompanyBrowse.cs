@@ -1,0 +1,138 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Veldazo
+{
+	/// <summary>Lists companies by code, keywords and active; edits or adds one; returns a CompanyDR in lookup mode.</summary>
+	public class CompanyBrowse : BaseBrowseForm
+	{
+		public SwitchEdit switchEdit_Active;
+		public UpperCaseEdit upperCaseEdit_Code;
+		public UpperCaseEdit upperCaseEdit_Keywords;
+		private DataGridViewBase dataGridViewBase1;
+		private Label label1;
+		private Label label2;
+
+		public CompanyBrowse()
+		{
+			InitializeComponent();
+		}
+
+		private void InitializeComponent()
+		{
+			this.switchEdit_Active = new SwitchEdit();
+			this.upperCaseEdit_Code = new UpperCaseEdit();
+			this.upperCaseEdit_Keywords = new UpperCaseEdit();
+			this.dataGridViewBase1 = new DataGridViewBase();
+			this.label1 = new Label();
+			this.label2 = new Label();
+			this.label1.Location = new Point(12, 15);
+			this.label1.Size = new Size(60, 16);
+			this.label1.Text = "Code";
+			this.upperCaseEdit_Code.Location = new Point(80, 12);
+			this.upperCaseEdit_Code.Size = new Size(120, 20);
+			this.upperCaseEdit_Code.TabIndex = 0;
+			this.label2.Location = new Point(220, 15);
+			this.label2.Size = new Size(60, 16);
+			this.label2.Text = "Keywords";
+			this.upperCaseEdit_Keywords.Location = new Point(290, 12);
+			this.upperCaseEdit_Keywords.Size = new Size(250, 20);
+			this.upperCaseEdit_Keywords.TabIndex = 1;
+			this.switchEdit_Active.Location = new Point(560, 12);
+			this.switchEdit_Active.Size = new Size(80, 20);
+			this.switchEdit_Active.Text = "Active";
+			this.switchEdit_Active.Checked = true;
+			this.switchEdit_Active.TabIndex = 2;
+			this.dataGridViewBase1.Location = new Point(12, 44);
+			this.dataGridViewBase1.Size = new Size(768, 370);
+			this.dataGridViewBase1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.dataGridViewBase1.TabIndex = 3;
+			this.Controls.Add(this.label1);
+			this.Controls.Add(this.upperCaseEdit_Code);
+			this.Controls.Add(this.label2);
+			this.Controls.Add(this.upperCaseEdit_Keywords);
+			this.Controls.Add(this.switchEdit_Active);
+			this.Controls.Add(this.dataGridViewBase1);
+			this.Text = "Company Browse";
+			this.Load += delegate { SetDefaultControlDetails(dataGridViewBase1); HandleSearch(); };
+		}
+
+		public override void HandleSearch()
+		{
+			string sql = "SELECT Oid, Code, Description, Active FROM Company WHERE Code LIKE @Code";
+			if (switchEdit_Active.Checked)
+				sql += " AND Active = 1";
+			string keywords = upperCaseEdit_Keywords.Text.Trim();
+			object[] pairs = new object[2 + 2 * HelperString.FieldCount(keywords, ' ')];
+			pairs[0] = "@Code";
+			pairs[1] = upperCaseEdit_Code.Text.Trim() + "%";
+			for (int i = 0; keywords.Length > 0 && i < HelperString.FieldCount(keywords, ' '); i++)
+			{
+				sql += " AND Code + ' ' + Description LIKE @Word" + i;
+				pairs[2 + 2 * i] = "@Word" + i;
+				pairs[3 + 2 * i] = "%" + HelperString.Field(keywords, i, ' ') + "%";
+			}
+			dataGridViewBase1.DataSource = ClientApplicationManager.Instance.Factory.DataAccess.GetDataTable(sql + " ORDER BY Code", pairs);
+			StatusStripText = "Count: " + dataGridViewBase1.Rows.Count;
+		}
+
+		public override void HandleClear()
+		{
+			upperCaseEdit_Code.Text = "";
+			upperCaseEdit_Keywords.Text = "";
+			switchEdit_Active.Checked = true;
+			HandleSearch();
+		}
+
+		public override bool HandleAccept()
+		{
+			if (!InLookup)
+			{
+				HandleEdit();
+				return false;
+			}
+			DataRow row = dataGridViewBase1.GetHighlightedDataRowFromDataGridView();
+			if (row == null)
+			{
+				StatusStripText = "Highlight a company first";
+				return false;
+			}
+			if (AcceptHandler != null)
+				AcceptHandler(new CompanyDR(row));
+			return true;
+		}
+
+		public override void HandleAdd()
+		{
+			DataSet dataSet = CompanyDR.ConstructDataSet();
+			new CompanyDR(dataSet).Active = true;
+			OpenEdit(dataSet);
+		}
+
+		public override void HandleEdit()
+		{
+			try
+			{
+				DataRow row = dataGridViewBase1.GetHighlightedDataRowFromDataGridView();
+				if (row == null)
+					throw new Exception("Highlighted record not found to edit");
+				OpenEdit(ClientApplicationManager.Instance.Factory.GetCommonService().GetCompanyDataSet(true, new CompanyDR(row).Oid));
+			}
+			catch (Exception ex)
+			{
+				StatusStripText = ex.Message;
+			}
+		}
+
+		private void OpenEdit(DataSet dataSet)
+		{
+			CompanyEdit companyEdit = new CompanyEdit();
+			companyEdit.MdiParent = MdiParent;
+			companyEdit.DataSet = dataSet;
+			companyEdit.AcceptHandler = delegate { if (!IsDisposed) HandleSearch(); };
+			companyEdit.Show();
+		}
+	}
+}
