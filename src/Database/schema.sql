@@ -439,6 +439,241 @@ CREATE TABLE EmailManager (
 	SecondaryPOP3Password VARCHAR(100)
 );
 
+ALTER TABLE Account ADD AutoAllocateTransactions BIT NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD PointBalance DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD PointSecondaryBalance DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD PointsType INT NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD Region INT;
+ALTER TABLE Account ADD Balance DECIMAL(18,2) NOT NULL DEFAULT 0;
+ALTER TABLE AccountTransaction ADD AccountTransactionType INT;
+ALTER TABLE AccountTransaction ADD Description VARCHAR(255);
+ALTER TABLE AccountTransaction ADD DueDate DATETIME;
+ALTER TABLE AccountTransaction ADD GeneralLedgerAccount INT;
+ALTER TABLE AccountTransaction ADD Tax INT;
+ALTER TABLE AccountTransaction ADD TaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0;
+ALTER TABLE AccountTransaction ADD EnteredDateTime DATETIME;
+ALTER TABLE AccountTransaction ADD EnteredUser INT;
+ALTER TABLE Staff ADD PayStandardRate DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Staff ADD PayStandardUnitsPerDay DECIMAL(18,4) NOT NULL DEFAULT 0;
+
+CREATE TABLE AccountType (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	AccountTypeGroup INT,
+	DefaultTax INT,
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE AccountTypeGroup (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE Region (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE Department (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE Tax (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	TaxRate1 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TaxRate2 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TaxRate3 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TaxDecimalPlace1 INT NOT NULL DEFAULT 2,
+	TaxDecimalPlace2 INT NOT NULL DEFAULT 2,
+	TaxDecimalPlace3 INT NOT NULL DEFAULT 2,
+	Tax2IncludesTax1 BIT NOT NULL DEFAULT 0,
+	Tax3IncludesTax1 BIT NOT NULL DEFAULT 0,
+	Tax3IncludesTax2 BIT NOT NULL DEFAULT 0,
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE AccountTransactionType (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	InputType INT NOT NULL DEFAULT 0,
+	AllocationType INT NOT NULL DEFAULT 0,
+	Tax INT,
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE AccountPointTransaction (
+	Oid INTEGER PRIMARY KEY,
+	Account INT,
+	PostingType INT NOT NULL DEFAULT 0,
+	ValueDate DATETIME,
+	Reference VARCHAR(50),
+	Description VARCHAR(255),
+	InternalNotes TEXT,
+	Amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	EnteredDateTime DATETIME,
+	EnteredUser INT
+);
+
+CREATE TABLE AccountPointSecondaryTransaction (
+	Oid INTEGER PRIMARY KEY,
+	Account INT,
+	PostingType INT NOT NULL DEFAULT 0,
+	ValueDate DATETIME,
+	Reference VARCHAR(50),
+	Description VARCHAR(255),
+	InternalNotes TEXT,
+	Amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	EnteredDateTime DATETIME,
+	EnteredUser INT
+);
+
+CREATE TABLE AccountInterestProfile (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE CollateralType (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Register BIT NOT NULL DEFAULT 0,
+	Type INT NOT NULL DEFAULT 0,
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE ReceivableManager (
+	Oid INTEGER PRIMARY KEY,
+	MonthEndingDate DATETIME,
+	OverdueManagementSecurityRole INT
+);
+
+CREATE TABLE ReceivableAccount (
+	Oid INTEGER PRIMARY KEY
+);
+
+CREATE TABLE PayableAccount (
+	Oid INTEGER PRIMARY KEY
+);
+
+CREATE TABLE PayableManager (
+	Oid INTEGER PRIMARY KEY,
+	MonthEndingDate DATETIME
+);
+
+CREATE TABLE CashBookBankAccount (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE CashBookStatementTransaction (
+	Oid INTEGER PRIMARY KEY,
+	CashBookBankAccount INT,
+	CashBookStatement INT,
+	TransactionDate DATETIME,
+	PresentedDate DATETIME,
+	BankTransactionType INT NOT NULL DEFAULT 0,
+	Amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	Reference VARCHAR(50),
+	Code VARCHAR(50),
+	Particulars VARCHAR(50),
+	OtherPartyDescription VARCHAR(100),
+	OtherPartyAccount VARCHAR(50),
+	EnteredByStaff INT,
+	EnteredDateTime DATETIME
+);
+
+CREATE TABLE CashBookStatementTransactionAnalysis (
+	Oid INTEGER PRIMARY KEY,
+	CashBookStatementTransaction INT,
+	TransactionDate DATETIME,
+	Account INT,
+	AccountTransactionType INT,
+	GeneralLedgerAccount INT,
+	GeneralLedgerJournal INT,
+	Company INT,
+	Branch INT,
+	Department INT,
+	Tax INT,
+	Amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	TaxAmount1 DECIMAL(18,2) NOT NULL DEFAULT 0,
+	TaxAmount2 DECIMAL(18,2) NOT NULL DEFAULT 0,
+	TaxAmount3 DECIMAL(18,2) NOT NULL DEFAULT 0,
+	Reference VARCHAR(50),
+	Description VARCHAR(255),
+	BankAccount INT,
+	BankReference VARCHAR(50),
+	Posted BIT NOT NULL DEFAULT 0,
+	EnteredByStaff INT,
+	EnteredDateTime DATETIME
+);
+
+CREATE TABLE BankAccount (
+	Oid INTEGER PRIMARY KEY,
+	AccountName VARCHAR(100),
+	BankName VARCHAR(100),
+	Staff INT,
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE PayManager (
+	Oid INTEGER PRIMARY KEY,
+	PayDetailFullMaintenanceSecurityRole INT,
+	PayDetailLevelOneItemMaintenanceSecurityRole INT,
+	PayDetailLevelTwoItemMaintenanceSecurityRole INT
+);
+
+CREATE TABLE PayItem (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Unit INT NOT NULL DEFAULT 0,
+	AccessLevel INT NOT NULL DEFAULT 0,
+	DefaultRate DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DefaultQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DefaultReference VARCHAR(50),
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE PayDetail (
+	Oid INTEGER PRIMARY KEY,
+	Staff INT,
+	PayDate DATETIME
+);
+
+CREATE TABLE PayDetailLine (
+	Oid INTEGER PRIMARY KEY,
+	PayDetail INT,
+	PayItem INT,
+	Unit INT NOT NULL DEFAULT 0,
+	EnteredQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	EnteredRate DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Rate DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SecondaryRate DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	SecondaryAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	Reference VARCHAR(50),
+	Branch INT,
+	BankAccount INT,
+	InternalNotes TEXT,
+	CalculationNotes TEXT
+);
+
 CREATE TABLE PayStandard (
 	Oid INTEGER PRIMARY KEY,
 	Staff INT,
@@ -451,6 +686,26 @@ CREATE TABLE PayStandard (
 );
 
 CREATE TABLE GeneralLedgerAccount (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
+);
+CREATE TABLE Country (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE Currency (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE LLPrinter (
 	Oid INTEGER PRIMARY KEY,
 	Code VARCHAR(20) NOT NULL,
 	Description VARCHAR(100),

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -62,19 +63,16 @@ namespace Veldazo
 		public override void HandleSearch()
 		{
 			string sql = "SELECT Oid, Code, Description, Active FROM Company WHERE Code LIKE @Code";
+			List<object> pairs = new List<object> { "@Code", upperCaseEdit_Code.Text.Trim() + "%" };
 			if (switchEdit_Active.Checked)
 				sql += " AND Active = 1";
 			string keywords = upperCaseEdit_Keywords.Text.Trim();
-			object[] pairs = new object[2 + 2 * HelperString.FieldCount(keywords, ' ')];
-			pairs[0] = "@Code";
-			pairs[1] = upperCaseEdit_Code.Text.Trim() + "%";
 			for (int i = 0; keywords.Length > 0 && i < HelperString.FieldCount(keywords, ' '); i++)
 			{
 				sql += " AND Code + ' ' + Description LIKE @Word" + i;
-				pairs[2 + 2 * i] = "@Word" + i;
-				pairs[3 + 2 * i] = "%" + HelperString.Field(keywords, i, ' ') + "%";
+				pairs.AddRange(new object[] { "@Word" + i, "%" + HelperString.Field(keywords, i, ' ') + "%" });
 			}
-			dataGridViewBase1.DataSource = ClientApplicationManager.Instance.Factory.DataAccess.GetDataTable(sql + " ORDER BY Code", pairs);
+			dataGridViewBase1.DataSource = ClientApplicationManager.Instance.Factory.DataAccess.GetDataTable(sql + " ORDER BY Code", pairs.ToArray());
 			StatusStripText = "Count: " + dataGridViewBase1.Rows.Count;
 		}
 

@@ -39,6 +39,18 @@ namespace Veldazo
 			AddMenuItem("&Administration", "&Email Settings", delegate { EmailManagerEdit form = new EmailManagerEdit(); form.MdiParent = this; form.Show(); return form; });
 			AddMenuItem("&Administration", "&General Ledger Settings", delegate { GeneralLedgerManagerEdit form = new GeneralLedgerManagerEdit(); form.MdiParent = this; form.Show(); return form; });
 			AddMenuItem("&Administration", "&Backup", delegate { return new BackupEdit(); });
+			AddMenuItem("&Accounts", "Account &Types", delegate { return new AccountTypeBrowse(); });
+			AddMenuItem("&Accounts", "Import &Receivable Account Transactions", delegate { return new AccountTransactionImportForm { IsReceivableAccount = true }; });
+			AddMenuItem("&Accounts", "Import &Payable Account Transactions", delegate { return new AccountTransactionImportForm { IsPayableAccount = true }; });
+			AddMenuItem("&Accounts", "Point &Analysis Report", delegate { return new AccountPointAnalysisReportEdit(); });
+			AddMenuItem("&Accounts", "Point &Secondary Statements", delegate { return new AccountPointSecondaryStatementReportEdit(); });
+			AddMenuItem("&Accounts", "New Point Transaction", delegate { AccountPointTransactionEdit form = new AccountPointTransactionEdit { DataSet = AccountPointTransactionDR.ConstructDataSet(), MdiParent = this }; form.Show(); return form; });
+			AddMenuItem("&Accounts", "New Point Secondary Transaction", delegate { AccountPointSecondaryTransactionEdit form = new AccountPointSecondaryTransactionEdit { DataSet = AccountPointSecondaryTransactionDR.ConstructDataSet(), MdiParent = this }; form.Show(); return form; });
+			AddMenuItem("&Accounts", "&Collateral Types", delegate { return new CollateralTypeBrowse(); });
+			AddMenuItem("&Accounts", "New Cash &Book Statement Transaction", delegate { CashBookStatementTransactionEdit form = new CashBookStatementTransactionEdit { MdiParent = this }; form.Init(0); form.Show(); return form; });
+			AddMenuItem("&Payroll", "New Pay Detail &Line", delegate { return new PayDetailLineEdit { PayDetailDS = PayDetailDR.ConstructDataSet(ClientApplicationManager.Instance.StaffOid), DataRowPassed = PayDetailLineDR.ConstructDataSet().Tables[0].Rows[0] }; });
+			AddMenuItem("&Payroll", "Import Pay &Standards", delegate { return new PayImportStandardForm(); });
+			AddMenuItem("&Administration", "Consolidate Account &Interest Profiles", delegate { return new AccountInterestProfileConsolidateForm(); });
 			ToolStripMenuItem window = new ToolStripMenuItem("&Window");
 			menuStrip.Items.Add(window);
 			menuStrip.MdiWindowListItem = window;

@@ -78,5 +78,63 @@ namespace Veldazo
 			dataAccess.ExecuteNonQuery("BACKUP DATABASE [Enterprise] TO DISK = @Path WITH INIT", "@Path", Path.GetFullPath(pathAndFilename));
 			dataAccess.ExecuteNonQuery("UPDATE DatabaseManager SET LastBackupDatetime = @Now, BackUpPathAndFilename = @Path", "@Now", DateTime.Now, "@Path", pathAndFilename);
 		}
+
+		public DataTable GetCollateralTypeNewCrudTable()
+		{
+			return SecurityCrudDR.ConstructTable(ClientApplicationManager.Instance.IsUserAdmin, "Only administrators may add or change collateral types");
+		}
+
+		public DataSet GetCollateralTypeDataSet(int oid)
+		{
+			DataSet dataSet = new DataSet();
+			dataAccess.FillTable(dataSet, CollateralTypeDR.TableName, "SELECT * FROM CollateralType WHERE Oid = @Oid", "@Oid", oid);
+			if (dataSet.Tables[0].Rows.Count == 0)
+				throw new Exception("Collateral type " + oid + " no longer exists");
+			dataSet.Tables.Add(GetCollateralTypeNewCrudTable());
+			return dataSet;
+		}
+
+		public DataSet SetCollateralTypeDataSet(DataSet dataSet)
+		{
+			CollateralTypeDR collateralTypeDR = new CollateralTypeDR(dataSet);
+			if (string.IsNullOrEmpty(collateralTypeDR.Code))
+				throw new Exception("A code must be entered");
+			if (HelperObject.ObjectToInt(dataAccess.ExecuteScalar("SELECT COUNT(*) FROM CollateralType WHERE Code = @Code AND Oid <> @Oid", "@Code", collateralTypeDR.Code, "@Oid", collateralTypeDR.Oid)) > 0)
+				throw new Exception("Collateral type code " + collateralTypeDR.Code + " is already used");
+			dataAccess.SaveTable(dataSet.Tables[CollateralTypeDR.TableName], CollateralTypeDR.TableName);
+			return GetCollateralTypeDataSet(collateralTypeDR.Oid);
+		}
+
+		public void DeleteCollateralType(int oid)
+		{
+			if (!ClientApplicationManager.Instance.IsUserAdmin)
+				throw new Exception("Only administrators may delete collateral types");
+			dataAccess.ExecuteNonQuery("DELETE FROM CollateralType WHERE Oid = @Oid", "@Oid", oid);
+		}
+
+		/// <summary>Saves the staff row and its pay standard lines (new lines get the staff Oid); returns the saved set.</summary>
+		public DataSet SetStaffDataSet(DataSet dataSet)
+		{
+			StaffDR staffDR = new StaffDR(dataSet);
+			dataAccess.BeginTransaction();
+			try
+			{
+				dataAccess.SaveTable(dataSet.Tables[StaffDR.TableName], StaffDR.TableName);
+				if (dataSet.Tables.Contains(PayStandardDR.TableName))
+				{
+					foreach (DataRow row in dataSet.Tables[PayStandardDR.TableName].Rows)
+						if (row.RowState != DataRowState.Deleted && HelperObject.ObjectToInt(row["Staff"]) <= 0)
+							row["Staff"] = staffDR.Oid;
+					dataAccess.SaveTable(dataSet.Tables[PayStandardDR.TableName], PayStandardDR.TableName);
+				}
+				dataAccess.Commit();
+			}
+			catch
+			{
+				dataAccess.Rollback();
+				throw;
+			}
+			return GetStaffDataSet(false, staffDR.Oid, true, false, false);
+		}
 	}
 }

@@ -2,6 +2,7 @@ namespace Veldazo
 {
 	public enum enumCashBookStatementTransactionBankTransactionType
 	{
-		Payment,
+		Deposit = 1,
+		Payment = 0,
 	}
 }

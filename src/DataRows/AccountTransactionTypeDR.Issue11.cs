@@ -1,0 +1,7 @@
+namespace Veldazo
+{
+	public partial class AccountTransactionTypeDR
+	{
+		public int AllocationType { get { return GetInt("AllocationType"); } }
+	}
+}

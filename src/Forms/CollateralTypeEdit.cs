@@ -1,0 +1,128 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Veldazo
+{
+	/// <summary>Edits one collateral type: code, description, type, register and active.</summary>
+	public class CollateralTypeEdit : BaseEditForm
+	{
+		public DataSet DataSet;
+		private BindingSource bindingSource1;
+		private UpperCaseEdit upperCaseEdit_Code;
+		private GeneralTextEdit generalTextEdit_Description;
+		private BaseCombo baseCombo_Type;
+		private SwitchEdit switchEdit_Register;
+		private SwitchEdit switchEdit_Active;
+		private Label label1;
+		private Label label2;
+		private Label label3;
+
+		public CollateralTypeEdit()
+		{
+			InitializeComponent();
+			baseCombo_Type.InitialiseComboUsingEnum(typeof(enumCollateralType), enumCollateralType.IntelTransaction);
+		}
+
+		private void InitializeComponent()
+		{
+			this.bindingSource1 = new BindingSource();
+			this.upperCaseEdit_Code = new UpperCaseEdit();
+			this.generalTextEdit_Description = new GeneralTextEdit();
+			this.baseCombo_Type = new BaseCombo();
+			this.switchEdit_Register = new SwitchEdit();
+			this.switchEdit_Active = new SwitchEdit();
+			this.label1 = new Label();
+			this.label2 = new Label();
+			this.label3 = new Label();
+			this.label1.Location = new Point(12, 15);
+			this.label1.Size = new Size(80, 16);
+			this.label1.Text = "Code";
+			this.upperCaseEdit_Code.Location = new Point(100, 12);
+			this.upperCaseEdit_Code.Size = new Size(120, 20);
+			this.upperCaseEdit_Code.TabIndex = 0;
+			this.upperCaseEdit_Code.DataBindings.Add(new Binding("Text", this.bindingSource1, "Code", true));
+			this.label2.Location = new Point(12, 41);
+			this.label2.Size = new Size(80, 16);
+			this.label2.Text = "Description";
+			this.generalTextEdit_Description.Location = new Point(100, 38);
+			this.generalTextEdit_Description.Size = new Size(300, 20);
+			this.generalTextEdit_Description.TabIndex = 1;
+			this.generalTextEdit_Description.DataBindings.Add(new Binding("Text", this.bindingSource1, "Description", true));
+			this.label3.Location = new Point(12, 67);
+			this.label3.Size = new Size(80, 16);
+			this.label3.Text = "Type";
+			this.baseCombo_Type.Location = new Point(100, 64);
+			this.baseCombo_Type.Size = new Size(200, 21);
+			this.baseCombo_Type.TabIndex = 2;
+			this.baseCombo_Type.DataBindings.Add(new Binding("SelectedValue", this.bindingSource1, "Type", true));
+			this.switchEdit_Register.Location = new Point(100, 91);
+			this.switchEdit_Register.Size = new Size(100, 20);
+			this.switchEdit_Register.Text = "Register";
+			this.switchEdit_Register.TabIndex = 3;
+			this.switchEdit_Register.DataBindings.Add(new Binding("Checked", this.bindingSource1, "Register", true));
+			this.switchEdit_Active.Location = new Point(220, 91);
+			this.switchEdit_Active.Size = new Size(100, 20);
+			this.switchEdit_Active.Text = "Active";
+			this.switchEdit_Active.TabIndex = 4;
+			this.switchEdit_Active.DataBindings.Add(new Binding("Checked", this.bindingSource1, "Active", true));
+			this.Controls.Add(this.label1);
+			this.Controls.Add(this.upperCaseEdit_Code);
+			this.Controls.Add(this.label2);
+			this.Controls.Add(this.generalTextEdit_Description);
+			this.Controls.Add(this.label3);
+			this.Controls.Add(this.baseCombo_Type);
+			this.Controls.Add(this.switchEdit_Register);
+			this.Controls.Add(this.switchEdit_Active);
+			this.ClientSize = new Size(500, 170);
+			this.Text = "Collateral Type Edit";
+			this.Load += new EventHandler(this.CollateralTypeEdit_Load);
+		}
+
+		private void CollateralTypeEdit_Load(object sender, EventArgs e)
+		{
+			MoveCancelAndAcceptButton();
+			bindingSource1.DataSource = DataSet.Tables[CollateralTypeDR.TableName];
+			CollateralTypeDR collateralTypeDR = new CollateralTypeDR(DataSet);
+			Text += collateralTypeDR.Oid <= 0 ? " - NEW" : " - " + collateralTypeDR.Code;
+			if (DataSet.Tables.Contains("SecurityCrud") && !new SecurityCrudDR(DataSet.Tables["SecurityCrud"].Rows[0]).Update)
+			{
+				SetFormReadOnly();
+				StatusStripText = new SecurityCrudDR(DataSet.Tables["SecurityCrud"].Rows[0]).UpdateErrorText;
+			}
+		}
+
+		public override bool HandleAccept()
+		{
+			bindingSource1.EndEdit();
+			try
+			{
+				DataSet saved = ClientApplicationManager.Instance.Factory.GetCommonService().SetCollateralTypeDataSet(DataSet);
+				if (AcceptHandler != null)
+					AcceptHandler(saved);
+				return true;
+			}
+			catch (Exception ex)
+			{
+				StatusStripText = ex.Message;
+			}
+			return false;
+		}
+
+		public override bool HandleCancel()
+		{
+			bindingSource1.EndEdit();
+			string details = HelperDataSet.GetMemberChangedDetails(DataSet);
+			if (!string.IsNullOrEmpty(details))
+			{
+				DialogResult result = MessageBox.Show(details + "\r\n\r\nSave Changes?", "WARNING : Changes not saved", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
+				if (result == DialogResult.Yes)
+					return HandleAccept();
+				if (result == DialogResult.Cancel)
+					return false;
+			}
+			return true;
+		}
+	}
+}
