@@ -45,6 +45,9 @@ UPDATE DatabaseManager SET DatabaseMaintenanceSecurityRole = 1001;
 -- Issue 11: Accounts, cash book, payroll, administration
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (1100, 'BACKOFFICEADMINISTRATOR', 'Back Office Administrator');
 UPDATE DatabaseManager SET BackOfficeAdministratorSecurityRole = 1100, QuantityDecimalPlaces = 2, PriceDecimalPlaces = 2;
+INSERT INTO ReceivableManager (Oid, MonthEndingDate) VALUES (1, '2026-12-31 00:00:00');
+INSERT INTO PayableManager (Oid, MonthEndingDate) VALUES (1, '2026-12-31 00:00:00');
+INSERT INTO PayManager (Oid) VALUES (1);
 INSERT INTO EmailManager (Oid, SMTPHost, SMTPPort, DefaultEmailAddress, DefaultEmailSenderName, IncomingEmailCommunicationType, POP3Host, POP3Port)
 	VALUES (1, 'localhost', 25, 'admin@localhost', 'Administrator', 2, 'localhost', 110);
 -- End of issue 11

@@ -14,6 +14,9 @@ namespace Veldazo
 		public UpperCaseEdit upperCaseEdit_Keywords;
 		public BaseCombo baseCombo_InputType;
 		private DataGridViewBase dataGridViewBase1;
+		private DataGridViewTextBoxColumn colCode;
+		private DataGridViewTextBoxColumn colDescription;
+		private DataGridViewCheckBoxColumn colActive;
 		private Label label1;
 		private Label label2;
 
@@ -30,6 +33,9 @@ namespace Veldazo
 			this.upperCaseEdit_Keywords = new UpperCaseEdit();
 			this.baseCombo_InputType = new BaseCombo();
 			this.dataGridViewBase1 = new DataGridViewBase();
+			this.colCode = new DataGridViewTextBoxColumn();
+			this.colDescription = new DataGridViewTextBoxColumn();
+			this.colActive = new DataGridViewCheckBoxColumn();
 			this.label1 = new Label();
 			this.label2 = new Label();
 			this.label1.Location = new Point(12, 15);
@@ -52,6 +58,16 @@ namespace Veldazo
 			this.baseCombo_InputType.Location = new Point(650, 12);
 			this.baseCombo_InputType.Size = new Size(130, 21);
 			this.baseCombo_InputType.TabIndex = 3;
+			this.colCode.DataPropertyName = "Code";
+			this.colCode.HeaderText = "Code";
+			this.colCode.Width = 120;
+			this.colDescription.DataPropertyName = "Description";
+			this.colDescription.HeaderText = "Description";
+			this.colDescription.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+			this.colActive.DataPropertyName = "Active";
+			this.colActive.HeaderText = "Active";
+			this.colActive.Width = 60;
+			this.dataGridViewBase1.Columns.AddRange(new DataGridViewColumn[] { this.colCode, this.colDescription, this.colActive });
 			this.dataGridViewBase1.Location = new Point(12, 44);
 			this.dataGridViewBase1.Size = new Size(768, 370);
 			this.dataGridViewBase1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
@@ -104,15 +120,17 @@ namespace Veldazo
 				HandleEdit();
 				return false;
 			}
-			DataRow row = dataGridViewBase1.GetHighlightedDataRowFromDataGridView();
-			if (row == null)
+			try
 			{
-				StatusStripText = "Highlight a transaction type first";
+				if (AcceptHandler != null)
+					AcceptHandler(new AccountTransactionTypeDR(dataGridViewBase1.GetHighlightedDataRowFromDataGridView()));
+				return true;
+			}
+			catch (Exception ex)
+			{
+				StatusStripText = ex.Message;
 				return false;
 			}
-			if (AcceptHandler != null)
-				AcceptHandler(new AccountTransactionTypeDR(row));
-			return true;
 		}
 
 		public override void HandleAdd()

@@ -13,6 +13,9 @@ namespace Veldazo
 		public UpperCaseEdit upperCaseEdit_Code;
 		public UpperCaseEdit upperCaseEdit_Keywords;
 		private DataGridViewBase dataGridViewBase1;
+		private DataGridViewTextBoxColumn colCode;
+		private DataGridViewTextBoxColumn colDescription;
+		private DataGridViewCheckBoxColumn colActive;
 		private Label label1;
 		private Label label2;
 
@@ -27,6 +30,9 @@ namespace Veldazo
 			this.upperCaseEdit_Code = new UpperCaseEdit();
 			this.upperCaseEdit_Keywords = new UpperCaseEdit();
 			this.dataGridViewBase1 = new DataGridViewBase();
+			this.colCode = new DataGridViewTextBoxColumn();
+			this.colDescription = new DataGridViewTextBoxColumn();
+			this.colActive = new DataGridViewCheckBoxColumn();
 			this.label1 = new Label();
 			this.label2 = new Label();
 			this.label1.Location = new Point(12, 15);
@@ -46,6 +52,16 @@ namespace Veldazo
 			this.switchEdit_Active.Text = "Active";
 			this.switchEdit_Active.Checked = true;
 			this.switchEdit_Active.TabIndex = 2;
+			this.colCode.DataPropertyName = "Code";
+			this.colCode.HeaderText = "Code";
+			this.colCode.Width = 120;
+			this.colDescription.DataPropertyName = "Description";
+			this.colDescription.HeaderText = "Description";
+			this.colDescription.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+			this.colActive.DataPropertyName = "Active";
+			this.colActive.HeaderText = "Active";
+			this.colActive.Width = 60;
+			this.dataGridViewBase1.Columns.AddRange(new DataGridViewColumn[] { this.colCode, this.colDescription, this.colActive });
 			this.dataGridViewBase1.Location = new Point(12, 44);
 			this.dataGridViewBase1.Size = new Size(768, 370);
 			this.dataGridViewBase1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
@@ -91,15 +107,17 @@ namespace Veldazo
 				HandleEdit();
 				return false;
 			}
-			DataRow row = dataGridViewBase1.GetHighlightedDataRowFromDataGridView();
-			if (row == null)
+			try
 			{
-				StatusStripText = "Highlight a company first";
+				if (AcceptHandler != null)
+					AcceptHandler(new CompanyDR(dataGridViewBase1.GetHighlightedDataRowFromDataGridView()));
+				return true;
+			}
+			catch (Exception ex)
+			{
+				StatusStripText = ex.Message;
 				return false;
 			}
-			if (AcceptHandler != null)
-				AcceptHandler(new CompanyDR(row));
-			return true;
 		}
 
 		public override void HandleAdd()

@@ -116,7 +116,7 @@ namespace Veldazo
 		{
 			Dictionary<int, int> newOids = new Dictionary<int, int>();
 			List<string> columns = GetColumnNames(databaseTableName).FindAll(x => table.Columns.Contains(x));
-			foreach (DataRow row in table.Select("", "", DataViewRowState.Added | DataViewRowState.ModifiedCurrent | DataViewRowState.Deleted))
+			foreach (DataRow row in table.Select("", "", DataViewRowState.CurrentRows | DataViewRowState.Deleted))
 			{
 				List<object> pairs = new List<object>();
 				List<string> names = new List<string>();
@@ -126,15 +126,19 @@ namespace Veldazo
 					continue;
 				}
 				int oldOid = row["Oid"] is DBNull ? 0 : Convert.ToInt32(row["Oid"]);
+				// A row is new when it was added or when its Oid is not yet a saved one (zero or below).
+				bool insert = row.RowState == DataRowState.Added || oldOid <= 0;
+				if (!insert && row.RowState == DataRowState.Unchanged)
+					continue;
 				foreach (string column in columns)
-					if (row.RowState == DataRowState.Added ? oldOid > 0 || !column.Equals("Oid", StringComparison.OrdinalIgnoreCase)
+					if (insert ? oldOid > 0 || !column.Equals("Oid", StringComparison.OrdinalIgnoreCase)
 						: !column.Equals("Oid", StringComparison.OrdinalIgnoreCase) && !Equals(row[column, DataRowVersion.Original], row[column]))
 					{
 						names.Add(column);
 						pairs.Add("@p" + pairs.Count / 2);
 						pairs.Add(row[column]);
 					}
-				if (row.RowState == DataRowState.Modified)
+				if (!insert)
 				{
 					if (names.Count > 0)
 						ExecuteNonQuery("UPDATE [" + databaseTableName + "] SET " + string.Join(", ", names.ConvertAll(x => "[" + x + "] = @p" + names.IndexOf(x)))

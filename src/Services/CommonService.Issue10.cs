@@ -164,8 +164,7 @@ namespace Veldazo
 			{
 				progress("Connecting to " + host);
 				client.Connect(host, port > 0 ? port : 110, MailKit.Security.SecureSocketOptions.Auto);
-				if (!string.IsNullOrEmpty(userName))
-					client.Authenticate(userName, password);
+				client.Authenticate(userName, password);
 				int count = client.Count;
 				for (int i = 0; i < count; i++)
 				{
