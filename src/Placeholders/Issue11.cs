@@ -43,7 +43,8 @@ namespace Veldazo
 			dataAccess.BeginTransaction();
 			try
 			{
-				var newOids = dataAccess.SaveTable(dataSet.Tables[CashBookStatementTransactionDR.TableName], CashBookStatementTransactionDR.TableName);
+				CommonService.SetNewRowDefaults(dataSet.Tables[CashBookStatementTransactionAnalysisDR.TableName]);
+				dataAccess.SaveTable(dataSet.Tables[CashBookStatementTransactionDR.TableName], CashBookStatementTransactionDR.TableName);
 				int oid = new CashBookStatementTransactionDR(dataSet.Tables[CashBookStatementTransactionDR.TableName]).Oid;
 				foreach (DataRow row in dataSet.Tables[CashBookStatementTransactionAnalysisDR.TableName].Rows)
 					if (row.RowState != DataRowState.Deleted)

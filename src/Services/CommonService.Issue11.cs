@@ -125,6 +125,7 @@ namespace Veldazo
 					foreach (DataRow row in dataSet.Tables[PayStandardDR.TableName].Rows)
 						if (row.RowState != DataRowState.Deleted && HelperObject.ObjectToInt(row["Staff"]) <= 0)
 							row["Staff"] = staffDR.Oid;
+					SetNewRowDefaults(dataSet.Tables[PayStandardDR.TableName]);
 					dataAccess.SaveTable(dataSet.Tables[PayStandardDR.TableName], PayStandardDR.TableName);
 				}
 				dataAccess.Commit();
@@ -135,6 +136,16 @@ namespace Veldazo
 				throw;
 			}
 			return GetStaffDataSet(false, staffDR.Oid, true, false, false);
+		}
+
+		/// <summary>Gives the empty amount and yes/no columns of rows made with NewRow zero and false, as new rows from ConstructDataSet have.</summary>
+		public static void SetNewRowDefaults(DataTable table)
+		{
+			foreach (DataRow row in table.Rows)
+				if (row.RowState != DataRowState.Deleted && HelperObject.ObjectToInt(row["Oid"]) <= 0)
+					foreach (DataColumn column in table.Columns)
+						if (row[column] is DBNull && !column.ReadOnly && (column.DataType == typeof(bool) || column.DataType == typeof(decimal)))
+							row[column] = column.DataType == typeof(bool) ? (object)false : 0m;
 		}
 	}
 }
