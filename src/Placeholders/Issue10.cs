@@ -154,13 +154,14 @@ namespace Veldazo
 		}
 	}
 
-	/// <summary>Edits one communication's description, email address and body; returns the saved row.</summary>
+	/// <summary>Edits one communication's description, email address, transport method and body; returns the saved row.</summary>
 	public class CommunicationEdit : BaseEditForm
 	{
 		public DataSet DataSet;
 		private TextBox textBox_Description = new TextBox();
 		private TextBox textBox_EmailAddress = new TextBox();
 		private TextBox textBox_Body = new TextBox();
+		private BaseCombo baseCombo_TransportMethod = new BaseCombo();
 		private BindingSource bindingSource1 = new BindingSource();
 
 		public CommunicationEdit()
@@ -168,14 +169,17 @@ namespace Veldazo
 			Text = "Communication Edit";
 			textBox_Description.SetBounds(12, 12, 500, 20);
 			textBox_EmailAddress.SetBounds(12, 40, 500, 20);
+			baseCombo_TransportMethod.SetBounds(530, 40, 150, 21);
+			baseCombo_TransportMethod.InitialiseComboUsingEnum(typeof(enumCommunicationTransportMethod), enumCommunicationTransportMethod.None);
 			textBox_Body.SetBounds(12, 68, 760, 340);
 			textBox_Body.Multiline = true;
-			Controls.AddRange(new Control[] { textBox_Description, textBox_EmailAddress, textBox_Body });
+			Controls.AddRange(new Control[] { textBox_Description, textBox_EmailAddress, baseCombo_TransportMethod, textBox_Body });
 			Load += delegate
 			{
 				bindingSource1.DataSource = DataSet.Tables[CommunicationDR.TableName];
 				textBox_Description.DataBindings.Add("Text", bindingSource1, "Description", true);
 				textBox_EmailAddress.DataBindings.Add("Text", bindingSource1, "EmailAddress", true);
+				baseCombo_TransportMethod.DataBindings.Add("SelectedValue", bindingSource1, "TransportMethod", true);
 				textBox_Body.DataBindings.Add("Text", bindingSource1, "BodyNotes", true);
 			};
 		}

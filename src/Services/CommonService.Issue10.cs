@@ -139,7 +139,14 @@ namespace Veldazo
 				client.EnableSsl = emailManagerDR.SMTPEnableSSL;
 				if (!string.IsNullOrEmpty(emailManagerDR.SMTPUserName))
 					client.Credentials = new NetworkCredential(emailManagerDR.SMTPUserName, emailManagerDR.SMTPPassword);
-				client.Send(message);
+				try
+				{
+					client.Send(message);
+				}
+				catch (SmtpException ex)
+				{
+					throw new Exception(ex.Message + " " + (ex.InnerException != null ? ex.InnerException.Message : "") + " (SMTP " + emailManagerDR.SMTPHost + ")");
+				}
 			}
 		}
 
