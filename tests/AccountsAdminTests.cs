@@ -148,6 +148,15 @@ namespace Veldazo.Tests
 			statement.CreateDocument();
 			Assert.Contains("BONUS", statement.DocumentText);
 			Assert.Contains("Closing balance", statement.DocumentText);
+
+			AccountPointSecondaryStatementReportEdit batch = new AccountPointSecondaryStatementReportEdit();
+			batch.Show();
+			TestDatabase.Field<DateMonthEndEdit>(batch, "DateMonthEndEdit1").DateTimeValue = new DateTime(2026, 5, 31);
+			DateTime start = DateTime.Now.AddSeconds(-1);
+			batch.HandleAccept();
+			string folder = System.Configuration.ConfigurationManager.AppSettings["PrintFolder"] ?? Path.GetTempPath();
+			string printed = File.ReadAllText(Directory.GetFiles(folder, "AccountPointSecondaryStatementReport_*.txt").Single(x => File.GetLastWriteTime(x) >= start));
+			Assert.Contains("BOLT Bolt Co", printed);
 		}
 
 		[Fact]
