@@ -98,6 +98,19 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
+		public void FollowUpOpensReadOnlyWithoutTheFollowUpRole()
+		{
+			int oid = AddFollowUp(DateTime.Today, 1, 1, "Mine");
+			TestDatabase.Execute("UPDATE DatabaseManager SET FollowUpSecurityRole = 1000");
+			TestDatabase.Execute("DELETE FROM UserSecurityRole WHERE SecurityRole = 1000");
+			FollowUpEdit edit = new FollowUpEdit { DataSet = service.GetFollowUpDataSet(oid) };
+			edit.Show();
+			Assert.True(TestDatabase.Field<MemoEdit>(edit, "memoEdit_Description").ReadOnly);
+			Assert.False(edit.HandleAccept());
+			Assert.Contains("follow up security role", edit.StatusStripText);
+		}
+
+		[Fact]
 		public void FollowUpWithoutDateIsRefused()
 		{
 			DataSet dataSet = FollowUpDR.ConstructDataSet();

@@ -16,6 +16,8 @@ namespace Veldazo
 			dataAccess.FillTable(dataSet, FollowUpDR.TableName, "SELECT * FROM FollowUp WHERE Oid = @Oid", "@Oid", oid);
 			if (dataSet.Tables[0].Rows.Count == 0)
 				throw new Exception("Follow up " + oid + " no longer exists");
+			int role = HelperObject.ObjectToInt(dataAccess.ExecuteScalar("SELECT FollowUpSecurityRole FROM DatabaseManager"));
+			dataSet.Tables.Add(SecurityCrudDR.ConstructTable(ClientApplicationManager.Instance.DoesUserContainSecurityRole(role), "The follow up security role is needed to change follow ups"));
 			return dataSet;
 		}
 
@@ -24,6 +26,8 @@ namespace Veldazo
 			FollowUpDR followUpDR = new FollowUpDR(dataSet);
 			if (followUpDR.FollowUpDate == DateTime.MinValue)
 				throw new Exception("A follow up date must be entered");
+			if (dataSet.Tables.Contains("SecurityCrud") && !new SecurityCrudDR(dataSet.Tables["SecurityCrud"].Rows[0]).Update)
+				throw new Exception(new SecurityCrudDR(dataSet.Tables["SecurityCrud"].Rows[0]).UpdateErrorText);
 			dataAccess.SaveTable(dataSet.Tables[FollowUpDR.TableName], FollowUpDR.TableName);
 			return GetFollowUpDataSet(followUpDR.Oid);
 		}
