@@ -23,7 +23,9 @@ CREATE TABLE Staff (
 	Description VARCHAR(100),
 	Branch INT,
 	EmailAddress VARCHAR(255),
-	Active BIT NOT NULL DEFAULT 1
+	Active BIT NOT NULL DEFAULT 1,
+	PayStandardRate DECIMAL(18,4) NOT NULL DEFAULT 0,
+	PayStandardUnitsPerDay DECIMAL(18,4) NOT NULL DEFAULT 0
 );
 
 CREATE TABLE StaffInputBranch (
@@ -72,7 +74,55 @@ CREATE TABLE DatabaseManager (
 	BackOfficeAdministratorSecurityRole INT,
 	DefaultBranch INT,
 	OtherDatabaseNames VARCHAR(255),
-	ThisDatabaseAccountPrefixForTransfers VARCHAR(20)
+	ThisDatabaseAccountPrefixForTransfers VARCHAR(20),
+	DatabaseMaintenanceSecurityRole INT,
+	BackUpPathAndFilename VARCHAR(255),
+	LastBackupDatetime DATETIME,
+	AccountPointsManagementSecurityRole INT,
+	AddressLabelPrinter INT,
+	BankAccountManagementSecurityRole INT,
+	ConfigurationIssueEmailAddress VARCHAR(255),
+	ConfigurationSecurityRole INT,
+	ContactPointCanDelete BIT NOT NULL DEFAULT 0,
+	CreditControllerSecurityRole INT,
+	DefaultCompany INT,
+	DefaultCountry INT,
+	DefaultCurrency INT,
+	DefaultDepartment INT,
+	DefaultStaff INT,
+	DefaultUser INT,
+	DirectDebitSecurityRole INT,
+	DirectorOwnerSecurityRole INT,
+	EndOfDayLastRunTime DATETIME,
+	EndOfDayPreferredStartTime DATETIME,
+	EndOfDayReportListEmail VARCHAR(255),
+	EndOfDayReportListEmailSenderName VARCHAR(255),
+	EndOfDayStartTime DATETIME,
+	EntityCodeEditable BIT NOT NULL DEFAULT 0,
+	EntityGroupManagementSecurityRole INT,
+	EntityMaintenanceSecurityRole INT,
+	ExcludeSaturdayEODRun BIT NOT NULL DEFAULT 0,
+	ExcludeSundayEODRun BIT NOT NULL DEFAULT 0,
+	FaxHelperSecurityRole INT,
+	FollowUpSecurityRole INT,
+	GeneralLedgerProcessCubeJobName VARCHAR(255),
+	GroupAccountTransactionSecurityRole INT,
+	HtmlQuickSummaryPathAndFilename VARCHAR(255),
+	OnlyShowBrowseInAllLookups BIT NOT NULL DEFAULT 0,
+	PowerbaseImportHelperSecurityRole INT,
+	PriceDecimalPlaces INT,
+	QuantityDecimalPlaces INT,
+	ReportSecurityRole INT,
+	ShowCodeInAllLookups BIT NOT NULL DEFAULT 0,
+	SplashScreenImagePathAndFilename VARCHAR(255),
+	SplashScreenTradeDesktopPathAndFilename VARCHAR(255),
+	StaffMaintenanceSecurityRole INT,
+	UserMaintenanceSecurityRole INT,
+	WebInterfaceStaff INT,
+	WholesalerDatabase VARCHAR(255),
+	WholesalerPassword VARCHAR(255),
+	WholesalerUserID VARCHAR(255),
+	WholesalerWebSite VARCHAR(255)
 );
 
 CREATE TABLE TransportManager (
@@ -82,7 +132,17 @@ CREATE TABLE TransportManager (
 
 CREATE TABLE GeneralLedgerManager (
 	Oid INTEGER PRIMARY KEY,
-	FinancialEndOfYearDate DATETIME
+	FinancialEndOfYearDate DATETIME,
+	BackDateJournalSecurityRole INT,
+	CurrentMonthEndDate DATETIME,
+	InterCompanyAssetOrLiabilityAccount INT,
+	JournalSecurityRole INT,
+	MaintenanceSecurityRole INT,
+	ReportSecurityRole INT,
+	SuspenseAccount INT,
+	ForeignCurrencyContraAccount INT,
+	UpdateCubeSecurityRole INT,
+	ViewSecurityRole INT
 );
 
 CREATE TABLE Entity (
@@ -92,7 +152,8 @@ CREATE TABLE Entity (
 	Active BIT NOT NULL DEFAULT 1,
 	Staff INT,
 	Industry INT,
-	EntityGroup INT
+	EntityGroup INT,
+	EmailAddress VARCHAR(255)
 );
 
 CREATE TABLE Account (
@@ -129,7 +190,11 @@ CREATE TABLE Account (
 	StatementContactPoint INT,
 	DirectDebitStatementBalance BIT NOT NULL DEFAULT 0,
 	DirectDebitStatementBalanceDiscount DECIMAL(18,4) NOT NULL DEFAULT 0,
-	InternalNotes TEXT
+	InternalNotes TEXT,
+	AutoAllocateTransactions BIT NOT NULL DEFAULT 0,
+	PointBalance DECIMAL(18,4) NOT NULL DEFAULT 0,
+	PointSecondaryBalance DECIMAL(18,4) NOT NULL DEFAULT 0,
+	PointsType INT NOT NULL DEFAULT 0
 );
 
 CREATE TABLE AccountTransaction (
@@ -144,7 +209,12 @@ CREATE TABLE AccountTransaction (
 	Description VARCHAR(255),
 	TaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
 	OtherSystemAllocated BIT NOT NULL DEFAULT 0,
-	OtherSystemAllocatedDetails VARCHAR(100)
+	OtherSystemAllocatedDetails VARCHAR(100),
+	DueDate DATETIME,
+	GeneralLedgerAccount INT,
+	Tax INT,
+	EnteredDateTime DATETIME,
+	EnteredUser INT
 );
 
 CREATE TABLE Stock (
@@ -416,13 +486,16 @@ CREATE TABLE CommunicationType (
 	Oid INTEGER PRIMARY KEY,
 	Code VARCHAR(20) NOT NULL,
 	Description VARCHAR(100),
-	StoragePath VARCHAR(255)
+	StoragePath VARCHAR(255),
+	UpdateSecurityRole INT,
+	Active BIT NOT NULL DEFAULT 1
 );
 
 CREATE TABLE CommunicationManager (
 	Oid INTEGER PRIMARY KEY,
 	OutboundCommunicationType INT,
-	TempDirectoryPath VARCHAR(255)
+	TempDirectoryPath VARCHAR(255),
+	MemoType INT
 );
 
 CREATE TABLE Communication (
@@ -438,7 +511,10 @@ CREATE TABLE Communication (
 	TransportMethod INT NOT NULL DEFAULT 0,
 	TransportDateTime DATETIME,
 	Transported BIT NOT NULL DEFAULT 0,
-	Active BIT NOT NULL DEFAULT 1
+	Active BIT NOT NULL DEFAULT 1,
+	OwnedByStaff INT,
+	OwnedBy INT NOT NULL DEFAULT 0,
+	EmailAddress VARCHAR(255)
 );
 
 CREATE TABLE CommunicationAttachment (
@@ -480,7 +556,9 @@ CREATE TABLE ContactPoint (
 	Type INT NOT NULL DEFAULT 0,
 	Description VARCHAR(100),
 	DeliveryAddress VARCHAR(255),
-	Active BIT NOT NULL DEFAULT 1
+	Active BIT NOT NULL DEFAULT 1,
+	Code VARCHAR(20),
+	Person INT
 );
 
 CREATE TABLE AccountType (
@@ -488,7 +566,8 @@ CREATE TABLE AccountType (
 	Code VARCHAR(20),
 	Description VARCHAR(100),
 	AccountTypeGroup INT,
-	DefaultTax INT
+	DefaultTax INT,
+	Active BIT NOT NULL DEFAULT 1
 );
 
 CREATE TABLE AccountStatement (
@@ -535,7 +614,20 @@ CREATE TABLE EmailManager (
 	Oid INTEGER PRIMARY KEY,
 	SMTPHost VARCHAR(100),
 	SMTPPort INT NOT NULL DEFAULT 0,
-	DefaultEmailAddress VARCHAR(255)
+	DefaultEmailAddress VARCHAR(255),
+	SMTPEnableSSL BIT NOT NULL DEFAULT 0,
+	SMTPUserName VARCHAR(100),
+	SMTPPassword VARCHAR(100),
+	DefaultEmailSenderName VARCHAR(100),
+	IncomingEmailCommunicationType INT,
+	POP3Host VARCHAR(100),
+	POP3Port INT,
+	POP3UserName VARCHAR(100),
+	POP3Password VARCHAR(100),
+	SecondaryPOP3Host VARCHAR(100),
+	SecondaryPOP3Port INT,
+	SecondaryPOP3UserName VARCHAR(100),
+	SecondaryPOP3Password VARCHAR(100)
 );
 
 CREATE TABLE SalesOrder (
@@ -611,31 +703,47 @@ CREATE TABLE Tax (
 	Oid INTEGER PRIMARY KEY,
 	Code VARCHAR(20),
 	Description VARCHAR(100),
-	TaxRate1 DECIMAL(18,4) NOT NULL DEFAULT 0
+	TaxRate1 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TaxRate2 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TaxRate3 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TaxDecimalPlace1 INT NOT NULL DEFAULT 2,
+	TaxDecimalPlace2 INT NOT NULL DEFAULT 2,
+	TaxDecimalPlace3 INT NOT NULL DEFAULT 2,
+	Tax2IncludesTax1 BIT NOT NULL DEFAULT 0,
+	Tax3IncludesTax1 BIT NOT NULL DEFAULT 0,
+	Tax3IncludesTax2 BIT NOT NULL DEFAULT 0,
+	Active BIT NOT NULL DEFAULT 1
 );
 
 CREATE TABLE AccountTransactionType (
 	Oid INTEGER PRIMARY KEY,
 	Code VARCHAR(20),
-	Description VARCHAR(100)
+	Description VARCHAR(100),
+	InputType INT NOT NULL DEFAULT 0,
+	AllocationType INT NOT NULL DEFAULT 0,
+	Tax INT,
+	Active BIT NOT NULL DEFAULT 1
 );
 
 CREATE TABLE Currency (
 	Oid INTEGER PRIMARY KEY,
 	Code VARCHAR(20),
-	Description VARCHAR(100)
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
 );
 
 CREATE TABLE Department (
 	Oid INTEGER PRIMARY KEY,
 	Code VARCHAR(20),
-	Description VARCHAR(100)
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
 );
 
 CREATE TABLE Region (
 	Oid INTEGER PRIMARY KEY,
 	Code VARCHAR(20),
-	Description VARCHAR(100)
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
 );
 
 CREATE TABLE Channel (
@@ -653,7 +761,8 @@ CREATE TABLE EntityGroup (
 CREATE TABLE GeneralLedgerAccount (
 	Oid INTEGER PRIMARY KEY,
 	Code VARCHAR(20),
-	Description VARCHAR(100)
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
 );
 
 CREATE TABLE Industry (
@@ -695,7 +804,227 @@ CREATE TABLE StockListItem (
 -- End of issue 9
 
 -- Issue 10: Contacts
+
+CREATE TABLE SalesQuote (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	ReceivableAccount INT,
+	EnteredByStaff INT
+);
+
+CREATE TABLE FollowUp (
+	Oid INTEGER PRIMARY KEY,
+	FollowUpDate DATETIME,
+	OverrideDescription VARCHAR(255),
+	OverrideFollowUpStaff INT,
+	EnteredByStaff INT,
+	EnteredDateTime DATETIME,
+	Account INT,
+	SalesQuote INT
+);
+
+CREATE TABLE IncomingEmailAddress (
+	Oid INTEGER PRIMARY KEY,
+	Address VARCHAR(255),
+	DisplayName VARCHAR(255)
+);
+
+CREATE TABLE IncomingEmail (
+	Oid INTEGER PRIMARY KEY,
+	FromAddress INT,
+	MessageId VARCHAR(255),
+	Subject VARCHAR(255),
+	ReceivedDateTime DATETIME,
+	Actioned BIT NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Person (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Entity INT,
+	Active BIT NOT NULL DEFAULT 1
+);
 -- End of issue 10
 
 -- Issue 11: Accounts, cash book, payroll, administration
+
+CREATE TABLE AccountTypeGroup (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE AccountPointTransaction (
+	Oid INTEGER PRIMARY KEY,
+	Account INT,
+	PostingType INT NOT NULL DEFAULT 0,
+	ValueDate DATETIME,
+	Reference VARCHAR(50),
+	Description VARCHAR(255),
+	InternalNotes TEXT,
+	Amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	EnteredDateTime DATETIME,
+	EnteredUser INT
+);
+
+CREATE TABLE AccountPointSecondaryTransaction (
+	Oid INTEGER PRIMARY KEY,
+	Account INT,
+	PostingType INT NOT NULL DEFAULT 0,
+	ValueDate DATETIME,
+	Reference VARCHAR(50),
+	Description VARCHAR(255),
+	InternalNotes TEXT,
+	Amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	EnteredDateTime DATETIME,
+	EnteredUser INT
+);
+
+CREATE TABLE AccountInterestProfile (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE CollateralType (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Register BIT NOT NULL DEFAULT 0,
+	Type INT NOT NULL DEFAULT 0,
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE PayableManager (
+	Oid INTEGER PRIMARY KEY,
+	MonthEndingDate DATETIME
+);
+
+CREATE TABLE CashBookBankAccount (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE CashBookStatementTransaction (
+	Oid INTEGER PRIMARY KEY,
+	CashBookBankAccount INT,
+	CashBookStatement INT,
+	TransactionDate DATETIME,
+	PresentedDate DATETIME,
+	BankTransactionType INT NOT NULL DEFAULT 0,
+	Amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	Reference VARCHAR(50),
+	Code VARCHAR(50),
+	Particulars VARCHAR(50),
+	OtherPartyDescription VARCHAR(100),
+	OtherPartyAccount VARCHAR(50),
+	EnteredByStaff INT,
+	EnteredDateTime DATETIME
+);
+
+CREATE TABLE CashBookStatementTransactionAnalysis (
+	Oid INTEGER PRIMARY KEY,
+	CashBookStatementTransaction INT,
+	TransactionDate DATETIME,
+	Account INT,
+	AccountTransactionType INT,
+	GeneralLedgerAccount INT,
+	GeneralLedgerJournal INT,
+	Company INT,
+	Branch INT,
+	Department INT,
+	Tax INT,
+	Amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	TaxAmount1 DECIMAL(18,2) NOT NULL DEFAULT 0,
+	TaxAmount2 DECIMAL(18,2) NOT NULL DEFAULT 0,
+	TaxAmount3 DECIMAL(18,2) NOT NULL DEFAULT 0,
+	Reference VARCHAR(50),
+	Description VARCHAR(255),
+	BankAccount INT,
+	BankReference VARCHAR(50),
+	Posted BIT NOT NULL DEFAULT 0,
+	EnteredByStaff INT,
+	EnteredDateTime DATETIME
+);
+
+CREATE TABLE BankAccount (
+	Oid INTEGER PRIMARY KEY,
+	AccountName VARCHAR(100),
+	BankName VARCHAR(100),
+	Staff INT,
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE PayManager (
+	Oid INTEGER PRIMARY KEY,
+	PayDetailFullMaintenanceSecurityRole INT,
+	PayDetailLevelOneItemMaintenanceSecurityRole INT,
+	PayDetailLevelTwoItemMaintenanceSecurityRole INT
+);
+
+CREATE TABLE PayItem (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Unit INT NOT NULL DEFAULT 0,
+	AccessLevel INT NOT NULL DEFAULT 0,
+	DefaultRate DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DefaultQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DefaultReference VARCHAR(50),
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE PayDetail (
+	Oid INTEGER PRIMARY KEY,
+	Staff INT,
+	PayDate DATETIME
+);
+
+CREATE TABLE PayDetailLine (
+	Oid INTEGER PRIMARY KEY,
+	PayDetail INT,
+	PayItem INT,
+	Unit INT NOT NULL DEFAULT 0,
+	EnteredQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	EnteredRate DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Rate DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SecondaryRate DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	SecondaryAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	Reference VARCHAR(50),
+	Branch INT,
+	BankAccount INT,
+	InternalNotes TEXT,
+	CalculationNotes TEXT
+);
+
+CREATE TABLE PayStandard (
+	Oid INTEGER PRIMARY KEY,
+	Staff INT,
+	PayItem INT,
+	Rate DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SecondaryRate DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Reference VARCHAR(50),
+	BankAccount INT
+);
+CREATE TABLE Country (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE LLPrinter (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
+);
 -- End of issue 11

@@ -17,8 +17,8 @@ INSERT INTO GeneralLedgerManager (Oid, FinancialEndOfYearDate) VALUES (1, '2026-
 -- Issue 4: National price file
 UPDATE DatabaseManager SET IsDalderoVeldazoClient = 1, IsPowerbaseVeldazoClient = 1;
 INSERT INTO StockManager (Oid, StripStockCodeNpfSuffix, StockMarginSummaryReportSecurityRole) VALUES (1, 0, 907);
-INSERT INTO CommunicationType (Oid, Code, Description, StoragePath) VALUES (1, 'OUTBOUND', 'Outbound', '');
-INSERT INTO CommunicationManager (Oid, OutboundCommunicationType, TempDirectoryPath) VALUES (1, 1, '');
+INSERT INTO CommunicationType (Oid, Code, Description, StoragePath) VALUES (4, 'OUTBOUND', 'Outbound', '');
+INSERT INTO CommunicationManager (Oid, OutboundCommunicationType, TempDirectoryPath, MemoType) VALUES (1, 4, '', 1);
 -- End of issue 4
 
 -- Issue 5: Customer accounts and quotes
@@ -46,14 +46,23 @@ INSERT INTO SecurityRole (Oid, Code, Description) VALUES (908, 'INTERCOMPANYCHAR
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (909, 'BACKOFFICEADMINISTRATOR', 'Back Office Administrator');
 INSERT INTO AccountType (Oid, Code, Description, AccountTypeGroup) VALUES (900, 'DEBTORS', 'Debtors', 1);
 INSERT INTO ReceivableManager (Oid, AccountTypeGroup, MonthEndingDate, ViewInvoiceBrowseSecurityRole, PrintSendInvoiceSecurityRole, OverdueManagementSecurityRole, ReceivableOverdueAccountReportSecurityRole, ReceivableStockConfidentialReportSecurityRole, InvoiceAnalysisReportSecurityRole, PackingSlipAnalysisReportSecurityRole, InterCompanyChargingSecurityRole) VALUES (1, 1, '2026-11-30 00:00:00', 900, 901, 902, 903, 904, 905, 906, 908);
-INSERT INTO EmailManager (Oid, SMTPHost, SMTPPort, DefaultEmailAddress) VALUES (1, 'localhost', 25, 'accounts@localhost');
+INSERT INTO EmailManager (Oid, SMTPHost, SMTPPort, DefaultEmailAddress, DefaultEmailSenderName, IncomingEmailCommunicationType, POP3Host, POP3Port) VALUES (1, 'localhost', 25, 'admin@localhost', 'Administrator', 2, 'localhost', 110);
 UPDATE DatabaseManager SET BackOfficeAdministratorSecurityRole = 909, DefaultBranch = 1;
 -- End of issue 9
 
 -- Issue 10: Contacts
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (1000, 'COMMUNICATIONUPDATE', 'Communication Update');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (1001, 'DATABASEMAINTENANCE', 'Database Maintenance');
+INSERT INTO CommunicationType (Oid, Code, Description, UpdateSecurityRole) VALUES (1, 'MEMO', 'Memo', 1000);
+INSERT INTO CommunicationType (Oid, Code, Description, UpdateSecurityRole) VALUES (2, 'EMAIL', 'Email', 1000);
+INSERT INTO CommunicationType (Oid, Code, Description, UpdateSecurityRole) VALUES (3, 'LETTER', 'Letter', 1000);
+UPDATE DatabaseManager SET DatabaseMaintenanceSecurityRole = 1001;
 -- End of issue 10
 
 -- Issue 11: Accounts, cash book, payroll, administration
+UPDATE DatabaseManager SET QuantityDecimalPlaces = 2, PriceDecimalPlaces = 2;
+INSERT INTO PayableManager (Oid, MonthEndingDate) VALUES (1, '2026-12-31 00:00:00');
+INSERT INTO PayManager (Oid) VALUES (1);
 -- End of issue 11
 
 -- ADMIN holds every security role.

@@ -173,10 +173,10 @@ namespace Veldazo
 			base.OnFormClosing(e);
 		}
 
-		/// <summary>Shows the error's message in the status strip.</summary>
-		public void DisplayException(Exception ex)
+		/// <summary>Shows the error's message in a message box.</summary>
+		public static void DisplayException(Exception ex)
 		{
-			StatusStripText = ex.Message;
+			MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 		}
 
 		/// <summary>

@@ -6,8 +6,6 @@ namespace Veldazo
 {
 	public partial class AccountDR
 	{
-		public int Branch { get { return GetInt("Branch"); } }
-		public string Code { get { return GetString("Code"); } }
 		public int Currency { get { return GetInt("Currency"); } }
 	}
 
@@ -67,7 +65,6 @@ namespace Veldazo
 
 	public partial class ReceivableManagerDR
 	{
-		public DateTime MonthEndingDate { get { return GetDateTime("MonthEndingDate"); } }
 		public int PrintSendInvoiceSecurityRole { get { return GetInt("PrintSendInvoiceSecurityRole"); } }
 	}
 
