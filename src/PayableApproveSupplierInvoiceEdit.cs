@@ -2318,7 +2318,7 @@ namespace Veldazo
 			}
 			catch(Exception ex)
 			{
-				BaseForm.DisplayException(ex);
+				DisplayException(ex);
 			}
 		}
 		#endregion
@@ -2382,7 +2382,7 @@ namespace Veldazo
             }
             catch (Exception ex)
             {
-                BaseForm.DisplayException(ex);
+                DisplayException(ex);
             }
         }
 

@@ -17,8 +17,8 @@ namespace Veldazo
 			AddColumnToTable(table, "ExcludingTaxAmount", typeof(decimal));
 		}
 
-		public decimal Price { get { return GetDecimal("Price"); } }
-		public decimal DiscountPercent { get { return GetDecimal("DiscountPercent"); } }
+		public decimal Price { get { return GetDecimal("Price"); } set { SetValue("Price", value); SetAmounts(); } }
+		public decimal DiscountPercent { get { return GetDecimal("DiscountPercent"); } set { SetValue("DiscountPercent", value); SetAmounts(); } }
 		public decimal ExcludingTaxAmount { get { return GetDecimal("ExcludingTaxAmount"); } }
 
 		public decimal Quantity
@@ -27,9 +27,7 @@ namespace Veldazo
 			set
 			{
 				SetValue("Quantity", value);
-				decimal discountedPrice = Price * (1 - DiscountPercent / 100m);
-				SetValue("DiscountedPrice", discountedPrice);
-				SetValue("ExcludingTaxAmount", Math.Round(value * discountedPrice, 2, MidpointRounding.AwayFromZero));
+				SetAmounts();
 			}
 		}
 	}

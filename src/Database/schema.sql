@@ -254,6 +254,307 @@ CREATE TABLE Truck (
 -- End of issue 6
 
 -- Issue 7: Purchase orders
+ALTER TABLE DatabaseManager ADD DefaultCurrency INT;
+ALTER TABLE Account ADD Currency INT;
+ALTER TABLE Account ADD AccountStopped BIT NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD InternalNotes TEXT;
+ALTER TABLE Stock ADD StockControl INT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD PurchaseControl INT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD IsKit BIT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD IsMiscStock BIT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD IsFreightItem BIT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD SellingPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD LastPurchaseCostPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD BuyingInstructions TEXT;
+ALTER TABLE Stock ADD PurchasesGeneralLedgerAccount INT;
+ALTER TABLE PayableInvoice ADD SupplierInvoiceNo VARCHAR(50);
+ALTER TABLE PayableInvoice ADD InvoiceDate DATETIME;
+ALTER TABLE PayableInvoice ADD DueDate DATETIME;
+ALTER TABLE PayableInvoice ADD Branch INT;
+ALTER TABLE PayableInvoice ADD PurchaseOrderDetails VARCHAR(255);
+ALTER TABLE PayableInvoice ADD RoundingAmount DECIMAL(18,2) NOT NULL DEFAULT 0;
+ALTER TABLE PayableInvoice ADD ExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0;
+ALTER TABLE PayableInvoice ADD TaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0;
+ALTER TABLE PayableInvoice ADD IncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0;
+ALTER TABLE PayableInvoice ADD ExchangeRate DECIMAL(18,6) NOT NULL DEFAULT 1;
+ALTER TABLE PayableInvoice ADD DisputedAmount DECIMAL(18,2) NOT NULL DEFAULT 0;
+ALTER TABLE PayableInvoice ADD DisputedReason TEXT;
+ALTER TABLE PayableInvoice ADD EnteredByStaff INT;
+ALTER TABLE PayableInvoiceLine ADD DeliveryNote INT;
+ALTER TABLE PayableInvoiceLine ADD DeliveryNoteLine INT;
+ALTER TABLE PayableInvoiceLine ADD GeneralLedgerAccount INT;
+ALTER TABLE PayableInvoiceLine ADD OverrideBranch INT;
+ALTER TABLE PayableInvoiceLine ADD Rebate INT;
+ALTER TABLE PayableInvoiceLine ADD SortOrder INT;
+ALTER TABLE PayableInvoiceLine ADD Tax INT;
+ALTER TABLE PayableInvoiceLine ADD TaxPercent DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE PayableInvoiceLine ADD DiscountedPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE PayableInvoiceLine ADD ExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0;
+ALTER TABLE PayableInvoiceLine ADD TaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0;
+ALTER TABLE PayableInvoiceLine ADD IncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0;
+ALTER TABLE PayableInvoiceLine ADD CalulatedLocalCurrencyUnitCost DECIMAL(18,4) NOT NULL DEFAULT 0;
+
+CREATE TABLE AccountType (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	Description VARCHAR(100),
+	DefaultTax INT
+);
+
+CREATE TABLE GeneralLedgerAccount (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100)
+);
+
+CREATE TABLE Tax (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	TaxRate1 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TaxDecimalPlace1 INT NOT NULL DEFAULT 2,
+	TaxRate2 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TaxDecimalPlace2 INT NOT NULL DEFAULT 2,
+	Tax2IncludesTax1 BIT NOT NULL DEFAULT 0,
+	TaxRate3 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TaxDecimalPlace3 INT NOT NULL DEFAULT 2,
+	Tax3IncludesTax1 BIT NOT NULL DEFAULT 0,
+	Tax3IncludesTax2 BIT NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Currency (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100)
+);
+
+CREATE TABLE CurrencyExchangeRate (
+	Oid INTEGER PRIMARY KEY,
+	Currency INT NOT NULL,
+	RateDate DATETIME NOT NULL,
+	ExchangeRate DECIMAL(18,6) NOT NULL DEFAULT 1
+);
+
+CREATE TABLE ContactPoint (
+	Oid INTEGER PRIMARY KEY,
+	Entity INT,
+	Type INT NOT NULL DEFAULT 0,
+	Description VARCHAR(100),
+	DeliveryAddress VARCHAR(255),
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE EmailManager (
+	Oid INTEGER PRIMARY KEY,
+	SMTPHost VARCHAR(100),
+	SMTPPort INT,
+	SMTPUserName VARCHAR(100),
+	SMTPPassword VARCHAR(100),
+	SMTPEnableSSL BIT NOT NULL DEFAULT 0,
+	DefaultEmailAddress VARCHAR(255),
+	DefaultEmailSenderName VARCHAR(100)
+);
+
+CREATE TABLE Communication (
+	Oid INTEGER PRIMARY KEY,
+	Account INT,
+	ContactPoint INT,
+	Description VARCHAR(255),
+	BodyNotes TEXT,
+	TransportMethod INT NOT NULL DEFAULT 0,
+	TransportDateTime DATETIME,
+	EnteredByStaff INT,
+	EnteredDateTime DATETIME,
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE PayableAccount (
+	Oid INTEGER PRIMARY KEY,
+	SpecialBuyingInstructions TEXT,
+	DefaultPurchaseOrderDeliveryType INT NOT NULL DEFAULT 0,
+	PurchaseOrderContactPoint INT,
+	NationalSupplier INT,
+	FreightValue DECIMAL(18,2) NOT NULL DEFAULT 0,
+	FreightContractReference VARCHAR(50),
+	UrgentFreightValue DECIMAL(18,2) NOT NULL DEFAULT 0,
+	UrgentFreightContractReference VARCHAR(50),
+	MinimumValueFreightFree DECIMAL(18,2) NOT NULL DEFAULT 0,
+	CreateOneInvoicePerDeliveryNote BIT NOT NULL DEFAULT 0,
+	InvoiceCostIsTrueCost BIT NOT NULL DEFAULT 0
+);
+
+CREATE TABLE PayableManager (
+	Oid INTEGER PRIMARY KEY,
+	ManagePurchaseOrderSecurityRole INT,
+	DeletePurchaseOrderSecurityRole INT,
+	ApprovePayableInvoiceSecurityRole INT,
+	PurchaseOrderAlwaysEnablePriceEdit BIT NOT NULL DEFAULT 0,
+	AllowOutOfBranchPayableContracts BIT NOT NULL DEFAULT 0,
+	AutoApproveBestContractForQuantity BIT NOT NULL DEFAULT 0,
+	PurchaseOrderShouldTabToInternalNotes BIT NOT NULL DEFAULT 0,
+	MonthEndingDate DATETIME,
+	PermittedRoundingVarianceAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	QuickInvoiceFreightInwardsGeneralLedgerAccount INT,
+	QuickInvoiceGSTGeneralLedgerAccount INT,
+	QuickInvoiceCustomsGSTGeneralLedgerAccount INT,
+	QuickInvoiceNoGSTTax INT,
+	CreditRequestNonStock INT,
+	PayableInvoiceCostAdjustmentMethod INT NOT NULL DEFAULT 0
+);
+
+CREATE TABLE PayableStock (
+	Oid INTEGER PRIMARY KEY,
+	Stock INT NOT NULL,
+	PayableAccount INT NOT NULL,
+	SupplierPackSizeOptions VARCHAR(255)
+);
+
+CREATE TABLE PayableContract (
+	Oid INTEGER PRIMARY KEY,
+	Stock INT NOT NULL,
+	PayableAccount INT,
+	Branch INT,
+	Price DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SupplierContractRef VARCHAR(50),
+	Rebate INT,
+	MinimumOrderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	StartDate DATETIME,
+	EndDate DATETIME
+);
+
+CREATE TABLE Rebate (
+	Oid INTEGER PRIMARY KEY,
+	Stock INT,
+	Description VARCHAR(100),
+	RebatePercent DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE StockManager (
+	Oid INTEGER PRIMARY KEY,
+	FreightInwardsChargeStock INT,
+	PurchasesGeneralLedgerAccount INT
+);
+
+CREATE TABLE StockBranch (
+	Oid INTEGER PRIMARY KEY,
+	Stock INT NOT NULL,
+	Branch INT NOT NULL,
+	OnHand DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE StockBranchMonth (
+	Oid INTEGER PRIMARY KEY,
+	StockBranch INT NOT NULL,
+	GLMonthEndDate DATETIME NOT NULL,
+	SoldQuantity DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE SalesOrder (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	ReceivableAccount INT,
+	ClientOrderNo VARCHAR(50),
+	EnteredDateTime DATETIME,
+	EditLockByUser INT,
+	EditLockDateTime DATETIME
+);
+
+CREATE TABLE SalesOrderLine (
+	Oid INTEGER PRIMARY KEY,
+	SalesOrder INT NOT NULL
+);
+
+CREATE TABLE PurchaseOrder (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	PurchaseOrderNo VARCHAR(20),
+	PayableAccount INT,
+	Branch INT,
+	Staff INT,
+	OrderDate DATETIME,
+	ExpectedDeliveryDate DATETIME,
+	ExpectedPaymentDate DATETIME,
+	PurchaseOrderStatus INT NOT NULL DEFAULT 0,
+	PurchaseOrderDeliveryType INT NOT NULL DEFAULT 0,
+	TransportContactPoint INT,
+	TransportDateTime DATETIME,
+	ReceivableAccount INT,
+	SalesOrder INT,
+	ReceivableClientOrderNo VARCHAR(50),
+	ReceivableClientOrderedBy VARCHAR(100),
+	SupplierContractRef VARCHAR(50),
+	SpecialDeliveryAddress TEXT,
+	SupplierNotes TEXT,
+	InternalNotes TEXT,
+	Truck INT,
+	TotalExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	TotalIncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE PurchaseOrderLine (
+	Oid INTEGER PRIMARY KEY,
+	PurchaseOrder INT NOT NULL,
+	SortOrder INT NOT NULL DEFAULT 0,
+	Stock INT,
+	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SuppliedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	NotYetSuppliedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Price DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DiscountedPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Tax INT,
+	TaxPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	TaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	IncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	SupplierContractRef VARCHAR(50),
+	Rebate INT,
+	ReceivablePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SupplierPackSize VARCHAR(50),
+	SupplierNotes VARCHAR(255),
+	ExpectedDeliveryDate DATETIME,
+	OverridePurchasesGeneralLedgerAccount INT
+);
+
+CREATE TABLE PurchaseOrderLineAllocation (
+	Oid INTEGER PRIMARY KEY,
+	PurchaseOrderLine INT NOT NULL,
+	SalesOrderLine INT,
+	ReceivableAccount INT,
+	ReceivableQuantityRequired DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ReceivableQuantitySupplied DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE DeliveryNote (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	PurchaseOrder INT NOT NULL,
+	Branch INT,
+	SupplierDeliveryNote VARCHAR(50),
+	ReceivedDateTime DATETIME,
+	ReceivedInByStaff INT,
+	PayableInvoice INT,
+	InternalNotes TEXT,
+	ExchangeRate DECIMAL(18,6) NOT NULL DEFAULT 1,
+	IsGoodsReturnNote BIT NOT NULL DEFAULT 0,
+	ReturnsType INT NOT NULL DEFAULT 0,
+	SupplierGoodsReturnAuthority VARCHAR(50),
+	ReturnReason TEXT,
+	ReturnMethod VARCHAR(100),
+	ExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	TotalTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	IncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE DeliveryNoteLine (
+	Oid INTEGER PRIMARY KEY,
+	DeliveryNote INT NOT NULL,
+	PurchaseOrderLine INT,
+	Stock INT,
+	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
 -- End of issue 7
 
 -- Issue 8: Payables

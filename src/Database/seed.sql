@@ -24,6 +24,11 @@ INSERT INTO GeneralLedgerManager (Oid, FinancialEndOfYearDate) VALUES (1, '2026-
 -- End of issue 6
 
 -- Issue 7: Purchase orders
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (700, 'PURCHASEORDERMANAGE', 'Manage Purchase Orders');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (701, 'PURCHASEORDERDELETE', 'Delete Purchase Orders');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (702, 'PAYABLEINVOICEAPPROVE', 'Approve Supplier Invoices');
+INSERT INTO PayableManager (Oid, ManagePurchaseOrderSecurityRole, DeletePurchaseOrderSecurityRole, ApprovePayableInvoiceSecurityRole, MonthEndingDate, PermittedRoundingVarianceAmount) VALUES (1, 700, 701, 702, '2026-01-31 00:00:00', 0.05);
+INSERT INTO StockManager (Oid) VALUES (1);
 -- End of issue 7
 
 -- Issue 8: Payables

@@ -28,6 +28,18 @@ namespace Veldazo
 			// Issue 5
 			// Issue 6
 			// Issue 7
+			AddMenuItem("&Payables", "&New Purchase Order", delegate { return new PurchaseOrderEdit { DataSet = ClientApplicationManager.Instance.Factory.GetPayableService().GetNewPurchaseOrderDataSet() }; });
+			AddMenuItem("&Payables", "&Purchase Order...", delegate
+			{
+				LookUpPickListForm pickList = new LookUpPickListForm(new PurchaseOrderLookUp(), "") { Text = "Pick Purchase Order" };
+				pickList.AcceptHandler = delegate(object oid)
+				{
+					PurchaseOrderEdit form = new PurchaseOrderEdit { DataSet = ClientApplicationManager.Instance.Factory.GetPayableService().GetPurchaseOrderDataSet((int)oid), MdiParent = this, MaximiseHeight = true };
+					form.Show();
+				};
+				return pickList;
+			});
+			AddMenuItem("&Payables", "&Approve Supplier Invoice", delegate { return new PayableApproveSupplierInvoiceEdit(); });
 			// Issue 8
 			// Issue 9
 			// Issue 10

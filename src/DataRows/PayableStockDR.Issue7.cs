@@ -1,0 +1,10 @@
+using System;
+using System.Data;
+
+namespace Veldazo
+{
+	public partial class PayableStockDR
+	{
+		public string SupplierPackSizeOptions { get { return GetString("SupplierPackSizeOptions"); } }
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Data;
+
+namespace Veldazo
+{
+	public partial class RebateDR
+	{
+		public decimal RebatePercent { get { return GetDecimal("RebatePercent"); } }
+	}
+}

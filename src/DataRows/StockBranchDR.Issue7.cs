@@ -1,0 +1,10 @@
+using System;
+using System.Data;
+
+namespace Veldazo
+{
+	public partial class StockBranchDR
+	{
+		public decimal OnHand { get { return GetDecimal("OnHand"); } }
+	}
+}

@@ -1,0 +1,224 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Xunit;
+
+namespace Veldazo.Tests
+{
+	/// <summary>
+	/// Purchase orders and supplier invoice approval: raise an order for two items, send it,
+	/// receive it, approve the supplier's invoice, and the rules these rest on.
+	/// </summary>
+	public class PurchaseOrderTests
+	{
+		private readonly PayableService payableService;
+
+		public PurchaseOrderTests()
+		{
+			TestDatabase.Start();
+			payableService = ClientApplicationManager.Instance.Factory.GetPayableService();
+			TestDatabase.Execute("INSERT INTO Tax (Oid, Code, Description, TaxRate1) VALUES (1, 'GST', 'GST 15%', 15)");
+			TestDatabase.Execute("INSERT INTO AccountType (Oid, Code, DefaultTax) VALUES (1, 'SUP', 1)");
+			TestDatabase.Execute("INSERT INTO Entity (Oid, Code, Description) VALUES (1, 'ACME', 'Acme')");
+			TestDatabase.Execute("INSERT INTO ContactPoint (Oid, Entity, Type, Description) VALUES (1, 1, @Type, 'Orders printer')", "@Type", (int)enumContactPointType.PRT);
+			TestDatabase.Execute("INSERT INTO Account (Oid, Code, Description, MainEntity, AccountType) VALUES (10, 'ACME', 'Acme Supplies', 1, 1)");
+			TestDatabase.Execute("INSERT INTO PayableAccount (Oid, PurchaseOrderContactPoint) VALUES (10, 1)");
+			TestDatabase.Execute("INSERT INTO Stock (Oid, Code, Description, StockControl, PurchaseControl) VALUES (1, 'BOLT', 'Bolt', @Normal, @Buy)", "@Normal", (int)enumStockControl.Normal, "@Buy", (int)enumStockPurchaseControl.Normal);
+			TestDatabase.Execute("INSERT INTO Stock (Oid, Code, Description, StockControl, PurchaseControl) VALUES (2, 'NUT', 'Nut', @Normal, @Buy)", "@Normal", (int)enumStockControl.Normal, "@Buy", (int)enumStockPurchaseControl.Normal);
+		}
+
+		/// <summary>Raises an order for 10 bolts at 2.00 and 5 nuts at 1.00 less 10% through the form, and saves it.</summary>
+		private int RaiseOrder()
+		{
+			PurchaseOrderEdit form = new PurchaseOrderEdit();
+			form.DataSet = payableService.GetNewPurchaseOrderDataSet();
+			form.Show();
+			try
+			{
+				TestDatabase.Field<PayableAccountLookUp>(form, "payableAccountLookUp1").IntValue = 10;
+				TestDatabase.Field<ContactPointLookUp>(form, "contactPointLookUp1").IntValue = 1;
+				AddStock(form, 1, 10, 2m);
+				AddStock(form, 2, 5, 1m);
+				DataTable lines = form.DataSet.Tables["PurchaseOrderLine"];
+				new PurchaseOrderLineDR(lines.Select("Stock = 2")[0]).DiscountPercent = 10m;
+				Assert.True(form.HandleAccept(), form.StatusStripText);
+				return new PurchaseOrderDR(form.DataSet).Oid;
+			}
+			finally
+			{
+				form.FormCloseRequestBy = BaseForm.enumFormCloseRequestedBy.ProgramMustClose;
+				form.Close();
+			}
+		}
+
+		private static void AddStock(PurchaseOrderEdit form, int stockOid, decimal quantity, decimal price)
+		{
+			TestDatabase.Field<StockLookUp>(form, "stockLookUp1").IntValue = stockOid;
+			TestDatabase.Field<QuantityEdit>(form, "quantityEdit_LineQuantity").DecimalValue = quantity;
+			TestDatabase.Field<PriceEdit>(form, "priceEdit_LinePrice").DecimalValue = price;
+			TestDatabase.Call(form, "button_AddStock_Click", null, EventArgs.Empty);
+			Assert.Equal("", form.StatusStripText ?? "");
+		}
+
+		/// <summary>Receives every line in full on one delivery note and returns its Oid.</summary>
+		private int ReceiveAll(int purchaseOrderOid)
+		{
+			DataSet dataSet = payableService.GetPurchaseOrderDataSet(purchaseOrderOid);
+			foreach (DataRow row in dataSet.Tables["PurchaseOrderLine"].Rows)
+				new PurchaseOrderLineDR(row).ReceivedToday = new PurchaseOrderLineDR(row).Quantity;
+			List<int> oids = payableService.CheckAndCreateDeliveryNoteAndOrGoodsReturnNote(dataSet, 1, "SUPDN1", "", "", "", "", enumPurchaseOrderReturnsType.ReturnAll, 1, 1m);
+			Assert.Equal(0, oids[1]);
+			return oids[0];
+		}
+
+		private PayableApproveSupplierInvoiceEdit OpenApproval(int purchaseOrderOid, decimal supplierTotal)
+		{
+			PayableApproveSupplierInvoiceEdit form = new PayableApproveSupplierInvoiceEdit();
+			form.Show();
+			form.SetDetailsFromAutoMatch(purchaseOrderOid, DateTime.Today, supplierTotal, "INV77");
+			TestDatabase.Call(form, "LoadAndSetInvoiceDetails");
+			TestDatabase.Field<UpperCaseEdit>(form, "upperCaseEdit_SupplierInvoiceNo").Text = "INV77";
+			return form;
+		}
+
+		[Fact]
+		public void RaiseOrderPricesAndSavesTwoLines()
+		{
+			int oid = RaiseOrder();
+			DataTable lines = ClientApplicationManager.Instance.Factory.DataAccess.GetDataTable("SELECT * FROM PurchaseOrderLine WHERE PurchaseOrder = @Oid ORDER BY SortOrder", "@Oid", oid);
+			Assert.Equal(2, lines.Rows.Count);
+			Assert.Equal(20m, Convert.ToDecimal(lines.Rows[0]["ExcludingTaxAmount"]));
+			Assert.Equal(4.5m, Convert.ToDecimal(lines.Rows[1]["ExcludingTaxAmount"]));
+			Assert.Equal(5.18m, Convert.ToDecimal(lines.Rows[1]["IncludingTaxAmount"]));
+			Assert.Equal(24.5m, Convert.ToDecimal(TestDatabase.Scalar("SELECT TotalExcludingTaxAmount FROM PurchaseOrder WHERE Oid = @Oid", "@Oid", oid)));
+			Assert.Equal((long)enumPurchaseOrderStatus.Creating, Convert.ToInt64(TestDatabase.Scalar("SELECT PurchaseOrderStatus FROM PurchaseOrder WHERE Oid = @Oid", "@Oid", oid)));
+		}
+
+		[Fact]
+		public void SendPrintsTheOrderAndMarksItSent()
+		{
+			int oid = RaiseOrder();
+			payableService.SendPurchaseOrder(oid);
+			Assert.Equal((long)enumPurchaseOrderStatus.Completing, Convert.ToInt64(TestDatabase.Scalar("SELECT PurchaseOrderStatus FROM PurchaseOrder WHERE Oid = @Oid", "@Oid", oid)));
+			Assert.NotNull(TestDatabase.Scalar("SELECT TransportDateTime FROM PurchaseOrder WHERE Oid = @Oid", "@Oid", oid));
+			string body = (string)TestDatabase.Scalar("SELECT BodyNotes FROM Communication WHERE Account = 10");
+			Assert.Contains("PURCHASE ORDER", body);
+			Assert.Contains("BOLT", body);
+		}
+
+		[Fact]
+		public void ReceivingRaisesStockOnHandAndSuppliedQuantity()
+		{
+			int oid = RaiseOrder();
+			int deliveryNoteOid = ReceiveAll(oid);
+			Assert.Equal(10m, Convert.ToDecimal(TestDatabase.Scalar("SELECT OnHand FROM StockBranch WHERE Stock = 1 AND Branch = 1")));
+			Assert.Equal(0m, Convert.ToDecimal(TestDatabase.Scalar("SELECT SUM(NotYetSuppliedQuantity) FROM PurchaseOrderLine WHERE PurchaseOrder = @Oid", "@Oid", oid)));
+			DataSet deliveryNote = payableService.GetDeliveryNoteDataSet(deliveryNoteOid);
+			Assert.Equal(28.18m, Convert.ToDecimal(deliveryNote.Tables["DeliveryNote"].Rows[0]["IncludingTaxAmount"]));
+			Veldazo.Report.DeliveryNoteReport report = new Veldazo.Report.DeliveryNoteReport();
+			report.Init(deliveryNoteOid, true, "");
+			Assert.Contains("DELIVERY NOTE", report.DocumentText);
+			Assert.Contains("NUT", report.DocumentText);
+		}
+
+		[Fact]
+		public void ApproveInvoiceWithSmallVarianceInvoicesTheDeliveryNote()
+		{
+			int oid = RaiseOrder();
+			int deliveryNoteOid = ReceiveAll(oid);
+			PayableApproveSupplierInvoiceEdit form = OpenApproval(oid, 28.20m);
+			Assert.Equal(0.02m, (decimal)TestDatabase.Call(form, "SetVariance"));
+			form.HandleAccept();
+			Assert.Equal("", form.StatusStripText ?? "");
+			DataRow invoice = ClientApplicationManager.Instance.Factory.DataAccess.GetDataTable("SELECT * FROM PayableInvoice").Rows[0];
+			Assert.Equal(28.20m, Convert.ToDecimal(invoice["IncludingTaxAmount"]));
+			Assert.Equal(0.02m, Convert.ToDecimal(invoice["RoundingAmount"]));
+			Assert.Equal(invoice["Oid"], TestDatabase.Scalar("SELECT PayableInvoice FROM DeliveryNote WHERE Oid = @Oid", "@Oid", deliveryNoteOid));
+			Assert.Equal((long)enumPurchaseOrderStatus.FullyInvoiced, Convert.ToInt64(TestDatabase.Scalar("SELECT PurchaseOrderStatus FROM PurchaseOrder WHERE Oid = @Oid", "@Oid", oid)));
+			Assert.Equal(2m, Convert.ToDecimal(TestDatabase.Scalar("SELECT CalulatedLocalCurrencyUnitCost FROM PayableInvoiceLine WHERE Stock = 1")));
+			form.Close();
+		}
+
+		[Fact]
+		public void VarianceOutsideToleranceIsRefused()
+		{
+			int oid = RaiseOrder();
+			ReceiveAll(oid);
+			PayableApproveSupplierInvoiceEdit form = OpenApproval(oid, 29.18m);
+			form.HandleAccept();
+			Assert.Contains("NOT within the rounding tolerance", form.StatusStripText);
+			Assert.Equal(0L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM PayableInvoice")));
+			TestDatabase.Call(form, "ClearFormDetails");
+			form.Close();
+		}
+
+		[Fact]
+		public void DisputedVarianceIsSavedWithTheInvoice()
+		{
+			TestDatabase.Execute("INSERT INTO Stock (Oid, Code, Description, StockControl, PurchaseControl) VALUES (3, 'CREDIT', 'Credit request', @NonStock, @ForStock)",
+				"@NonStock", (int)enumStockControl.NonStock, "@ForStock", (int)enumStockPurchaseControl.ForStock);
+			TestDatabase.Execute("UPDATE PayableManager SET CreditRequestNonStock = 3");
+			int oid = RaiseOrder();
+			ReceiveAll(oid);
+			PayableApproveSupplierInvoiceEdit form = OpenApproval(oid, 29.33m);
+			TestDatabase.Field<MemoEdit>(form, "memoEdit_CreditRequestReason").Text = "Price too high";
+			TestDatabase.Call(form, "button_AcceptInvoiceAndAddDisputedAmount_Click", null, EventArgs.Empty);
+			Assert.Equal("", form.StatusStripText ?? "");
+			DataRow invoice = ClientApplicationManager.Instance.Factory.DataAccess.GetDataTable("SELECT * FROM PayableInvoice").Rows[0];
+			Assert.Equal(-1.15m, Convert.ToDecimal(invoice["DisputedAmount"]));
+			Assert.Equal(29.33m, Convert.ToDecimal(invoice["IncludingTaxAmount"]));
+			form.Close();
+		}
+
+		[Fact]
+		public void FreightIsAllocatedIntoLinePricesProRata()
+		{
+			int oid = RaiseOrder();
+			ReceiveAll(oid);
+			PayableApproveSupplierInvoiceEdit form = OpenApproval(oid, 0m);
+			TestDatabase.Field<MoneyEdit>(form, "moneyEdit_FreightToAdd").DecimalValue = 4.9m;
+			TestDatabase.Call(form, "button_AllocateFreight_Click", null, EventArgs.Empty);
+			DataTable lines = (DataTable)TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase_InvoiceLines").DataSource;
+			Assert.Equal(2.4m, new PayableInvoiceLineDR(lines.Select("Stock = 1")[0]).Price);
+			Assert.Equal(1.2m, new PayableInvoiceLineDR(lines.Select("Stock = 2")[0]).Price);
+			TestDatabase.Call(form, "ClearFormDetails");
+			form.Close();
+		}
+
+		[Fact]
+		public void QuickInvoiceApprovalReceivesAndInvoicesTheWholeOrder()
+		{
+			int oid = RaiseOrder();
+			PurchaseOrderEdit form = new PurchaseOrderEdit();
+			form.DataSet = payableService.GetPurchaseOrderDataSet(oid);
+			form.Show();
+			TestDatabase.Field<UpperCaseEdit>(form, "upperCaseEdit_SupplierInvoiceNo").Text = "Q1";
+			TestDatabase.Field<DateEdit>(form, "dateEdit_SupplierInvoiceDate").DateTimeValue = DateTime.Today;
+			TestDatabase.Field<MoneyEdit>(form, "moneyEdit_SupplierInvoiceAmount").DecimalValue = 28.18m;
+			TestDatabase.Call(form, "button_SupplierApproveInvoice_Click", null, EventArgs.Empty);
+			Assert.True(form.IsDisposed, form.StatusStripText);
+			Assert.Equal(10m, Convert.ToDecimal(TestDatabase.Scalar("SELECT OnHand FROM StockBranch WHERE Stock = 1")));
+			Assert.Equal(28.18m, Convert.ToDecimal(TestDatabase.Scalar("SELECT IncludingTaxAmount FROM PayableInvoice")));
+			Assert.Equal((long)enumPurchaseOrderStatus.FullyInvoiced, Convert.ToInt64(TestDatabase.Scalar("SELECT PurchaseOrderStatus FROM PurchaseOrder WHERE Oid = @Oid", "@Oid", oid)));
+		}
+
+		[Fact]
+		public void StatusStaysCompletingUntilEveryDeliveryNoteIsInvoiced()
+		{
+			int oid = RaiseOrder();
+			ReceiveAll(oid);
+			payableService.CheckAndSetStatusOnPurchaseOrder(oid);
+			Assert.Equal((long)enumPurchaseOrderStatus.Completing, Convert.ToInt64(TestDatabase.Scalar("SELECT PurchaseOrderStatus FROM PurchaseOrder WHERE Oid = @Oid", "@Oid", oid)));
+			Assert.Contains("Cost excluding tax 24.50", payableService.GetPurchaseOrderAnalysisStringSummary(oid));
+		}
+
+		[Fact]
+		public void ForeignCurrencyCostsInLocalCurrency()
+		{
+			TestDatabase.Execute("INSERT INTO CurrencyExchangeRate (Currency, RateDate, ExchangeRate) VALUES (2, @Date, 0.5)", "@Date", DateTime.Today.AddDays(-3));
+			Assert.Equal(0.5m, ClientApplicationManager.Instance.Factory.GetCommonService().GetCurrencyExchangeRate(2, DateTime.Today));
+			Assert.Equal(1m, ClientApplicationManager.Instance.Factory.GetCommonService().GetCurrencyExchangeRate(0, DateTime.Today));
+			Assert.Throws<Exception>(() => ClientApplicationManager.Instance.Factory.GetCommonService().GetCurrencyExchangeRate(2, DateTime.Today.AddDays(-10)));
+		}
+	}
+}
