@@ -1541,8 +1541,8 @@ namespace Veldazo
                   break;
               }
 
-              // Delete if it is zero valued and has no ref
-              if (purchaseOrderLineDR.ExcludingTaxAmount == 0.0m)
+              // Delete if not deleted above, zero valued and has no ref
+              if (!deleted && purchaseOrderLineDR.ExcludingTaxAmount == 0.0m)
               {
                 if (String.IsNullOrEmpty(purchaseOrderLineDR.SupplierContractRef))
                 {

@@ -43,6 +43,30 @@ namespace Veldazo
 			AlternatingRowsDefaultCellStyle.BackColor = Color.FromArgb(235, 242, 250);
 		}
 
+		/// <summary>
+		/// Mono leaves a grid's bound columns empty when the grid was given a BindingSource before
+		/// the BindingSource had its data, so the grid binds again when the BindingSource gets it.
+		/// </summary>
+		protected override void OnDataSourceChanged(EventArgs e)
+		{
+			base.OnDataSourceChanged(e);
+			BindingSource source = DataSource as BindingSource;
+			if (source != null)
+			{
+				source.DataSourceChanged -= BindAgain;
+				source.DataSourceChanged += BindAgain;
+			}
+		}
+
+		private void BindAgain(object sender, EventArgs e)
+		{
+			if (DataSource == sender)
+			{
+				DataSource = null;
+				DataSource = sender;
+			}
+		}
+
 		protected override bool ProcessDialogKey(Keys keyData)
 		{
 			return keyData == Keys.Enter && SendEnterKeys() || base.ProcessDialogKey(keyData);

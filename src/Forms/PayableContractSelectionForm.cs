@@ -30,6 +30,13 @@ namespace Veldazo
 			this.dataGridViewBase1.Size = new System.Drawing.Size(660, 300);
 			this.dataGridViewBase1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			this.dataGridViewBase1.TabIndex = 0;
+			this.dataGridViewBase1.Columns.Add(NewColumn("SupplierContractRef", "Contract Ref"));
+			this.dataGridViewBase1.Columns.Add(NewColumn("Price", "Price"));
+			this.dataGridViewBase1.Columns.Add(NewColumn("DiscountPercent", "Disc %"));
+			this.dataGridViewBase1.Columns.Add(NewColumn("MinimumOrderQuantity", "Min Qty"));
+			this.dataGridViewBase1.Columns.Add(NewColumn("Branch", "Branch"));
+			this.dataGridViewBase1.Columns.Add(NewColumn("StartDate", "Start"));
+			this.dataGridViewBase1.Columns.Add(NewColumn("EndDate", "End"));
 			this.dataGridViewBase1.DoubleClick += delegate { AcceptAndClose(); };
 			this.ClientSize = new System.Drawing.Size(680, 370);
 			this.Controls.Add(this.dataGridViewBase1);
@@ -37,6 +44,15 @@ namespace Veldazo
 			this.Load += new System.EventHandler(this.PayableContractSelectionForm_Load);
 			this.MoveCancelAndAcceptButton();
 			this.ResumeLayout(false);
+		}
+
+		private static DataGridViewTextBoxColumn NewColumn(string name, string headerText)
+		{
+			DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
+			column.Name = name;
+			column.DataPropertyName = name;
+			column.HeaderText = headerText;
+			return column;
 		}
 
 		private void PayableContractSelectionForm_Load(object sender, EventArgs e)

@@ -30,6 +30,11 @@ namespace Veldazo
 			this.dataGridViewBase1.Size = new System.Drawing.Size(660, 260);
 			this.dataGridViewBase1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			this.dataGridViewBase1.TabIndex = 0;
+			this.dataGridViewBase1.Columns.Add(NewColumn("StockCode", "Code"));
+			this.dataGridViewBase1.Columns.Add(NewColumn("StockDescription", "Description"));
+			this.dataGridViewBase1.Columns.Add(NewColumn("PurchaseOrderLineSupplierNotes", "Supplier Notes"));
+			this.dataGridViewBase1.Columns.Add(NewColumn("Quantity", "Quantity"));
+			this.dataGridViewBase1.Columns.Add(NewColumn("PurchaseOrderLineDiscountedPrice", "Price"));
 			this.ClientSize = new System.Drawing.Size(680, 370);
 			this.Controls.Add(this.label_Header);
 			this.Controls.Add(this.dataGridViewBase1);
@@ -37,6 +42,15 @@ namespace Veldazo
 			this.Load += new System.EventHandler(this.PayableDeliveryNoteEdit_Load);
 			this.MoveCancelAndAcceptButton();
 			this.ResumeLayout(false);
+		}
+
+		private static DataGridViewTextBoxColumn NewColumn(string name, string headerText)
+		{
+			DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
+			column.Name = name;
+			column.DataPropertyName = name;
+			column.HeaderText = headerText;
+			return column;
 		}
 
 		private void PayableDeliveryNoteEdit_Load(object sender, EventArgs e)

@@ -41,11 +41,11 @@ namespace Veldazo.Payable
                 {
                     if (!string.IsNullOrEmpty(payableStockDR.SupplierPackSizeOptions))
                     {
-                        // Options are space separated; repeated spaces give empty items and
-                        // duplicates across rows are added again.
-                        string[] wordsFromCSV = payableStockDR.SupplierPackSizeOptions.Split(' ');
+                        // Options are space separated; each pack size is listed once.
+                        string[] wordsFromCSV = payableStockDR.SupplierPackSizeOptions.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                         foreach (string word in wordsFromCSV)
-                            this.Items.Add(word);
+                            if (!this.Items.Contains(word))
+                                this.Items.Add(word);
                     }
                 }
             }
