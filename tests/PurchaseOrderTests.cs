@@ -71,6 +71,22 @@ namespace Veldazo.Tests
 			return oids[0];
 		}
 
+		/// <summary>Closes each message box the code shows while the timer runs, as a user dismissing it would.</summary>
+		private static System.Windows.Forms.Timer DismissMessageBoxes()
+		{
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+			timer.Tick += delegate
+			{
+				List<System.Windows.Forms.Form> boxes = new List<System.Windows.Forms.Form>();
+				foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms)
+					if (form.GetType().Name.Contains("MessageBox"))
+						boxes.Add(form);
+				boxes.ForEach(x => x.Close());
+			};
+			timer.Start();
+			return timer;
+		}
+
 		private PayableApproveSupplierInvoiceEdit OpenApproval(int purchaseOrderOid, decimal supplierTotal)
 		{
 			PayableApproveSupplierInvoiceEdit form = new PayableApproveSupplierInvoiceEdit();
@@ -104,6 +120,39 @@ namespace Veldazo.Tests
 			string body = (string)TestDatabase.Scalar("SELECT BodyNotes FROM Communication WHERE Account = 10");
 			Assert.Contains("PURCHASE ORDER", body);
 			Assert.Contains("BOLT", body);
+		}
+
+		[Fact]
+		public void SendFromTheFormSavesSendsAndCloses()
+		{
+			PurchaseOrderEdit form = new PurchaseOrderEdit();
+			form.DataSet = payableService.GetPurchaseOrderDataSet(RaiseOrder());
+			form.Show();
+			using (System.Windows.Forms.Timer timer = DismissMessageBoxes())
+				TestDatabase.Call(form, "button_Send_Click", null, EventArgs.Empty);
+			Assert.True(form.IsDisposed, form.StatusStripText);
+			Assert.Equal(1L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM Communication")));
+		}
+
+		[Fact]
+		public void CreditRequestForVarianceMakesAGoodsReturnNote()
+		{
+			TestDatabase.Execute("INSERT INTO Stock (Oid, Code, Description, StockControl, PurchaseControl) VALUES (3, 'CREDIT', 'Credit request', @NonStock, @ForStock)",
+				"@NonStock", (int)enumStockControl.NonStock, "@ForStock", (int)enumStockPurchaseControl.ForStock);
+			TestDatabase.Execute("UPDATE PayableManager SET CreditRequestNonStock = 3");
+			int oid = RaiseOrder();
+			ReceiveAll(oid);
+			PayableApproveSupplierInvoiceEdit form = OpenApproval(oid, 29.33m);
+			TestDatabase.Field<MemoEdit>(form, "memoEdit_CreditRequestReason").Text = "Agreed price";
+			using (System.Windows.Forms.Timer timer = DismissMessageBoxes())
+				TestDatabase.Call(form, "button_CreateCreditForVariance_Click", null, EventArgs.Empty);
+			Assert.Equal("", form.StatusStripText ?? "");
+			Assert.Equal(29.33m, Convert.ToDecimal(TestDatabase.Scalar("SELECT IncludingTaxAmount FROM PayableInvoice")));
+			DataRow returnNote = ClientApplicationManager.Instance.Factory.DataAccess.GetDataTable("SELECT * FROM DeliveryNote WHERE IsGoodsReturnNote = 1").Rows[0];
+			Assert.Equal("INVINV77", returnNote["SupplierDeliveryNote"]);
+			Assert.Equal(-1m, Convert.ToDecimal(returnNote["ExcludingTaxAmount"]));
+			Assert.Equal(-1m, Convert.ToDecimal(TestDatabase.Scalar("SELECT Quantity FROM DeliveryNoteLine WHERE DeliveryNote = @Oid", "@Oid", returnNote["Oid"])));
+			form.Close();
 		}
 
 		[Fact]

@@ -495,7 +495,7 @@ CREATE TABLE PurchaseOrder (
 CREATE TABLE PurchaseOrderLine (
 	Oid INTEGER PRIMARY KEY,
 	PurchaseOrder INT NOT NULL,
-	SortOrder INT NOT NULL DEFAULT 0,
+	SortOrder INT,
 	Stock INT,
 	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
 	SuppliedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,

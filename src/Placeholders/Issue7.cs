@@ -278,7 +278,10 @@ namespace Veldazo
 			{
 				dataAccess.SaveTable(header, "PurchaseOrder");
 				if (string.IsNullOrEmpty(purchaseOrderDR.Code))
-					dataAccess.ExecuteNonQuery("UPDATE PurchaseOrder SET Code = @Code, PurchaseOrderNo = @Code WHERE Oid = @Oid", "@Code", purchaseOrderDR.Oid.ToString(), "@Oid", purchaseOrderDR.Oid);
+				{
+					header.Rows[0]["Code"] = header.Rows[0]["PurchaseOrderNo"] = purchaseOrderDR.Oid.ToString();
+					dataAccess.SaveTable(header, "PurchaseOrder");
+				}
 				foreach (DataRow row in dataSet.Tables["PurchaseOrderLine"].Rows)
 					if (row.RowState != DataRowState.Deleted)
 						row["PurchaseOrder"] = purchaseOrderDR.Oid;
@@ -292,7 +295,7 @@ namespace Veldazo
 				dataAccess.Rollback();
 				throw;
 			}
-			return GetPurchaseOrderDataSet(purchaseOrderDR.Oid);
+			return dataSet;
 		}
 
 		public void DeletePurchaseOrder(int oid)
