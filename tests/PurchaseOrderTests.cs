@@ -262,6 +262,101 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
+		public void SupplierDefaultsTheOrderAndABestContractPricesTheLine()
+		{
+			TestDatabase.Execute("UPDATE PayableAccount SET DefaultPurchaseOrderDeliveryType = @Urgent", "@Urgent", (int)enumPurchaseOrderDeliveryType.UrgentSupplierTruck);
+			TestDatabase.Execute("UPDATE PayableManager SET AutoApproveBestContractForQuantity = 1");
+			TestDatabase.Execute("INSERT INTO PayableContract (Stock, PayableAccount, Price, DiscountPercent, SupplierContractRef, MinimumOrderQuantity) VALUES (1, 10, 1.8, 0, 'C-1', 20)");
+			PurchaseOrderEdit form = new PurchaseOrderEdit();
+			form.DataSet = payableService.GetNewPurchaseOrderDataSet();
+			form.Show();
+			TestDatabase.Field<PayableAccountLookUp>(form, "payableAccountLookUp1").IntValue = 10;
+			TestDatabase.Call(form, "payableAccountLookUp1_Leave", null, EventArgs.Empty);
+			Assert.Equal(1, TestDatabase.Field<ContactPointLookUp>(form, "contactPointLookUp1").IntValue);
+			Assert.Equal(enumPurchaseOrderDeliveryType.UrgentSupplierTruck, (enumPurchaseOrderDeliveryType)TestDatabase.Field<BaseCombo>(form, "baseCombo_DeliveryType").SelectedValue);
+			TestDatabase.Field<StockLookUp>(form, "stockLookUp1").IntValue = 1;
+			TestDatabase.Call(form, "stockLookUp1_Leave", null, EventArgs.Empty);
+			Assert.Equal(20m, TestDatabase.Field<QuantityEdit>(form, "quantityEdit_LineQuantity").DecimalValue);
+			TestDatabase.Call(form, "button_AddStock_Click", null, EventArgs.Empty);
+			PurchaseOrderLineDR lineDR = new PurchaseOrderLineDR(form.DataSet.Tables["PurchaseOrderLine"].Rows[0]);
+			Assert.Equal(1.8m, lineDR.Price);
+			Assert.Equal("C-1", lineDR.SupplierContractRef);
+			Assert.Equal(41.4m, lineDR.IncludingTaxAmount);
+			form.FormCloseRequestBy = BaseForm.enumFormCloseRequestedBy.ProgramMustClose;
+			form.Close();
+		}
+
+		[Fact]
+		public void AdditionalAndQuickInvoicesAreSavedAndAddToStockCost()
+		{
+			TestDatabase.Execute("INSERT INTO GeneralLedgerAccount (Oid, Code, Description) VALUES (1, '400', 'Purchases')");
+			TestDatabase.Execute("INSERT INTO Tax (Oid, Code, Description) VALUES (2, 'NOGST', 'No GST')");
+			TestDatabase.Execute("UPDATE PayableManager SET QuickInvoiceFreightInwardsGeneralLedgerAccount = 1, QuickInvoiceGSTGeneralLedgerAccount = 1, QuickInvoiceCustomsGSTGeneralLedgerAccount = 1, QuickInvoiceNoGSTTax = 2");
+			int oid = RaiseOrder();
+			ReceiveAll(oid);
+			PayableApproveSupplierInvoiceEdit form = OpenApproval(oid, 28.18m);
+			TestDatabase.Field<PayableAccountLookUp>(form, "payableAccountLookUp_Additional").IntValue = 10;
+			TestDatabase.Field<GeneralLedgerAccountLookUp>(form, "generalLedgerAccountLookUp_Additional").IntValue = 1;
+			TestDatabase.Field<UpperCaseEdit>(form, "upperCaseEdit_Additional").Text = "CART1";
+			TestDatabase.Field<TaxLookUp>(form, "taxLookUp_Additional").IntValue = 1;
+			TestDatabase.Field<MoneyEdit>(form, "moneyEdit_Additional").DecimalValue = 10m;
+			TestDatabase.Field<SwitchEdit>(form, "switchEdit_AddToStockCost").Checked = true;
+			TestDatabase.Call(form, "button_CreatePayableInvoiceAddLine_Click", null, EventArgs.Empty);
+			TestDatabase.Field<PayableAccountLookUp>(form, "payableAccountLookUp_QuickInvoice1").IntValue = 10;
+			TestDatabase.Field<UpperCaseEdit>(form, "upperCaseEdit_QuickInvoiceNo1").Text = "FRT1";
+			TestDatabase.Field<DateEdit>(form, "dateEdit_QuickInvoiceDate1").DateTimeValue = DateTime.Today;
+			TestDatabase.Field<MoneyEdit>(form, "moneyEdit_QuickInvoiceFreight1").DecimalValue = 5m;
+			form.HandleAccept();
+			Assert.Equal("", form.StatusStripText ?? "");
+			Assert.Equal(3L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM PayableInvoice")));
+			Assert.Equal(11.5m, Convert.ToDecimal(TestDatabase.Scalar("SELECT IncludingTaxAmount FROM PayableInvoice WHERE SupplierInvoiceNo = 'CART1'")));
+			Assert.Equal(5m, Convert.ToDecimal(TestDatabase.Scalar("SELECT IncludingTaxAmount FROM PayableInvoice WHERE SupplierInvoiceNo = 'FRT1'")));
+			Assert.Equal(3.224m, Convert.ToDecimal(TestDatabase.Scalar("SELECT CalulatedLocalCurrencyUnitCost FROM PayableInvoiceLine WHERE Stock = 1")));
+			form.Close();
+		}
+
+		[Fact]
+		public void FreightLinesAndPurchaseOrderLineEditsChangeTheInvoiceLines()
+		{
+			TestDatabase.Execute("INSERT INTO Stock (Oid, Code, Description, StockControl, PurchaseControl) VALUES (4, 'FREIGHT', 'Freight inwards', @NonStock, @Normal)",
+				"@NonStock", (int)enumStockControl.NonStock, "@Normal", (int)enumStockPurchaseControl.Normal);
+			TestDatabase.Execute("UPDATE StockManager SET FreightInwardsChargeStock = 4");
+			int oid = RaiseOrder();
+			ReceiveAll(oid);
+			PayableApproveSupplierInvoiceEdit form = OpenApproval(oid, 34.00m);
+			TestDatabase.Field<MoneyEdit>(form, "moneyEdit_FreightToAdd").DecimalValue = 5m;
+			TestDatabase.Call(form, "button_AddFreight_Click", null, EventArgs.Empty);
+			Assert.Equal(0.07m, (decimal)TestDatabase.Call(form, "SetVariance"));
+			DataSet purchaseOrder = payableService.GetPurchaseOrderDataSet(oid);
+			PurchaseOrderLineDR boltDR = new PurchaseOrderLineDR(purchaseOrder.Tables["PurchaseOrderLine"].Select("Stock = 1")[0]);
+			boltDR.Price = 2.2m;
+			TestDatabase.Call(form, "AcceptCallbackPurchaseOrderLineEdit", boltDR.Row);
+			Assert.Equal(-2.23m, (decimal)TestDatabase.Call(form, "SetVariance"));
+			TestDatabase.Call(form, "HandleChecked");
+			DataTable lines = (DataTable)TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase_InvoiceLines").DataSource;
+			Assert.Equal(3, lines.Rows.Count);
+			Assert.Single(lines.Select("Checked = true"));
+			TestDatabase.Call(form, "ClearFormDetails");
+			form.Close();
+		}
+
+		[Fact]
+		public void FullyInvoicedOrderOpensReadOnly()
+		{
+			int oid = RaiseOrder();
+			ReceiveAll(oid);
+			TestDatabase.Execute("UPDATE DeliveryNote SET PayableInvoice = 99");
+			payableService.CheckAndSetStatusOnPurchaseOrder(oid);
+			PurchaseOrderEdit form = new PurchaseOrderEdit();
+			form.DataSet = payableService.GetPurchaseOrderDataSet(oid);
+			form.Show();
+			Assert.Equal("Purchase Order has been fully invoiced. Amendments not permitted.", form.StatusStripText);
+			Assert.False(TestDatabase.Field<PayableAccountLookUp>(form, "payableAccountLookUp1").Enabled);
+			form.FormCloseRequestBy = BaseForm.enumFormCloseRequestedBy.ProgramMustClose;
+			form.Close();
+		}
+
+		[Fact]
 		public void ForeignCurrencyCostsInLocalCurrency()
 		{
 			TestDatabase.Execute("INSERT INTO CurrencyExchangeRate (Currency, RateDate, ExchangeRate) VALUES (2, @Date, 0.5)", "@Date", DateTime.Today.AddDays(-3));

@@ -10,8 +10,8 @@ namespace Veldazo
 		/// <summary>The stock item's own purchases account, else the stock manager's.</summary>
 		public static int GetPurchasesGeneralLedgerAccount(DataSet stockDataSet, StockManagerDR stockManagerDR)
 		{
-			int account = HelperObject.ObjectToInt(stockDataSet.Tables["Stock"].Rows[0]["PurchasesGeneralLedgerAccount"]);
-			return account != 0 ? account : HelperObject.ObjectToInt(stockManagerDR.Row["PurchasesGeneralLedgerAccount"]);
+			int account = new StockDR(stockDataSet).GetInt("PurchasesGeneralLedgerAccount");
+			return account != 0 ? account : HelperObject.ObjectToInt(stockManagerDR.Row.Table.Columns.Contains("PurchasesGeneralLedgerAccount") ? stockManagerDR.Row["PurchasesGeneralLedgerAccount"] : null);
 		}
 	}
 }
