@@ -357,6 +357,35 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
+		public void FreightLineIsAddedBelowTheFreeFreightValueAndSuppliedLinesStay()
+		{
+			TestDatabase.Execute("INSERT INTO Stock (Oid, Code, Description, StockControl, PurchaseControl) VALUES (4, 'FREIGHT', 'Freight inwards', @NonStock, @Normal)",
+				"@NonStock", (int)enumStockControl.NonStock, "@Normal", (int)enumStockPurchaseControl.Normal);
+			TestDatabase.Execute("UPDATE StockManager SET FreightInwardsChargeStock = 4");
+			TestDatabase.Execute("UPDATE PayableAccount SET FreightValue = 10, FreightContractReference = 'FRT', MinimumValueFreightFree = 100");
+			int oid = RaiseOrder();
+			PurchaseOrderEdit form = new PurchaseOrderEdit();
+			form.DataSet = payableService.GetPurchaseOrderDataSet(oid);
+			using (System.Windows.Forms.Timer timer = DismissMessageBoxes())
+			{
+				form.Show();
+				TestDatabase.Call(form, "checkFreight");
+			}
+			DataRow[] freight = form.DataSet.Tables["PurchaseOrderLine"].Select("Stock = 4");
+			Assert.Single(freight);
+			Assert.Equal(10m, new PurchaseOrderLineDR(freight[0]).Price);
+			Assert.Equal("FRT", new PurchaseOrderLineDR(freight[0]).SupplierContractRef);
+			Assert.True(form.HandleAccept(), form.StatusStripText);
+			ReceiveAll(oid);
+			form.DataSet = payableService.GetPurchaseOrderDataSet(oid);
+			TestDatabase.Call(form, "SetUpDataBindings");
+			TestDatabase.Call(form, "HandleDeletePurchaseOrderLine");
+			Assert.Equal("Delete not permitted as some details have been supplied", form.StatusStripText);
+			form.FormCloseRequestBy = BaseForm.enumFormCloseRequestedBy.ProgramMustClose;
+			form.Close();
+		}
+
+		[Fact]
 		public void ForeignCurrencyCostsInLocalCurrency()
 		{
 			TestDatabase.Execute("INSERT INTO CurrencyExchangeRate (Currency, RateDate, ExchangeRate) VALUES (2, @Date, 0.5)", "@Date", DateTime.Today.AddDays(-3));

@@ -143,7 +143,7 @@ namespace Veldazo
 				StockService stockService = ClientApplicationManager.Instance.Factory.GetStockService();
 				CommonService commonService = ClientApplicationManager.Instance.Factory.GetCommonService();
 				lineDR.SupplierNotes = generalTextEdit_SupplierNotes.Text;
-				if (stockLookUp1.IntValue != lineDR.Stock || lineDR.Row["StockCode"] is DBNull)
+				if (stockLookUp1.IntValue != lineDR.Stock)
 					lineDR.SetStock(stockService.GetStockDataSet(false, stockLookUp1.IntValue, false, false, false, false, false, true, false, false), PayableAccountOidPassed);
 				lineDR.Quantity = quantityEdit_Quantity.DecimalValue;
 				lineDR.Price = priceEdit_Price.DecimalValue;
