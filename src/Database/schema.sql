@@ -194,7 +194,8 @@ CREATE TABLE Account (
 	AutoAllocateTransactions BIT NOT NULL DEFAULT 0,
 	PointBalance DECIMAL(18,4) NOT NULL DEFAULT 0,
 	PointSecondaryBalance DECIMAL(18,4) NOT NULL DEFAULT 0,
-	PointsType INT NOT NULL DEFAULT 0
+	PointsType INT NOT NULL DEFAULT 0,
+	AccountStopped BIT NOT NULL DEFAULT 0
 );
 
 CREATE TABLE AccountTransaction (
@@ -260,7 +261,9 @@ CREATE TABLE Stock (
 	IsMiscStock BIT NOT NULL DEFAULT 0,
 	LastPurchaseCostPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
 	StandardCost DECIMAL(18,4) NOT NULL DEFAULT 0,
-	PurchasesGeneralLedgerAccount INT
+	PurchasesGeneralLedgerAccount INT,
+	IsKit BIT NOT NULL DEFAULT 0,
+	IsFreightItem BIT NOT NULL DEFAULT 0
 );
 
 CREATE TABLE ReceivableInvoice (
@@ -303,7 +306,17 @@ CREATE TABLE PayableInvoice (
 	Branch INT,
 	InvoiceDate DATETIME,
 	SupplierInvoiceNo VARCHAR(40),
-	YourReference VARCHAR(100)
+	YourReference VARCHAR(100),
+	DueDate DATETIME,
+	PurchaseOrderDetails VARCHAR(255),
+	RoundingAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	ExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	TaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	IncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	ExchangeRate DECIMAL(18,6) NOT NULL DEFAULT 1,
+	DisputedAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	DisputedReason TEXT,
+	EnteredByStaff INT
 );
 
 CREATE TABLE PayableInvoiceLine (
@@ -320,7 +333,15 @@ CREATE TABLE PayableInvoiceLine (
 	Tax INT,
 	SortOrder INT NOT NULL DEFAULT 0,
 	DiscountedPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
-	ExcludingTaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0
+	ExcludingTaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DeliveryNote INT,
+	DeliveryNoteLine INT,
+	OverrideBranch INT,
+	Rebate INT,
+	TaxPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	IncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	CalulatedLocalCurrencyUnitCost DECIMAL(18,4) NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Truck (
@@ -426,7 +447,8 @@ CREATE TABLE StockManager (
 	MaintenanceSecurityRole INT,
 	StripStockCodeNpfSuffix BIT NOT NULL DEFAULT 0,
 	StockMarginSummaryReportSecurityRole INT,
-	PurchasesGeneralLedgerAccount INT
+	PurchasesGeneralLedgerAccount INT,
+	FreightInwardsChargeStock INT
 );
 
 CREATE TABLE StockGroup (
@@ -466,7 +488,17 @@ CREATE TABLE PayableAccount (
 	NationalStockUpdateSecondaryStockGroup BIT NOT NULL DEFAULT 0,
 	NationalStockUpdateDiscountGroup BIT NOT NULL DEFAULT 0,
 	NationalStockUpdateSecondaryDiscountGroup BIT NOT NULL DEFAULT 0,
-	NationalStockUpdateStockGroupAndDiscountDescription BIT NOT NULL DEFAULT 0
+	NationalStockUpdateStockGroupAndDiscountDescription BIT NOT NULL DEFAULT 0,
+	SpecialBuyingInstructions TEXT,
+	DefaultPurchaseOrderDeliveryType INT NOT NULL DEFAULT 0,
+	PurchaseOrderContactPoint INT,
+	FreightValue DECIMAL(18,2) NOT NULL DEFAULT 0,
+	FreightContractReference VARCHAR(50),
+	UrgentFreightValue DECIMAL(18,2) NOT NULL DEFAULT 0,
+	UrgentFreightContractReference VARCHAR(50),
+	MinimumValueFreightFree DECIMAL(18,2) NOT NULL DEFAULT 0,
+	CreateOneInvoicePerDeliveryNote BIT NOT NULL DEFAULT 0,
+	InvoiceCostIsTrueCost BIT NOT NULL DEFAULT 0
 );
 
 CREATE TABLE PayableStock (
@@ -479,7 +511,8 @@ CREATE TABLE PayableStock (
 	SupplierDiscountGroup VARCHAR(40),
 	NationalSupplierOid INT NOT NULL DEFAULT 0,
 	BuyingUnit DECIMAL(18,4) NOT NULL DEFAULT 0,
-	SellingUnit DECIMAL(18,4) NOT NULL DEFAULT 0
+	SellingUnit DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SupplierPackSizeOptions VARCHAR(255)
 );
 
 CREATE TABLE CommunicationType (
@@ -514,7 +547,8 @@ CREATE TABLE Communication (
 	Active BIT NOT NULL DEFAULT 1,
 	OwnedByStaff INT,
 	OwnedBy INT NOT NULL DEFAULT 0,
-	EmailAddress VARCHAR(255)
+	EmailAddress VARCHAR(255),
+	ContactPoint INT
 );
 
 CREATE TABLE CommunicationAttachment (
@@ -531,6 +565,279 @@ CREATE TABLE CommunicationAttachment (
 -- End of issue 6
 
 -- Issue 7: Purchase orders
+
+CREATE TABLE AccountType (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	Description VARCHAR(100),
+	DefaultTax INT,
+	AccountTypeGroup INT,
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE GeneralLedgerAccount (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE Tax (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	TaxRate1 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TaxDecimalPlace1 INT NOT NULL DEFAULT 2,
+	TaxRate2 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TaxDecimalPlace2 INT NOT NULL DEFAULT 2,
+	Tax2IncludesTax1 BIT NOT NULL DEFAULT 0,
+	TaxRate3 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TaxDecimalPlace3 INT NOT NULL DEFAULT 2,
+	Tax3IncludesTax1 BIT NOT NULL DEFAULT 0,
+	Tax3IncludesTax2 BIT NOT NULL DEFAULT 0,
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE Currency (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE CurrencyExchangeRate (
+	Oid INTEGER PRIMARY KEY,
+	Currency INT NOT NULL,
+	RateDate DATETIME NOT NULL,
+	ExchangeRate DECIMAL(18,6) NOT NULL DEFAULT 1
+);
+
+CREATE TABLE ContactPoint (
+	Oid INTEGER PRIMARY KEY,
+	Entity INT,
+	Type INT NOT NULL DEFAULT 0,
+	Description VARCHAR(100),
+	DeliveryAddress VARCHAR(255),
+	Active BIT NOT NULL DEFAULT 1,
+	Code VARCHAR(20),
+	Person INT
+);
+
+CREATE TABLE EmailManager (
+	Oid INTEGER PRIMARY KEY,
+	SMTPHost VARCHAR(100),
+	SMTPPort INT,
+	SMTPUserName VARCHAR(100),
+	SMTPPassword VARCHAR(100),
+	SMTPEnableSSL BIT NOT NULL DEFAULT 0,
+	DefaultEmailAddress VARCHAR(255),
+	DefaultEmailSenderName VARCHAR(100),
+	IncomingEmailCommunicationType INT,
+	POP3Host VARCHAR(100),
+	POP3Port INT,
+	POP3UserName VARCHAR(100),
+	POP3Password VARCHAR(100),
+	SecondaryPOP3Host VARCHAR(100),
+	SecondaryPOP3Port INT,
+	SecondaryPOP3UserName VARCHAR(100),
+	SecondaryPOP3Password VARCHAR(100)
+);
+
+CREATE TABLE PayableManager (
+	Oid INTEGER PRIMARY KEY,
+	ManagePurchaseOrderSecurityRole INT,
+	DeletePurchaseOrderSecurityRole INT,
+	ApprovePayableInvoiceSecurityRole INT,
+	PurchaseOrderAlwaysEnablePriceEdit BIT NOT NULL DEFAULT 0,
+	AllowOutOfBranchPayableContracts BIT NOT NULL DEFAULT 0,
+	AutoApproveBestContractForQuantity BIT NOT NULL DEFAULT 0,
+	PurchaseOrderShouldTabToInternalNotes BIT NOT NULL DEFAULT 0,
+	MonthEndingDate DATETIME,
+	PermittedRoundingVarianceAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	QuickInvoiceFreightInwardsGeneralLedgerAccount INT,
+	QuickInvoiceGSTGeneralLedgerAccount INT,
+	QuickInvoiceCustomsGSTGeneralLedgerAccount INT,
+	QuickInvoiceNoGSTTax INT,
+	CreditRequestNonStock INT,
+	PayableInvoiceCostAdjustmentMethod INT NOT NULL DEFAULT 0
+);
+
+CREATE TABLE PayableContract (
+	Oid INTEGER PRIMARY KEY,
+	Stock INT NOT NULL,
+	PayableAccount INT,
+	Branch INT,
+	Price DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SupplierContractRef VARCHAR(50),
+	Rebate INT,
+	MinimumOrderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	StartDate DATETIME,
+	EndDate DATETIME
+);
+
+CREATE TABLE Rebate (
+	Oid INTEGER PRIMARY KEY,
+	Stock INT,
+	Description VARCHAR(100),
+	RebatePercent DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE StockBranch (
+	Oid INTEGER PRIMARY KEY,
+	Stock INT NOT NULL,
+	Branch INT NOT NULL,
+	OnHand DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE StockBranchMonth (
+	Oid INTEGER PRIMARY KEY,
+	StockBranch INT NOT NULL,
+	GLMonthEndDate DATETIME NOT NULL,
+	SoldQuantity DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE SalesOrder (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	ReceivableAccount INT,
+	ClientOrderNo VARCHAR(50),
+	EnteredDateTime DATETIME,
+	EditLockByUser INT,
+	EditLockDateTime DATETIME,
+	Branch INT,
+	Status INT NOT NULL DEFAULT 0,
+	PackingSlipStatus INT NOT NULL DEFAULT 0,
+	InvoiceStatus INT NOT NULL DEFAULT 0,
+	MarginStatus INT NOT NULL DEFAULT 0,
+	EnteredByStaff INT,
+	InvoiceCreateTime INT NOT NULL DEFAULT 0,
+	PackingSlipFormat INT NOT NULL DEFAULT 0,
+	ClientOrderReference VARCHAR(40),
+	TakenBy VARCHAR(100),
+	InternalNotes TEXT,
+	ClientNotes TEXT
+);
+
+CREATE TABLE SalesOrderLine (
+	Oid INTEGER PRIMARY KEY,
+	SalesOrder INT NOT NULL,
+	SortOrder INT NOT NULL DEFAULT 0,
+	Stock INT,
+	Tax INT,
+	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DeliveredToday DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SuppliedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	NotYetSuppliedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Price DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DiscountedPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ReferencePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	CostPriceMarginReport DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ExcludingTaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+	PricingReference VARCHAR(40),
+	OverrideSalesGeneralLedgerAccount INT,
+	OverrideClientOrderNo VARCHAR(40),
+	SomeInvoiced BIT NOT NULL DEFAULT 0,
+	DeliveredIn BIT NOT NULL DEFAULT 0,
+	ClientNotes TEXT,
+	InternalNotes TEXT,
+	SalesQuoteSupplierContractRef VARCHAR(40),
+	SalesQuoteSupplierPayableAccount INT,
+	SupplierOverridePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SupplierOverrideDiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE PurchaseOrder (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	PurchaseOrderNo VARCHAR(20),
+	PayableAccount INT,
+	Branch INT,
+	Staff INT,
+	OrderDate DATETIME,
+	ExpectedDeliveryDate DATETIME,
+	ExpectedPaymentDate DATETIME,
+	PurchaseOrderStatus INT NOT NULL DEFAULT 0,
+	PurchaseOrderDeliveryType INT NOT NULL DEFAULT 0,
+	TransportContactPoint INT,
+	TransportDateTime DATETIME,
+	ReceivableAccount INT,
+	SalesOrder INT,
+	ReceivableClientOrderNo VARCHAR(50),
+	ReceivableClientOrderedBy VARCHAR(100),
+	SupplierContractRef VARCHAR(50),
+	SpecialDeliveryAddress TEXT,
+	SupplierNotes TEXT,
+	InternalNotes TEXT,
+	Truck INT,
+	TotalExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	TotalIncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE PurchaseOrderLine (
+	Oid INTEGER PRIMARY KEY,
+	PurchaseOrder INT NOT NULL,
+	SortOrder INT,
+	Stock INT,
+	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SuppliedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	NotYetSuppliedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Price DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DiscountedPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Tax INT,
+	TaxPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	TaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	IncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	SupplierContractRef VARCHAR(50),
+	Rebate INT,
+	ReceivablePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SupplierPackSize VARCHAR(50),
+	SupplierNotes VARCHAR(255),
+	ExpectedDeliveryDate DATETIME,
+	OverridePurchasesGeneralLedgerAccount INT
+);
+
+CREATE TABLE PurchaseOrderLineAllocation (
+	Oid INTEGER PRIMARY KEY,
+	PurchaseOrderLine INT NOT NULL,
+	SalesOrderLine INT,
+	ReceivableAccount INT,
+	ReceivableQuantityRequired DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ReceivableQuantitySupplied DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE DeliveryNote (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	PurchaseOrder INT NOT NULL,
+	Branch INT,
+	SupplierDeliveryNote VARCHAR(50),
+	ReceivedDateTime DATETIME,
+	ReceivedInByStaff INT,
+	PayableInvoice INT,
+	InternalNotes TEXT,
+	ExchangeRate DECIMAL(18,6) NOT NULL DEFAULT 1,
+	IsGoodsReturnNote BIT NOT NULL DEFAULT 0,
+	ReturnsType INT NOT NULL DEFAULT 0,
+	SupplierGoodsReturnAuthority VARCHAR(50),
+	ReturnReason TEXT,
+	ReturnMethod VARCHAR(100),
+	ExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	TotalTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	IncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE DeliveryNoteLine (
+	Oid INTEGER PRIMARY KEY,
+	DeliveryNote INT NOT NULL,
+	PurchaseOrderLine INT,
+	Stock INT,
+	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
 -- End of issue 7
 
 -- Issue 8: Payables
@@ -548,26 +855,6 @@ CREATE TABLE ReceivableAccount (
 	ReceivableContractGroup INT,
 	TradingChain INT,
 	Channel INT
-);
-
-CREATE TABLE ContactPoint (
-	Oid INTEGER PRIMARY KEY,
-	Entity INT,
-	Type INT NOT NULL DEFAULT 0,
-	Description VARCHAR(100),
-	DeliveryAddress VARCHAR(255),
-	Active BIT NOT NULL DEFAULT 1,
-	Code VARCHAR(20),
-	Person INT
-);
-
-CREATE TABLE AccountType (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20),
-	Description VARCHAR(100),
-	AccountTypeGroup INT,
-	DefaultTax INT,
-	Active BIT NOT NULL DEFAULT 1
 );
 
 CREATE TABLE AccountStatement (
@@ -610,75 +897,6 @@ CREATE TABLE ReceivableManager (
 	ReceivableStatementSuppressAccountType BIT NOT NULL DEFAULT 0
 );
 
-CREATE TABLE EmailManager (
-	Oid INTEGER PRIMARY KEY,
-	SMTPHost VARCHAR(100),
-	SMTPPort INT NOT NULL DEFAULT 0,
-	DefaultEmailAddress VARCHAR(255),
-	SMTPEnableSSL BIT NOT NULL DEFAULT 0,
-	SMTPUserName VARCHAR(100),
-	SMTPPassword VARCHAR(100),
-	DefaultEmailSenderName VARCHAR(100),
-	IncomingEmailCommunicationType INT,
-	POP3Host VARCHAR(100),
-	POP3Port INT,
-	POP3UserName VARCHAR(100),
-	POP3Password VARCHAR(100),
-	SecondaryPOP3Host VARCHAR(100),
-	SecondaryPOP3Port INT,
-	SecondaryPOP3UserName VARCHAR(100),
-	SecondaryPOP3Password VARCHAR(100)
-);
-
-CREATE TABLE SalesOrder (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20),
-	ReceivableAccount INT,
-	Branch INT,
-	Status INT NOT NULL DEFAULT 0,
-	PackingSlipStatus INT NOT NULL DEFAULT 0,
-	InvoiceStatus INT NOT NULL DEFAULT 0,
-	MarginStatus INT NOT NULL DEFAULT 0,
-	EnteredDateTime DATETIME,
-	EnteredByStaff INT,
-	InvoiceCreateTime INT NOT NULL DEFAULT 0,
-	PackingSlipFormat INT NOT NULL DEFAULT 0,
-	ClientOrderNo VARCHAR(40),
-	ClientOrderReference VARCHAR(40),
-	TakenBy VARCHAR(100),
-	InternalNotes TEXT,
-	ClientNotes TEXT
-);
-
-CREATE TABLE SalesOrderLine (
-	Oid INTEGER PRIMARY KEY,
-	SalesOrder INT NOT NULL,
-	SortOrder INT NOT NULL DEFAULT 0,
-	Stock INT,
-	Tax INT,
-	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	DeliveredToday DECIMAL(18,4) NOT NULL DEFAULT 0,
-	SuppliedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	NotYetSuppliedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	Price DECIMAL(18,4) NOT NULL DEFAULT 0,
-	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
-	DiscountedPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
-	ReferencePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
-	CostPriceMarginReport DECIMAL(18,4) NOT NULL DEFAULT 0,
-	ExcludingTaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
-	PricingReference VARCHAR(40),
-	OverrideSalesGeneralLedgerAccount INT,
-	OverrideClientOrderNo VARCHAR(40),
-	SomeInvoiced BIT NOT NULL DEFAULT 0,
-	DeliveredIn BIT NOT NULL DEFAULT 0,
-	ClientNotes TEXT,
-	InternalNotes TEXT,
-	SalesQuoteSupplierContractRef VARCHAR(40),
-	SalesQuoteSupplierPayableAccount INT,
-	SupplierOverridePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
-	SupplierOverrideDiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0
-);
-
 CREATE TABLE PackingSlip (
 	Oid INTEGER PRIMARY KEY,
 	SalesOrder INT NOT NULL,
@@ -699,22 +917,6 @@ CREATE TABLE PackingSlipLine (
 	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0
 );
 
-CREATE TABLE Tax (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20),
-	Description VARCHAR(100),
-	TaxRate1 DECIMAL(18,4) NOT NULL DEFAULT 0,
-	TaxRate2 DECIMAL(18,4) NOT NULL DEFAULT 0,
-	TaxRate3 DECIMAL(18,4) NOT NULL DEFAULT 0,
-	TaxDecimalPlace1 INT NOT NULL DEFAULT 2,
-	TaxDecimalPlace2 INT NOT NULL DEFAULT 2,
-	TaxDecimalPlace3 INT NOT NULL DEFAULT 2,
-	Tax2IncludesTax1 BIT NOT NULL DEFAULT 0,
-	Tax3IncludesTax1 BIT NOT NULL DEFAULT 0,
-	Tax3IncludesTax2 BIT NOT NULL DEFAULT 0,
-	Active BIT NOT NULL DEFAULT 1
-);
-
 CREATE TABLE AccountTransactionType (
 	Oid INTEGER PRIMARY KEY,
 	Code VARCHAR(20),
@@ -722,13 +924,6 @@ CREATE TABLE AccountTransactionType (
 	InputType INT NOT NULL DEFAULT 0,
 	AllocationType INT NOT NULL DEFAULT 0,
 	Tax INT,
-	Active BIT NOT NULL DEFAULT 1
-);
-
-CREATE TABLE Currency (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20),
-	Description VARCHAR(100),
 	Active BIT NOT NULL DEFAULT 1
 );
 
@@ -756,13 +951,6 @@ CREATE TABLE EntityGroup (
 	Oid INTEGER PRIMARY KEY,
 	Code VARCHAR(20),
 	Description VARCHAR(100)
-);
-
-CREATE TABLE GeneralLedgerAccount (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20),
-	Description VARCHAR(100),
-	Active BIT NOT NULL DEFAULT 1
 );
 
 CREATE TABLE Industry (
@@ -896,11 +1084,6 @@ CREATE TABLE CollateralType (
 	Register BIT NOT NULL DEFAULT 0,
 	Type INT NOT NULL DEFAULT 0,
 	Active BIT NOT NULL DEFAULT 1
-);
-
-CREATE TABLE PayableManager (
-	Oid INTEGER PRIMARY KEY,
-	MonthEndingDate DATETIME
 );
 
 CREATE TABLE CashBookBankAccount (

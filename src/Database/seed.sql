@@ -28,6 +28,10 @@ INSERT INTO CommunicationManager (Oid, OutboundCommunicationType, TempDirectoryP
 -- End of issue 6
 
 -- Issue 7: Purchase orders
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (700, 'PURCHASEORDERMANAGE', 'Manage Purchase Orders');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (701, 'PURCHASEORDERDELETE', 'Delete Purchase Orders');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (702, 'PAYABLEINVOICEAPPROVE', 'Approve Supplier Invoices');
+INSERT INTO PayableManager (Oid, ManagePurchaseOrderSecurityRole, DeletePurchaseOrderSecurityRole, ApprovePayableInvoiceSecurityRole, MonthEndingDate, PermittedRoundingVarianceAmount) VALUES (1, 700, 701, 702, '2026-01-31 00:00:00', 0.05);
 -- End of issue 7
 
 -- Issue 8: Payables
@@ -61,7 +65,6 @@ UPDATE DatabaseManager SET DatabaseMaintenanceSecurityRole = 1001;
 
 -- Issue 11: Accounts, cash book, payroll, administration
 UPDATE DatabaseManager SET QuantityDecimalPlaces = 2, PriceDecimalPlaces = 2;
-INSERT INTO PayableManager (Oid, MonthEndingDate) VALUES (1, '2026-12-31 00:00:00');
 INSERT INTO PayManager (Oid) VALUES (1);
 -- End of issue 11
 

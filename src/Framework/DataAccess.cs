@@ -131,8 +131,9 @@ namespace Veldazo
 				bool insert = row.RowState == DataRowState.Added || oldOid <= 0;
 				if (!insert && row.RowState == DataRowState.Unchanged)
 					continue;
+				// A new row leaves out its empty columns, so that the table's defaults apply.
 				foreach (string column in columns)
-					if (insert ? oldOid > 0 || !column.Equals("Oid", StringComparison.OrdinalIgnoreCase)
+					if (insert ? (oldOid > 0 || !column.Equals("Oid", StringComparison.OrdinalIgnoreCase)) && !(row[column] is DBNull)
 						: !column.Equals("Oid", StringComparison.OrdinalIgnoreCase) && !Equals(row[column, DataRowVersion.Original], row[column]))
 					{
 						names.Add(column);

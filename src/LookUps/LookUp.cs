@@ -103,7 +103,7 @@ namespace Veldazo
 		/// <summary>The text in the box.</summary>
 		public override string Text
 		{
-			get { return textEditCode.Text; }
+			get { return textEditCode == null ? "" : textEditCode.Text; }
 			set { textEditCode.Text = value; }
 		}
 

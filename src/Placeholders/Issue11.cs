@@ -104,7 +104,6 @@ namespace Veldazo
 
 	public partial class PayableManagerDR
 	{
-		public DateTime MonthEndingDate { get { return GetDateTime("MonthEndingDate"); } }
 	}
 
 	public partial class ReceivableManagerDR
@@ -124,7 +123,7 @@ namespace Veldazo
 		public DataSet GetPayableAccountDataSet(bool includeSecurityCrud, int oid)
 		{
 			DataSet dataSet = new DataSet();
-			factory.DataAccess.FillTable(dataSet, "PayableAccount", "SELECT * FROM PayableAccount WHERE Oid = @Oid", "@Oid", oid);
+			factory.DataAccess.FillTable(dataSet, "PayableAccount", "SELECT PA.*, A.Code, A.Description FROM PayableAccount PA INNER JOIN Account A ON A.Oid = PA.Oid WHERE PA.Oid = @Oid", "@Oid", oid);
 			if (dataSet.Tables[0].Rows.Count == 0)
 				throw new Exception("Payable account " + oid + " not found");
 			return dataSet;
@@ -141,16 +140,6 @@ namespace Veldazo
 		public decimal TaxRate2 { get { return GetDecimal("TaxRate2"); } }
 		public decimal TaxRate3 { get { return GetDecimal("TaxRate3"); } }
 
-		public void CalculateNetTax(decimal amount, out decimal netAmount, out decimal taxAmount, out decimal taxCode, out decimal taxPercent)
-		{
-			decimal tax1 = 0, tax2 = 0, tax3 = 0;
-			netAmount = 0;
-			HelperMath.CalculateNetTax(amount, ref netAmount, ref tax1, ref tax2, ref tax3, TaxRate1, GetInt("TaxDecimalPlace1"), TaxRate2, GetInt("TaxDecimalPlace2"), GetBool("Tax2IncludesTax1"),
-				TaxRate3, GetInt("TaxDecimalPlace3"), GetBool("Tax3IncludesTax1"), GetBool("Tax3IncludesTax2"));
-			taxAmount = tax1 + tax2 + tax3;
-			taxCode = Oid;
-			taxPercent = TaxRate1 + TaxRate2 + TaxRate3;
-		}
 	}
 	public partial class LLErrorDR
 	{

@@ -41,6 +41,7 @@ namespace Veldazo
 				throw new Exception("Stock item " + oid + " no longer exists");
 			dataAccess.FillTable(dataSet, "PayableStock", "SELECT * FROM PayableStock WHERE Stock = @Oid", "@Oid", oid);
 			dataAccess.FillTable(dataSet, "StockBarcode", "SELECT * FROM StockBarcode WHERE Stock = @Oid", "@Oid", oid);
+			dataAccess.FillTable(dataSet, "Rebate", "SELECT * FROM Rebate WHERE Stock = @Oid", "@Oid", oid);
 			return dataSet;
 		}
 	}

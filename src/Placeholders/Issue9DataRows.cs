@@ -6,7 +6,6 @@ namespace Veldazo
 {
 	public partial class AccountDR
 	{
-		public int Currency { get { return GetInt("Currency"); } }
 	}
 
 	public partial class AccountTypeDR
@@ -37,22 +36,10 @@ namespace Veldazo
 
 	public partial class PayableInvoiceDR
 	{
-		public static void AddNonDBColumnsToTable(DataTable table) { }
-		public int Branch { get { return GetInt("Branch"); } set { SetValue("Branch", value); } }
-		public DateTime InvoiceDate { get { return GetDateTime("InvoiceDate"); } set { SetValue("InvoiceDate", value); } }
-		public int PayableAccount { get { return GetInt("PayableAccount"); } set { SetValue("PayableAccount", value); } }
-		public string SupplierInvoiceNo { get { return GetString("SupplierInvoiceNo"); } set { SetValue("SupplierInvoiceNo", value); } }
 	}
 
 	public partial class PayableInvoiceLineDR
 	{
-		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions("PayableInvoiceLine"); } }
-		public string Description { get { return GetString("Description"); } set { SetValue("Description", value); } }
-		public int GeneralLedgerAccount { get { return GetInt("GeneralLedgerAccount"); } set { SetValue("GeneralLedgerAccount", value); } }
-		public int SortOrder { get { return GetInt("SortOrder"); } set { SetValue("SortOrder", value); } }
-		public int Stock { get { return GetInt("Stock"); } set { SetValue("Stock", value); } }
-		public void SetStock(StockDR stockDR) { if (Description.Length == 0) Description = HelperObject.ObjectToString(stockDR.Row["Description"]); }
-		public void SetTax(TaxDR taxDR) { SetValue("Tax", taxDR.Oid); }
 	}
 
 	public partial class ReceivableAccountDR
@@ -117,10 +104,5 @@ namespace Veldazo
 	public partial class StockDR
 	{
 		public bool IsMiscStock { get { return GetBool("IsMiscStock"); } }
-		public static int GetPurchasesGeneralLedgerAccount(DataSet stockDataSet, StockManagerDR stockManagerDR)
-		{
-			int account = HelperObject.ObjectToInt(stockDataSet.Tables["Stock"].Rows[0]["PurchasesGeneralLedgerAccount"]);
-			return account != 0 ? account : HelperObject.ObjectToInt(stockManagerDR.Row["PurchasesGeneralLedgerAccount"]);
-		}
 	}
 }

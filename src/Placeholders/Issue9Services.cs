@@ -19,75 +19,16 @@ namespace Veldazo
 
 	public partial class AccountService
 	{
-		/// <summary>The account of that code with its type's default tax as table V7Tax; null when there is none.</summary>
-		public DataSet GetAccountDataSet(string code)
-		{
-			object oid = dataAccess.ExecuteScalar("SELECT Oid FROM Account WHERE Code = @Code", "@Code", code);
-			if (oid == null)
-				return null;
-			DataSet dataSet = GetAccountDataSet(Convert.ToInt32(oid));
-			dataAccess.FillTable(dataSet, "V7Tax", "SELECT * FROM Tax WHERE Oid = (SELECT DefaultTax FROM AccountType WHERE Oid = (SELECT AccountType FROM Account WHERE Oid = @Oid))", "@Oid", oid);
-			return dataSet;
-		}
 
-		public DataSet GetAccountDataSet(int accountOid)
-		{
-			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, "Account", "SELECT * FROM Account WHERE Oid = @Oid", "@Oid", accountOid);
-			dataAccess.FillTable(dataSet, "AccountType", "SELECT * FROM AccountType WHERE Oid = (SELECT AccountType FROM Account WHERE Oid = @Oid)", "@Oid", accountOid);
-			return dataSet;
-		}
 	}
 
 	public partial class CommonService
 	{
-		public DataSet GetTaxDataSet(bool forUpdate, int taxOid)
-		{
-			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, "Tax", "SELECT * FROM Tax WHERE Oid = @Oid", "@Oid", taxOid);
-			return dataSet;
-		}
 
-		public decimal GetCurrencyExchangeRate(int currencyOid, DateTime date)
-		{
-			return 1;
-		}
 	}
 
 	public partial class PayableService
 	{
-		public DataSet SetPayableInvoiceDataSet(int staffOid, DataSet dataSet, object purchaseOrder, decimal exchangeRate, bool approve, string ourReference, string yourReference,
-			string description, DateTime dueDate, int bankAccount, string notes)
-		{
-			dataAccess.BeginTransaction();
-			try
-			{
-				DataTable lines = dataSet.Tables["PayableInvoiceLine"];
-				foreach (DataRow line in lines.Rows)
-				{
-					PayableInvoiceLineDR lineDR = new PayableInvoiceLineDR(line);
-					lineDR.Quantity = lineDR.Quantity;
-				}
-				dataSet.Tables["PayableInvoice"].Rows[0]["Oid"] = -1;
-				Issue9Placeholder.ZeroNulls(dataSet.Tables["PayableInvoice"]);
-				Issue9Placeholder.ZeroNulls(lines);
-				dataSet.Tables["PayableInvoice"].Rows[0]["YourReference"] = yourReference;
-				Dictionary<int, int> oids = dataAccess.SaveTable(dataSet.Tables["PayableInvoice"], "PayableInvoice");
-				foreach (DataRow line in lines.Rows)
-				{
-					line["Oid"] = -1;
-					line["PayableInvoice"] = oids[-1];
-				}
-				dataAccess.SaveTable(lines, "PayableInvoiceLine");
-				dataAccess.Commit();
-				return dataSet;
-			}
-			catch
-			{
-				dataAccess.Rollback();
-				throw;
-			}
-		}
 	}
 
 	public partial class ReceivableService
