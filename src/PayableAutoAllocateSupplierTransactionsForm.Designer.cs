@@ -1,7 +1,3 @@
-using Veldazo.AtomEntities;
-using Veldazo.AtomServiceProxies;
-using Veldazo.LookUp;
-using Veldazo.LLView;
 
 namespace Veldazo
 {

@@ -4,17 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Veldazo;
-using Veldazo.AtomEntities;
-using Veldazo.AtomEntities.DataRow;
-using Veldazo.AtomServiceProxies;
-using Veldazo.AtomServices;
-using Veldazo.Constants;
-using Veldazo.Classification;
-using Veldazo.LookUp;
-using Veldazo.LLView;
-using AtomEntities;
-using Veldazo.DragDrop;
-using Veldazo.AtomOutput;
 
 namespace Veldazo
 {

@@ -78,17 +78,17 @@ namespace Veldazo
 		private void InitializeComponent()
 		{
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
-            this.button_PayListedAccounts = new System.Windows.Forms.Button();
-            this.button_ManageAccount = new System.Windows.Forms.Button();
-            this.button_PreviewRemittanceAdice = new System.Windows.Forms.Button();
-            this.button_PrintPaymentsDue = new System.Windows.Forms.Button();
+            this.button_PayListedAccounts = new Button();
+            this.button_ManageAccount = new Button();
+            this.button_PreviewRemittanceAdice = new Button();
+            this.button_PrintPaymentsDue = new Button();
             this.dataGridViewBase1 = new DataGridViewBase();
             this.Column5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.button_SearchAccounts = new System.Windows.Forms.Button();
+            this.button_SearchAccounts = new Button();
             this.dateEdit_Due = new Veldazo.DateEdit();
             this.switchEdit_Approved = new Veldazo.SwitchEdit();
             this.switchEdit_NotApproved = new Veldazo.SwitchEdit();
@@ -99,13 +99,13 @@ namespace Veldazo
             this.moneyEdit_Total = new Veldazo.MoneyEdit();
             this.label3 = new System.Windows.Forms.Label();
             this.payableAccountLookUp1 = new Veldazo.PayableAccountLookUp();
-            this.button_EditPayableAccount = new System.Windows.Forms.Button();
-            this.button_ApproveAll = new System.Windows.Forms.Button();
+            this.button_EditPayableAccount = new Button();
+            this.button_ApproveAll = new Button();
             this.switchEdit_Urgent = new Veldazo.SwitchEdit();
-            this.button_UnapproveHighlighted = new System.Windows.Forms.Button();
+            this.button_UnapproveHighlighted = new Button();
             this.dateEdit_OverridePaymentDate = new Veldazo.DateEdit();
             this.label4 = new System.Windows.Forms.Label();
-            this.button_PayHighlighedAccounts = new System.Windows.Forms.Button();
+            this.button_PayHighlighedAccounts = new Button();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewBase1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -903,7 +903,7 @@ namespace Veldazo
                                 }
                                 // A failed email leaves the communication unsaved and without a
                                 // transport time, so it can still be sent later.
-                                BaseForm.DisplayException(new Exception (description + " created but not emailed.", f));
+                                DisplayException(new Exception (description + " created but not emailed.", f));
                             }
                         }
                         else if (communicationDR.TransportMethod == 200)

@@ -784,8 +784,8 @@ namespace Veldazo
             this.label11 = new System.Windows.Forms.Label();
             this.label15 = new System.Windows.Forms.Label();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.button_Delete = new System.Windows.Forms.Button();
-            this.button_AddReturn = new System.Windows.Forms.Button();
+            this.button_Delete = new Button();
+            this.button_AddReturn = new Button();
             this.priceEdit_LinePrice = new Veldazo.PriceEdit();
             this.quantityEdit_LineQuantity = new Veldazo.QuantityEdit();
             this.generalTextEdit_LineNotes = new Veldazo.GeneralTextEdit();

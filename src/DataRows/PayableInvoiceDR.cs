@@ -13,7 +13,15 @@ namespace Veldazo
 		public PayableInvoiceDR(DataSet dataSet) : base(dataSet, TableName) { }
 		public PayableInvoiceDR(DataTable table) : base(table) { }
 
-		public static DataSet ConstructDataSet() { return ConstructDataSet(TableName); }
+		/// <summary>A new invoice with an empty PayableInvoiceLine table.</summary>
+		public static DataSet ConstructDataSet()
+		{
+			DataSet dataSet = ConstructDataSet(TableName);
+			DataTable lines = dataSet.Tables.Add("PayableInvoiceLine");
+			AddColumnsToTable(lines, GetColumnDefinitions("PayableInvoiceLine"));
+			PayableInvoiceLineDR.AddNonDBColumnsToTable(lines);
+			return dataSet;
+		}
 		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
 	}
 }

@@ -17,8 +17,8 @@ namespace Veldazo
 			AddColumnToTable(table, "ExcludingTaxAmount", typeof(decimal));
 		}
 
-		public decimal Price { get { return GetDecimal("Price"); } }
-		public decimal DiscountPercent { get { return GetDecimal("DiscountPercent"); } }
+		public decimal Price { get { return GetDecimal("Price"); } set { SetValue("Price", value); } }
+		public decimal DiscountPercent { get { return GetDecimal("DiscountPercent"); } set { SetValue("DiscountPercent", value); } }
 		public decimal ExcludingTaxAmount { get { return GetDecimal("ExcludingTaxAmount"); } }
 
 		public decimal Quantity

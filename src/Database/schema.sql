@@ -257,6 +257,87 @@ CREATE TABLE Truck (
 -- End of issue 7
 
 -- Issue 8: Payables
+ALTER TABLE DatabaseManager ADD DefaultCurrency INT;
+ALTER TABLE DatabaseManager ADD EndOfDayLastRunTime DATETIME;
+ALTER TABLE DatabaseManager ADD IsAdvertisingSystemActive BIT NOT NULL DEFAULT 0;
+ALTER TABLE Entity ADD EmailAddress VARCHAR(255);
+ALTER TABLE Account ADD Balance DECIMAL(18,2) NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD Currency INT;
+ALTER TABLE Account ADD Branch INT;
+ALTER TABLE Account ADD Company INT;
+ALTER TABLE Account ADD Department INT;
+ALTER TABLE Account ADD ApprovedPaymentAmount DECIMAL(18,2) NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD DirectCreditBankAccount INT;
+ALTER TABLE Account ADD DirectCreditBankReference VARCHAR(50);
+ALTER TABLE Account ADD RemittanceAdviceNotes TEXT;
+ALTER TABLE AccountTransaction ADD AccountTransactionType INT;
+ALTER TABLE AccountTransaction ADD DueDate DATETIME;
+ALTER TABLE AccountTransaction ADD Description VARCHAR(255);
+ALTER TABLE AccountTransaction ADD UnallocatedAmount DECIMAL(18,2) NOT NULL DEFAULT 0;
+ALTER TABLE AccountTransaction ADD DisputedAmount DECIMAL(18,2) NOT NULL DEFAULT 0;
+ALTER TABLE AccountTransaction ADD TaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0;
+ALTER TABLE AccountTransaction ADD EnteredByStaff INT;
+ALTER TABLE AccountTransaction ADD EnteredDateTime DATETIME;
+ALTER TABLE PayableInvoice ADD UrgentPayment BIT NOT NULL DEFAULT 0;
+ALTER TABLE PayableInvoice ADD Branch INT;
+ALTER TABLE PayableInvoice ADD InvoiceDate DATETIME;
+ALTER TABLE PayableInvoice ADD DueDate DATETIME;
+ALTER TABLE PayableInvoice ADD SupplierInvoiceNo VARCHAR(50);
+ALTER TABLE PayableInvoice ADD OurReference VARCHAR(50);
+ALTER TABLE PayableInvoice ADD Description VARCHAR(255);
+ALTER TABLE PayableInvoice ADD RoundingAmount DECIMAL(18,2) NOT NULL DEFAULT 0;
+ALTER TABLE PayableInvoice ADD ExchangeRate DECIMAL(18,6) NOT NULL DEFAULT 1;
+ALTER TABLE PayableInvoice ADD IncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0;
+ALTER TABLE PayableInvoice ADD EnteredByStaff INT;
+ALTER TABLE PayableInvoiceLine ADD GeneralLedgerAccount INT;
+ALTER TABLE PayableInvoiceLine ADD Branch INT;
+ALTER TABLE PayableInvoiceLine ADD Tax INT;
+ALTER TABLE PayableInvoiceLine ADD ExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0;
+ALTER TABLE PayableInvoiceLine ADD TaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0;
+ALTER TABLE PayableInvoiceLine ADD IncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0;
+
+CREATE TABLE Currency (Oid INTEGER PRIMARY KEY, Code VARCHAR(10) NOT NULL, Description VARCHAR(100), ExchangeRate DECIMAL(18,6) NOT NULL DEFAULT 1);
+CREATE TABLE Tax (Oid INTEGER PRIMARY KEY, Code VARCHAR(20) NOT NULL, Description VARCHAR(100), TaxRate1 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TaxRate2 DECIMAL(18,4) NOT NULL DEFAULT 0, TaxRate3 DECIMAL(18,4) NOT NULL DEFAULT 0);
+CREATE TABLE AccountTypeGroup (Oid INTEGER PRIMARY KEY, Code VARCHAR(20) NOT NULL, Description VARCHAR(100));
+CREATE TABLE AccountType (Oid INTEGER PRIMARY KEY, Code VARCHAR(20) NOT NULL, Description VARCHAR(100), AccountTypeGroup INT, DefaultTax INT,
+	DefaultCashPaymentAccountTransactionType INT, ControlGeneralLedgerAccount INT);
+CREATE TABLE AccountTransactionType (Oid INTEGER PRIMARY KEY, Code VARCHAR(20) NOT NULL, Description VARCHAR(100), Tax INT);
+CREATE TABLE AccountTransactionAllocation (Oid INTEGER PRIMARY KEY, FromAccountTransaction INT NOT NULL, ToAccountTransaction INT NOT NULL,
+	Amount DECIMAL(18,2) NOT NULL DEFAULT 0, AllocationDate DATETIME, EnteredByStaff INT);
+CREATE TABLE AccountMonth (Oid INTEGER PRIMARY KEY, Account INT NOT NULL, MonthEndingDate DATETIME, Debits DECIMAL(18,2) NOT NULL DEFAULT 0,
+	Credits DECIMAL(18,2) NOT NULL DEFAULT 0, ClosingBalance DECIMAL(18,2) NOT NULL DEFAULT 0);
+CREATE TABLE AccountOtherPartyTransaction (Oid INTEGER PRIMARY KEY, Account INT NOT NULL, OurReference VARCHAR(50), YourReference VARCHAR(50),
+	TransactionDate DATETIME, Amount DECIMAL(18,2) NOT NULL DEFAULT 0, AccountTransaction INT, EnteredDateTime DATETIME);
+CREATE TABLE PayableAccount (Oid INTEGER PRIMARY KEY, DefaultNonStockGeneralLedgerAccount INT);
+CREATE TABLE PayableContract (Oid INTEGER PRIMARY KEY, PayableAccount INT NOT NULL, Stock INT NOT NULL, Branch INT, SupplierContractRef VARCHAR(50),
+	Price DECIMAL(18,4) NOT NULL DEFAULT 0, DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0, MinimumOrderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	StartDate DATETIME, EndDate DATETIME);
+CREATE TABLE PayableManager (Oid INTEGER PRIMARY KEY, AccountTypeGroup INT, AccountsPayableFromEmailAddress VARCHAR(255), CashBookBankAccount INT,
+	ContractMaintenanceSecurityRole INT, ManagePaymentSecurityRole INT, ViewSecurityRole INT, ReportSecurityRole INT,
+	ApprovePayableInvoiceSecurityRole INT, ManagePurchaseOrderSecurityRole INT, MonthEndingDate DATETIME,
+	PermittedRoundingVarianceAmount DECIMAL(18,2) NOT NULL DEFAULT 0, AllowOutOfBranchPayableContracts BIT NOT NULL DEFAULT 0,
+	AutoApproveBestContractForQuantity BIT NOT NULL DEFAULT 0);
+CREATE TABLE ReceivableManager (Oid INTEGER PRIMARY KEY, MonthEndingDate DATETIME);
+CREATE TABLE GeneralLedgerAccount (Oid INTEGER PRIMARY KEY, Code VARCHAR(20) NOT NULL, Description VARCHAR(100));
+CREATE TABLE GeneralLedgerTransaction (Oid INTEGER PRIMARY KEY, GeneralLedgerAccount INT NOT NULL, TransactionDate DATETIME, Amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	Reference VARCHAR(100), Source VARCHAR(50), SourceOid INT);
+CREATE TABLE BankAccount (Oid INTEGER PRIMARY KEY, Entity INT, Currency INT, BankName VARCHAR(100), BranchName VARCHAR(100), AccountName VARCHAR(100),
+	BankNumber VARCHAR(2), BranchNumber VARCHAR(4), AccountNumber VARCHAR(7), Suffix VARCHAR(3));
+CREATE TABLE CashBookBankAccount (Oid INTEGER PRIMARY KEY, Code VARCHAR(20) NOT NULL, Description VARCHAR(100), GeneralLedgerAccount INT);
+CREATE TABLE CashBookStatementTransaction (Oid INTEGER PRIMARY KEY, CashBookBankAccount INT, TransactionDate DATETIME, Code VARCHAR(50), Particulars VARCHAR(50),
+	Reference VARCHAR(50), Amount DECIMAL(18,2) NOT NULL DEFAULT 0, EnteredByStaff INT, EnteredDateTime DATETIME, Posted BIT NOT NULL DEFAULT 0);
+CREATE TABLE CashBookStatementTransactionAnalysis (Oid INTEGER PRIMARY KEY, CashBookStatementTransaction INT NOT NULL, Account INT, AccountTransactionType INT,
+	Amount DECIMAL(18,2) NOT NULL DEFAULT 0, BankAccount INT, BankReference VARCHAR(50), Branch INT, Company INT, Department INT, Description VARCHAR(255),
+	EnteredByStaff INT, EnteredDateTime DATETIME, Reference VARCHAR(50), Tax INT, TaxAmount1 DECIMAL(18,2) NOT NULL DEFAULT 0,
+	TaxAmount2 DECIMAL(18,2) NOT NULL DEFAULT 0, TaxAmount3 DECIMAL(18,2) NOT NULL DEFAULT 0, TransactionDate DATETIME, CreatedAccountTransaction INT);
+CREATE TABLE CommunicationType (Oid INTEGER PRIMARY KEY, Code VARCHAR(20) NOT NULL, Description VARCHAR(100), TransportMethod INT NOT NULL DEFAULT 0);
+CREATE TABLE CommunicationManager (Oid INTEGER PRIMARY KEY, OutboundCommunicationType INT);
+CREATE TABLE Communication (Oid INTEGER PRIMARY KEY, Account INT, Entity INT, CommunicationType INT, Staff INT, Description VARCHAR(255), EmailAddress VARCHAR(255),
+	Subject VARCHAR(255), Body TEXT, TransportMethod INT NOT NULL DEFAULT 0, TransportDateTime DATETIME, CreatedDateTime DATETIME);
+CREATE TABLE EmailManager (Oid INTEGER PRIMARY KEY, SMTPHost VARCHAR(100), SMTPPort INT, SMTPEnableSSL BIT NOT NULL DEFAULT 0, SMTPUserName VARCHAR(100),
+	SMTPPassword VARCHAR(100), DefaultEmailAddress VARCHAR(255), DefaultEmailSenderName VARCHAR(100));
+CREATE TABLE BinLocation (Oid INTEGER PRIMARY KEY, Code VARCHAR(20) NOT NULL, Description VARCHAR(100), Branch INT);
 -- End of issue 8
 
 -- Issue 9: Receivable invoices and reports

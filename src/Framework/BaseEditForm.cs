@@ -5,5 +5,12 @@ namespace Veldazo
 	/// </summary>
 	public class BaseEditForm : BaseForm
 	{
+		/// <summary>Set by a caller that fills the form's fields itself after GetDefaults.</summary>
+		public bool DefaultsArePermittedOnForm;
+
+		/// <summary>Fills the form's fields with their defaults; a form with defaults overrides it.</summary>
+		public virtual void GetDefaults()
+		{
+		}
 	}
 }

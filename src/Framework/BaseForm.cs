@@ -155,6 +155,13 @@ namespace Veldazo
 			base.OnFormClosing(e);
 		}
 
+		/// <summary>Shows a long task's progress in the status strip at once.</summary>
+		public void DisplayProgress(string text)
+		{
+			StatusStripText = text;
+			Application.DoEvents();
+		}
+
 		/// <summary>Shows the error's message in the status strip.</summary>
 		public void DisplayException(Exception ex)
 		{

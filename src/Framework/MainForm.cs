@@ -29,6 +29,14 @@ namespace Veldazo
 			// Issue 6
 			// Issue 7
 			// Issue 8
+			AddMenuItem("&Payables", "&Manage Payments", delegate { return new PayableManagePaymentsForm(); });
+			AddMenuItem("&Payables", "New &Sundry Invoice", delegate { return new PayableInvoiceNewSundryInvoice(); });
+			AddMenuItem("&Payables", "Match Supplier &Statement", delegate { return new PayableAutoAllocateSupplierTransactionsForm(); });
+			AddMenuItem("&Payables", "&One-off Goods Return", delegate { return new PayableOneOffReturnGoodsEdit(); });
+			AddMenuItem("&Payables", "&Review Should Order", delegate { return new PayableReviewShouldOrderForm(); });
+			AddMenuItem("&Payables", "Load &Contracts File", delegate { return new PayableContractLoadFileForm(); });
+			AddMenuItem("&Payables", "Import &Bank Accounts", delegate { return new PayableImportBankAccountForm(); });
+			AddMenuItem("&Reports", "&Delivery Note Analysis", delegate { return new PayableDeliveryNoteAnalysisEdit(); });
 			// Issue 9
 			// Issue 10
 			// Issue 11
