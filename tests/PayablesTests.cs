@@ -2,16 +2,21 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
 namespace Veldazo.Tests
 {
 	/// <summary>The payables jobs (G1-G29): payment runs, statement matching, imports, sundry invoices and the buying screens.</summary>
-	public class PayablesTests
+	public class PayablesTests : IDisposable
 	{
+		private readonly System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+
 		public PayablesTests()
 		{
+			// The statement import reads dd/mm/yyyy dates as the New Zealand users' culture does.
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-NZ");
 			TestDatabase.Start();
 			// Two suppliers owed money: SUPA (emailed remittances) 115 due and 50 not yet due, SUPB (printed) 230 due.
 			TestDatabase.Execute("INSERT INTO Entity (Oid, Code, Description, EmailAddress) VALUES (1001, 'SUPA', 'Supplier A Ltd', 'a@supplier.test'), (1002, 'SUPB', 'Supplier B Ltd', NULL)");
@@ -22,6 +27,11 @@ namespace Veldazo.Tests
 			AddInvoice(1001, "INV-A1", DateTime.Today.AddDays(-5), 115m);
 			AddInvoice(1001, "INV-A2", DateTime.Today.AddDays(40), 50m);
 			AddInvoice(1002, "INV-B1", DateTime.Today.AddDays(-2), 230m);
+		}
+
+		public void Dispose()
+		{
+			System.Threading.Thread.CurrentThread.CurrentCulture = culture;
 		}
 
 		private static int AddInvoice(int account, string reference, DateTime due, decimal amount)
@@ -74,6 +84,316 @@ namespace Veldazo.Tests
 			Assert.Equal(0m, Convert.ToDecimal(TestDatabase.Scalar("SELECT ClosingBalance FROM AccountMonth WHERE Account = 1002 ORDER BY MonthEndingDate DESC")));
 			Assert.Equal(0m, Convert.ToDecimal(TestDatabase.Scalar("SELECT ApprovedPaymentAmount FROM Account WHERE Oid = 1001")));
 			Assert.Equal(2L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM Communication WHERE Body LIKE '%INV-%'")));
+		}
+
+		private static string WriteCsv(params string[] lines)
+		{
+			string path = Path.Combine(Path.GetTempPath(), "payables-" + Guid.NewGuid().ToString("N") + ".csv");
+			File.WriteAllLines(path, lines);
+			return path;
+		}
+
+		[Fact]
+		public void G3_G5_G6_ViewTransactionsAndPreviewThePaymentsDueAndRemittanceReports()
+		{
+			PayableManagePaymentsForm form = SearchPayments();
+			TestDatabase.Call(form, "viewTransactions");
+			Assert.Contains(Application.OpenForms.Cast<Form>(), x => x is PayableManagePaymentsViewTransactionsForm);
+			List<AccountSummaryDR.AccountToPay> accounts = TestDatabase.Field<List<AccountSummaryDR.AccountToPay>>(form, "AccountListMaster");
+			Report.AccountPaymentsDueReport due = new Report.AccountPaymentsDueReport();
+			due.Init(accounts);
+			due.CreateDocument();
+			Assert.Contains("SUPB", due.DocumentText);
+			Assert.Contains("-345.00", due.DocumentText);
+			Report.AccountRemittanceReport remittance = new Report.AccountRemittanceReport();
+			remittance.Init(1001, DateTime.Today, accounts[0].DataSet.Tables["AccountTransactionDue"], false, "");
+			remittance.CreateDocument();
+			Assert.Contains("INV-A1", remittance.DocumentText);
+			Assert.DoesNotContain("INV-A2", remittance.DocumentText);
+			form.Close();
+		}
+
+		[Fact]
+		public void G4_EditThePayableAccountSavesItsPaymentDetails()
+		{
+			PayableAccountEdit edit = new PayableAccountEdit();
+			edit.DataSet = ClientApplicationManager.Instance.Factory.GetPayableService().GetPayableAccountDataSet(true, 1002);
+			edit.Show();
+			new AccountDR(edit.DataSet).DirectCreditBankReference = "NEW-REF";
+			TestDatabase.Call(edit, "AcceptAndClose");
+			Assert.True(edit.IsDisposed, edit.StatusStripText);
+			Assert.Equal("NEW-REF", TestDatabase.Scalar("SELECT DirectCreditBankReference FROM Account WHERE Oid = 1002"));
+		}
+
+		[Fact]
+		public void G7_UnapproveTheHighlightedAccount()
+		{
+			TestDatabase.Execute("UPDATE Account SET ApprovedPaymentAmount = -115 WHERE Oid = 1001");
+			PayableManagePaymentsForm form = SearchPayments();
+			TestDatabase.Call(form, "button_UnapproveHighlighted_Click", null, EventArgs.Empty);
+			Assert.Equal(0m, Convert.ToDecimal(TestDatabase.Scalar("SELECT ApprovedPaymentAmount FROM Account WHERE Oid = 1001")));
+			form.Close();
+		}
+
+		[Fact]
+		public void PaymentIsRefusedUnlessEveryAccountIsApprovedForItsAmountDue()
+		{
+			TestDatabase.Execute("UPDATE Account SET ApprovedPaymentAmount = -100 WHERE Oid = 1001");
+			PayableManagePaymentsForm form = SearchPayments();
+			List<AccountSummaryDR.AccountToPay> accounts = TestDatabase.Field<List<AccountSummaryDR.AccountToPay>>(form, "AccountListMaster");
+			Exception error = Assert.Throws<System.Reflection.TargetInvocationException>(() => TestDatabase.Call(form, "CreateCashBookTransaction", accounts)).InnerException;
+			Assert.Contains("Account SUPA Approved amount -100.00 To Pay Amount -115.00", error.Message);
+			Assert.Contains("Account SUPB", error.Message);
+			Assert.Equal(0L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM CashBookStatementTransaction")));
+			form.Close();
+		}
+
+		[Fact]
+		public void DisputedAmountsAreLeftOutOfTheAmountDue()
+		{
+			TestDatabase.Execute("UPDATE AccountTransaction SET DisputedAmount = -30 WHERE Reference = 'INV-B1'");
+			DataSet summary = ClientApplicationManager.Instance.Factory.GetAccountService().GetAccountSummaryDataSet(1002, DateTime.Today);
+			Assert.Equal(-200m, AccountSummaryDR.GetTransactionUnallocatedAmountLessDisputedAmount(summary));
+		}
+
+		[Fact]
+		public void AllocationPaysTheOldestDueFirstAndLeavesTheRestUnallocated()
+		{
+			int older = AddInvoice(1002, "INV-B0", DateTime.Today.AddDays(-9), 100m);
+			TestDatabase.Execute("INSERT INTO AccountTransaction (Account, TransactionDate, Reference, Amount, UnallocatedAmount) VALUES (1002, @Date, 'PAY', 150, 150)", "@Date", DateTime.Today);
+			int payment = Convert.ToInt32(TestDatabase.Scalar("SELECT MAX(Oid) FROM AccountTransaction"));
+			int newer = Convert.ToInt32(TestDatabase.Scalar("SELECT Oid FROM AccountTransaction WHERE Reference = 'INV-B1'"));
+			ClientApplicationManager.Instance.Factory.GetAccountService().AllocateTransactions(payment, new System.Collections.ArrayList { newer, older }, true, false, true);
+			Assert.Equal(0m, Convert.ToDecimal(TestDatabase.Scalar("SELECT UnallocatedAmount FROM AccountTransaction WHERE Oid = @Oid", "@Oid", older)));
+			Assert.Equal(-180m, Convert.ToDecimal(TestDatabase.Scalar("SELECT UnallocatedAmount FROM AccountTransaction WHERE Oid = @Oid", "@Oid", newer)));
+			Assert.Equal(2L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM AccountTransactionAllocation WHERE FromAccountTransaction = @Oid", "@Oid", payment)));
+			Assert.Throws<Exception>(() => ClientApplicationManager.Instance.Factory.GetAccountService().AllocateTransactions(payment, new System.Collections.ArrayList(), false, false, true));
+		}
+
+		[Fact]
+		public void G17_G18_G19_ImportAStatementAndMatchItsLinesWithinTheTolerance()
+		{
+			PayableAutoAllocateSupplierTransactionsForm form = new PayableAutoAllocateSupplierTransactionsForm();
+			form.Show();
+			TestDatabase.Field<PayableAccountLookUp>(form, "payableAccountLookUp1").IntValue = 1001;
+			string day = DateTime.Today.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+			TestDatabase.Field<PathFilenameEdit>(form, "pathFilenameEdit1").Text = WriteCsv("OurReference,YourReference,TransactionDate,Amount",
+				"INV-A1,P1," + day + ",-115.03", "INV-A9,P9," + day + ",-999");
+			TestDatabase.Call(form, "button_Import_Click", null, EventArgs.Empty);
+			Assert.Equal(2L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM AccountOtherPartyTransaction WHERE Account = 1001")));
+			TestDatabase.Call(form, "button_AutoApprove_Click", null, EventArgs.Empty);
+			Assert.Equal(TestDatabase.Scalar("SELECT Oid FROM AccountTransaction WHERE Reference = 'INV-A1'"),
+				TestDatabase.Scalar("SELECT AccountTransaction FROM AccountOtherPartyTransaction WHERE OurReference = 'INV-A1'"));
+			Assert.IsType<DBNull>(TestDatabase.Scalar("SELECT AccountTransaction FROM AccountOtherPartyTransaction WHERE OurReference = 'INV-A9'"));
+			DataTable shown = (DataTable)TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase_OtherPartyTransactions").DataSource;
+			Assert.Equal("Y", shown.Select("OurReference = 'INV-A1'")[0]["Matched"]);
+			form.Close();
+		}
+
+		[Fact]
+		public void G19_AStatementLineWithDeliveryNotesNotYetInvoicedIsInvoicedThenMatched()
+		{
+			TestDatabase.Execute("INSERT INTO PurchaseOrder (Oid, PurchaseOrderNo, PayableAccount, Branch) VALUES (1, 'P1', 1002, 1)");
+			TestDatabase.Execute("INSERT INTO DeliveryNote (Oid, PurchaseOrder, Branch, DeliveryDate) VALUES (1, 1, 1, @Date)", "@Date", DateTime.Today);
+			TestDatabase.Execute("INSERT INTO DeliveryNoteLine (DeliveryNote, Description, Quantity, Price, Tax, ExcludingTaxAmount, TaxAmount, IncludingTaxAmount) VALUES (1, 'Widgets', 2, 50, 1, 100, 15, 115)");
+			TestDatabase.Execute("INSERT INTO AccountOtherPartyTransaction (Oid, Account, OurReference, YourReference, TransactionDate, Amount) VALUES (1, 1002, 'SINV-7', 'P1', @Date, -115)", "@Date", DateTime.Today);
+			AccountService accountService = ClientApplicationManager.Instance.Factory.GetAccountService();
+			Assert.Equal(0, accountService.MatchOtherPartyTransaction(0.05m, 1));
+			Assert.NotEqual(0, ClientApplicationManager.Instance.Factory.GetPayableService().CreatePayableInvoiceForAccountOtherPartyTransaction(0.05m, 1));
+			int matched = accountService.MatchOtherPartyTransaction(0.05m, 1);
+			Assert.Equal(-115m, Convert.ToDecimal(TestDatabase.Scalar("SELECT Amount FROM AccountTransaction WHERE Oid = @Oid", "@Oid", matched)));
+			Assert.IsNotType<DBNull>(TestDatabase.Scalar("SELECT PayableInvoice FROM DeliveryNote WHERE Oid = 1"));
+		}
+
+		[Fact]
+		public void StatementLinesInErrorAreListedAndNotLoaded()
+		{
+			DataTable table = HelperImport.LoadTableFromCSV(WriteCsv("OurReference,YourReference,TransactionDate,Amount", "A,B,31/02/2026,-1", "A,B,01/01/2000,-1",
+				"A,B," + DateTime.Today.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + ",abc"), "table");
+			DataSet errors = ClientApplicationManager.Instance.Factory.GetAccountService().LoadAccountOtherPartyTransactions(1001, true, new DateTime(2026, 12, 31), table);
+			Assert.Equal(3, errors.Tables["LLErrorLine"].Rows.Count);
+			Assert.Equal(0L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM AccountOtherPartyTransaction")));
+		}
+
+		[Fact]
+		public void G21_G22_LoadContractsPerSupplierListsBadRowsAndDeleteAllEmptiesThem()
+		{
+			TestDatabase.Execute("INSERT INTO Stock (Oid, Code, Description) VALUES (1, 'BOLT', 'Bolt'), (2, 'NUT', 'Nut')");
+			PayableContractLoadFileForm form = new PayableContractLoadFileForm();
+			form.Show();
+			TestDatabase.Field<PathFilenameEdit>(form, "pathFilenameEdit1").Text = WriteCsv("SupplierCode,StockCode,Price,DiscountPercent,MinimumOrderQuantity", "SUPA,BOLT,1.50,10,100", "supb,NUT,0.20,,", "NOSUCH,NUT,1,,");
+			Assert.False(form.HandleAccept());
+			Assert.Equal(2L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM PayableContract")));
+			Assert.Contains("Supplier code [NOSUCH] not found", TestDatabase.Field<BaseListBox>(form, "baseListBox1").GetContents());
+			form.Close();
+			DataSet errors = ClientApplicationManager.Instance.Factory.GetPayableService().LoadPayableContractForPayableAccount(1001, true,
+				HelperImport.LoadTableFromCSV(WriteCsv("SupplierCode,StockCode,Price", "SUPA,BOLT,2", "SUPA,SCREW,1", "SUPA,NUT,cheap"), "table"));
+			Assert.Equal(2, errors.Tables["LLErrorLine"].Rows.Count);
+			Assert.Contains("stock code [SCREW] not found", errors.Tables["LLErrorLine"].Rows[0]["Description"].ToString());
+			Assert.Equal(2m, Convert.ToDecimal(TestDatabase.Scalar("SELECT Price FROM PayableContract WHERE PayableAccount = 1001")));
+			ClientApplicationManager.Instance.Factory.GetPayableService().DeleteAllPayableContractForAllPayableAccounts();
+			Assert.Equal(0L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM PayableContract")));
+		}
+
+		[Fact]
+		public void G23_DeliveryNoteAnalysisListsTheLinesReceivedInThePeriod()
+		{
+			TestDatabase.Execute("INSERT INTO PurchaseOrder (Oid, PurchaseOrderNo, PayableAccount, Branch) VALUES (1, 'P1', 1002, 1)");
+			TestDatabase.Execute("INSERT INTO DeliveryNote (Oid, PurchaseOrder, Branch, DeliveryDate, Reference) VALUES (1, 1, 1, @Date, 'DN1')", "@Date", DateTime.Today);
+			TestDatabase.Execute("INSERT INTO DeliveryNoteLine (DeliveryNote, Description, Quantity, Price, ExcludingTaxAmount) VALUES (1, 'Widgets', 2, 50, 100), (1, 'Returned', -1, 50, -50)");
+			Report.PayableDeliveryNoteAnalysis report = new Report.PayableDeliveryNoteAnalysis { StartDate = DateTime.Today.AddDays(-1), EndDate = DateTime.Today, flow_Inwards = true, PayableAccountOid = 1002 };
+			report.Init();
+			report.CreateDocument();
+			Assert.Contains("Widgets", report.DocumentText);
+			Assert.DoesNotContain("Returned", report.DocumentText);
+		}
+
+		[Fact]
+		public void G24_ImportBankAccountsCreatesAndLinksTheDirectCreditAccount()
+		{
+			TestDatabase.Execute("UPDATE Account SET DirectCreditBankAccount = NULL WHERE Oid = 1002");
+			PayableImportBankAccountForm form = new PayableImportBankAccountForm();
+			form.Show();
+			TestDatabase.Field<PathFilenameEdit>(form, "pathFilenameEdit1").Text = WriteCsv("AccountCode,BankAccountNo,AccountReference", "SUPB,12-3456-7654321-00,INV PAY", "SUPA,12-3456-1111111-00,X");
+			Assert.False(form.HandleAccept());
+			Assert.Equal("7654321", TestDatabase.Scalar("SELECT B.AccountNumber FROM Account A INNER JOIN BankAccount B ON B.Oid = A.DirectCreditBankAccount WHERE A.Oid = 1002"));
+			Assert.Equal("INV PAY", TestDatabase.Scalar("SELECT DirectCreditBankReference FROM Account WHERE Oid = 1002"));
+			Assert.Equal(2L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM BankAccount")));
+			form.Close();
+		}
+
+		[Fact]
+		public void BankAccountNumbersAreSplitIntoBankBranchAccountAndSuffix()
+		{
+			BankAccountDR bankAccountDR = new BankAccountDR(BankAccountDR.ConstructDataSet());
+			bankAccountDR.Parse("01 0123 0012345 12");
+			Assert.Equal("012", bankAccountDR.Suffix);
+			Assert.Throws<Exception>(() => bankAccountDR.Parse("12-34"));
+		}
+
+		[Fact]
+		public void G25_G26_G27_KeyASundryInvoiceWithGLCodedLinesAndSaveIt()
+		{
+			PayableInvoiceNewSundryInvoice form = new PayableInvoiceNewSundryInvoice();
+			form.Show();
+			PayableAccountLookUp supplier = TestDatabase.Field<PayableAccountLookUp>(form, "payableAccountLookUp1");
+			supplier.IntValue = 1001;
+			TestDatabase.Call(form, "payableAccountLookUp1_Leave", null, EventArgs.Empty);
+			Assert.Equal(1, TestDatabase.Field<BranchLookUp>(form, "branchLookUp1").IntValue);
+			Assert.Equal(1, TestDatabase.Field<TaxLookUp>(form, "taxLookUp1").IntValue);
+			Assert.Equal(3, TestDatabase.Field<GeneralLedgerAccountLookUp>(form, "generalLedgerAccountLookUp1").IntValue);
+			TestDatabase.Field<MoneyEdit>(form, "moneyEdit_IncludingTaxAmount").DecimalValue = 230.02m;
+			foreach (string description in new[] { "Cleaning", "Mistake", "Repairs" })
+			{
+				TestDatabase.Field<QuantityEdit>(form, "quantityEdit1").DecimalValue = 1;
+				TestDatabase.Field<GeneralTextEdit>(form, "generalTextEdit_Line").Text = description;
+				TestDatabase.Field<PriceEdit>(form, "priceEdit1").DecimalValue = 100;
+				TestDatabase.Call(form, "button_AddLine_Click", null, EventArgs.Empty);
+			}
+			DataGridViewBase grid = TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase1");
+			grid.CurrentCell = grid.Rows[1].Cells[1];
+			TestDatabase.Call(form, "button_DeleteLine_Click", null, EventArgs.Empty);
+			Assert.Equal(0.02m, TestDatabase.Field<MoneyEdit>(form, "moneyEdit_Variance").DecimalValue);
+			TestDatabase.Field<UpperCaseEdit>(form, "upperCaseEdit_OurRef").Text = "CLEAN";
+			TestDatabase.Field<UpperCaseEdit>(form, "upperCaseEdit_YourRef").Text = "S-100";
+			Assert.False(form.HandleAccept());
+			Assert.Equal(-230.02m, Convert.ToDecimal(TestDatabase.Scalar("SELECT Amount FROM AccountTransaction WHERE Reference = 'S-100'")));
+			Assert.Equal(2L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM PayableInvoiceLine WHERE GeneralLedgerAccount = 3 AND Branch = 1")));
+			Assert.Equal(0.02m, Convert.ToDecimal(TestDatabase.Scalar("SELECT RoundingAmount FROM PayableInvoice")));
+			Assert.Equal(0, grid.Rows.Count);
+			form.Close();
+		}
+
+		[Fact]
+		public void SundryInvoiceOutsideTheRoundingToleranceIsRefused()
+		{
+			PayableInvoiceNewSundryInvoice form = new PayableInvoiceNewSundryInvoice();
+			form.Show();
+			TestDatabase.Field<PayableAccountLookUp>(form, "payableAccountLookUp1").IntValue = 1001;
+			TestDatabase.Call(form, "payableAccountLookUp1_Leave", null, EventArgs.Empty);
+			TestDatabase.Field<UpperCaseEdit>(form, "upperCaseEdit_OurRef").Text = "X";
+			TestDatabase.Field<UpperCaseEdit>(form, "upperCaseEdit_YourRef").Text = "Y";
+			TestDatabase.Field<MoneyEdit>(form, "moneyEdit_IncludingTaxAmount").DecimalValue = 10m;
+			Assert.False(form.HandleAccept());
+			Assert.StartsWith("Supplier invoice total is not within +/- 0.05", form.StatusStripText);
+			Assert.Equal(0L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM PayableInvoice")));
+			form.FormCloseRequestBy = BaseForm.enumFormCloseRequestedBy.ProgramMustClose;
+			form.Close();
+		}
+
+		private static void AddStock()
+		{
+			TestDatabase.Execute("INSERT INTO Stock (Oid, Code, Description, FullDescription, StandardCostPrice, PreferredPayableAccount) VALUES (1, 'BOLT', 'Bolt', 'Bolt 10mm', 2, 1001), (2, 'NUT', 'Nut', 'Nut 10mm', 1, 1001)");
+			TestDatabase.Execute("INSERT INTO StockBranch (Oid, Stock, Branch, OnHand, ShouldOrderQuantity, OnOrderQuantity) VALUES (1, 1, 1, 3, 20, 5), (2, 2, 1, 50, 0, 0)");
+			TestDatabase.Execute("INSERT INTO StockBranchMonth (StockBranch, GLMonthEndDate, SalesQuantity) VALUES (1, @Month, 12)", "@Month", HelperDate.GetMonthEndDate(DateTime.Today).Date);
+		}
+
+		[Fact]
+		public void G13_G14_G15_ReviewShouldOrderTicksItemsAndOpensANewPurchaseOrder()
+		{
+			AddStock();
+			PayableReviewShouldOrderForm form = new PayableReviewShouldOrderForm();
+			form.Show();
+			TestDatabase.Field<BranchLookUp>(form, "branchLookUp1").IntValue = 1;
+			TestDatabase.Field<PayableAccountLookUp>(form, "payableAccountLookUp1").IntValue = 1001;
+			TestDatabase.Call(form, "button_LoadStock_Click", null, EventArgs.Empty);
+			DataGridViewBase grid = TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase1");
+			DataTable rows = (DataTable)grid.DataSource;
+			Assert.Equal(1, rows.Rows.Count);
+			Assert.Equal(12m, rows.Rows[0]["Last3MonthSales"]);
+			grid.CurrentCell = grid.Rows[0].Cells[0];
+			TestDatabase.Call(form, "dataGridViewBase1_DoubleClick", null, EventArgs.Empty);
+			Assert.Equal(true, rows.Rows[0]["Required"]);
+			Assert.True(form.HandleAccept());
+			PurchaseOrderEdit edit = Application.OpenForms.OfType<PurchaseOrderEdit>().Last();
+			Assert.Equal(1001, new PurchaseOrderDR(edit.DataSet).PayableAccount);
+			Assert.Equal(20m, new PurchaseOrderLineDR(edit.DataSet.Tables["PurchaseOrderLine"].Rows[0]).Quantity);
+			edit.Close();
+			form.Close();
+		}
+
+		[Fact]
+		public void G9_G10_G11_OneOffReturnSavesANegativeOrderAndItsGoodsReturnNote()
+		{
+			AddStock();
+			PayableOneOffReturnGoodsEdit form = new PayableOneOffReturnGoodsEdit();
+			form.Show();
+			TestDatabase.Field<BranchLookUp>(form, "branchLookUp1").IntValue = 1;
+			TestDatabase.Field<PayableAccountLookUp>(form, "payableAccountLookUp1").IntValue = 1001;
+			foreach (int stock in new[] { 1, 2, 1 })
+			{
+				TestDatabase.Field<StockLookUp>(form, "stockLookUp1").IntValue = stock;
+				TestDatabase.Call(form, "stockLookUp1_Leave", null, EventArgs.Empty);
+				TestDatabase.Field<QuantityEdit>(form, "quantityEdit_LineQuantity").DecimalValue = 4;
+				TestDatabase.Call(form, "button_AddReturn_Click", null, EventArgs.Empty);
+			}
+			DataGridViewBase grid = TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase1");
+			grid.CurrentCell = grid.Rows[2].Cells[0];
+			TestDatabase.Call(form, "button_Delete_Click", null, EventArgs.Empty);
+			Assert.Equal(-13.80m, TestDatabase.Field<MoneyEdit>(form, "moneyEdit_Including").DecimalValue);
+			TestDatabase.Field<UpperCaseEdit>(form, "upperCaseEdit_SupplierGRA").Text = "GRA1";
+			TestDatabase.Field<GeneralTextEdit>(form, "generalTextEdit_SupplierGoodsReturnedNotes").Text = "Damaged";
+			TestDatabase.Field<UpperCaseEdit>(form, "upperCaseEdit_SupplierGoodsReturnMethodNotes").Text = "COURIER";
+			TestDatabase.Call(form, "AcceptAndClose");
+			Assert.True(form.IsDisposed, form.StatusStripText);
+			Assert.Equal(-8m, Convert.ToDecimal(TestDatabase.Scalar("SELECT SUM(Quantity) FROM PurchaseOrderLine")));
+			Assert.Equal("CREDIT REQUEST", TestDatabase.Scalar("SELECT Reference FROM DeliveryNote"));
+		}
+
+		[Fact]
+		public void G29_PackSizesAreTheSuppliersOptions()
+		{
+			DataSet stock = new DataSet();
+			DataTable table = stock.Tables.Add("PayableStock");
+			table.Columns.Add("PayableAccount", typeof(int));
+			table.Columns.Add("SupplierPackSizeOptions", typeof(string));
+			table.Rows.Add(1001, "1 10 100");
+			table.Rows.Add(1002, "6");
+			Payable.PayablePackSizeComboBox combo = new Payable.PayablePackSizeComboBox();
+			combo.InitItemsFromStock(stock, 1001);
+			Assert.Equal(new object[] { "1", "10", "100" }, combo.Items.Cast<object>().ToArray());
+			combo.Clear();
+			Assert.Empty(combo.Items);
 		}
 	}
 }

@@ -6,6 +6,7 @@ namespace Veldazo
 		public void SetBranch(BranchDR branchDR)
 		{
 			SetValue("Branch", branchDR.Oid);
+			SetValue("BranchCode", HelperObject.ObjectToString(branchDR.Row["Code"]));
 		}
 	}
 }

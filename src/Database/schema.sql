@@ -273,6 +273,8 @@ ALTER TABLE Account ADD RemittanceAdviceNotes TEXT;
 ALTER TABLE AccountTransaction ADD AccountTransactionType INT;
 ALTER TABLE AccountTransaction ADD DueDate DATETIME;
 ALTER TABLE AccountTransaction ADD Description VARCHAR(255);
+ALTER TABLE AccountTransaction ADD OurReference VARCHAR(50);
+ALTER TABLE AccountTransaction ADD YourReference VARCHAR(50);
 ALTER TABLE AccountTransaction ADD UnallocatedAmount DECIMAL(18,2) NOT NULL DEFAULT 0;
 ALTER TABLE AccountTransaction ADD DisputedAmount DECIMAL(18,2) NOT NULL DEFAULT 0;
 ALTER TABLE AccountTransaction ADD TaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0;
@@ -338,6 +340,32 @@ CREATE TABLE Communication (Oid INTEGER PRIMARY KEY, Account INT, Entity INT, Co
 CREATE TABLE EmailManager (Oid INTEGER PRIMARY KEY, SMTPHost VARCHAR(100), SMTPPort INT, SMTPEnableSSL BIT NOT NULL DEFAULT 0, SMTPUserName VARCHAR(100),
 	SMTPPassword VARCHAR(100), DefaultEmailAddress VARCHAR(255), DefaultEmailSenderName VARCHAR(100));
 CREATE TABLE BinLocation (Oid INTEGER PRIMARY KEY, Code VARCHAR(20) NOT NULL, Description VARCHAR(100), Branch INT);
+ALTER TABLE Stock ADD FullDescription VARCHAR(255);
+ALTER TABLE Stock ADD SellingPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD StandardCostPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD PreferredPayableAccount INT;
+ALTER TABLE Stock ADD LifeCycle INT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD StockPolicy INT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD PurchaseControl INT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD IsMiscStock BIT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD BuyingInstructions TEXT;
+CREATE TABLE StockBranch (Oid INTEGER PRIMARY KEY, Stock INT NOT NULL, Branch INT NOT NULL, OnHand DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ReorderLevel DECIMAL(18,4) NOT NULL DEFAULT 0, ShouldOrderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0, OnOrderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	PendingOrderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0, ReorderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0);
+CREATE TABLE StockBranchMonth (Oid INTEGER PRIMARY KEY, StockBranch INT NOT NULL, GLMonthEndDate DATETIME, SalesQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TransferOutTransitQuantity DECIMAL(18,4) NOT NULL DEFAULT 0, TransferOutConfirmedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0);
+CREATE TABLE StockBranchBinLocation (Oid INTEGER PRIMARY KEY, StockBranch INT NOT NULL, BinLocation INT NOT NULL);
+CREATE TABLE PurchaseOrder (Oid INTEGER PRIMARY KEY, PurchaseOrderNo VARCHAR(20), PayableAccount INT, Branch INT, Staff INT, OrderDate DATETIME, InternalNotes TEXT,
+	PurchaseOrderStatus INT NOT NULL DEFAULT 0);
+CREATE TABLE PurchaseOrderLine (Oid INTEGER PRIMARY KEY, PurchaseOrder INT NOT NULL, Stock INT, Description VARCHAR(255), Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Price DECIMAL(18,4) NOT NULL DEFAULT 0, DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0, Tax INT, ExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	IncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0, SortOrder INT NOT NULL DEFAULT 0, SupplierContractRef VARCHAR(50), SupplierNotes VARCHAR(255));
+CREATE TABLE DeliveryNote (Oid INTEGER PRIMARY KEY, PurchaseOrder INT, Branch INT, DeliveryDate DATETIME, Reference VARCHAR(50), SupplierDeliveryNote VARCHAR(50),
+	Notes TEXT, Staff INT, PayableInvoice INT);
+CREATE TABLE DeliveryNoteLine (Oid INTEGER PRIMARY KEY, DeliveryNote INT NOT NULL, Stock INT, Description VARCHAR(255), Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Price DECIMAL(18,4) NOT NULL DEFAULT 0, DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0, Tax INT, ExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	TaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0, IncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0);
+CREATE TABLE PayableStock (Oid INTEGER PRIMARY KEY, Stock INT NOT NULL, PayableAccount INT NOT NULL, SupplierPackSizeOptions VARCHAR(100));
 -- End of issue 8
 
 -- Issue 9: Receivable invoices and reports

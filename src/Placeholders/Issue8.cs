@@ -77,6 +77,11 @@ namespace Veldazo
 		}
 	}
 
+	public partial class PayableStockDR
+	{
+		public int PayableAccount { get { return GetInt("PayableAccount"); } set { SetValue("PayableAccount", value); } }
+	}
+
 	public partial class PayableInvoiceDR
 	{
 		public DateTime InvoiceDate { get { return GetDateTime("InvoiceDate"); } set { SetValue("InvoiceDate", value); } }
@@ -95,6 +100,7 @@ namespace Veldazo
 		{
 			Quantity = Quantity;
 			SetValue("Tax", taxDR.Oid);
+			SetValue("TaxCode", HelperObject.ObjectToString(taxDR.Row["Code"]));
 			decimal tax = Math.Round(ExcludingTaxAmount * (taxDR.TaxRate1 + taxDR.TaxRate2 + taxDR.TaxRate3) / 100m, 2, MidpointRounding.AwayFromZero);
 			SetValue("TaxAmount", tax);
 			SetValue("IncludingTaxAmount", ExcludingTaxAmount + tax);
@@ -126,6 +132,7 @@ namespace Veldazo
 			SetValue("Stock", stockDR.Oid);
 			SetValue("StockCode", HelperObject.ObjectToString(stockDR.Row["Code"]));
 			SetValue("Description", HelperObject.ObjectToString(stockDR.Row["Description"]));
+			SetValue("StockFullDescription", HelperObject.ObjectToString(stockDR.Row["FullDescription"]));
 		}
 
 		public void SetTax(TaxDR taxDR)
@@ -288,6 +295,7 @@ namespace Veldazo
 			if (dataSet.Tables["PayableAccount"].Rows.Count == 0)
 				throw new Exception("Account " + accountOid + " is not a payable account");
 			dataSet.Tables.Add(SecurityCrudDR.ConstructTable(true, ""));
+			dataSet.AcceptChanges();
 			return dataSet;
 		}
 
@@ -304,16 +312,25 @@ namespace Veldazo
 			dataSet.Tables.Add(VeldazoDR.GetColumnDefinitions("PurchaseOrderLine").Clone());
 			dataSet.Tables["PurchaseOrderLine"].Columns.Add("StockCode", typeof(string));
 			dataSet.Tables["PurchaseOrderLine"].Columns.Add("TaxRate", typeof(decimal));
+			foreach (DataColumn column in dataSet.Tables["PurchaseOrderLine"].Columns)
+				if (column.DataType == typeof(decimal))
+					column.DefaultValue = 0m;
 			dataSet.Tables["PurchaseOrderLine"].Columns["Oid"].AutoIncrement = true;
 			dataSet.Tables["PurchaseOrderLine"].Columns["Oid"].AutoIncrementSeed = -1;
 			dataSet.Tables["PurchaseOrderLine"].Columns["Oid"].AutoIncrementStep = -1;
 			dataSet.Tables.Add(SecurityCrudDR.ConstructTable(true, ""));
+			dataSet.AcceptChanges();
 			return dataSet;
 		}
 
 		public DataSet SetPurchaseOrderDataSet(DataSet dataSet)
 		{
 			PurchaseOrderDR orderDR = new PurchaseOrderDR(dataSet);
+			if (orderDR.Oid <= 0 && orderDR.Row.RowState != DataRowState.Added)
+			{
+				orderDR.Row.AcceptChanges();
+				orderDR.Row.SetAdded();
+			}
 			dataAccess.BeginTransaction();
 			try
 			{
@@ -377,12 +394,17 @@ namespace Veldazo
 			dataAccess.BeginTransaction();
 			try
 			{
-				int transaction = Convert.ToInt32(dataAccess.ExecuteScalar("INSERT INTO AccountTransaction (Account, AccountTransactionType, TransactionDate, DueDate, Reference, Description,"
-					+ " Amount, UnallocatedAmount, DisputedAmount, EnteredByStaff, EnteredDateTime) VALUES (@Account, 10, @Date, @Due, @Reference, @Description, @Amount, @Amount, @Disputed, @Staff, @Now);"
-					+ " SELECT SCOPE_IDENTITY()", "@Account", invoiceDR.PayableAccount, "@Date", invoiceDR.InvoiceDate, "@Due", dueDate, "@Reference", supplierReference,
+				int transaction = Convert.ToInt32(dataAccess.ExecuteScalar("INSERT INTO AccountTransaction (Account, AccountTransactionType, TransactionDate, DueDate, Reference, OurReference, YourReference, Description,"
+					+ " Amount, UnallocatedAmount, DisputedAmount, EnteredByStaff, EnteredDateTime) VALUES (@Account, 10, @Date, @Due, @Reference, @OurReference, @Reference, @Description, @Amount, @Amount, @Disputed, @Staff, @Now);"
+					+ " SELECT SCOPE_IDENTITY()", "@Account", invoiceDR.PayableAccount, "@Date", invoiceDR.InvoiceDate, "@Due", dueDate, "@Reference", supplierReference, "@OurReference", ourReference,
 					"@Description", description, "@Amount", -total, "@Disputed", -disputedAmount, "@Staff", staffOid, "@Now", DateTime.Now));
 				dataAccess.ExecuteNonQuery("UPDATE Account SET Balance = Balance - @Amount WHERE Oid = @Oid", "@Amount", total, "@Oid", invoiceDR.PayableAccount);
 				invoiceDR.Row["AccountTransaction"] = transaction;
+				if (invoiceDR.Row.RowState != DataRowState.Added)
+				{
+					invoiceDR.Row.AcceptChanges();
+					invoiceDR.Row.SetAdded();
+				}
 				dataAccess.SaveTable(dataSet.Tables["PayableInvoice"], "PayableInvoice");
 				foreach (DataRow row in lines.Rows)
 					if (row.RowState != DataRowState.Deleted)

@@ -189,8 +189,8 @@ namespace Veldazo
 
 		/// <summary>
 		/// Matches the supplier's statement line with an unmatched transaction of the account whose amount is within the
-		/// tolerance and whose reference is the line's OurReference or YourReference (or, with no such reference, whose date
-		/// is the same). Returns the transaction's Oid, or 0 when none matches.
+		/// tolerance and whose references are the line's (their OurReference is our YourReference, and the other way round),
+		/// or, with no such reference, whose date is the same. Returns the transaction's Oid, or 0 when none matches.
 		/// </summary>
 		public int MatchOtherPartyTransaction(decimal tolerance, int accountOtherPartyTransactionOid)
 		{
@@ -202,8 +202,8 @@ namespace Veldazo
 				return line.AccountTransaction;
 			object found = dataAccess.ExecuteScalar("SELECT T.Oid FROM AccountTransaction T WHERE T.Account = @Account AND ABS(T.Amount - @Amount) <= @Tolerance"
 				+ " AND NOT EXISTS (SELECT 1 FROM AccountOtherPartyTransaction O WHERE O.AccountTransaction = T.Oid)"
-				+ " AND (T.Reference IN (@Our, @Your) OR T.TransactionDate = @Date)"
-				+ " ORDER BY CASE WHEN T.Reference IN (@Our, @Your) THEN 0 ELSE 1 END, ABS(T.Amount - @Amount), T.Oid",
+				+ " AND (T.YourReference = @Our OR T.OurReference = @Your OR T.Reference IN (@Our, @Your) OR T.TransactionDate = @Date)"
+				+ " ORDER BY CASE WHEN T.YourReference = @Our OR T.OurReference = @Your OR T.Reference IN (@Our, @Your) THEN 0 ELSE 1 END, ABS(T.Amount - @Amount), T.Oid",
 				"@Account", line.Account, "@Amount", line.Amount, "@Tolerance", tolerance, "@Our", line.OurReference, "@Your", line.YourReference, "@Date", line.TransactionDate);
 			int transactionOid = HelperObject.ObjectToInt(found);
 			if (transactionOid != 0)

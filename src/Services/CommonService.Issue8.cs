@@ -20,6 +20,12 @@ namespace Veldazo
 			BankAccountDR bankAccountDR = new BankAccountDR(dataSet);
 			if (string.IsNullOrEmpty(bankAccountDR.AccountNumber))
 				throw new Exception("A bank account number must be entered");
+			if (bankAccountDR.Oid <= 0 && bankAccountDR.Row.RowState != DataRowState.Added)
+			{
+				// A row made by ConstructDataSet is not marked as added; SaveTable inserts only added rows.
+				bankAccountDR.Row.AcceptChanges();
+				bankAccountDR.Row.SetAdded();
+			}
 			dataAccess.SaveTable(dataSet.Tables[BankAccountDR.TableName], BankAccountDR.TableName);
 			DataSet saved = new DataSet();
 			dataAccess.FillTable(saved, BankAccountDR.TableName, "SELECT * FROM BankAccount WHERE Oid = @Oid", "@Oid", bankAccountDR.Oid);
