@@ -353,6 +353,29 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
+		public void G16_ExtractTheSalesTrendForecastAndCoverOfTheSuppliersItems()
+		{
+			AddStock();
+			TestDatabase.Execute("UPDATE Stock SET StockPolicy = 1");
+			TestDatabase.Execute("INSERT INTO StockManager (MonthEndingDate) VALUES (@Date)", "@Date", HelperDate.GetMonthEndDate(DateTime.Today));
+			TestDatabase.Execute("INSERT INTO AccountTransaction (Oid, Account, TransactionDate, Amount) VALUES (5000, 1001, @Date, 10)", "@Date", DateTime.Today.AddMonths(-1));
+			TestDatabase.Execute("INSERT INTO ReceivableInvoice (Oid, Branch, AccountTransaction) VALUES (1, 1, 5000)");
+			TestDatabase.Execute("INSERT INTO ReceivableInvoiceLine (ReceivableInvoice, Stock, Quantity) VALUES (1, 1, 6)");
+			PayableReviewShouldOrderForm form = new PayableReviewShouldOrderForm();
+			form.Show();
+			TestDatabase.Field<BranchLookUp>(form, "branchLookUp1").IntValue = 1;
+			TestDatabase.Field<PayableAccountLookUp>(form, "payableAccountLookUp1").IntValue = 1001;
+			string path = Path.Combine(Path.GetTempPath(), "payables-" + Guid.NewGuid().ToString("N") + ".csv");
+			TestDatabase.Field<PathFilenameEdit>(form, "pathFilenameEdit1").Text = path;
+			TestDatabase.Call(form, "button_CreateExtract_Click", null, EventArgs.Empty);
+			Assert.StartsWith("Saved Should Order extract", form.StatusStripText);
+			DataTable extract = HelperImport.LoadTableFromCSV(path, "table");
+			Assert.Equal("BOLT", extract.Rows[0]["Stock"]);
+			Assert.Equal(6m, Convert.ToDecimal(extract.Rows[0]["Sales12"]) + Convert.ToDecimal(extract.Rows[0]["Sales11"]) + Convert.ToDecimal(extract.Rows[0]["Sales2"]) + Convert.ToDecimal(extract.Rows[0]["Sales1"]));
+			form.Close();
+		}
+
+		[Fact]
 		public void G9_G10_G11_OneOffReturnSavesANegativeOrderAndItsGoodsReturnNote()
 		{
 			AddStock();

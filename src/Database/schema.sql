@@ -351,21 +351,30 @@ ALTER TABLE Stock ADD IsMiscStock BIT NOT NULL DEFAULT 0;
 ALTER TABLE Stock ADD BuyingInstructions TEXT;
 CREATE TABLE StockBranch (Oid INTEGER PRIMARY KEY, Stock INT NOT NULL, Branch INT NOT NULL, OnHand DECIMAL(18,4) NOT NULL DEFAULT 0,
 	ReorderLevel DECIMAL(18,4) NOT NULL DEFAULT 0, ShouldOrderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0, OnOrderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	PendingOrderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0, ReorderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0);
+	PendingOrderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0, ReorderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	CurrentAverageCost DECIMAL(18,4) NOT NULL DEFAULT 0);
 CREATE TABLE StockBranchMonth (Oid INTEGER PRIMARY KEY, StockBranch INT NOT NULL, GLMonthEndDate DATETIME, SalesQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
 	TransferOutTransitQuantity DECIMAL(18,4) NOT NULL DEFAULT 0, TransferOutConfirmedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0);
 CREATE TABLE StockBranchBinLocation (Oid INTEGER PRIMARY KEY, StockBranch INT NOT NULL, BinLocation INT NOT NULL);
 CREATE TABLE PurchaseOrder (Oid INTEGER PRIMARY KEY, PurchaseOrderNo VARCHAR(20), PayableAccount INT, Branch INT, Staff INT, OrderDate DATETIME, InternalNotes TEXT,
-	PurchaseOrderStatus INT NOT NULL DEFAULT 0);
+	PurchaseOrderStatus INT NOT NULL DEFAULT 0, ExpectedDeliveryDate DATETIME);
 CREATE TABLE PurchaseOrderLine (Oid INTEGER PRIMARY KEY, PurchaseOrder INT NOT NULL, Stock INT, Description VARCHAR(255), Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
 	Price DECIMAL(18,4) NOT NULL DEFAULT 0, DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0, Tax INT, ExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
-	IncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0, SortOrder INT NOT NULL DEFAULT 0, SupplierContractRef VARCHAR(50), SupplierNotes VARCHAR(255));
+	IncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0, SortOrder INT NOT NULL DEFAULT 0, SupplierContractRef VARCHAR(50), SupplierNotes VARCHAR(255),
+	NotYetSuppliedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0, ExpectedDeliveryDate DATETIME);
 CREATE TABLE DeliveryNote (Oid INTEGER PRIMARY KEY, PurchaseOrder INT, Branch INT, DeliveryDate DATETIME, Reference VARCHAR(50), SupplierDeliveryNote VARCHAR(50),
 	Notes TEXT, Staff INT, PayableInvoice INT);
 CREATE TABLE DeliveryNoteLine (Oid INTEGER PRIMARY KEY, DeliveryNote INT NOT NULL, Stock INT, Description VARCHAR(255), Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
 	Price DECIMAL(18,4) NOT NULL DEFAULT 0, DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0, Tax INT, ExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
 	TaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0, IncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0);
 CREATE TABLE PayableStock (Oid INTEGER PRIMARY KEY, Stock INT NOT NULL, PayableAccount INT NOT NULL, SupplierPackSizeOptions VARCHAR(100));
+ALTER TABLE Stock ADD IsKit BIT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD KeyProductIndicator INT NOT NULL DEFAULT 0;
+ALTER TABLE ReceivableInvoice ADD Branch INT;
+CREATE TABLE StockComponent (Oid INTEGER PRIMARY KEY, Stock INT NOT NULL, Component INT NOT NULL, Quantity DECIMAL(18,4) NOT NULL DEFAULT 0);
+CREATE TABLE StockAdjustment (Oid INTEGER PRIMARY KEY, StockBranch INT NOT NULL, TransactionDate DATETIME, Description VARCHAR(255), AdjustQuantity DECIMAL(18,4) NOT NULL DEFAULT 0);
+CREATE TABLE StockManager (Oid INTEGER PRIMARY KEY, KeyProductIndicatorForStockDays INT NOT NULL DEFAULT 0, StockDaysForKeyProduct INT NOT NULL DEFAULT 0,
+	StockDaysForNonKeyProduct INT NOT NULL DEFAULT 0, MonthEndingDate DATETIME);
 -- End of issue 8
 
 -- Issue 9: Receivable invoices and reports
