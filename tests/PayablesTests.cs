@@ -9,14 +9,10 @@ using Xunit;
 namespace Veldazo.Tests
 {
 	/// <summary>The payables jobs (G1-G29): payment runs, statement matching, imports, sundry invoices and the buying screens.</summary>
-	public class PayablesTests : IDisposable
+	public class PayablesTests
 	{
-		private readonly System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
-
 		public PayablesTests()
 		{
-			// The statement import reads dd/mm/yyyy dates as the New Zealand users' culture does.
-			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-NZ");
 			TestDatabase.Start();
 			// Two suppliers owed money: SUPA (emailed remittances) 115 due and 50 not yet due, SUPB (printed) 230 due.
 			TestDatabase.Execute("INSERT INTO Entity (Oid, Code, Description, EmailAddress) VALUES (1001, 'SUPA', 'Supplier A Ltd', 'a@supplier.test'), (1002, 'SUPB', 'Supplier B Ltd', NULL)");
@@ -27,11 +23,6 @@ namespace Veldazo.Tests
 			AddInvoice(1001, "INV-A1", DateTime.Today.AddDays(-5), 115m);
 			AddInvoice(1001, "INV-A2", DateTime.Today.AddDays(40), 50m);
 			AddInvoice(1002, "INV-B1", DateTime.Today.AddDays(-2), 230m);
-		}
-
-		public void Dispose()
-		{
-			System.Threading.Thread.CurrentThread.CurrentCulture = culture;
 		}
 
 		private static int AddInvoice(int account, string reference, DateTime due, decimal amount)
