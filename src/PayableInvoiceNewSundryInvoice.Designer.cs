@@ -553,7 +553,7 @@ namespace Veldazo
             // 
             // dateEdit_SupplierDueDate
             // 
-            this.dateEdit_SupplierDueDate.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindingSource1, "InvoiceDate", true));
+            this.dateEdit_SupplierDueDate.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindingSource1, "DueDate", true));
             this.dateEdit_SupplierDueDate.Location = new System.Drawing.Point(494, 161);
             this.dateEdit_SupplierDueDate.Name = "dateEdit_SupplierDueDate";
             this.dateEdit_SupplierDueDate.Size = new System.Drawing.Size(100, 20);

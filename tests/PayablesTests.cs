@@ -289,6 +289,7 @@ namespace Veldazo.Tests
 			TestDatabase.Field<UpperCaseEdit>(form, "upperCaseEdit_YourRef").Text = "S-100";
 			Assert.False(form.HandleAccept());
 			Assert.Equal(-230.02m, Convert.ToDecimal(TestDatabase.Scalar("SELECT Amount FROM AccountTransaction WHERE Reference = 'S-100'")));
+			Assert.Equal(HelperDate.GetMonthBeginDate(DateTime.Today).AddMonths(1).AddDays(19), Convert.ToDateTime(TestDatabase.Scalar("SELECT DueDate FROM AccountTransaction WHERE Reference = 'S-100'")));
 			Assert.Equal(2L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM PayableInvoiceLine WHERE GeneralLedgerAccount = 3 AND Branch = 1")));
 			Assert.Equal(0.02m, Convert.ToDecimal(TestDatabase.Scalar("SELECT RoundingAmount FROM PayableInvoice")));
 			Assert.Equal(0, grid.Rows.Count);

@@ -428,7 +428,12 @@ namespace Veldazo
 
 		public LLErrorDisplayDialog()
 		{
+			System.Windows.Forms.Button ok = new System.Windows.Forms.Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
 			Controls.Add(listBox);
+			Controls.Add(ok);
+			AcceptButton = CancelButton = ok;
+			Text = "Errors";
+			StartPosition = FormStartPosition.CenterScreen;
 			Size = new System.Drawing.Size(700, 400);
 		}
 
