@@ -237,6 +237,11 @@ namespace Veldazo.Tests
 			report.CreateDocument();
 			Assert.Contains("Widgets", report.DocumentText);
 			Assert.DoesNotContain("Returned", report.DocumentText);
+			PayableDeliveryNoteAnalysisEdit form = new PayableDeliveryNoteAnalysisEdit();
+			form.Show();
+			Assert.False(form.HandleAccept());
+			Assert.True(string.IsNullOrEmpty(form.StatusStripText), form.StatusStripText);
+			form.Close();
 		}
 
 		[Fact]

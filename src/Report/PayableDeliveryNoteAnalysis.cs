@@ -47,7 +47,7 @@ namespace Veldazo.Report
 				+ " L.Quantity, L.Price, L.ExcludingTaxAmount, CASE WHEN N.PayableInvoice IS NULL THEN '' ELSE 'Y' END AS Invoiced"
 				+ " FROM DeliveryNoteLine L INNER JOIN DeliveryNote N ON N.Oid = L.DeliveryNote INNER JOIN PurchaseOrder P ON P.Oid = N.PurchaseOrder"
 				+ " INNER JOIN Account A ON A.Oid = P.PayableAccount LEFT OUTER JOIN Stock S ON S.Oid = L.Stock WHERE N.DeliveryDate >= @Start AND N.DeliveryDate < @End";
-			List<object> values = new List<object> { "@Start", StartDate.Date, "@End", EndDate == DateTime.MinValue ? DateTime.MaxValue.Date : EndDate.Date.AddDays(1) };
+			List<object> values = new List<object> { "@Start", StartDate.Date, "@End", EndDate == DateTime.MinValue || EndDate.Date == DateTime.MaxValue.Date ? DateTime.MaxValue : EndDate.Date.AddDays(1) };
 			Action<int, string, string> filter = delegate(int oid, string column, string name)
 			{
 				if (oid == 0)
