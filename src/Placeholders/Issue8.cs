@@ -58,7 +58,6 @@ namespace Veldazo
 		public int ManagePurchaseOrderSecurityRole { get { return GetInt("ManagePurchaseOrderSecurityRole"); } }
 		public DateTime MonthEndingDate { get { return GetDateTime("MonthEndingDate"); } }
 		public decimal PermittedRoundingVarianceAmount { get { return GetDecimal("PermittedRoundingVarianceAmount"); } }
-		public int ReportSecurityRole { get { return GetInt("ReportSecurityRole"); } }
 	}
 
 	public partial class PayableContractDR
@@ -80,6 +79,7 @@ namespace Veldazo
 	public partial class PayableStockDR
 	{
 		public int PayableAccount { get { return GetInt("PayableAccount"); } set { SetValue("PayableAccount", value); } }
+		public string SupplierPackSizeOptions { get { return GetString("SupplierPackSizeOptions"); } }
 	}
 
 	public partial class PayableInvoiceDR
