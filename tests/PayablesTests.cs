@@ -182,6 +182,22 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
+		public void G20_DoubleClickAStatementLineOpensInvoiceApprovalForItsPurchaseOrder()
+		{
+			TestDatabase.Execute("INSERT INTO PurchaseOrder (Oid, PurchaseOrderNo, PayableAccount, Branch) VALUES (7, 'P7', 1001, 1)");
+			TestDatabase.Execute("INSERT INTO AccountOtherPartyTransaction (Account, OurReference, YourReference, TransactionDate, Amount) VALUES (1001, 'SINV-9', 'P7', @Date, -40)", "@Date", DateTime.Today);
+			PayableAutoAllocateSupplierTransactionsForm form = new PayableAutoAllocateSupplierTransactionsForm();
+			form.Show();
+			TestDatabase.Field<PayableAccountLookUp>(form, "payableAccountLookUp1").IntValue = 1001;
+			TestDatabase.Call(form, "LoadDataGrids");
+			DataGridViewBase grid = TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase_OtherPartyTransactions");
+			grid.CurrentCell = grid.Rows[0].Cells[0];
+			TestDatabase.Call(form, "dataGridViewBase_OtherPartyTransactions_DoubleClick", null, EventArgs.Empty);
+			Assert.Contains(Application.OpenForms.Cast<Form>(), x => x is PayableApproveSupplierInvoiceEdit);
+			form.Close();
+		}
+
+		[Fact]
 		public void G19_AStatementLineWithDeliveryNotesNotYetInvoicedIsInvoicedThenMatched()
 		{
 			TestDatabase.Execute("INSERT INTO PurchaseOrder (Oid, PurchaseOrderNo, PayableAccount, Branch) VALUES (1, 'P1', 1002, 1)");
