@@ -71,7 +71,7 @@ namespace Veldazo.Tests
 			form.Show();
 			DataTable table = HelperImport.LoadTableFromCSV(WriteCsv("Code,Amount\r\nACME,100\r\nNOPE,20\r\nBOLT,0\r\n"), "");
 			DataSet errors = (DataSet)TestDatabase.Call(form, "CheckTableIsValid", table);
-			Assert.Equal(new[] { "Line 3 Account Code [NOPE] is invalid", "Line 4 Amount is zero" }, errors.Tables[0].Rows.Cast<DataRow>().Select(r => (string)r["Description"]));
+			Assert.Equal(new[] { "Line 3 Account Code [NOPE] is invalid", "Line 4 Amount is zero" }, errors.Tables["LLErrorLine"].Rows.Cast<DataRow>().Select(r => (string)r["Message"]));
 		}
 
 		[Fact]

@@ -69,6 +69,9 @@ CREATE TABLE DatabaseManager (
 	IsTransportSystemActive BIT NOT NULL DEFAULT 0,
 	IsDalderoVeldazoClient BIT NOT NULL DEFAULT 0,
 	IsPowerbaseVeldazoClient BIT NOT NULL DEFAULT 0,
+	DefaultCurrency INT,
+	EndOfDayLastRunTime DATETIME,
+	IsAdvertisingSystemActive BIT NOT NULL DEFAULT 0,
 	BranchAdministratorSecurityRole INT,
 	BranchManagerSecurityRole INT,
 	BackOfficeAdministratorSecurityRole INT,
@@ -87,13 +90,11 @@ CREATE TABLE DatabaseManager (
 	CreditControllerSecurityRole INT,
 	DefaultCompany INT,
 	DefaultCountry INT,
-	DefaultCurrency INT,
 	DefaultDepartment INT,
 	DefaultStaff INT,
 	DefaultUser INT,
 	DirectDebitSecurityRole INT,
 	DirectorOwnerSecurityRole INT,
-	EndOfDayLastRunTime DATETIME,
 	EndOfDayPreferredStartTime DATETIME,
 	EndOfDayReportListEmail VARCHAR(255),
 	EndOfDayReportListEmailSenderName VARCHAR(255),
@@ -150,10 +151,10 @@ CREATE TABLE Entity (
 	Code VARCHAR(20),
 	Description VARCHAR(100),
 	Active BIT NOT NULL DEFAULT 1,
+	EmailAddress VARCHAR(255),
 	Staff INT,
 	Industry INT,
-	EntityGroup INT,
-	EmailAddress VARCHAR(255)
+	EntityGroup INT
 );
 
 CREATE TABLE Account (
@@ -163,12 +164,18 @@ CREATE TABLE Account (
 	MainEntity INT,
 	AccountType INT,
 	Active BIT NOT NULL DEFAULT 1,
+	Currency INT,
+	AccountStopped BIT NOT NULL DEFAULT 0,
+	InternalNotes TEXT,
+	Balance DECIMAL(18,2) NOT NULL DEFAULT 0,
 	Branch INT,
 	Company INT,
 	Department INT,
-	Currency INT,
+	ApprovedPaymentAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	DirectCreditBankAccount INT,
+	DirectCreditBankReference VARCHAR(50),
+	RemittanceAdviceNotes TEXT,
 	Region INT,
-	Balance DECIMAL(18,4) NOT NULL DEFAULT 0,
 	BalanceCurrent DECIMAL(18,4) NOT NULL DEFAULT 0,
 	MonthThis DECIMAL(18,4) NOT NULL DEFAULT 0,
 	Month1 DECIMAL(18,4) NOT NULL DEFAULT 0,
@@ -190,12 +197,10 @@ CREATE TABLE Account (
 	StatementContactPoint INT,
 	DirectDebitStatementBalance BIT NOT NULL DEFAULT 0,
 	DirectDebitStatementBalanceDiscount DECIMAL(18,4) NOT NULL DEFAULT 0,
-	InternalNotes TEXT,
 	AutoAllocateTransactions BIT NOT NULL DEFAULT 0,
 	PointBalance DECIMAL(18,4) NOT NULL DEFAULT 0,
 	PointSecondaryBalance DECIMAL(18,4) NOT NULL DEFAULT 0,
-	PointsType INT NOT NULL DEFAULT 0,
-	AccountStopped BIT NOT NULL DEFAULT 0
+	PointsType INT NOT NULL DEFAULT 0
 );
 
 CREATE TABLE AccountTransaction (
@@ -205,16 +210,19 @@ CREATE TABLE AccountTransaction (
 	Reference VARCHAR(100),
 	Amount DECIMAL(18,2) NOT NULL DEFAULT 0,
 	AccountTransactionType INT,
-	OurReference VARCHAR(100),
-	YourReference VARCHAR(100),
+	DueDate DATETIME,
 	Description VARCHAR(255),
-	TaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+	OurReference VARCHAR(50),
+	YourReference VARCHAR(50),
+	UnallocatedAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	DisputedAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	TaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	EnteredByStaff INT,
+	EnteredDateTime DATETIME,
 	OtherSystemAllocated BIT NOT NULL DEFAULT 0,
 	OtherSystemAllocatedDetails VARCHAR(100),
-	DueDate DATETIME,
 	GeneralLedgerAccount INT,
 	Tax INT,
-	EnteredDateTime DATETIME,
 	EnteredUser INT
 );
 
@@ -256,14 +264,15 @@ CREATE TABLE Stock (
 	SecondaryDiscountGroup INT,
 	PreferredPayableAccount INT,
 	IsLinkedToNationalStockFile BIT NOT NULL DEFAULT 0,
+	IsKit BIT NOT NULL DEFAULT 0,
+	IsMiscStock BIT NOT NULL DEFAULT 0,
+	IsFreightItem BIT NOT NULL DEFAULT 0,
+	LastPurchaseCostPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	PurchasesGeneralLedgerAccount INT,
+	FullDescription VARCHAR(255),
 	StockCategory INT,
 	DiscountGroup INT,
-	IsMiscStock BIT NOT NULL DEFAULT 0,
-	LastPurchaseCostPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
-	StandardCost DECIMAL(18,4) NOT NULL DEFAULT 0,
-	PurchasesGeneralLedgerAccount INT,
-	IsKit BIT NOT NULL DEFAULT 0,
-	IsFreightItem BIT NOT NULL DEFAULT 0
+	StandardCost DECIMAL(18,4) NOT NULL DEFAULT 0
 );
 
 CREATE TABLE ReceivableInvoice (
@@ -271,8 +280,8 @@ CREATE TABLE ReceivableInvoice (
 	Code VARCHAR(20),
 	ReceivableAccount INT,
 	AccountTransaction INT,
-	BillToReceivableAccount INT,
 	Branch INT,
+	BillToReceivableAccount INT,
 	Staff INT,
 	MarginApprovedBy INT,
 	InvoiceDeliveredDateTime DATETIME,
@@ -303,11 +312,10 @@ CREATE TABLE PayableInvoice (
 	Code VARCHAR(20),
 	PayableAccount INT,
 	AccountTransaction INT,
-	Branch INT,
+	SupplierInvoiceNo VARCHAR(50),
 	InvoiceDate DATETIME,
-	SupplierInvoiceNo VARCHAR(40),
-	YourReference VARCHAR(100),
 	DueDate DATETIME,
+	Branch INT,
 	PurchaseOrderDetails VARCHAR(255),
 	RoundingAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
 	ExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
@@ -316,7 +324,11 @@ CREATE TABLE PayableInvoice (
 	ExchangeRate DECIMAL(18,6) NOT NULL DEFAULT 1,
 	DisputedAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
 	DisputedReason TEXT,
-	EnteredByStaff INT
+	EnteredByStaff INT,
+	UrgentPayment BIT NOT NULL DEFAULT 0,
+	OurReference VARCHAR(50),
+	Description VARCHAR(255),
+	YourReference VARCHAR(100)
 );
 
 CREATE TABLE PayableInvoiceLine (
@@ -329,19 +341,20 @@ CREATE TABLE PayableInvoiceLine (
 	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
 	Price DECIMAL(18,4) NOT NULL DEFAULT 0,
 	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
-	GeneralLedgerAccount INT,
-	Tax INT,
-	SortOrder INT NOT NULL DEFAULT 0,
-	DiscountedPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
-	ExcludingTaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
 	DeliveryNote INT,
 	DeliveryNoteLine INT,
+	GeneralLedgerAccount INT,
 	OverrideBranch INT,
 	Rebate INT,
+	SortOrder INT,
+	Tax INT,
 	TaxPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DiscountedPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
 	TaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
 	IncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
-	CalulatedLocalCurrencyUnitCost DECIMAL(18,4) NOT NULL DEFAULT 0
+	CalulatedLocalCurrencyUnitCost DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Branch INT
 );
 
 CREATE TABLE Truck (
@@ -446,9 +459,13 @@ CREATE TABLE StockManager (
 	Oid INTEGER PRIMARY KEY,
 	MaintenanceSecurityRole INT,
 	StripStockCodeNpfSuffix BIT NOT NULL DEFAULT 0,
-	StockMarginSummaryReportSecurityRole INT,
+	FreightInwardsChargeStock INT,
 	PurchasesGeneralLedgerAccount INT,
-	FreightInwardsChargeStock INT
+	KeyProductIndicatorForStockDays INT NOT NULL DEFAULT 0,
+	StockDaysForKeyProduct INT NOT NULL DEFAULT 0,
+	StockDaysForNonKeyProduct INT NOT NULL DEFAULT 0,
+	MonthEndingDate DATETIME,
+	StockMarginSummaryReportSecurityRole INT
 );
 
 CREATE TABLE StockGroup (
@@ -498,7 +515,8 @@ CREATE TABLE PayableAccount (
 	UrgentFreightContractReference VARCHAR(50),
 	MinimumValueFreightFree DECIMAL(18,2) NOT NULL DEFAULT 0,
 	CreateOneInvoicePerDeliveryNote BIT NOT NULL DEFAULT 0,
-	InvoiceCostIsTrueCost BIT NOT NULL DEFAULT 0
+	InvoiceCostIsTrueCost BIT NOT NULL DEFAULT 0,
+	DefaultNonStockGeneralLedgerAccount INT
 );
 
 CREATE TABLE PayableStock (
@@ -520,6 +538,7 @@ CREATE TABLE CommunicationType (
 	Code VARCHAR(20) NOT NULL,
 	Description VARCHAR(100),
 	StoragePath VARCHAR(255),
+	TransportMethod INT NOT NULL DEFAULT 0,
 	UpdateSecurityRole INT,
 	Active BIT NOT NULL DEFAULT 1
 );
@@ -545,10 +564,13 @@ CREATE TABLE Communication (
 	TransportDateTime DATETIME,
 	Transported BIT NOT NULL DEFAULT 0,
 	Active BIT NOT NULL DEFAULT 1,
-	OwnedByStaff INT,
-	OwnedBy INT NOT NULL DEFAULT 0,
+	ContactPoint INT,
 	EmailAddress VARCHAR(255),
-	ContactPoint INT
+	Subject VARCHAR(255),
+	Body TEXT,
+	CreatedDateTime DATETIME,
+	OwnedByStaff INT,
+	OwnedBy INT NOT NULL DEFAULT 0
 );
 
 CREATE TABLE CommunicationAttachment (
@@ -572,6 +594,8 @@ CREATE TABLE AccountType (
 	Description VARCHAR(100),
 	DefaultTax INT,
 	AccountTypeGroup INT,
+	DefaultCashPaymentAccountTransactionType INT,
+	ControlGeneralLedgerAccount INT,
 	Active BIT NOT NULL DEFAULT 1
 );
 
@@ -602,6 +626,7 @@ CREATE TABLE Currency (
 	Oid INTEGER PRIMARY KEY,
 	Code VARCHAR(20) NOT NULL,
 	Description VARCHAR(100),
+	ExchangeRate DECIMAL(18,6) NOT NULL DEFAULT 1,
 	Active BIT NOT NULL DEFAULT 1
 );
 
@@ -659,7 +684,14 @@ CREATE TABLE PayableManager (
 	QuickInvoiceCustomsGSTGeneralLedgerAccount INT,
 	QuickInvoiceNoGSTTax INT,
 	CreditRequestNonStock INT,
-	PayableInvoiceCostAdjustmentMethod INT NOT NULL DEFAULT 0
+	PayableInvoiceCostAdjustmentMethod INT NOT NULL DEFAULT 0,
+	AccountTypeGroup INT,
+	AccountsPayableFromEmailAddress VARCHAR(255),
+	CashBookBankAccount INT,
+	ContractMaintenanceSecurityRole INT,
+	ManagePaymentSecurityRole INT,
+	ViewSecurityRole INT,
+	ReportSecurityRole INT
 );
 
 CREATE TABLE PayableContract (
@@ -687,14 +719,23 @@ CREATE TABLE StockBranch (
 	Oid INTEGER PRIMARY KEY,
 	Stock INT NOT NULL,
 	Branch INT NOT NULL,
-	OnHand DECIMAL(18,4) NOT NULL DEFAULT 0
+	OnHand DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ReorderLevel DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ShouldOrderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	OnOrderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	PendingOrderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ReorderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	CurrentAverageCost DECIMAL(18,4) NOT NULL DEFAULT 0
 );
 
 CREATE TABLE StockBranchMonth (
 	Oid INTEGER PRIMARY KEY,
 	StockBranch INT NOT NULL,
 	GLMonthEndDate DATETIME NOT NULL,
-	SoldQuantity DECIMAL(18,4) NOT NULL DEFAULT 0
+	SoldQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SalesQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TransferOutTransitQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TransferOutConfirmedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0
 );
 
 CREATE TABLE SalesOrder (
@@ -797,7 +838,8 @@ CREATE TABLE PurchaseOrderLine (
 	SupplierPackSize VARCHAR(50),
 	SupplierNotes VARCHAR(255),
 	ExpectedDeliveryDate DATETIME,
-	OverridePurchasesGeneralLedgerAccount INT
+	OverridePurchasesGeneralLedgerAccount INT,
+	Description VARCHAR(255)
 );
 
 CREATE TABLE PurchaseOrderLineAllocation (
@@ -827,7 +869,11 @@ CREATE TABLE DeliveryNote (
 	ReturnMethod VARCHAR(100),
 	ExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
 	TotalTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
-	IncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0
+	IncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	DeliveryDate DATETIME,
+	Reference VARCHAR(50),
+	Notes TEXT,
+	Staff INT
 );
 
 CREATE TABLE DeliveryNoteLine (
@@ -835,12 +881,172 @@ CREATE TABLE DeliveryNoteLine (
 	DeliveryNote INT NOT NULL,
 	PurchaseOrderLine INT,
 	Stock INT,
-	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0
+	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Description VARCHAR(255),
+	Price DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Tax INT,
+	ExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	TaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	IncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0
 );
 
 -- End of issue 7
 
 -- Issue 8: Payables
+CREATE TABLE AccountTypeGroup (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
+);
+CREATE TABLE AccountTransactionType (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Tax INT,
+	InputType INT NOT NULL DEFAULT 0,
+	AllocationType INT NOT NULL DEFAULT 0,
+	Active BIT NOT NULL DEFAULT 1
+);
+CREATE TABLE AccountTransactionAllocation (
+	Oid INTEGER PRIMARY KEY,
+	FromAccountTransaction INT NOT NULL,
+	ToAccountTransaction INT NOT NULL,
+	Amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	AllocationDate DATETIME,
+	EnteredByStaff INT
+);
+CREATE TABLE AccountMonth (
+	Oid INTEGER PRIMARY KEY,
+	Account INT NOT NULL,
+	MonthEndingDate DATETIME,
+	Debits DECIMAL(18,2) NOT NULL DEFAULT 0,
+	Credits DECIMAL(18,2) NOT NULL DEFAULT 0,
+	ClosingBalance DECIMAL(18,2) NOT NULL DEFAULT 0
+);
+CREATE TABLE AccountOtherPartyTransaction (
+	Oid INTEGER PRIMARY KEY,
+	Account INT NOT NULL,
+	OurReference VARCHAR(50),
+	YourReference VARCHAR(50),
+	TransactionDate DATETIME,
+	Amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	AccountTransaction INT,
+	EnteredDateTime DATETIME
+);
+CREATE TABLE ReceivableManager (
+	Oid INTEGER PRIMARY KEY,
+	MonthEndingDate DATETIME,
+	AccountTypeGroup INT,
+	ViewInvoiceBrowseSecurityRole INT,
+	PrintSendInvoiceSecurityRole INT,
+	OverdueManagementSecurityRole INT,
+	ReceivableOverdueAccountReportSecurityRole INT,
+	ReceivableStockConfidentialReportSecurityRole INT,
+	InvoiceAnalysisReportSecurityRole INT,
+	PackingSlipAnalysisReportSecurityRole INT,
+	InterCompanyChargingSecurityRole INT,
+	InterCompanyNonStockItem INT,
+	ReceivableStatementPrintBranchDetails BIT NOT NULL DEFAULT 0,
+	ReceivableStatementSuppressAccountType BIT NOT NULL DEFAULT 0
+);
+CREATE TABLE GeneralLedgerTransaction (
+	Oid INTEGER PRIMARY KEY,
+	GeneralLedgerAccount INT NOT NULL,
+	TransactionDate DATETIME,
+	Amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	Reference VARCHAR(100),
+	Source VARCHAR(50),
+	SourceOid INT
+);
+CREATE TABLE BankAccount (
+	Oid INTEGER PRIMARY KEY,
+	Entity INT,
+	Currency INT,
+	BankName VARCHAR(100),
+	BranchName VARCHAR(100),
+	AccountName VARCHAR(100),
+	BankNumber VARCHAR(2),
+	BranchNumber VARCHAR(4),
+	AccountNumber VARCHAR(7),
+	Suffix VARCHAR(3),
+	Staff INT,
+	Active BIT NOT NULL DEFAULT 1
+);
+CREATE TABLE CashBookBankAccount (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	GeneralLedgerAccount INT,
+	Active BIT NOT NULL DEFAULT 1
+);
+CREATE TABLE CashBookStatementTransaction (
+	Oid INTEGER PRIMARY KEY,
+	CashBookBankAccount INT,
+	TransactionDate DATETIME,
+	Code VARCHAR(50),
+	Particulars VARCHAR(50),
+	Reference VARCHAR(50),
+	Amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	EnteredByStaff INT,
+	EnteredDateTime DATETIME,
+	Posted BIT NOT NULL DEFAULT 0,
+	CashBookStatement INT,
+	PresentedDate DATETIME,
+	BankTransactionType INT NOT NULL DEFAULT 0,
+	OtherPartyDescription VARCHAR(100),
+	OtherPartyAccount VARCHAR(50)
+);
+CREATE TABLE CashBookStatementTransactionAnalysis (
+	Oid INTEGER PRIMARY KEY,
+	CashBookStatementTransaction INT NOT NULL,
+	Account INT,
+	AccountTransactionType INT,
+	Amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	BankAccount INT,
+	BankReference VARCHAR(50),
+	Branch INT,
+	Company INT,
+	Department INT,
+	Description VARCHAR(255),
+	EnteredByStaff INT,
+	EnteredDateTime DATETIME,
+	Reference VARCHAR(50),
+	Tax INT,
+	TaxAmount1 DECIMAL(18,2) NOT NULL DEFAULT 0,
+	TaxAmount2 DECIMAL(18,2) NOT NULL DEFAULT 0,
+	TaxAmount3 DECIMAL(18,2) NOT NULL DEFAULT 0,
+	TransactionDate DATETIME,
+	CreatedAccountTransaction INT,
+	GeneralLedgerAccount INT,
+	GeneralLedgerJournal INT,
+	Posted BIT NOT NULL DEFAULT 0
+);
+CREATE TABLE BinLocation (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Branch INT
+);
+CREATE TABLE StockBranchBinLocation (
+	Oid INTEGER PRIMARY KEY,
+	StockBranch INT NOT NULL,
+	BinLocation INT NOT NULL
+);
+CREATE TABLE StockComponent (
+	Oid INTEGER PRIMARY KEY,
+	Stock INT NOT NULL,
+	Component INT NOT NULL,
+	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+CREATE TABLE StockAdjustment (
+	Oid INTEGER PRIMARY KEY,
+	StockBranch INT NOT NULL,
+	TransactionDate DATETIME,
+	Description VARCHAR(255),
+	AdjustQuantity DECIMAL(18,4) NOT NULL DEFAULT 0
+);
 -- End of issue 8
 
 -- Issue 9: Receivable invoices and reports
@@ -880,23 +1086,6 @@ CREATE TABLE DirectDebit (
 	Processed BIT NOT NULL DEFAULT 0
 );
 
-CREATE TABLE ReceivableManager (
-	Oid INTEGER PRIMARY KEY,
-	AccountTypeGroup INT,
-	MonthEndingDate DATETIME,
-	ViewInvoiceBrowseSecurityRole INT,
-	PrintSendInvoiceSecurityRole INT,
-	OverdueManagementSecurityRole INT,
-	ReceivableOverdueAccountReportSecurityRole INT,
-	ReceivableStockConfidentialReportSecurityRole INT,
-	InvoiceAnalysisReportSecurityRole INT,
-	PackingSlipAnalysisReportSecurityRole INT,
-	InterCompanyChargingSecurityRole INT,
-	InterCompanyNonStockItem INT,
-	ReceivableStatementPrintBranchDetails BIT NOT NULL DEFAULT 0,
-	ReceivableStatementSuppressAccountType BIT NOT NULL DEFAULT 0
-);
-
 CREATE TABLE PackingSlip (
 	Oid INTEGER PRIMARY KEY,
 	SalesOrder INT NOT NULL,
@@ -915,16 +1104,6 @@ CREATE TABLE PackingSlipLine (
 	SalesOrderLine INT,
 	Stock INT,
 	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0
-);
-
-CREATE TABLE AccountTransactionType (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20),
-	Description VARCHAR(100),
-	InputType INT NOT NULL DEFAULT 0,
-	AllocationType INT NOT NULL DEFAULT 0,
-	Tax INT,
-	Active BIT NOT NULL DEFAULT 1
 );
 
 CREATE TABLE Department (
@@ -1037,13 +1216,6 @@ CREATE TABLE Person (
 
 -- Issue 11: Accounts, cash book, payroll, administration
 
-CREATE TABLE AccountTypeGroup (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20) NOT NULL,
-	Description VARCHAR(100),
-	Active BIT NOT NULL DEFAULT 1
-);
-
 CREATE TABLE AccountPointTransaction (
 	Oid INTEGER PRIMARY KEY,
 	Account INT,
@@ -1083,63 +1255,6 @@ CREATE TABLE CollateralType (
 	Description VARCHAR(100),
 	Register BIT NOT NULL DEFAULT 0,
 	Type INT NOT NULL DEFAULT 0,
-	Active BIT NOT NULL DEFAULT 1
-);
-
-CREATE TABLE CashBookBankAccount (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20) NOT NULL,
-	Description VARCHAR(100),
-	Active BIT NOT NULL DEFAULT 1
-);
-
-CREATE TABLE CashBookStatementTransaction (
-	Oid INTEGER PRIMARY KEY,
-	CashBookBankAccount INT,
-	CashBookStatement INT,
-	TransactionDate DATETIME,
-	PresentedDate DATETIME,
-	BankTransactionType INT NOT NULL DEFAULT 0,
-	Amount DECIMAL(18,2) NOT NULL DEFAULT 0,
-	Reference VARCHAR(50),
-	Code VARCHAR(50),
-	Particulars VARCHAR(50),
-	OtherPartyDescription VARCHAR(100),
-	OtherPartyAccount VARCHAR(50),
-	EnteredByStaff INT,
-	EnteredDateTime DATETIME
-);
-
-CREATE TABLE CashBookStatementTransactionAnalysis (
-	Oid INTEGER PRIMARY KEY,
-	CashBookStatementTransaction INT,
-	TransactionDate DATETIME,
-	Account INT,
-	AccountTransactionType INT,
-	GeneralLedgerAccount INT,
-	GeneralLedgerJournal INT,
-	Company INT,
-	Branch INT,
-	Department INT,
-	Tax INT,
-	Amount DECIMAL(18,2) NOT NULL DEFAULT 0,
-	TaxAmount1 DECIMAL(18,2) NOT NULL DEFAULT 0,
-	TaxAmount2 DECIMAL(18,2) NOT NULL DEFAULT 0,
-	TaxAmount3 DECIMAL(18,2) NOT NULL DEFAULT 0,
-	Reference VARCHAR(50),
-	Description VARCHAR(255),
-	BankAccount INT,
-	BankReference VARCHAR(50),
-	Posted BIT NOT NULL DEFAULT 0,
-	EnteredByStaff INT,
-	EnteredDateTime DATETIME
-);
-
-CREATE TABLE BankAccount (
-	Oid INTEGER PRIMARY KEY,
-	AccountName VARCHAR(100),
-	BankName VARCHAR(100),
-	Staff INT,
 	Active BIT NOT NULL DEFAULT 1
 );
 

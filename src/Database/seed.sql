@@ -31,10 +31,30 @@ INSERT INTO CommunicationManager (Oid, OutboundCommunicationType, TempDirectoryP
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (700, 'PURCHASEORDERMANAGE', 'Manage Purchase Orders');
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (701, 'PURCHASEORDERDELETE', 'Delete Purchase Orders');
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (702, 'PAYABLEINVOICEAPPROVE', 'Approve Supplier Invoices');
-INSERT INTO PayableManager (Oid, ManagePurchaseOrderSecurityRole, DeletePurchaseOrderSecurityRole, ApprovePayableInvoiceSecurityRole, MonthEndingDate, PermittedRoundingVarianceAmount) VALUES (1, 700, 701, 702, '2026-01-31 00:00:00', 0.05);
+INSERT INTO PayableManager (Oid, ManagePurchaseOrderSecurityRole, DeletePurchaseOrderSecurityRole, ApprovePayableInvoiceSecurityRole, MonthEndingDate, PermittedRoundingVarianceAmount, AccountTypeGroup, AccountsPayableFromEmailAddress, CashBookBankAccount, ManagePaymentSecurityRole, ContractMaintenanceSecurityRole, ViewSecurityRole, ReportSecurityRole) VALUES (1, 700, 701, 702, '2026-12-31 00:00:00', 0.05, 2, 'payables@localhost', 81, 800, 801, 802, 803);
 -- End of issue 7
 
 -- Issue 8: Payables
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (800, 'PAYABLEMANAGEPAYMENT', 'Payables Manage Payments');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (801, 'PAYABLECONTRACTMAINTENANCE', 'Payables Contract Maintenance');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (802, 'PAYABLEVIEW', 'Payables View');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (803, 'PAYABLEREPORT', 'Payables Reports');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (804, 'PAYABLEAPPROVEINVOICE', 'Payables Approve Supplier Invoices');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (805, 'PAYABLEMANAGEPURCHASEORDER', 'Payables Manage Purchase Orders');
+UPDATE DatabaseManager SET DefaultCurrency = 1, IsAdvertisingSystemActive = 1;
+INSERT INTO Currency (Oid, Code, Description, ExchangeRate) VALUES (1, 'NZD', 'New Zealand Dollar', 1);
+INSERT INTO Tax (Oid, Code, Description, TaxRate1) VALUES (81, 'GST', 'Goods and Services Tax 15%', 15);
+INSERT INTO Tax (Oid, Code, Description) VALUES (82, 'EXEMPT', 'No tax');
+INSERT INTO AccountTypeGroup (Oid, Code, Description) VALUES (2, 'PAYABLE', 'Payable accounts');
+INSERT INTO AccountTransactionType (Oid, Code, Description, Tax) VALUES (10, 'PINV', 'Supplier invoice', 81);
+INSERT INTO AccountTransactionType (Oid, Code, Description, Tax) VALUES (11, 'PPAY', 'Supplier payment', 82);
+INSERT INTO GeneralLedgerAccount (Oid, Code, Description) VALUES (81, '1000', 'Bank');
+INSERT INTO GeneralLedgerAccount (Oid, Code, Description) VALUES (82, '2000', 'Trade creditors');
+INSERT INTO GeneralLedgerAccount (Oid, Code, Description) VALUES (83, '6000', 'General expenses');
+INSERT INTO AccountType (Oid, Code, Description, AccountTypeGroup, DefaultTax, DefaultCashPaymentAccountTransactionType, ControlGeneralLedgerAccount) VALUES (20, 'SUPPLIER', 'Trade suppliers', 2, 81, 11, 82);
+INSERT INTO CashBookBankAccount (Oid, Code, Description, GeneralLedgerAccount) VALUES (81, 'CHEQUE', 'Cheque account', 81);
+INSERT INTO EmailManager (Oid, SMTPHost, SMTPPort, DefaultEmailAddress, DefaultEmailSenderName, IncomingEmailCommunicationType, POP3Host, POP3Port) VALUES (1, 'localhost', 25, 'admin@localhost', 'Accounts', 2, 'localhost', 110);
+INSERT INTO ReceivableManager (Oid, MonthEndingDate, AccountTypeGroup, ViewInvoiceBrowseSecurityRole, PrintSendInvoiceSecurityRole, OverdueManagementSecurityRole, ReceivableOverdueAccountReportSecurityRole, ReceivableStockConfidentialReportSecurityRole, InvoiceAnalysisReportSecurityRole, PackingSlipAnalysisReportSecurityRole, InterCompanyChargingSecurityRole) VALUES (1, '2026-12-31 00:00:00', 1, 900, 901, 902, 903, 904, 905, 906, 908);
 -- End of issue 8
 
 -- Issue 9: Receivable invoices and reports
@@ -49,8 +69,6 @@ INSERT INTO SecurityRole (Oid, Code, Description) VALUES (907, 'MARGINSUMMARYREP
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (908, 'INTERCOMPANYCHARGING', 'Inter Company Charging');
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (909, 'BACKOFFICEADMINISTRATOR', 'Back Office Administrator');
 INSERT INTO AccountType (Oid, Code, Description, AccountTypeGroup) VALUES (900, 'DEBTORS', 'Debtors', 1);
-INSERT INTO ReceivableManager (Oid, AccountTypeGroup, MonthEndingDate, ViewInvoiceBrowseSecurityRole, PrintSendInvoiceSecurityRole, OverdueManagementSecurityRole, ReceivableOverdueAccountReportSecurityRole, ReceivableStockConfidentialReportSecurityRole, InvoiceAnalysisReportSecurityRole, PackingSlipAnalysisReportSecurityRole, InterCompanyChargingSecurityRole) VALUES (1, 1, '2026-11-30 00:00:00', 900, 901, 902, 903, 904, 905, 906, 908);
-INSERT INTO EmailManager (Oid, SMTPHost, SMTPPort, DefaultEmailAddress, DefaultEmailSenderName, IncomingEmailCommunicationType, POP3Host, POP3Port) VALUES (1, 'localhost', 25, 'admin@localhost', 'Administrator', 2, 'localhost', 110);
 UPDATE DatabaseManager SET BackOfficeAdministratorSecurityRole = 909, DefaultBranch = 1;
 -- End of issue 9
 
@@ -58,7 +76,7 @@ UPDATE DatabaseManager SET BackOfficeAdministratorSecurityRole = 909, DefaultBra
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (1000, 'COMMUNICATIONUPDATE', 'Communication Update');
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (1001, 'DATABASEMAINTENANCE', 'Database Maintenance');
 INSERT INTO CommunicationType (Oid, Code, Description, UpdateSecurityRole) VALUES (1, 'MEMO', 'Memo', 1000);
-INSERT INTO CommunicationType (Oid, Code, Description, UpdateSecurityRole) VALUES (2, 'EMAIL', 'Email', 1000);
+INSERT INTO CommunicationType (Oid, Code, Description, UpdateSecurityRole, TransportMethod) VALUES (2, 'EMAIL', 'Email', 1000, 300);
 INSERT INTO CommunicationType (Oid, Code, Description, UpdateSecurityRole) VALUES (3, 'LETTER', 'Letter', 1000);
 UPDATE DatabaseManager SET DatabaseMaintenanceSecurityRole = 1001;
 -- End of issue 10

@@ -43,6 +43,14 @@ namespace Veldazo
 			});
 			AddMenuItem("&Payables", "&Approve Supplier Invoice", delegate { return new PayableApproveSupplierInvoiceEdit(); });
 			// Issue 8
+			AddMenuItem("&Payables", "&Manage Payments", delegate { return new PayableManagePaymentsForm(); });
+			AddMenuItem("&Payables", "New &Sundry Invoice", delegate { return new PayableInvoiceNewSundryInvoice(); });
+			AddMenuItem("&Payables", "Match Supplier &Statement", delegate { return new PayableAutoAllocateSupplierTransactionsForm(); });
+			AddMenuItem("&Payables", "&One-off Goods Return", delegate { return new PayableOneOffReturnGoodsEdit(); });
+			AddMenuItem("&Payables", "&Review Should Order", delegate { return new PayableReviewShouldOrderForm(); });
+			AddMenuItem("&Payables", "Load &Contracts File", delegate { return new PayableContractLoadFileForm(); });
+			AddMenuItem("&Payables", "Import &Bank Accounts", delegate { return new PayableImportBankAccountForm(); });
+			AddMenuItem("&Reports", "&Delivery Note Analysis", delegate { return new PayableDeliveryNoteAnalysisEdit(); });
 			// Issue 9
 			AddMenuItem("&Receivables", "&Invoices", delegate { return new ReceivableInvoiceBrowse(); });
 			AddMenuItem("&Receivables", "&Overdue Management", delegate { return new ReceivableOverdueManagementBrowse(); });

@@ -68,7 +68,6 @@ namespace Veldazo
 
 	public partial class CommunicationDR
 	{
-		public string Description { get { return GetString("Description"); } set { SetValue("Description", value); } }
 	}
 
 	public partial class StaffDR

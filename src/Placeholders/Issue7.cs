@@ -54,10 +54,10 @@ namespace Veldazo
 
 	public partial class PurchaseOrderDR
 	{
-		public int Branch { get { return GetInt("Branch"); } }
+		public int Branch { get { return GetInt("Branch"); } set { SetValue("Branch", value); } }
 		public string InternalNotes { get { return GetString("InternalNotes"); } }
 		public DateTime OrderDate { get { return GetDateTime("OrderDate"); } set { SetValue("OrderDate", value); } }
-		public int PayableAccount { get { return GetInt("PayableAccount"); } }
+		public int PayableAccount { get { return GetInt("PayableAccount"); } set { SetValue("PayableAccount", value); } }
 		public enumPurchaseOrderDeliveryType PurchaseOrderDeliveryType { get { return (enumPurchaseOrderDeliveryType)GetInt("PurchaseOrderDeliveryType"); } }
 		public int ReceivableAccount { get { return GetInt("ReceivableAccount"); } }
 		public decimal TotalExcludingTaxAmount { get { return GetDecimal("TotalExcludingTaxAmount"); } }
@@ -85,14 +85,6 @@ namespace Veldazo
 		public string SupplierContractRef { get { return GetString("SupplierContractRef"); } set { SetValue("SupplierContractRef", value); } }
 		public string SupplierNotes { get { return GetString("SupplierNotes"); } set { SetValue("SupplierNotes", value); } }
 
-		public void SetStock(DataSet stockDataSet, int payableAccountOid)
-		{
-			StockDR stockDR = new StockDR(stockDataSet);
-			SetValue("Stock", stockDR.Oid);
-			SetValue("StockCode", stockDR.Code);
-			SetValue("StockCodeDescriptionAndSupplierNotes", HelperString.AddWithComma(stockDR.FullDescription, SupplierNotes));
-		}
-
 		public void SetTax(TaxDR taxDR)
 		{
 			SetValue("Tax", taxDR.Oid);
@@ -119,23 +111,7 @@ namespace Veldazo
 
 	public partial class AccountService
 	{
-		/// <summary>The account of that code with its type and the type's default tax (V7Tax); null when there is none.</summary>
-		public DataSet GetAccountDataSet(string code)
-		{
-			object oid = dataAccess.ExecuteScalar("SELECT Oid FROM Account WHERE Code = @Code", "@Code", code);
-			return oid == null ? null : GetAccountDataSet(Convert.ToInt32(oid));
-		}
 
-		public DataSet GetAccountDataSet(int accountOid)
-		{
-			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, "Account", "SELECT * FROM Account WHERE Oid = @Oid", "@Oid", accountOid);
-			if (dataSet.Tables["Account"].Rows.Count == 0)
-				throw new Exception("Account " + accountOid + " no longer exists");
-			dataAccess.FillTable(dataSet, "AccountType", "SELECT * FROM AccountType WHERE Oid = @Oid", "@Oid", dataSet.Tables["Account"].Rows[0]["AccountType"]);
-			dataAccess.FillTable(dataSet, "V7Tax", "SELECT T.* FROM Tax T INNER JOIN AccountType AT ON AT.DefaultTax = T.Oid WHERE AT.Oid = @Oid", "@Oid", dataSet.Tables["Account"].Rows[0]["AccountType"]);
-			return dataSet;
-		}
 	}
 
 	public partial class CommonService
@@ -167,20 +143,6 @@ namespace Veldazo
 			DataSet dataSet = new DataSet();
 			dataAccess.FillTable(dataSet, "PayableContract", "SELECT * FROM PayableContract WHERE Stock = @Stock AND (StartDate IS NULL OR StartDate <= @Today) AND (EndDate IS NULL OR EndDate >= @Today)",
 				"@Stock", stockOid, "@Today", DateTime.Today);
-			return dataSet;
-		}
-
-		public DataSet GetNewPurchaseOrderDataSet()
-		{
-			DataSet dataSet = GetPurchaseOrderDataSet(0);
-			DataRow row = dataSet.Tables["PurchaseOrder"].NewRow();
-			row["Oid"] = 0;
-			row["Staff"] = ClientApplicationManager.Instance.StaffOid;
-			row["Branch"] = ClientApplicationManager.Instance.StaffBranchOid;
-			row["OrderDate"] = DateTime.Today;
-			row["PurchaseOrderStatus"] = (int)enumPurchaseOrderStatus.Creating;
-			row["PurchaseOrderDeliveryType"] = (int)enumPurchaseOrderDeliveryType.Delivered;
-			dataSet.Tables["PurchaseOrder"].Rows.Add(row);
 			return dataSet;
 		}
 

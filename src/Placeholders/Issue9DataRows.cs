@@ -24,11 +24,6 @@ namespace Veldazo
 		public int BranchManagerSecurityRole { get { return GetInt("BranchManagerSecurityRole"); } }
 	}
 
-	public partial class LLErrorDR : VeldazoDR
-	{
-		public LLErrorDR(DataRow row) : base(row) { }
-	}
-
 	public partial class PackingSlipDR
 	{
 		public int PackingSlipNo { get { return GetInt("PackingSlipNo"); } }

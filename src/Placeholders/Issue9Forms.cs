@@ -10,12 +10,6 @@ namespace Veldazo
 	{
 		private readonly ListBox listBox = new ListBox { Dock = DockStyle.Top, Height = 400 };
 
-		public LLErrorDisplayDialog()
-		{
-			Controls.Add(listBox);
-			Text = "Errors";
-		}
-
 		public void Init(DataSet dataSet)
 		{
 			foreach (DataRow row in dataSet.Tables["LLError"].Rows)

@@ -2,12 +2,12 @@ namespace Veldazo
 {
 	public enum enumCommunicationTransportMethod
 	{
-		Email,
-		Fax,
-		None,
-		NotApplicable,
-		Offline,
-		Post,
-		Print,
+		NotApplicable = 0,
+		None = NotApplicable,
+		Print = 100,
+		Offline = 200,
+		Email = 300,
+		Fax = 400,
+		Post = 500,
 	}
 }
