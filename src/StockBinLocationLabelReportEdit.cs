@@ -63,7 +63,7 @@ namespace Veldazo
 			this.edtAvailabilityDateRange = new Veldazo.DateRangeEdit();
 			this.label5 = new System.Windows.Forms.Label();
 			this.swedtNewLabelRequired = new Veldazo.SwitchEdit();
-			this.btnClearNewLabels = new System.Windows.Forms.Button();
+			this.btnClearNewLabels = new Button();
 			this.SuspendLayout();
 			// 
 			// button_Cancel

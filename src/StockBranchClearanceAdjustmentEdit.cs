@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using VeldazoV7DataDefinition.DataRows;
-using Reports;
 
 namespace Veldazo
 {
@@ -54,7 +52,7 @@ namespace Veldazo
             }
             catch (Exception ex)
             {
-                BaseForm.DisplayException(ex);
+                DisplayException(ex);
             }
             finally
             {
@@ -70,11 +68,11 @@ namespace Veldazo
                 // The mode string selects which set the stock service zeroes, for the branch and
                 // bin currently chosen in the lookups.
                 sService.SetStockBranchClearanceAdjustments(branchLookUp1.IntValue, binLocationLookUp1.IntValue, User,
-                    "ClearNegative", switchEdit_DeleteBinIfUnused.Checked, switchEdit_DeleteBinIfUnused.Checked);
+                    "ClearNegative", switchEdit_DeleteBinIfUnused.Checked, switchEdit_RemoveStockFromBin.Checked);
             }
             catch (Exception ex)
             {
-                BaseForm.DisplayException(ex);
+                DisplayException(ex);
             }
             finally
             {
@@ -91,7 +89,7 @@ namespace Veldazo
             }
             catch (Exception ex)
             {
-                BaseForm.DisplayException(ex);
+                DisplayException(ex);
             }
             finally
             {
@@ -105,11 +103,11 @@ namespace Veldazo
             {
                 DisplayProgressInListBox("Adjusting Missing Bin Location Stock to 0");
                 sService.SetStockBranchClearanceAdjustments(branchLookUp1.IntValue, binLocationLookUp1.IntValue, User,
-                    "ClearMissing", switchEdit_DeleteBinIfUnused.Checked, switchEdit_DeleteBinIfUnused.Checked);
+                    "ClearMissing", switchEdit_DeleteBinIfUnused.Checked, switchEdit_RemoveStockFromBin.Checked);
             }
             catch (Exception ex)
             {
-                BaseForm.DisplayException(ex);
+                DisplayException(ex);
             }
         }
 
@@ -122,7 +120,7 @@ namespace Veldazo
             }
             catch (Exception ex)
             {
-                BaseForm.DisplayException(ex);
+                DisplayException(ex);
             }
             finally
             {
@@ -141,11 +139,11 @@ namespace Veldazo
 
                 DisplayProgressInListBox("Adjusting Bin Location Stock to 0");
                 sService.SetStockBranchClearanceAdjustments(branchLookUp1.IntValue, binLocationLookUp1.IntValue, User, 
-                    "ClearBin", switchEdit_DeleteBinIfUnused.Checked, switchEdit_DeleteBinIfUnused.Checked);
+                    "ClearBin", switchEdit_DeleteBinIfUnused.Checked, switchEdit_RemoveStockFromBin.Checked);
             }
             catch (Exception ex)
             {
-                BaseForm.DisplayException(ex);
+                DisplayException(ex);
             }
         }
 

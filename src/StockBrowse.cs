@@ -878,7 +878,7 @@ namespace Veldazo
       this.Column20 = new System.Windows.Forms.DataGridViewTextBoxColumn();
       this.NegotiatedCostPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
       this.Column23 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-      this.button_TryKeywords = new System.Windows.Forms.Button();
+      this.button_TryKeywords = new Button();
       this.upperCaseEdit_SupplierCode = new Veldazo.UpperCaseEdit();
       this.label3 = new System.Windows.Forms.Label();
       this.label4 = new System.Windows.Forms.Label();
@@ -905,7 +905,7 @@ namespace Veldazo
       this.switchEdit_NationalSupplier = new Veldazo.SwitchEdit();
       this.label_NationalSupplier = new System.Windows.Forms.Label();
       this.nationalSupplierLookUp1 = new Veldazo.NationalSupplierLookUp();
-      this.button_AddBarcode = new System.Windows.Forms.Button();
+      this.button_AddBarcode = new Button();
       this.switchEdit_HasZeroBranchAverageCost = new Veldazo.SwitchEdit();
       ((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this.dataGridViewBase1)).BeginInit();

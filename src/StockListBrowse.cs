@@ -67,7 +67,7 @@ namespace Veldazo
             this.switchEditShowInactive = new Veldazo.SwitchEdit();
             this.integerEdit1 = new Veldazo.IntegerEdit();
             this.label8 = new System.Windows.Forms.Label();
-            this.button_TryKeywords = new System.Windows.Forms.Button();
+            this.button_TryKeywords = new Button();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewStockLists)).BeginInit();
             this.SuspendLayout();
             // 

@@ -61,7 +61,7 @@ namespace Veldazo
             this.StockDescription = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Quantity = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.buttonAddStock = new System.Windows.Forms.Button();
+            this.buttonAddStock = new Button();
             this.label3 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.quantityEditAddStock = new Veldazo.QuantityEdit();

@@ -5,46 +5,46 @@ namespace Veldazo {
 	/// <summary>
 	/// Filter dialog for the stock listing report; opening it requires the report security role.
 	/// </summary>
-	public class StockListingReportEdit : GardaTra.Reports.BaseReportForm {
+	public class StockListingReportEdit : Veldazo.BaseReportForm {
 		private System.ComponentModel.IContainer components;
-		private GardaTra.Controls.BaseCombo cmbReportOrder;
+		private Veldazo.BaseCombo cmbReportOrder;
 		private System.Windows.Forms.Label label1;
-		private GardaTra.Controls.StockCategoryLookUp lkupStockCategory;
+		private Veldazo.StockCategoryLookUp lkupStockCategory;
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.Label label4;
 		private System.Windows.Forms.Label label5;
-		private GardaTra.Controls.StockGroupLookUp lkupStockGroup;
-		private GardaTra.Controls.DiscountGroupLookUp lkupDiscountGroup;
-		private GardaTra.Controls.PayableAccountLookUp lkupPreferredSupplier;
-		private GardaTra.Controls.DateEdit edtLastSellingChange;
-		private GardaTra.Controls.DateEdit edtLastPowerbaseChange;
-		private GardaTra.Controls.DateEdit edtLastPowerbaseUpdate;
+		private Veldazo.StockGroupLookUp lkupStockGroup;
+		private Veldazo.DiscountGroupLookUp lkupDiscountGroup;
+		private Veldazo.PayableAccountLookUp lkupPreferredSupplier;
+		private Veldazo.DateEdit edtLastSellingChange;
+		private Veldazo.DateEdit edtLastPowerbaseChange;
+		private Veldazo.DateEdit edtLastPowerbaseUpdate;
 		private System.Windows.Forms.Label label6;
 		private System.Windows.Forms.Label label7;
 		private System.Windows.Forms.Label label8;
-		private GardaTra.Controls.BaseCombo cmbLifeCycle;
-		private GardaTra.Controls.BaseCombo cmbPolicy;
+		private Veldazo.BaseCombo cmbLifeCycle;
+		private Veldazo.BaseCombo cmbPolicy;
 		private System.Windows.Forms.Label label9;
 		private System.Windows.Forms.Label label10;
-		private GardaTra.Controls.SwitchEdit switchEdit_NoPowerbaseCode;
+		private Veldazo.SwitchEdit switchEdit_NoPowerbaseCode;
 		private System.Windows.Forms.Label label11;
-		private GardaTra.Controls.BaseCombo baseCombo_StockPurchaseControl;
-		private GardaTra.Controls.SwitchEdit switchEdit_No_NPF_Link;
-		private GardaTra.Controls.SwitchEdit switchEdit_NoBinLocations;
-		private GardaTra.Controls.SwitchEdit switchEdit_NoKits;
-		private GardaTra.Controls.SwitchEdit switchEdit_IgnoreMiscStock;
-		private GardaTra.Controls.SwitchEdit switchEdit_DoNotDisplay;
-		private GardaTra.Controls.SwitchEdit switchEdit_Obsolete;
-		private GardaTra.Controls.SwitchEdit switchEdit_NoStockBranch;
+		private Veldazo.BaseCombo baseCombo_StockPurchaseControl;
+		private Veldazo.SwitchEdit switchEdit_No_NPF_Link;
+		private Veldazo.SwitchEdit switchEdit_NoBinLocations;
+		private Veldazo.SwitchEdit switchEdit_NoKits;
+		private Veldazo.SwitchEdit switchEdit_IgnoreMiscStock;
+		private Veldazo.SwitchEdit switchEdit_DoNotDisplay;
+		private Veldazo.SwitchEdit switchEdit_Obsolete;
+		private Veldazo.SwitchEdit switchEdit_NoStockBranch;
 		private System.Windows.Forms.Label label12;
 		private System.Windows.Forms.Label label13;
-		private GardaTra.Controls.DateMonthEndEdit dateMonthEndEdit_InactiveSince;
+		private Veldazo.DateMonthEndEdit dateMonthEndEdit_InactiveSince;
 		private System.Windows.Forms.Label label14;
-		private GardaTra.Controls.DateMonthEndEdit dateMonthEndEdit_EndInitialAvailabilityDate;
+		private Veldazo.DateMonthEndEdit dateMonthEndEdit_EndInitialAvailabilityDate;
 		private System.Windows.Forms.Label label15;
-		private GardaTra.Controls.SwitchEdit switchEdit_NoKitComponents;
-		private GardaTra.Controls.SwitchEdit switchEdit_NoOnHand;
+		private Veldazo.SwitchEdit switchEdit_NoKitComponents;
+		private Veldazo.SwitchEdit switchEdit_NoOnHand;
 
 		/// <summary>
 		/// Disposes the component container only on an explicit dispose, then lets the base form
@@ -64,44 +64,44 @@ namespace Veldazo {
 		/// </summary>
 		private void InitializeComponent()
 		{
-            this.cmbReportOrder = new GardaTra.Controls.BaseCombo();
+            this.cmbReportOrder = new Veldazo.BaseCombo();
             this.label1 = new System.Windows.Forms.Label();
-            this.lkupStockCategory = new GardaTra.Controls.StockCategoryLookUp();
+            this.lkupStockCategory = new Veldazo.StockCategoryLookUp();
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
-            this.lkupStockGroup = new GardaTra.Controls.StockGroupLookUp();
-            this.lkupDiscountGroup = new GardaTra.Controls.DiscountGroupLookUp();
-            this.lkupPreferredSupplier = new GardaTra.Controls.PayableAccountLookUp();
-            this.edtLastSellingChange = new GardaTra.Controls.DateEdit();
-            this.edtLastPowerbaseChange = new GardaTra.Controls.DateEdit();
-            this.edtLastPowerbaseUpdate = new GardaTra.Controls.DateEdit();
+            this.lkupStockGroup = new Veldazo.StockGroupLookUp();
+            this.lkupDiscountGroup = new Veldazo.DiscountGroupLookUp();
+            this.lkupPreferredSupplier = new Veldazo.PayableAccountLookUp();
+            this.edtLastSellingChange = new Veldazo.DateEdit();
+            this.edtLastPowerbaseChange = new Veldazo.DateEdit();
+            this.edtLastPowerbaseUpdate = new Veldazo.DateEdit();
             this.label6 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
             this.label8 = new System.Windows.Forms.Label();
-            this.cmbLifeCycle = new GardaTra.Controls.BaseCombo();
-            this.cmbPolicy = new GardaTra.Controls.BaseCombo();
+            this.cmbLifeCycle = new Veldazo.BaseCombo();
+            this.cmbPolicy = new Veldazo.BaseCombo();
             this.label9 = new System.Windows.Forms.Label();
             this.label10 = new System.Windows.Forms.Label();
-            this.switchEdit_NoPowerbaseCode = new GardaTra.Controls.SwitchEdit();
+            this.switchEdit_NoPowerbaseCode = new Veldazo.SwitchEdit();
             this.label11 = new System.Windows.Forms.Label();
-            this.baseCombo_StockPurchaseControl = new GardaTra.Controls.BaseCombo();
-            this.switchEdit_No_NPF_Link = new GardaTra.Controls.SwitchEdit();
-            this.switchEdit_NoBinLocations = new GardaTra.Controls.SwitchEdit();
-            this.switchEdit_NoKits = new GardaTra.Controls.SwitchEdit();
-            this.switchEdit_IgnoreMiscStock = new GardaTra.Controls.SwitchEdit();
-            this.switchEdit_DoNotDisplay = new GardaTra.Controls.SwitchEdit();
-            this.switchEdit_Obsolete = new GardaTra.Controls.SwitchEdit();
-            this.switchEdit_NoStockBranch = new GardaTra.Controls.SwitchEdit();
+            this.baseCombo_StockPurchaseControl = new Veldazo.BaseCombo();
+            this.switchEdit_No_NPF_Link = new Veldazo.SwitchEdit();
+            this.switchEdit_NoBinLocations = new Veldazo.SwitchEdit();
+            this.switchEdit_NoKits = new Veldazo.SwitchEdit();
+            this.switchEdit_IgnoreMiscStock = new Veldazo.SwitchEdit();
+            this.switchEdit_DoNotDisplay = new Veldazo.SwitchEdit();
+            this.switchEdit_Obsolete = new Veldazo.SwitchEdit();
+            this.switchEdit_NoStockBranch = new Veldazo.SwitchEdit();
             this.label12 = new System.Windows.Forms.Label();
             this.label13 = new System.Windows.Forms.Label();
-            this.dateMonthEndEdit_InactiveSince = new GardaTra.Controls.DateMonthEndEdit();
+            this.dateMonthEndEdit_InactiveSince = new Veldazo.DateMonthEndEdit();
             this.label14 = new System.Windows.Forms.Label();
-            this.dateMonthEndEdit_EndInitialAvailabilityDate = new GardaTra.Controls.DateMonthEndEdit();
+            this.dateMonthEndEdit_EndInitialAvailabilityDate = new Veldazo.DateMonthEndEdit();
             this.label15 = new System.Windows.Forms.Label();
-            this.switchEdit_NoKitComponents = new GardaTra.Controls.SwitchEdit();
-            this.switchEdit_NoOnHand = new GardaTra.Controls.SwitchEdit();
+            this.switchEdit_NoKitComponents = new Veldazo.SwitchEdit();
+            this.switchEdit_NoOnHand = new Veldazo.SwitchEdit();
             this.SuspendLayout();
             // 
             // button_Cancel
@@ -585,7 +585,7 @@ namespace Veldazo {
 			//
 			if( false == this.DesignMode )
 			{
-				Veldazo.Services.StockService PClientProxyObject = ClientApplicationManager.Instance.Factory.GetStockService();
+				Veldazo.StockService PClientProxyObject = ClientApplicationManager.Instance.Factory.GetStockService();
 				Veldazo.StockManagerDR theManagerDR = PClientProxyObject.GetStockManagerDR();
 				// Checked on construction, before the form is shown, so a user without the report
 				// role never gets to run the report.

@@ -13,7 +13,16 @@ namespace Veldazo
 		public StockListDR(DataSet dataSet) : base(dataSet, TableName) { }
 		public StockListDR(DataTable table) : base(table) { }
 
-		public static DataSet ConstructDataSet() { return ConstructDataSet(TableName); }
+		/// <summary>A new list with its empty StockListItem table, which also shows each item's stock code and description.</summary>
+		public static DataSet ConstructDataSet()
+		{
+			DataSet dataSet = ConstructDataSet(TableName);
+			DataTable items = GetColumnDefinitions(StockListItemDR.TableName).Clone();
+			items.Columns.Add("StockCode", typeof(string));
+			items.Columns.Add("StockFullDescription", typeof(string));
+			dataSet.Tables.Add(items);
+			return dataSet;
+		}
 		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
 	}
 }

@@ -242,6 +242,225 @@ CREATE TABLE Truck (
 );
 
 -- Issue 3: Stock
+ALTER TABLE Stock ADD AlternateCode VARCHAR(40);
+ALTER TABLE Stock ADD PowerbaseCode VARCHAR(40);
+ALTER TABLE Stock ADD DescriptionLineOne VARCHAR(255);
+ALTER TABLE Stock ADD Brand VARCHAR(100);
+ALTER TABLE Stock ADD ManufactureMarking VARCHAR(100);
+ALTER TABLE Stock ADD AdditionalKeywords VARCHAR(255);
+ALTER TABLE Stock ADD UnitDescription VARCHAR(40);
+ALTER TABLE Stock ADD OnHand DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD SellingPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD SellingPriceLocked BIT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD StandardCostPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD NegotiatedCostPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD LastPurchaseCostPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD LastPurchaseCostPriceAdjusted DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD LastReceivedInCostPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD PreferredPayableAccount INT;
+ALTER TABLE Stock ADD LastPurchasePayableAccount INT;
+ALTER TABLE Stock ADD StockGroup INT;
+ALTER TABLE Stock ADD SecondaryStockGroup INT;
+ALTER TABLE Stock ADD OverrideDiscountGroup INT;
+ALTER TABLE Stock ADD SecondaryDiscountGroup INT;
+ALTER TABLE Stock ADD LifeCycle INT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD StockPolicy INT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD StockControl INT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD PurchaseControl INT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD PurchaseAuthorisation INT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD BuyingInstructions VARCHAR(255);
+ALTER TABLE Stock ADD IsKit BIT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD IsMiscStock BIT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD DoNotDisplayOnExternalPriceList BIT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD IsLinkedToNationalStockFile BIT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD InitialAvailabilityDate DATETIME;
+ALTER TABLE Stock ADD LastSellingPriceChangeDate DATETIME;
+ALTER TABLE Stock ADD LastSignificantChangeDateTime DATETIME;
+ALTER TABLE Stock ADD LastPriceFeedCheckedDateTime DATETIME;
+ALTER TABLE Stock ADD LastPurchasedDate DATETIME;
+ALTER TABLE Stock ADD LastReceivedInDate DATETIME;
+ALTER TABLE Stock ADD LastSoldDate DATETIME;
+ALTER TABLE Account ADD Currency INT;
+
+CREATE TABLE StockManager (
+	Oid INTEGER PRIMARY KEY,
+	MaintenanceSecurityRole INT,
+	ReportSecurityRole INT,
+	StockAdjustmentQuantitySecurityRole INT,
+	StockBranchClearanceSecurityRole INT,
+	BinLocationMaintenanceSecurityRole INT,
+	StockManagementReportSecurityRole INT
+);
+
+ALTER TABLE DatabaseManager ADD DatabaseMaintenanceSecurityRole INT;
+
+CREATE TABLE StockCategory (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	DiscountGroup INT,
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE StockGroup (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	StockCategory INT,
+	OverrideDiscountGroup INT,
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE DiscountGroup (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE BinLocation (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE StockBranch (
+	Oid INTEGER PRIMARY KEY,
+	Stock INT NOT NULL,
+	Branch INT NOT NULL,
+	OnHand DECIMAL(18,4) NOT NULL DEFAULT 0,
+	OnOrder DECIMAL(18,4) NOT NULL DEFAULT 0,
+	CurrentAverageCost DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ReorderLevel DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ReorderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE StockBranchMonth (
+	Oid INTEGER PRIMARY KEY,
+	StockBranch INT NOT NULL,
+	GLMonthEndDate DATETIME,
+	ChangedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SoldQuantity DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE StockBranchBinLocation (
+	Oid INTEGER PRIMARY KEY,
+	StockBranch INT NOT NULL,
+	BinLocation INT NOT NULL,
+	NewLabelRequired BIT NOT NULL DEFAULT 0
+);
+
+CREATE TABLE StockAdjustment (
+	Oid INTEGER PRIMARY KEY,
+	Stock INT NOT NULL,
+	Branch INT NOT NULL,
+	AdjustmentDate DATETIME,
+	Reason VARCHAR(255),
+	[User] INT,
+	OldQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	NewQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	OldAverageCost DECIMAL(18,4) NOT NULL DEFAULT 0,
+	NewAverageCost DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE StockBarcode (
+	Oid INTEGER PRIMARY KEY,
+	Stock INT NOT NULL,
+	Code VARCHAR(40) NOT NULL
+);
+
+CREATE TABLE StockComponent (
+	Oid INTEGER PRIMARY KEY,
+	Stock INT NOT NULL,
+	Component INT NOT NULL,
+	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE StockList (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE StockListItem (
+	Oid INTEGER PRIMARY KEY,
+	StockList INT NOT NULL,
+	Stock INT NOT NULL,
+	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE PayableAccount (
+	Oid INTEGER PRIMARY KEY,
+	SpecialBuyingInstructions VARCHAR(255)
+);
+
+CREATE TABLE PayableManager (
+	Oid INTEGER PRIMARY KEY,
+	AccountTypeGroup INT,
+	NonContractDefaultBuyPriceMethod INT NOT NULL DEFAULT 0
+);
+
+CREATE TABLE PayableStock (
+	Oid INTEGER PRIMARY KEY,
+	Stock INT NOT NULL,
+	PayableAccount INT,
+	SupplierStockCode VARCHAR(40),
+	NationalSupplierOid INT
+);
+
+CREATE TABLE ReceivableStock (
+	Oid INTEGER PRIMARY KEY,
+	Stock INT NOT NULL,
+	ReceivableAccount INT,
+	ClientCode VARCHAR(40)
+);
+
+CREATE TABLE Currency (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(10) NOT NULL,
+	Description VARCHAR(100)
+);
+
+CREATE TABLE CurrencyExchangeRate (
+	Oid INTEGER PRIMARY KEY,
+	Currency INT NOT NULL,
+	[Date] DATETIME,
+	Rate DECIMAL(18,6) NOT NULL DEFAULT 1
+);
+
+CREATE TABLE PurchaseOrder (
+	Oid INTEGER PRIMARY KEY,
+	PurchaseOrderNo VARCHAR(20),
+	Branch INT,
+	PayableAccount INT,
+	OrderDate DATETIME,
+	PurchaseOrderStatus INT NOT NULL DEFAULT 0
+);
+
+CREATE TABLE PurchaseOrderLine (
+	Oid INTEGER PRIMARY KEY,
+	PurchaseOrder INT NOT NULL,
+	Stock INT,
+	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Price DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE DeliveryNote (
+	Oid INTEGER PRIMARY KEY,
+	PurchaseOrder INT,
+	PayableInvoice INT,
+	ReceivedDateTime DATETIME
+);
+
+CREATE TABLE DeliveryNoteLine (
+	Oid INTEGER PRIMARY KEY,
+	DeliveryNote INT NOT NULL,
+	PurchaseOrderLine INT,
+	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0
+);
 -- End of issue 3
 
 -- Issue 4: National price file

@@ -12,6 +12,16 @@ INSERT INTO TransportManager (Oid, MaintenanceSecurityRole) VALUES (1, 1);
 INSERT INTO GeneralLedgerManager (Oid, FinancialEndOfYearDate) VALUES (1, '2026-03-31 00:00:00');
 
 -- Issue 3: Stock
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (300, 'STOCKMAINTENANCE', 'Stock Maintenance');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (301, 'STOCKREPORTS', 'Stock Reports');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (302, 'STOCKADJUSTQUANTITY', 'Stock Adjustment Quantity');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (303, 'STOCKBRANCHCLEARANCE', 'Stock Branch Clearance');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (304, 'BINLOCATIONMAINTENANCE', 'Bin Location Maintenance');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (305, 'STOCKMANAGEMENTREPORT', 'Stock Management Report');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (306, 'DATABASEMAINTENANCE', 'Database Maintenance');
+INSERT INTO StockManager (Oid, MaintenanceSecurityRole, ReportSecurityRole, StockAdjustmentQuantitySecurityRole, StockBranchClearanceSecurityRole,
+	BinLocationMaintenanceSecurityRole, StockManagementReportSecurityRole) VALUES (1, 300, 301, 302, 303, 304, 305);
+UPDATE DatabaseManager SET DatabaseMaintenanceSecurityRole = 306;
 -- End of issue 3
 
 -- Issue 4: National price file

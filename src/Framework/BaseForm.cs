@@ -20,6 +20,7 @@ namespace Veldazo
 		public enumFormCloseRequestedBy FormCloseRequestBy = enumFormCloseRequestedBy.User;
 		/// <summary>When set, the form opens as tall as the main window's work area.</summary>
 		public bool MaximiseHeight;
+		public bool MaximiseWidth;
 		public Callback AcceptHandler;
 		public Callback CancelHandler;
 
@@ -144,6 +145,11 @@ namespace Veldazo
 				Top = 0;
 				Height = MdiParent.ClientSize.Height - 30;
 			}
+			if (MaximiseWidth && MdiParent != null)
+			{
+				Left = 0;
+				Width = MdiParent.ClientSize.Width - 4;
+			}
 		}
 
 		protected override void OnFormClosing(FormClosingEventArgs e)
@@ -153,6 +159,13 @@ namespace Veldazo
 				e.Cancel = !HandleCancel();
 			}
 			base.OnFormClosing(e);
+		}
+
+		/// <summary>Shows a step of a long task in the status strip.</summary>
+		public void DisplayProgress(string message)
+		{
+			StatusStripText = message;
+			Application.DoEvents();
 		}
 
 		/// <summary>Shows the error's message in the status strip.</summary>

@@ -24,6 +24,17 @@ namespace Veldazo
 
 			AddMenuItem("&Transport", "&Trucks", delegate { return new TruckBrowse(); });
 			// Issue 3
+			AddMenuItem("&Stock", "&Stock Items", delegate { return new StockBrowse(); });
+			AddMenuItem("&Stock", "Stock &Lists", delegate { return new StockListBrowse(); });
+			AddMenuItem("&Stock", "&Duplicate or Invalid Barcodes", delegate { return new StockDuplicateCodesDisplayForm(); });
+			AddMenuItem("&Stock", "Stock &Adjustments from File", delegate { return new StockFileDrivenStockAdjustmentForm(); });
+			AddMenuItem("&Stock", "&Kit Export", delegate { return new StockKitExportForm(); });
+			AddMenuItem("&Stock", "Import &Reorder Levels", delegate { return new StockBranchImportReorderLevelForm(); });
+			AddMenuItem("&Stock", "Branch &Clearance", delegate { return new StockBranchClearanceAdjustmentEdit(); });
+			AddMenuItem("&Stock", "C&onsolidate Bin Locations", delegate { return new BinLocationConsolidateForm(); });
+			AddMenuItem("&Stock", "&Bin Location Labels", delegate { return new StockBinLocationLabelReportEdit(); });
+			AddMenuItem("&Stock", "Stock Listing &Report", delegate { return new StockListingReportEdit(); });
+			AddMenuItem("&Stock", "Stock &Management Report", delegate { return new StockManagementReportEdit(); });
 			// Issue 4
 			// Issue 5
 			// Issue 6

@@ -2,6 +2,6 @@ namespace Veldazo
 {
 	public enum enumStockBinlocationLabelFormat
 	{
-		PackingBoxLabel,
+		PackingBoxLabel = 0,
 	}
 }

@@ -2,9 +2,10 @@ namespace Veldazo
 {
 	public enum enumStockLifeCycle
 	{
-		Active,
-		Mature,
-		Obsolete,
-		Post,
+		Active = 1,
+		Mature = 2,
+		New = 0,
+		Obsolete = 4,
+		Post = 3,
 	}
 }

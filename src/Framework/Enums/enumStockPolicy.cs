@@ -2,9 +2,9 @@ namespace Veldazo
 {
 	public enum enumStockPolicy
 	{
-		BoughtInOnly,
-		Buy,
-		Normal,
-		Sell,
+		BoughtInOnly = 1,
+		Buy = 2,
+		Normal = 0,
+		Sell = 3,
 	}
 }

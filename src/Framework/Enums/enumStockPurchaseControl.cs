@@ -2,12 +2,12 @@ namespace Veldazo
 {
 	public enum enumStockPurchaseControl
 	{
-		AddOnlyWhenSalesOrder,
-		Buy,
-		DeleteNoUsage,
-		ForStock,
-		Normal,
-		SaleOrderOnlyPurchase,
-		StopPurchase,
+		AddOnlyWhenSalesOrder = 1,
+		Buy = 2,
+		DeleteNoUsage = 3,
+		ForStock = 4,
+		Normal = 0,
+		SaleOrderOnlyPurchase = 5,
+		StopPurchase = 6,
 	}
 }

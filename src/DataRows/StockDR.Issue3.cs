@@ -1,0 +1,41 @@
+using System;
+
+namespace Veldazo
+{
+	public partial class StockDR
+	{
+		public string Code { get { return GetString("Code"); } set { SetValue("Code", value); } }
+		public string DescriptionLineOne { get { return GetString("DescriptionLineOne"); } set { SetValue("DescriptionLineOne", value); } }
+		public DateTime InitialAvailabilityDate { get { return GetDateTime("InitialAvailabilityDate"); } set { SetValue("InitialAvailabilityDate", value); } }
+		public bool IsKit { get { return GetBool("IsKit"); } }
+		public bool IsLinkedToNationalStockFile { get { return GetBool("IsLinkedToNationalStockFile"); } }
+		public decimal LastPurchaseCostPriceAdjusted { get { return GetDecimal("LastPurchaseCostPriceAdjusted"); } }
+		public enumStockLifeCycle LifeCycle { get { return (enumStockLifeCycle)GetInt("LifeCycle"); } }
+		public int PurchaseAuthorisation { get { return GetInt("PurchaseAuthorisation"); } }
+		public enumStockPurchaseControl PurchaseControl { get { return (enumStockPurchaseControl)GetInt("PurchaseControl"); } }
+		public decimal SellingPrice { get { return GetDecimal("SellingPrice"); } }
+		public enumStockControl StockControl { get { return (enumStockControl)GetInt("StockControl"); } }
+		public enumStockPolicy StockPolicy { get { return (enumStockPolicy)GetInt("StockPolicy"); } }
+
+		/// <summary>Brand, description and manufacturer's marking, as the browse's query joins them.</summary>
+		public string FullDescription
+		{
+			get
+			{
+				if (Row.Table.Columns.Contains("FullDescription"))
+					return GetString("FullDescription");
+				return HelperString.AddWithSpace(HelperString.AddWithSpace(GetString("Brand"), DescriptionLineOne), GetString("ManufactureMarking")).Trim();
+			}
+		}
+
+		/// <summary>The negotiated cost when there is one, else the last purchase cost, else the standard cost.</summary>
+		public decimal GetExpectedBestBuyPriceExcludingContracts()
+		{
+			if (GetDecimal("NegotiatedCostPrice") != 0)
+				return GetDecimal("NegotiatedCostPrice");
+			if (GetDecimal("LastPurchaseCostPrice") != 0)
+				return GetDecimal("LastPurchaseCostPrice");
+			return GetDecimal("StandardCostPrice");
+		}
+	}
+}
