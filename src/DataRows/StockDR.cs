@@ -13,7 +13,14 @@ namespace Veldazo
 		public StockDR(DataSet dataSet) : base(dataSet, TableName) { }
 		public StockDR(DataTable table) : base(table) { }
 
-		public static DataSet ConstructDataSet() { return ConstructDataSet(TableName); }
+		/// <summary>A new active item.</summary>
+		public static DataSet ConstructDataSet()
+		{
+			DataSet dataSet = ConstructDataSet(TableName);
+			dataSet.Tables[TableName].Rows[0]["Active"] = true;
+			dataSet.AcceptChanges();
+			return dataSet;
+		}
 		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
 	}
 }

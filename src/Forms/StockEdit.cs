@@ -549,6 +549,7 @@ namespace Veldazo
 				DataSet saved = sService.SetStockDataSet(DataSet);
 				if (AcceptHandler != null)
 					AcceptHandler(saved);
+				DataSet.AcceptChanges();
 				return true;
 			}
 			catch (Exception ex)

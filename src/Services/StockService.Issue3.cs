@@ -72,6 +72,8 @@ namespace Veldazo
 		public DataSet SetStockDataSet(DataSet dataSet)
 		{
 			ClientApplicationManager.Instance.CheckUserContainsSecurityRole(GetStockManagerDR().MaintenanceSecurityRole);
+			// The copy is saved, so that a failed save leaves the caller's rows as they were.
+			dataSet = dataSet.Copy();
 			StockDR stockDR = new StockDR(dataSet);
 			if (string.IsNullOrEmpty(stockDR.Code) || stockDR.Code == "NEW")
 				throw new Exception("A stock code must be entered");
@@ -86,14 +88,17 @@ namespace Veldazo
 			dataAccess.BeginTransaction();
 			try
 			{
+				MarkNewRowsAdded(dataSet.Tables["Stock"]);
 				dataAccess.SaveTable(dataSet.Tables["Stock"], "Stock");
 				foreach (string child in new string[] { "StockBarcode", "StockBranch" })
 				{
 					DataTable table = dataSet.Tables[child];
 					if (table == null)
 						continue;
-					foreach (DataRow childRow in table.Rows)
-						if (childRow.RowState == DataRowState.Added)
+					foreach (DataRow childRow in table.Select("", "", DataViewRowState.Added))
+						if (child == "StockBarcode" && string.IsNullOrEmpty(HelperObject.ObjectToString(childRow["Code"]).Trim()))
+							table.Rows.Remove(childRow);
+						else
 							childRow["Stock"] = stockDR.Oid;
 					dataAccess.SaveTable(table, child);
 				}
@@ -105,6 +110,17 @@ namespace Veldazo
 				throw;
 			}
 			return GetStockDataSet(true, stockDR.Oid, true, true, true, true, true, true, true, true);
+		}
+
+		/// <summary>A new row (Oid zero or below) made by ConstructDataSet has had its changes accepted; it is to be inserted.</summary>
+		private static void MarkNewRowsAdded(DataTable table)
+		{
+			foreach (DataRow row in table.Rows)
+				if (row.RowState != DataRowState.Added && row.RowState != DataRowState.Deleted && HelperObject.ObjectToInt(row["Oid"]) <= 0)
+				{
+					row.AcceptChanges();
+					row.SetAdded();
+				}
 		}
 
 		/// <summary>Deletes the item with its branch quantities, bins, barcodes, components, codes and list lines.</summary>
@@ -178,6 +194,7 @@ namespace Veldazo
 		/// <summary>Saves the list and its lines (new lines take the list's new Oid) and returns it read back.</summary>
 		public DataSet SetStockListDataSet(DataSet dataSet)
 		{
+			dataSet = dataSet.Copy();
 			StockListDR stockListDR = new StockListDR(dataSet);
 			if (string.IsNullOrEmpty(stockListDR.Code))
 				throw new Exception("A stock list code must be entered");
@@ -191,6 +208,7 @@ namespace Veldazo
 			dataAccess.BeginTransaction();
 			try
 			{
+				MarkNewRowsAdded(dataSet.Tables["StockList"]);
 				dataAccess.SaveTable(dataSet.Tables["StockList"], "StockList");
 				foreach (DataRow item in items.Rows)
 					if (item.RowState == DataRowState.Added)
