@@ -547,7 +547,7 @@ namespace Veldazo
           DataSet newDs = service.GetDataSetFromSql(sql);
           setNonDBFieldsInDataSet(newDs);
 
-          dataGridViewBase1.DataSource = newDs.Tables[0];
+          dataGridViewBase1.DataSource = DataTable = newDs.Tables[0];
         }
         else
         {

@@ -327,7 +327,7 @@ namespace Veldazo
                 string sql2 = GetBaseSelectSql(0);
                 sql2 += " WHERE StockList.Oid = " + stockList.Oid;
                 DataSet ds2 = cService.GetDataSetFromSql(sql2);
-                dataGridViewStockLists.DataSource = ds2.Tables[0];
+                dataGridViewStockLists.DataSource = DataTable = ds2.Tables[0];
             }
             else
             {

@@ -39,10 +39,15 @@ namespace Veldazo
 				display = textBox;
 			}
 			display.Name = "display";
-			display.Location = new System.Drawing.Point(0, 0);
-			display.Size = new System.Drawing.Size(ClientSize.Width, button_Cancel.Top - 6);
-			display.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			Controls.Add(display);
+		}
+
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
+			MoveCancelAndAcceptButton();
+			display.Bounds = new System.Drawing.Rectangle(0, 0, ClientSize.Width, button_Cancel.Top - 6);
+			display.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 		}
 
 		/// <summary>The page's text: a line per row, heading, paragraph or break, a tab between cells.</summary>
