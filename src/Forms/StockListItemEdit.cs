@@ -65,7 +65,7 @@ namespace Veldazo
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.quantityEdit1);
 			this.Name = "StockListItemEdit";
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Stock List Item";
 			this.Load += new System.EventHandler(this.StockListItemEdit_Load);
 			this.ResumeLayout(false);

@@ -140,15 +140,15 @@ namespace Veldazo
 					control.Anchor = control.Left >= ClientSize.Width / 2 ? AnchorStyles.Bottom | AnchorStyles.Right : AnchorStyles.Bottom | AnchorStyles.Left;
 			}
 			base.OnLoad(e);
-			if (MaximiseHeight && MdiParent != null)
+			if (MaximiseHeight && Parent != null)
 			{
 				Top = 0;
-				Height = MdiParent.ClientSize.Height - 30;
+				Height = Parent.ClientSize.Height;
 			}
-			if (MaximiseWidth && MdiParent != null)
+			if (MaximiseWidth && Parent != null)
 			{
 				Left = 0;
-				Width = MdiParent.ClientSize.Width - 4;
+				Width = Parent.ClientSize.Width;
 			}
 		}
 
