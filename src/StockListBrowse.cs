@@ -67,7 +67,7 @@ namespace Veldazo
             this.switchEditShowInactive = new Veldazo.SwitchEdit();
             this.integerEdit1 = new Veldazo.IntegerEdit();
             this.label8 = new System.Windows.Forms.Label();
-            this.button_TryKeywords = new System.Windows.Forms.Button();
+            this.button_TryKeywords = new Button();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewStockLists)).BeginInit();
             this.SuspendLayout();
             // 
@@ -327,7 +327,7 @@ namespace Veldazo
                 string sql2 = GetBaseSelectSql(0);
                 sql2 += " WHERE StockList.Oid = " + stockList.Oid;
                 DataSet ds2 = cService.GetDataSetFromSql(sql2);
-                dataGridViewStockLists.DataSource = ds2.Tables[0];
+                dataGridViewStockLists.DataSource = DataTable = ds2.Tables[0];
             }
             else
             {

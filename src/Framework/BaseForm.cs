@@ -152,10 +152,15 @@ namespace Veldazo
 					control.Anchor = control.Left >= ClientSize.Width / 2 ? AnchorStyles.Bottom | AnchorStyles.Right : AnchorStyles.Bottom | AnchorStyles.Left;
 			}
 			base.OnLoad(e);
-			if (MaximiseHeight && MdiParent != null)
+			if (MaximiseHeight && Parent != null)
 			{
 				Top = 0;
-				Height = MdiParent.ClientSize.Height - 30;
+				Height = Parent.ClientSize.Height;
+			}
+			if (MaximiseWidth && Parent != null)
+			{
+				Left = 0;
+				Width = Parent.ClientSize.Width;
 			}
 			if (MaximiseWidth && MdiParent != null)
 			{
@@ -173,8 +178,15 @@ namespace Veldazo
 			base.OnFormClosing(e);
 		}
 
-		/// <summary>Shows the error's message in a message box.</summary>
-		public static void DisplayException(Exception ex)
+		/// <summary>Shows a step of a long task in the status strip.</summary>
+		public void DisplayProgress(string message)
+		{
+			StatusStripText = message;
+			Application.DoEvents();
+		}
+
+		/// <summary>Shows the error's message in the status strip.</summary>
+		public void DisplayException(Exception ex)
 		{
 			MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 		}
