@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using Veldazo.Controls;
 using Veldazo.Report;
 
 namespace Veldazo
@@ -300,7 +299,7 @@ namespace Veldazo
             }
             catch (Exception ex)
             {
-                BaseForm.DisplayException(ex);
+                DisplayException(ex);
             }
 
         }
@@ -828,7 +827,7 @@ namespace Veldazo
             }
             catch (Exception ex)
             {
-                BaseForm.DisplayException(ex);
+                DisplayException(ex);
             }
             finally
             {

@@ -5,9 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using BaseData;
-using BaseUI;
-using BaseReports;
 using System.IO;
 
 namespace Veldazo
@@ -296,11 +293,11 @@ namespace Veldazo
             // 
             // bindingSource_ReceivableAccount
             // 
-            this.bindingSource_ReceivableAccount.DataSource = typeof(BaseData.ReceivableAccountDR);
+            this.bindingSource_ReceivableAccount.DataSource = typeof(ReceivableAccountDR);
             // 
             // bindingSource_Account
             // 
-            this.bindingSource_Account.DataSource = typeof(BaseData.AccountDR);
+            this.bindingSource_Account.DataSource = typeof(AccountDR);
             // 
             // tabControl1
             // 

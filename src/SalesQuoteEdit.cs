@@ -663,7 +663,7 @@ namespace Veldazo
 			}
 			catch (Exception ex)
 			{
-				BaseForm.DisplayException(ex);
+				DisplayException(ex);
 			}
 		}
 
@@ -890,7 +890,7 @@ namespace Veldazo
 			}
 			catch (Exception ex)
 			{
-				BaseForm.DisplayException(ex);
+				DisplayException(ex);
 			}
 
 		}
@@ -1143,7 +1143,7 @@ namespace Veldazo
 			}
 			catch (Exception ex)
 			{
-				BaseForm.DisplayException(ex);
+				DisplayException(ex);
 			}
 
 		}
@@ -1238,7 +1238,7 @@ namespace Veldazo
 			}
 			catch (Exception exception)
 			{
-				BaseForm.DisplayException(exception);
+				DisplayException(exception);
 			}
 		}
 
@@ -1896,7 +1896,7 @@ namespace Veldazo
 			}
 			catch (Exception ex)
 			{
-				BaseForm.DisplayException(ex);
+				DisplayException(ex);
 			}
 		}
 
@@ -2069,7 +2069,7 @@ namespace Veldazo
 			}
 			catch (Exception ex)
 			{
-				BaseForm.DisplayException(ex);
+				DisplayException(ex);
 			}
 
 		}

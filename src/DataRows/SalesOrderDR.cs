@@ -13,7 +13,7 @@ namespace Veldazo
 		public SalesOrderDR(DataSet dataSet) : base(dataSet, TableName) { }
 		public SalesOrderDR(DataTable table) : base(table) { }
 
-		public static DataSet ConstructDataSet() { return ConstructDataSet(TableName); }
+		public static DataSet ConstructDataSet() { DataSet dataSet = ConstructDataSet(TableName); dataSet.Tables.Add(GetColumnDefinitions("SalesOrderLine").Clone()); return dataSet; }
 		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
 	}
 }

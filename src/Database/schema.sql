@@ -248,6 +248,461 @@ CREATE TABLE Truck (
 -- End of issue 4
 
 -- Issue 5: Customer accounts and quotes
+ALTER TABLE Account ADD ClientAccountNo VARCHAR(40);
+ALTER TABLE Account ADD Branch INT;
+ALTER TABLE Account ADD Company INT;
+ALTER TABLE Account ADD Department INT;
+ALTER TABLE Account ADD Currency INT;
+ALTER TABLE Account ADD Region INT;
+ALTER TABLE Account ADD Balance DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD CreditLimit DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD InternalNotes TEXT;
+ALTER TABLE Account ADD OpenedDate DATETIME;
+ALTER TABLE Account ADD ClosedDate DATETIME;
+ALTER TABLE Account ADD Source INT NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD AccountStopped BIT NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD Audit INT;
+ALTER TABLE Account ADD AccountInterestProfile INT;
+ALTER TABLE Account ADD AutoAllocateTransactions BIT NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD Channel INT;
+ALTER TABLE Account ADD Industry INT;
+ALTER TABLE Account ADD TradingChain INT;
+ALTER TABLE Account ADD CreditCardNumber VARCHAR(40);
+ALTER TABLE Account ADD CreditCardStatementBalance BIT NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD CreditRating INT NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD DirectDebitBankAccount INT;
+ALTER TABLE Account ADD DirectDebitBankReference VARCHAR(100);
+ALTER TABLE Account ADD DirectDebitContactPoint INT;
+ALTER TABLE Account ADD DirectDebitFrequency INT NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD DirectDebitNextAmount DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD DirectDebitNextDate DATETIME;
+ALTER TABLE Account ADD DirectDebitStandardAmount DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD DirectDebitStandardNextDate DATETIME;
+ALTER TABLE Account ADD DirectDebitStatementBalance BIT NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD DirectDebitStatementBalanceDiscount DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD DirectDebitSuspend BIT NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD LastPrimaryInitiatorTransactionAmount DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD LastPrimaryInitiatorTransactionDate DATETIME;
+ALTER TABLE Account ADD LastSettlorTransactionAmount DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Account ADD LastSettlorTransactionDate DATETIME;
+ALTER TABLE Account ADD OverrideAccountActualAddressContactPoint INT;
+ALTER TABLE Entity ADD SecondaryCode VARCHAR(20);
+ALTER TABLE Entity ADD Staff INT;
+ALTER TABLE Stock ADD SellingPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD CostPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD StockGroup INT;
+ALTER TABLE Stock ADD StockCategory INT;
+ALTER TABLE Stock ADD DiscountGroup INT;
+ALTER TABLE Stock ADD OverrideDiscountGroup INT;
+ALTER TABLE Stock ADD SecondaryDiscountGroup INT;
+ALTER TABLE Stock ADD SecondaryStockGroup INT;
+ALTER TABLE Stock ADD CodeAndFullDescription VARCHAR(300);
+ALTER TABLE Stock ADD PowerbaseCode VARCHAR(40);
+ALTER TABLE Stock ADD StockControl INT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD PreferredPayableAccount INT;
+ALTER TABLE Stock ADD IsMiscStock BIT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD IsLinkedToNationalPriceFile BIT NOT NULL DEFAULT 0;
+ALTER TABLE Stock ADD SellingNote VARCHAR(255);
+ALTER TABLE Stock ADD UnitDescription VARCHAR(20);
+ALTER TABLE ReceivableInvoice ADD SalesOrder INT;
+ALTER TABLE ReceivableInvoice ADD InvoiceDate DATETIME;
+ALTER TABLE ReceivableInvoice ADD Amount DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE ReceivableInvoice ADD InvoiceDeliveredDateTime DATETIME;
+ALTER TABLE DatabaseManager ADD DefaultCompany INT;
+ALTER TABLE DatabaseManager ADD DirectDebitSecurityRole INT;
+ALTER TABLE DatabaseManager ADD BankAccountManagementSecurityRole INT;
+ALTER TABLE DatabaseManager ADD IsAdvertisingSystemActive BIT NOT NULL DEFAULT 0;
+
+CREATE TABLE ReceivableAccount (
+	Oid INTEGER PRIMARY KEY,
+	AdjustDiscountIfPossible BIT NOT NULL DEFAULT 0,
+	BillToReceivableAccount INT,
+	CashSaleAccount BIT NOT NULL DEFAULT 0,
+	ChargeFAF BIT NOT NULL DEFAULT 0,
+	DefaultDiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DoNotExportToCreditWorks BIT NOT NULL DEFAULT 0,
+	ExportBoughtStockOnly BIT NOT NULL DEFAULT 0,
+	ExportFileFormat INT NOT NULL DEFAULT 0,
+	HasUniqueClientOrderNo BIT NOT NULL DEFAULT 0,
+	InvoiceContactPoint INT,
+	InvoiceCreateTime INT NOT NULL DEFAULT 0,
+	InvoiceDeliverTime INT NOT NULL DEFAULT 0,
+	MyobCardID VARCHAR(40),
+	MyobExpenseGLCode VARCHAR(40),
+	MyobGSTCode VARCHAR(40),
+	MyobIncomeGLCode VARCHAR(40),
+	MyobMiscStockCode VARCHAR(40),
+	NoMarginCheck BIT NOT NULL DEFAULT 0,
+	OverrideInvoiceWatermarkPathAndFilename VARCHAR(255),
+	OverridePackingSlipWatermarkPathAndFilename VARCHAR(255),
+	PackingSlipFormat INT NOT NULL DEFAULT 0,
+	PackingSlipTime INT NOT NULL DEFAULT 0,
+	PaymentTerms INT NOT NULL DEFAULT 0,
+	PricePercentToAdd DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ReceivableContractGroup INT,
+	SecondaryReceivableContractGroup INT,
+	ThirdReceivableContractGroup INT,
+	FourthReceivableContractGroup INT,
+	FifthReceivableContractGroup INT,
+	SixthReceivableContractGroup INT,
+	SeventhReceivableContractGroup INT,
+	EighthReceivableContractGroup INT,
+	SalesOrderOrderedByRequired BIT NOT NULL DEFAULT 0,
+	SalesOrderReferenceRequired BIT NOT NULL DEFAULT 0,
+	SalesOrderTakenByRequired BIT NOT NULL DEFAULT 0,
+	StockCodeFormat INT NOT NULL DEFAULT 0,
+	SuppressBranchDetailsOnPackingSlip BIT NOT NULL DEFAULT 0,
+	TradeCompanyName VARCHAR(100),
+	TradeTax INT,
+	XeroExpenseGLCode VARCHAR(40)
+);
+
+CREATE TABLE ReceivableAccountDeliveryAddress (
+	Oid INTEGER PRIMARY KEY,
+	ReceivableAccount INT,
+	Code VARCHAR(20),
+	Address VARCHAR(255),
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE AccountType (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	DefaultTax INT,
+	AccountTypeGroup INT,
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE Tax (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	TaxRate1 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE ReceivableManager (
+	Oid INTEGER PRIMARY KEY,
+	AccountTypeGroup INT,
+	LowMarginThreshold DECIMAL(18,4) NOT NULL DEFAULT 0,
+	AccountCreateInvoiceSecurityRole INT,
+	AccountNoMarginCheckSecurityRole INT,
+	ContractMaintenanceSecurityRole INT,
+	ContractViewSecurityRole INT,
+	PointsMaintenanceSecurityRole INT,
+	PointsViewSecurityRole INT,
+	PrintSendInvoiceSecurityRole INT,
+	SalesQuoteContractDepartmentSecurityRole INT,
+	ViewAccountBalanceInSummarySecurityRole INT,
+	RecurringInvoiceMaintenanceSecurityRole INT
+);
+
+CREATE TABLE ReceivableContract (
+	Oid INTEGER PRIMARY KEY,
+	ReceivableAccount INT,
+	ReceivableContractGroup INT,
+	Stock INT,
+	StockGroup INT,
+	StockCategory INT,
+	DiscountGroup INT,
+	ContractRef VARCHAR(40),
+	SupplierContractRef VARCHAR(40),
+	Price DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	MinimumInvoiceQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	CostPlusMargin DECIMAL(18,4) NOT NULL DEFAULT 0,
+	MarginProtectionClaimPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	PresentAsNettPrice BIT NOT NULL DEFAULT 0,
+	EffectiveDate DATETIME,
+	ExpiryDate DATETIME
+);
+
+CREATE TABLE ReceivableContractGroup (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE ReceivableRecurringInvoice (
+	Oid INTEGER PRIMARY KEY,
+	ReceivableAccount INT,
+	Reference VARCHAR(40),
+	ClientNotes TEXT,
+	NextDate DATETIME,
+	Frequency INT NOT NULL DEFAULT 0,
+	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Price DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE SalesQuote (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	Type INT NOT NULL DEFAULT 0,
+	Status INT NOT NULL DEFAULT 0,
+	ReceivableAccount INT,
+	Branch INT,
+	Attention VARCHAR(100),
+	ClientReferenceNo VARCHAR(40),
+	ClientNotes TEXT,
+	InternalNotes TEXT,
+	EnteredByStaff INT,
+	EnteredDateTime DATETIME,
+	ExpiryDate DATETIME,
+	FollowUpDate DATETIME,
+	ProjectDate DATETIME,
+	LastManualEmailAddress VARCHAR(255),
+	LastManualFaxNumber VARCHAR(40),
+	LossReason INT NOT NULL DEFAULT 0,
+	Probability INT NOT NULL DEFAULT 0,
+	PresentationOption INT NOT NULL DEFAULT 0,
+	PointsCalculationMethod INT NOT NULL DEFAULT 0,
+	OverridePointsValue DECIMAL(18,4) NOT NULL DEFAULT 0,
+	OverrideOptionADescription VARCHAR(100),
+	OverrideOptionBDescription VARCHAR(100),
+	OverrideOptionCDescription VARCHAR(100),
+	TransportContactPoint INT,
+	TransportDateTime DATETIME,
+	WonOptionA BIT NOT NULL DEFAULT 0,
+	WonOptionB BIT NOT NULL DEFAULT 0,
+	WonOptionC BIT NOT NULL DEFAULT 0,
+	WonOrLostDate DATETIME,
+	EditLockByUser INT,
+	EditLockDateTime DATETIME
+);
+
+CREATE TABLE SalesQuoteLine (
+	Oid INTEGER PRIMARY KEY,
+	SalesQuote INT,
+	SortOrder INT NOT NULL DEFAULT 0,
+	LineType INT NOT NULL DEFAULT 0,
+	Stock INT,
+	Tax INT,
+	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Price DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DiscountedPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ReferencePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	PricingReference VARCHAR(40),
+	CostPriceMarginReport DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Margin DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ClientNotes TEXT,
+	InternalNotes TEXT,
+	OverrideUnitDescription VARCHAR(20),
+	SupplierPayableAccount INT,
+	SupplierContractRef VARCHAR(40),
+	SupplierOverridePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SupplierOverrideDiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SupplierRebate DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE SalesQuoteFileAttachment (
+	Oid INTEGER PRIMARY KEY,
+	SalesQuote INT,
+	PathAndFilename VARCHAR(255)
+);
+
+CREATE TABLE SalesOrder (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	Status INT NOT NULL DEFAULT 0,
+	ReceivableAccount INT,
+	Branch INT,
+	SalesQuote INT,
+	ClientNotes TEXT,
+	ClientOrderNo VARCHAR(40),
+	ClientOrderReference VARCHAR(100),
+	InternalNotes TEXT,
+	DeliveryAddress INT,
+	EnteredByStaff INT,
+	EnteredDateTime DATETIME,
+	RequiredDate DATETIME,
+	FirstDeliveredDate DATETIME,
+	LastDeliveredDate DATETIME,
+	FirstInvoicedDate DATETIME,
+	LastInvoicedDate DATETIME,
+	InvoiceCreateTime INT NOT NULL DEFAULT 0,
+	PackingSlipFormat INT NOT NULL DEFAULT 0,
+	PackingSlipStatus INT NOT NULL DEFAULT 0,
+	MarginStatus INT NOT NULL DEFAULT 0,
+	PointsCalculationMethod INT NOT NULL DEFAULT 0,
+	OverridePointsValue DECIMAL(18,4) NOT NULL DEFAULT 0,
+	OverrideBillToReceivableAccount INT,
+	OverrideBillToName VARCHAR(100),
+	OverrideBillToAddress VARCHAR(255),
+	TakenBy VARCHAR(40),
+	LockedByStaff INT,
+	EditLockByUser INT,
+	EditLockDateTime DATETIME
+);
+
+CREATE TABLE SalesOrderLine (
+	Oid INTEGER PRIMARY KEY,
+	SalesOrder INT,
+	SortOrder INT NOT NULL DEFAULT 0,
+	Stock INT,
+	Tax INT,
+	Description VARCHAR(255),
+	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Price DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DiscountedPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ReferencePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	PricingReference VARCHAR(40),
+	CostPriceMarginReport DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ClientNotes TEXT,
+	InternalNotes TEXT,
+	DeliveredToday DECIMAL(18,4) NOT NULL DEFAULT 0,
+	NotYetSuppliedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SuppliedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SomeInvoiced BIT NOT NULL DEFAULT 0,
+	SalesQuoteSupplierContractRef VARCHAR(40),
+	SalesQuoteSupplierPayableAccount INT,
+	SupplierOverridePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SupplierOverrideDiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SupplierRebate DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE PurchaseOrder (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20),
+	Branch INT,
+	PayableAccount INT,
+	ReceivableAccount INT,
+	SalesOrder INT,
+	SalesQuote INT,
+	OrderDate DATETIME,
+	InternalNotes TEXT
+);
+
+CREATE TABLE PurchaseOrderLine (
+	Oid INTEGER PRIMARY KEY,
+	PurchaseOrder INT,
+	SortOrder INT NOT NULL DEFAULT 0,
+	Stock INT,
+	Tax INT,
+	Description VARCHAR(255),
+	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Price DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SupplierContractRef VARCHAR(40),
+	SupplierNotes TEXT,
+	SalesQuoteLine INT,
+	ReceivablePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ReceivableDiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ReceivableMargin DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE PayableAccount (
+	Oid INTEGER PRIMARY KEY,
+	SpecialBuyingInstructions TEXT
+);
+
+CREATE TABLE ContactPoint (
+	Oid INTEGER PRIMARY KEY,
+	Entity INT,
+	Type INT NOT NULL DEFAULT 0,
+	Description VARCHAR(100),
+	DeliveryAddress VARCHAR(255),
+	EnteredDate DATETIME,
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE Audit (
+	Oid INTEGER PRIMARY KEY,
+	CreatedDateTime DATETIME,
+	CreatedBy VARCHAR(40),
+	ChangedDateTime DATETIME,
+	ChangedBy VARCHAR(40)
+);
+
+CREATE TABLE AuditLine (
+	Oid INTEGER PRIMARY KEY,
+	Audit INT,
+	ChangedDateTime DATETIME,
+	ChangedBy VARCHAR(40),
+	Details TEXT
+);
+
+CREATE TABLE EmailManager (
+	Oid INTEGER PRIMARY KEY,
+	SMTPHost VARCHAR(100),
+	SMTPPort INT,
+	DefaultEmailAddress VARCHAR(255),
+	DefaultEmailSenderName VARCHAR(100)
+);
+
+CREATE TABLE StockGroup (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE StockCategory (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE DiscountGroup (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE StockBranch (
+	Oid INTEGER PRIMARY KEY,
+	Stock INT,
+	Branch INT,
+	AverageCost DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE NationalStock (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(40) NOT NULL,
+	Description VARCHAR(255),
+	Price DECIMAL(18,4) NOT NULL DEFAULT 0,
+	BuyPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	UnitDescription VARCHAR(20)
+);
+
+CREATE TABLE AccountStatement (
+	Oid INTEGER PRIMARY KEY,
+	Account INT,
+	StatementDate DATETIME,
+	ClosingBalance DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE AccountPointTransaction (
+	Oid INTEGER PRIMARY KEY,
+	Account INT,
+	TransactionDate DATETIME,
+	Reference VARCHAR(100),
+	Points DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Department (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100)
+);
+
+CREATE TABLE Currency (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100)
+);
+
+CREATE TABLE Region (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(20) NOT NULL,
+	Description VARCHAR(100)
+);
 -- End of issue 5
 
 -- Issue 6: Sales orders

@@ -18,6 +18,25 @@ INSERT INTO GeneralLedgerManager (Oid, FinancialEndOfYearDate) VALUES (1, '2026-
 -- End of issue 4
 
 -- Issue 5: Customer accounts and quotes
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (500, 'CONTRACTMAINTENANCE', 'Receivable Contract Maintenance');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (501, 'CONTRACTVIEW', 'Receivable Contract View');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (502, 'POINTSMAINTENANCE', 'Points Maintenance');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (503, 'POINTSVIEW', 'Points View');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (504, 'ACCOUNTCREATEINVOICE', 'Account Create Invoices');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (505, 'PRINTSENDINVOICE', 'Print or Send Invoices');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (506, 'ACCOUNTNOMARGINCHECK', 'Account No Margin Check');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (507, 'QUOTECONTRACTDEPARTMENT', 'Sales Quote Contract Department');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (508, 'VIEWACCOUNTBALANCE', 'View Account Balance');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (509, 'RECURRINGINVOICE', 'Recurring Invoice Maintenance');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (510, 'DIRECTDEBIT', 'Direct Debit');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (511, 'BANKACCOUNTMANAGEMENT', 'Bank Account Management');
+INSERT INTO ReceivableManager (Oid, LowMarginThreshold, ContractMaintenanceSecurityRole, ContractViewSecurityRole, PointsMaintenanceSecurityRole, PointsViewSecurityRole,
+	AccountCreateInvoiceSecurityRole, PrintSendInvoiceSecurityRole, AccountNoMarginCheckSecurityRole, SalesQuoteContractDepartmentSecurityRole,
+	ViewAccountBalanceInSummarySecurityRole, RecurringInvoiceMaintenanceSecurityRole) VALUES (1, 10, 500, 501, 502, 503, 504, 505, 506, 507, 508, 509);
+UPDATE DatabaseManager SET DefaultCompany = 1, DirectDebitSecurityRole = 510, BankAccountManagementSecurityRole = 511;
+INSERT INTO Tax (Oid, Code, Description, TaxRate1) VALUES (1, 'GST', 'Goods and Services Tax 15%', 15);
+INSERT INTO AccountType (Oid, Code, Description, DefaultTax) VALUES (1, 'TRADE', 'Trade Customer', 1);
+INSERT INTO EmailManager (Oid, SMTPHost, SMTPPort, DefaultEmailAddress, DefaultEmailSenderName) VALUES (1, 'localhost', 25, 'admin@localhost', 'Main Company');
 -- End of issue 5
 
 -- Issue 6: Sales orders

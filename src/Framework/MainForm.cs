@@ -26,6 +26,19 @@ namespace Veldazo
 			// Issue 3
 			// Issue 4
 			// Issue 5
+			AddMenuItem("&Sales", "&New Sales Quote", delegate { return new SalesQuoteEdit { DataSet = ClientApplicationManager.Instance.Factory.GetReceivableService().GetNewSalesQuoteDataSet() }; });
+			AddMenuItem("&Sales", "Sales &Quote...", delegate
+			{
+				LookUpPickListForm pickList = new LookUpPickListForm(new SalesQuoteLookUp(), "") { Text = "Pick Sales Quote" };
+				pickList.AcceptHandler = delegate(object oid)
+				{
+					SalesQuoteEdit form = new SalesQuoteEdit { DataSet = ClientApplicationManager.Instance.Factory.GetReceivableService().GetSalesQuoteDataSet((int)oid), MdiParent = this, MaximiseHeight = true };
+					form.Show();
+				};
+				return pickList;
+			});
+			AddMenuItem("&Receivables", "&Accounts", delegate { return new ReceivableAccountBrowse(); });
+			AddMenuItem("&Receivables", "&Recurring Invoices", delegate { return new ReceivableRecurringInvoiceBrowse(); });
 			// Issue 6
 			// Issue 7
 			// Issue 8

@@ -2,6 +2,8 @@ namespace Veldazo
 {
 	public enum enumSalesQuoteLossReason
 	{
-		None,
+		None = 0,
+		Other = 2,
+		Price = 1,
 	}
 }

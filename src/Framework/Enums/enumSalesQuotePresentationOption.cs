@@ -2,6 +2,7 @@ namespace Veldazo
 {
 	public enum enumSalesQuotePresentationOption
 	{
-		PricesOnly,
+		PricesOnly = 0,
+		TotalOnly = 1,
 	}
 }

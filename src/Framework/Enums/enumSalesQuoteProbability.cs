@@ -2,6 +2,9 @@ namespace Veldazo
 {
 	public enum enumSalesQuoteProbability
 	{
-		Zero,
+		High = 3,
+		Low = 1,
+		Medium = 2,
+		Zero = 0,
 	}
 }

@@ -2,6 +2,8 @@ namespace Veldazo
 {
 	public enum enumSalesQuoteStatus
 	{
-		Quote,
+		Lost = 2,
+		Quote = 0,
+		Won = 1,
 	}
 }

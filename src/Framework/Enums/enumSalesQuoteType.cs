@@ -2,7 +2,7 @@ namespace Veldazo
 {
 	public enum enumSalesQuoteType
 	{
-		Contract,
-		Quote,
+		Contract = 1,
+		Quote = 0,
 	}
 }

@@ -1,0 +1,31 @@
+using System;
+using System.Data;
+
+namespace Veldazo
+{
+	public partial class AccountService
+	{
+		/// <summary>The account, its account type and the type's default tax (table V7Tax).</summary>
+		public DataSet GetAccountDataSet(int oid)
+		{
+			DataSet dataSet = new DataSet();
+			dataAccess.FillTable(dataSet, "Account", "SELECT * FROM Account WHERE Oid = @Oid", "@Oid", oid);
+			if (dataSet.Tables["Account"].Rows.Count == 0)
+				throw new Exception("Account " + oid + " no longer exists");
+			int accountType = new AccountDR(dataSet).AccountType;
+			dataAccess.FillTable(dataSet, "AccountType", "SELECT * FROM AccountType WHERE Oid = @Oid", "@Oid", accountType);
+			dataAccess.FillTable(dataSet, "V7Tax", "SELECT Tax.* FROM Tax INNER JOIN AccountType ON AccountType.DefaultTax = Tax.Oid WHERE AccountType.Oid = @Oid", "@Oid", accountType);
+			if (dataSet.Tables["V7Tax"].Rows.Count == 0)
+				throw new Exception("The account type of account " + new AccountDR(dataSet).Code + " has no default tax");
+			return dataSet;
+		}
+
+		public DataSet GetAccountDataSet(string code)
+		{
+			object oid = dataAccess.ExecuteScalar("SELECT Oid FROM Account WHERE Code = @Code", "@Code", code);
+			if (oid == null || oid is DBNull)
+				throw new Exception("Account code " + code + " is not found");
+			return GetAccountDataSet(HelperObject.ObjectToInt(oid));
+		}
+	}
+}
