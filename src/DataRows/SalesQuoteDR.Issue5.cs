@@ -28,6 +28,17 @@ namespace Veldazo
 		public bool WonOptionB { get { return GetBool("WonOptionB"); } set { SetValue("WonOptionB", value); } }
 		public bool WonOptionC { get { return GetBool("WonOptionC"); } set { SetValue("WonOptionC", value); } }
 		public DateTime WonOrLostDate { get { return GetDateTime("WonOrLostDate"); } set { SetValue("WonOrLostDate", value); } }
-		public int EditLockByUser { get { return GetInt("EditLockByUser"); } set { SetValue("EditLockByUser", value); } }
+
+		/// <summary>Adds the empty line table (with the columns the lines grid shows) and attachment table of a new quote.</summary>
+		private static void AddChildTables(DataSet dataSet)
+		{
+			DataTable lines = GetColumnDefinitions("SalesQuoteLine").Clone();
+			foreach (string column in new string[] { "StockCode", "StockCodeDescriptionAndClientNotes" })
+				AddColumnToTable(lines, column, typeof(string));
+			foreach (string column in new string[] { "TaxRate", "ExcludingTaxAmount", "IncludingTaxAmount" })
+				AddColumnToTable(lines, column, typeof(decimal));
+			dataSet.Tables.Add(lines);
+			dataSet.Tables.Add(GetColumnDefinitions("SalesQuoteFileAttachment").Clone());
+		}
 	}
 }

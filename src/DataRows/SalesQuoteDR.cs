@@ -13,7 +13,7 @@ namespace Veldazo
 		public SalesQuoteDR(DataSet dataSet) : base(dataSet, TableName) { }
 		public SalesQuoteDR(DataTable table) : base(table) { }
 
-		public static DataSet ConstructDataSet() { DataSet dataSet = ConstructDataSet(TableName); dataSet.Tables.Add(GetColumnDefinitions("SalesQuoteLine").Clone()); dataSet.Tables.Add(GetColumnDefinitions("SalesQuoteFileAttachment").Clone()); return dataSet; }
+		public static DataSet ConstructDataSet() { DataSet dataSet = ConstructDataSet(TableName); AddChildTables(dataSet); return dataSet; }
 		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
 	}
 }

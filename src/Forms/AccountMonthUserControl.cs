@@ -32,10 +32,10 @@ namespace Veldazo
 				"SUM(CASE WHEN Amount > 0 THEN Amount ELSE 0 END) AS Debits, SUM(CASE WHEN Amount < 0 THEN Amount ELSE 0 END) AS Credits, SUM(Amount) AS Net " +
 				"FROM AccountTransaction WHERE Account = @Account GROUP BY DATEPART(year, TransactionDate), DATEPART(month, TransactionDate) " +
 				"ORDER BY DATEPART(year, TransactionDate) DESC, DATEPART(month, TransactionDate) DESC", "@Account", accountOid);
+			months.Columns["Debits"].ColumnName = debitCaption;
+			months.Columns["Credits"].ColumnName = creditCaption + " / " + cashCaption;
+			months.Columns["Net"].ColumnName = "Net (" + journalCaption + "s included)";
 			dataGridViewBase1.DataSource = months;
-			dataGridViewBase1.Columns["Debits"].HeaderText = debitCaption;
-			dataGridViewBase1.Columns["Credits"].HeaderText = creditCaption + " / " + cashCaption;
-			dataGridViewBase1.Columns["Net"].HeaderText = "Net (" + journalCaption + "s included)";
 		}
 	}
 }

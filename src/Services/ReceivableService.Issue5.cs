@@ -426,7 +426,7 @@ namespace Veldazo
 			if (Fill(dataSet, "SalesQuote", "SELECT * FROM SalesQuote WHERE Oid = @Oid", "@Oid", oid).Rows.Count == 0)
 				throw new Exception("Sales quote " + oid + " no longer exists");
 			DataTable lines = Fill(dataSet, "SalesQuoteLine", "SELECT SalesQuoteLine.*, Stock.Code AS StockCode, " +
-				"Stock.Description + ' ' + ISNULL(SalesQuoteLine.ClientNotes, '') AS StockCodeDescriptionAndClientNotes, ISNULL(Tax.TaxRate1, 0) AS TaxRate, 0.0 AS ExcludingTaxAmount, 0.0 AS IncludingTaxAmount " +
+				"Stock.Description + ' ' + ISNULL(SalesQuoteLine.ClientNotes, '') AS StockCodeDescriptionAndClientNotes, ISNULL(Tax.TaxRate1, 0) AS TaxRate, SalesQuoteLine.Price AS ExcludingTaxAmount, SalesQuoteLine.Price AS IncludingTaxAmount " +
 				"FROM SalesQuoteLine LEFT OUTER JOIN Stock ON Stock.Oid = SalesQuoteLine.Stock LEFT OUTER JOIN Tax ON Tax.Oid = SalesQuoteLine.Tax " +
 				"WHERE SalesQuoteLine.SalesQuote = @Oid ORDER BY SalesQuoteLine.SortOrder", "@Oid", oid);
 			foreach (DataColumn column in lines.Columns)

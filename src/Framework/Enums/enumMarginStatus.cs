@@ -2,6 +2,6 @@ namespace Veldazo
 {
 	public enum enumMarginStatus
 	{
-		FAIL,
+		FAIL = 2,
 	}
 }

@@ -2,6 +2,6 @@ namespace Veldazo
 {
 	public enum enumPackingSlipStatus
 	{
-		LOGGED,
+		LOGGED = 2,
 	}
 }

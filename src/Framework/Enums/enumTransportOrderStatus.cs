@@ -2,6 +2,6 @@ namespace Veldazo
 {
 	public enum enumTransportOrderStatus
 	{
-		CANCELLED,
+		CANCELLED = 99,
 	}
 }

@@ -1,0 +1,366 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Veldazo.Tests
+{
+	/// <summary>
+	/// Customer accounts and quotes: two accounts with contracts, a quote for one of them priced by contract, turned
+	/// into a sales order, purchase orders and contracts; and the pricing rules these rest on.
+	/// </summary>
+	public class QuoteAndAccountTests
+	{
+		private readonly ReceivableService receivableService;
+
+		public QuoteAndAccountTests()
+		{
+			TestDatabase.Start();
+			receivableService = ClientApplicationManager.Instance.Factory.GetReceivableService();
+			TestDatabase.Execute("INSERT INTO Entity (Oid, Code, Description) VALUES (1, 'ACME', 'Acme Ltd')");
+			TestDatabase.Execute("INSERT INTO Entity (Oid, Code, Description) VALUES (2, 'BETA', 'Beta Ltd')");
+			TestDatabase.Execute("INSERT INTO Account (Oid, Code, Description, MainEntity, AccountType, Branch) VALUES (10, 'ACME', 'Trading', 1, 1, 1)");
+			TestDatabase.Execute("INSERT INTO Account (Oid, Code, Description, MainEntity, AccountType, Branch) VALUES (11, 'BETA', 'Trading', 2, 1, 1)");
+			TestDatabase.Execute("INSERT INTO ReceivableAccount (Oid, DefaultDiscountPercent) VALUES (10, 0)");
+			TestDatabase.Execute("INSERT INTO ReceivableAccount (Oid, DefaultDiscountPercent) VALUES (11, 5)");
+			TestDatabase.Execute("INSERT INTO Account (Oid, Code, Description, AccountType) VALUES (20, 'SUPP', 'Supplier', 1)");
+			TestDatabase.Execute("INSERT INTO PayableAccount (Oid) VALUES (20)");
+			TestDatabase.Execute("INSERT INTO StockGroup (Oid, Code) VALUES (1, 'FIX')");
+			TestDatabase.Execute("INSERT INTO Stock (Oid, Code, Description, SellingPrice, CostPrice, StockGroup, PreferredPayableAccount) VALUES (1, 'BOLT', 'Bolt', 10, 6, 1, 20)");
+			TestDatabase.Execute("INSERT INTO Stock (Oid, Code, Description, SellingPrice, CostPrice, StockGroup, PreferredPayableAccount) VALUES (2, 'NUT', 'Nut', 2, 1, 1, 20)");
+			TestDatabase.Execute("INSERT INTO Stock (Oid, Code, Description, SellingPrice, CostPrice) VALUES (3, 'WASHER', 'Washer', 1, 0.5)");
+			TestDatabase.Execute("INSERT INTO ReceivableContract (ReceivableAccount, Stock, Price, DiscountPercent, ContractRef) VALUES (10, 1, 9, 0, 'C-BOLT')");
+			TestDatabase.Execute("INSERT INTO ReceivableContract (ReceivableAccount, StockGroup, Price, DiscountPercent, ContractRef) VALUES (10, 1, 0, 20, 'C-FIX')");
+		}
+
+		private static void Close(BaseForm form)
+		{
+			form.FormCloseRequestBy = BaseForm.enumFormCloseRequestedBy.ProgramMustClose;
+			form.Close();
+		}
+
+		private static int Count(string sql, params object[] nameValuePairs)
+		{
+			return HelperObject.ObjectToInt(TestDatabase.Scalar(sql, nameValuePairs));
+		}
+
+		[Fact]
+		public void FindsPriceByStockContractThenGroupContractThenAccountDiscount()
+		{
+			decimal price, discount;
+			string reference, description;
+			receivableService.ReceivableAccountFindDiscountRateAndPrice(10, DateTime.Today, 1, 1, out price, out discount, out reference, out description);
+			Assert.Equal(9m, price);
+			Assert.StartsWith("RC[", reference);
+			receivableService.ReceivableAccountFindDiscountRateAndPrice(10, DateTime.Today, 2, 1, out price, out discount, out reference, out description);
+			Assert.Equal(2m, price);
+			Assert.Equal(20m, discount);
+			receivableService.ReceivableAccountFindDiscountRateAndPrice(11, DateTime.Today, 2, 1, out price, out discount, out reference, out description);
+			Assert.Equal(5m, discount);
+			TestDatabase.Execute("UPDATE ReceivableContract SET ExpiryDate = @Date WHERE ContractRef = 'C-BOLT'", "@Date", DateTime.Today.AddDays(-1));
+			receivableService.ReceivableAccountFindDiscountRateAndPrice(10, DateTime.Today, 1, 1, out price, out discount, out reference, out description);
+			Assert.Equal(10m, price);
+			Assert.Equal(20m, discount);
+		}
+
+		/// <summary>D1-D3, D5: a new quote for ACME with three lines priced by contract, saved with lines 10, 20, 30; the lock goes on close.</summary>
+		private int MakeQuote()
+		{
+			SalesQuoteEdit form = new SalesQuoteEdit();
+			form.DataSet = receivableService.GetNewSalesQuoteDataSet();
+			form.Show();
+			try
+			{
+				TestDatabase.Field<ReceivableAccountLookUp>(form, "receivableAccountLookUp_ReceivableAccount").IntValue = 10;
+				TestDatabase.Field<BranchLookUp>(form, "branchLookUp_Branch").IntValue = 1;
+				AddLine(form, 1, 4);
+				AddLine(form, 2, 10);
+				AddLine(form, 3, 100);
+				DataTable lines = form.DataSet.Tables["SalesQuoteLine"];
+				Assert.Equal(3, lines.Rows.Count);
+				Assert.Equal(9m, new SalesQuoteLineDR(lines.Select("Stock = 1")[0]).Price);
+				Assert.Equal(1.6m, new SalesQuoteLineDR(lines.Select("Stock = 2")[0]).DiscountedPrice);
+				Assert.True(form.HandleAccept(), form.StatusStripText);
+				int oid = new SalesQuoteDR(form.DataSet).Oid;
+				Assert.Equal("10,20,30", string.Join(",", TestDatabase.Field<DataSet>(form, "DataSet").Tables["SalesQuoteLine"].Rows.Cast<DataRow>().Select(r => r["SortOrder"].ToString())));
+				return oid;
+			}
+			finally
+			{
+				Close(form);
+			}
+		}
+
+		private static void AddLine(SalesQuoteEdit form, int stockOid, decimal quantity)
+		{
+			TestDatabase.Field<StockLookUp>(form, "stockLookUp_Stock").IntValue = stockOid;
+			TestDatabase.Call(form, "stockLookUp_Stock_Leave", null, EventArgs.Empty);
+			TestDatabase.Field<QuantityEdit>(form, "quantityEdit_Quantity").DecimalValue = quantity;
+			TestDatabase.Call(form, "quantityEdit_Quantity_Leave", null, EventArgs.Empty);
+			TestDatabase.Call(form, "button_AddStock_Click", null, EventArgs.Empty);
+		}
+
+		private SalesQuoteEdit OpenQuote(int oid)
+		{
+			SalesQuoteEdit form = new SalesQuoteEdit();
+			form.DataSet = receivableService.GetSalesQuoteDataSet(oid);
+			form.Show();
+			return form;
+		}
+
+		[Fact]
+		public void QuoteIsSavedWithLinesAndUnlockedOnClose()
+		{
+			int oid = MakeQuote();
+			Assert.Equal(3, Count("SELECT COUNT(*) FROM SalesQuoteLine WHERE SalesQuote = @Oid", "@Oid", oid));
+			Assert.Equal(0, Count("SELECT COUNT(*) FROM SalesQuote WHERE Oid = @Oid AND EditLockByUser = 1", "@Oid", oid));
+			SalesQuoteEdit form = OpenQuote(oid);
+			Assert.Equal(1, Count("SELECT EditLockByUser FROM SalesQuote WHERE Oid = @Oid", "@Oid", oid));
+			Close(form);
+			form.Dispose();
+			Assert.Equal(0, Count("SELECT COUNT(*) FROM SalesQuote WHERE Oid = @Oid AND EditLockByUser = 1", "@Oid", oid));
+		}
+
+		[Fact]
+		public void QuoteLockedByAnotherUserIsRefused()
+		{
+			int oid = MakeQuote();
+			TestDatabase.Execute("UPDATE SalesQuote SET EditLockByUser = 99 WHERE Oid = @Oid", "@Oid", oid);
+			Assert.Throws<Exception>(() => receivableService.LockSalesQuote(oid));
+		}
+
+		/// <summary>D8: the preview shows each line and the total; without discount the nett price is the price.</summary>
+		[Fact]
+		public void QuoteReportShowsLinesAndTotal()
+		{
+			int oid = MakeQuote();
+			Veldazo.Report.SalesQuoteReport report = new Veldazo.Report.SalesQuoteReport();
+			report.Init(oid, false, "", true);
+			report.CreateDocument();
+			Assert.Contains("BOLT", report.DocumentText);
+			Assert.Contains("152.00", report.DocumentText);
+		}
+
+		/// <summary>D9: the order made from the quote opens, and saving it stores the order with the quote's lines and prices.</summary>
+		[Fact]
+		public void QuoteMakesSalesOrder()
+		{
+			int oid = MakeQuote();
+			SalesQuoteEdit form = OpenQuote(oid);
+			TestDatabase.Call(form, "button_MakeSalesOrder_Click", null, EventArgs.Empty);
+			SalesOrderEdit order = Application.OpenForms.OfType<SalesOrderEdit>().Single();
+			Assert.True(order.HandleAccept(), order.StatusStripText);
+			Close(order);
+			int orderOid = Count("SELECT Oid FROM SalesOrder WHERE SalesQuote = @Oid", "@Oid", oid);
+			Assert.Equal(3, Count("SELECT COUNT(*) FROM SalesOrderLine WHERE SalesOrder = @Oid", "@Oid", orderOid));
+			Assert.Equal(9m, HelperObject.ObjectToDecimal(TestDatabase.Scalar("SELECT Price FROM SalesOrderLine WHERE SalesOrder = @Oid AND Stock = 1", "@Oid", orderOid)));
+			Assert.Contains("Made sales order", HelperObject.ObjectToString(TestDatabase.Scalar("SELECT InternalNotes FROM SalesQuote WHERE Oid = @Oid", "@Oid", oid)));
+		}
+
+		/// <summary>D11: the lines with a supplier go on one purchase order per supplier.</summary>
+		[Fact]
+		public void QuoteMakesOnePurchaseOrderPerSupplier()
+		{
+			int oid = MakeQuote();
+			TestDatabase.Execute("UPDATE SalesQuoteLine SET SupplierOverridePrice = 5 WHERE SalesQuote = @Oid", "@Oid", oid);
+			TestDatabase.Execute("UPDATE SalesQuoteLine SET SupplierPayableAccount = 20 WHERE SalesQuote = @Oid", "@Oid", oid);
+			SalesQuoteEdit form = OpenQuote(oid);
+			TestDatabase.Call(form, "button_MakePurchaseOrder_Click", null, EventArgs.Empty);
+			PurchaseOrderEdit order = Application.OpenForms.OfType<PurchaseOrderEdit>().Single();
+			Assert.True(order.HandleAccept(), order.StatusStripText);
+			Close(order);
+			Assert.Equal(3, Count("SELECT COUNT(*) FROM PurchaseOrderLine INNER JOIN PurchaseOrder ON PurchaseOrder.Oid = PurchaseOrderLine.PurchaseOrder WHERE PurchaseOrder.SalesQuote = @Oid AND PurchaseOrder.PayableAccount = 20", "@Oid", oid));
+		}
+
+		/// <summary>D12: contracts by item, once per window, need an expiry date.</summary>
+		[Fact]
+		public void QuoteMakesContractsPerItem()
+		{
+			int oid = MakeQuote();
+			TestDatabase.Execute("UPDATE SalesQuote SET ExpiryDate = @Date WHERE Oid = @Oid", "@Date", DateTime.Today.AddMonths(6), "@Oid", oid);
+			SalesQuoteEdit form = OpenQuote(oid);
+			try
+			{
+				TestDatabase.Call(form, "button_MakeReceivableContract_Items_Click", null, EventArgs.Empty);
+				Assert.Equal(3, Count("SELECT COUNT(*) FROM ReceivableContract WHERE ContractRef LIKE 'HO%' AND ReceivableAccount = 10"));
+				TestDatabase.Call(form, "button_MakeReceivableContract_Items_Click", null, EventArgs.Empty);
+				Assert.Equal(3, Count("SELECT COUNT(*) FROM ReceivableContract WHERE ContractRef LIKE 'HO%'"));
+			}
+			finally
+			{
+				Close(form);
+			}
+		}
+
+		/// <summary>D13: resetting the selling price takes the account's contract prices again.</summary>
+		[Fact]
+		public void ResetSellingPriceUsesContracts()
+		{
+			int oid = MakeQuote();
+			DataSet quote = receivableService.GetSalesQuoteDataSet(oid);
+			foreach (DataRow row in quote.Tables["SalesQuoteLine"].Rows)
+				new SalesQuoteLineDR(row).Price = 50;
+			quote = receivableService.SalesQuoteResetSellingPriceAndDiscount(quote);
+			Assert.Equal(9m, new SalesQuoteLineDR(quote.Tables["SalesQuoteLine"].Select("Stock = 1")[0]).Price);
+		}
+
+		/// <summary>D15: the copy is a new quote with the same lines and no account.</summary>
+		[Fact]
+		public void QuoteIsCopiedIntoNewQuote()
+		{
+			int oid = MakeQuote();
+			SalesQuoteEdit form = OpenQuote(oid);
+			TestDatabase.Call(form, "button_CopyQuote_Click", null, EventArgs.Empty);
+			SalesQuoteEdit copy = Application.OpenForms.OfType<SalesQuoteEdit>().Single();
+			try
+			{
+				SalesQuoteDR copyDR = new SalesQuoteDR(copy.DataSet);
+				Assert.NotEqual(new SalesQuoteDR(receivableService.GetSalesQuoteDataSet(oid)).Code, copyDR.Code);
+				Assert.Equal(3, copy.DataSet.Tables["SalesQuoteLine"].Rows.Count);
+			}
+			finally
+			{
+				Close(copy);
+			}
+		}
+
+		/// <summary>D25, D27: search by code and by keywords; the summary shows the account.</summary>
+		[Fact]
+		public void AccountBrowseSearchesByCodeAndKeywords()
+		{
+			ReceivableAccountBrowse browse = new ReceivableAccountBrowse();
+			browse.Show();
+			try
+			{
+				browse.upperCaseEdit_Code.Text = "ACM";
+				browse.HandleSearch();
+				DataGridViewBase grid = TestDatabase.Field<DataGridViewBase>(browse, "dataGridViewBase1");
+				Assert.Equal(1, grid.Rows.Count);
+				browse.upperCaseEdit_Code.Text = "";
+				browse.generalTextEdit_Keywords.Text = "beta trading";
+				browse.HandleSearch();
+				Assert.Equal("BETA", ((DataRowView)grid.Rows[0].DataBoundItem)["Code"]);
+				Assert.Contains("Beta Ltd", receivableService.GetReceivableAccountSummaryHtml(11));
+			}
+			finally
+			{
+				Close(browse);
+			}
+		}
+
+		/// <summary>D16, D26: a new account saved through the edit form gets its Account and ReceivableAccount rows; delete removes them.</summary>
+		[Fact]
+		public void AccountIsAddedThroughEditFormAndDeleted()
+		{
+			ReceivableAccountEdit form = new ReceivableAccountEdit();
+			form.DataSet = receivableService.GetNewReceivableAccountDataSet();
+			form.Show();
+			DataRow account = form.DataSet.Tables["Account"].Rows[0];
+			account["Code"] = "GAMMA";
+			account["Description"] = "Gamma";
+			account["AccountType"] = 1;
+			Assert.True(form.HandleAccept(), form.StatusStripText);
+			Close(form);
+			int oid = Count("SELECT Oid FROM Account WHERE Code = 'GAMMA'");
+			Assert.Equal(1, Count("SELECT COUNT(*) FROM ReceivableAccount WHERE Oid = @Oid", "@Oid", oid));
+			receivableService.DeleteReceivableAccount(oid);
+			Assert.Equal(0, Count("SELECT COUNT(*) FROM Account WHERE Oid = @Oid", "@Oid", oid));
+		}
+
+		/// <summary>D16, D18, D20: the account opens with its contracts; selected contracts are updated and deleted in bulk; the report lists them.</summary>
+		[Fact]
+		public void AccountContractsAreListedUpdatedAndDeleted()
+		{
+			ReceivableAccountEdit form = new ReceivableAccountEdit();
+			form.DataSet = receivableService.GetReceivableAccountDataSet(true, 10, false, true);
+			form.Show();
+			try
+			{
+				Assert.Contains("ACME", form.Text);
+				Veldazo.Report.ReceivableContractReport report = new Veldazo.Report.ReceivableContractReport();
+				report.ReceivableAccountOid = 10;
+				report.Init();
+				report.CreateDocument();
+				Assert.Contains("C-FIX", report.DocumentText);
+				TestDatabase.Call(form, "LoadReceivableContracts");
+				DataGridViewBase grid = TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase_ReceivableContracts");
+				Assert.Equal(2, grid.Rows.Count);
+				grid.SelectAll();
+				TestDatabase.Field<UpperCaseEdit>(form, "upperCaseEdit_NewContractRef").Text = "NEWREF";
+				TestDatabase.Call(form, "button_UpdateSelectedContracts_Click", null, EventArgs.Empty);
+				Assert.Equal(2, Count("SELECT COUNT(*) FROM ReceivableContract WHERE ContractRef = 'NEWREF'"));
+				grid.SelectAll();
+				TestDatabase.Call(form, "button_DeleteSelectedContracts_Click", null, EventArgs.Empty);
+				Assert.Equal(0, Count("SELECT COUNT(*) FROM ReceivableContract WHERE ReceivableAccount = 10"));
+			}
+			finally
+			{
+				Close(form);
+			}
+		}
+
+		/// <summary>D19: a contract file loads its valid rows; an unknown stock code is an error line.</summary>
+		[Fact]
+		public void ContractCsvLoadsValidRowsAndReportsErrors()
+		{
+			string path = Path.Combine(Path.GetTempPath(), "contracts-" + Guid.NewGuid().ToString("N") + ".csv");
+			File.WriteAllText(path, "StockCode,Price,DiscountPercent,ContractRef\r\nWASHER,0.8,0,CSV1\r\nNOSUCH,1,0,CSV2\r\n");
+			DataSet errors = receivableService.LoadReceivableContractForReceivableAccount(11, HelperImport.LoadTableFromCSV(path, "TableName"));
+			Assert.True(LLErrorDR.DataSetContainsErrors(errors));
+			Assert.Equal(1, Count("SELECT COUNT(*) FROM ReceivableContract WHERE ReceivableAccount = 11 AND ContractRef = 'CSV1'"));
+			Assert.Equal(0, Count("SELECT COUNT(*) FROM ReceivableContract WHERE ContractRef = 'CSV2'"));
+		}
+
+		/// <summary>D21, D22: invoices are made for the account's delivered orders, then printed and marked sent.</summary>
+		[Fact]
+		public void AccountInvoicesDeliveredOrdersThenPrintsThem()
+		{
+			TestDatabase.Execute("INSERT INTO SalesOrder (Oid, Code, ReceivableAccount, PackingSlipStatus, Status) VALUES (1, 'S1', 10, @Logged, @Open)",
+				"@Logged", (int)enumPackingSlipStatus.LOGGED, "@Open", (int)enumSalesOrderStatus.Open);
+			TestDatabase.Execute("INSERT INTO SalesOrderLine (SalesOrder, Stock, Quantity, Price, DiscountPercent) VALUES (1, 1, 2, 10, 10)");
+			ReceivableAccountEdit form = new ReceivableAccountEdit();
+			form.DataSet = receivableService.GetReceivableAccountDataSet(true, 10, false, true);
+			form.Show();
+			try
+			{
+				TestDatabase.Call(form, "button_CreateInvoices_Click", null, EventArgs.Empty);
+				Assert.Equal(18m, HelperObject.ObjectToDecimal(TestDatabase.Scalar("SELECT Amount FROM ReceivableInvoice WHERE SalesOrder = 1")));
+				Assert.Equal(18m, HelperObject.ObjectToDecimal(TestDatabase.Scalar("SELECT Balance FROM Account WHERE Oid = 10")));
+				TestDatabase.Call(form, "button_TransportInvoices_Click", null, EventArgs.Empty);
+				Assert.Equal(0, Count("SELECT COUNT(*) FROM ReceivableInvoice WHERE InvoiceDeliveredDateTime IS NULL"));
+			}
+			finally
+			{
+				Close(form);
+			}
+		}
+
+		/// <summary>D28: a recurring invoice added through its edit form is listed by the browse.</summary>
+		[Fact]
+		public void RecurringInvoiceIsAddedAndListed()
+		{
+			DataSet dataSet = ReceivableRecurringInvoiceDR.ConstructDataSet();
+			ReceivableRecurringInvoiceDR dr = new ReceivableRecurringInvoiceDR(dataSet);
+			dr.Reference = "RENT";
+			dr.ReceivableAccount = 10;
+			ReceivableRecurringInvoiceEdit form = new ReceivableRecurringInvoiceEdit();
+			form.DataSet = dataSet;
+			form.Show();
+			Assert.True(form.HandleAccept(), form.StatusStripText);
+			Close(form);
+			ReceivableRecurringInvoiceBrowse browse = new ReceivableRecurringInvoiceBrowse();
+			browse.Show();
+			try
+			{
+				Assert.Equal(1, TestDatabase.Field<DataGridViewBase>(browse, "dataGridViewBase1").Rows.Count);
+			}
+			finally
+			{
+				Close(browse);
+			}
+		}
+	}
+}
