@@ -132,6 +132,43 @@ namespace Veldazo.Tests
 			Assert.Throws<Exception>(() => receivableService.LockSalesQuote(oid));
 		}
 
+		/// <summary>D7: sending by email goes to the SMTP server of the settings; the quote is marked sent.</summary>
+		[Fact]
+		public void QuoteIsSentByEmailThroughSmtpServer()
+		{
+			int oid = MakeQuote();
+			System.Net.Sockets.TcpListener listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+			listener.Start();
+			TestDatabase.Execute("UPDATE EmailManager SET SMTPHost = '127.0.0.1', SMTPPort = @Port", "@Port", ((System.Net.IPEndPoint)listener.LocalEndpoint).Port);
+			System.Text.StringBuilder received = new System.Text.StringBuilder();
+			System.Threading.Thread sink = new System.Threading.Thread(() =>
+			{
+				using (System.Net.Sockets.TcpClient client = listener.AcceptTcpClient())
+				using (StreamReader reader = new StreamReader(client.GetStream()))
+				using (StreamWriter writer = new StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+				{
+					writer.WriteLine("220 sink");
+					bool data = false;
+					for (string line; (line = reader.ReadLine()) != null; )
+					{
+						received.AppendLine(line);
+						if (data) { if (line == ".") { data = false; writer.WriteLine("250 ok"); } continue; }
+						string command = line.Length >= 4 ? line.Substring(0, 4).ToUpper() : line;
+						if (command == "DATA") { data = true; writer.WriteLine("354 go"); }
+						else if (command == "QUIT") { writer.WriteLine("221 bye"); break; }
+						else writer.WriteLine("250 ok");
+					}
+				}
+			});
+			sink.Start();
+			receivableService.SalesQuoteSendQuote(oid, "buyer@example.com", enumCommunicationTransportMethod.Email);
+			sink.Join(5000);
+			listener.Stop();
+			Assert.Contains("buyer@example.com", received.ToString());
+			Assert.Contains("BOLT", received.ToString());
+			Assert.Equal(1, Count("SELECT COUNT(*) FROM SalesQuote WHERE Oid = @Oid AND TransportDateTime IS NOT NULL", "@Oid", oid));
+		}
+
 		/// <summary>D8: the preview shows each line and the total; without discount the nett price is the price.</summary>
 		[Fact]
 		public void QuoteReportShowsLinesAndTotal()

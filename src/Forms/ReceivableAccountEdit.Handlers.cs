@@ -9,6 +9,18 @@ namespace Veldazo
 	/// <summary>The handlers the designer part wires that the code part does not hold.</summary>
 	public partial class ReceivableAccountEdit
 	{
+		/// <summary>Mono leaves the first tab unpainted after Load removes tabs; selecting another tab and back paints it.</summary>
+		protected override void OnShown(EventArgs e)
+		{
+			base.OnShown(e);
+			int index = tabControl1.SelectedIndex;
+			if (tabControl1.TabCount > 1)
+			{
+				tabControl1.SelectedIndex = (index + 1) % tabControl1.TabCount;
+				tabControl1.SelectedIndex = index;
+			}
+		}
+
 		/// <summary>Shows a long task's progress in the status strip at once.</summary>
 		public void DisplayProgress(string text)
 		{
