@@ -264,6 +264,110 @@ namespace Veldazo.Tests
 			}
 		}
 
+		/// <summary>D4: a national price file item picked in its browse becomes a stock item and a quote line.</summary>
+		[Fact]
+		public void NationalStockItemIsAddedAsQuoteLine()
+		{
+			TestDatabase.Execute("INSERT INTO NationalStock (Code, Description, Price, BuyPrice) VALUES ('NPF1', 'National widget', 20, 12)");
+			SalesQuoteEdit form = new SalesQuoteEdit();
+			form.DataSet = receivableService.GetNewSalesQuoteDataSet();
+			form.Show();
+			try
+			{
+				TestDatabase.Field<ReceivableAccountLookUp>(form, "receivableAccountLookUp_ReceivableAccount").IntValue = 10;
+				TestDatabase.Field<BranchLookUp>(form, "branchLookUp_Branch").IntValue = 1;
+				TestDatabase.Call(form, "button_NationalStock_Click", null, EventArgs.Empty);
+				NationalStockBrowse browse = Application.OpenForms.OfType<NationalStockBrowse>().Single();
+				TestDatabase.Field<UpperCaseEdit>(browse, "upperCaseEdit_Code").Text = "NPF";
+				browse.HandleSearch();
+				Assert.True(browse.HandleAccept(), browse.StatusStripText);
+				Close(browse);
+				TestDatabase.Field<QuantityEdit>(form, "quantityEdit_Quantity").DecimalValue = 2;
+				TestDatabase.Call(form, "button_AddStock_Click", null, EventArgs.Empty);
+				SalesQuoteLineDR line = new SalesQuoteLineDR(form.DataSet.Tables["SalesQuoteLine"].Rows[0]);
+				Assert.Equal(Count("SELECT Oid FROM Stock WHERE Code = 'NPF1'"), line.Stock);
+				Assert.Equal(20m, line.Price);
+				Assert.Equal(12m, line.CostPriceMarginReport);
+			}
+			finally
+			{
+				Close(form);
+			}
+		}
+
+		/// <summary>D6, D13, D14: an attachment is saved with the quote; the margin sets the prices; the email becomes a contact.</summary>
+		[Fact]
+		public void QuoteAttachmentMarginAndEmailContact()
+		{
+			int oid = MakeQuote();
+			string file = Path.GetTempFileName();
+			SalesQuoteEdit form = OpenQuote(oid);
+			try
+			{
+				TestDatabase.Call(form, "HandleAddFileAttachment");
+				SalesQuoteFileAttachmentEdit attachment = Application.OpenForms.OfType<SalesQuoteFileAttachmentEdit>().Single();
+				TestDatabase.Field<PathFilenameEdit>(attachment, "pathFilenameEdit1").Text = file;
+				Assert.True(attachment.HandleAccept());
+				Close(attachment);
+				TestDatabase.Field<PercentEdit>(form, "percentEdit_RequiredMargin").DecimalValue = 50;
+				TestDatabase.Call(form, "button_SetMarginAdjustSellingPrice_Click", null, EventArgs.Empty);
+				Assert.True(form.HandleAccept(), form.StatusStripText);
+				Assert.Equal(file, TestDatabase.Scalar("SELECT PathAndFilename FROM SalesQuoteFileAttachment WHERE SalesQuote = @Oid", "@Oid", oid));
+				Assert.Equal(12m, HelperObject.ObjectToDecimal(TestDatabase.Scalar("SELECT Price FROM SalesQuoteLine WHERE SalesQuote = @Oid AND Stock = 1", "@Oid", oid)));
+				form.DataSet.Tables["SalesQuote"].Rows[0]["LastManualEmailAddress"] = "buyer@example.com";
+				TestDatabase.Field<GeneralTextEdit>(form, "generalTextEdit_LastManualEmailAddress").Text = "buyer@example.com";
+				TestDatabase.Field<NameEdit>(form, "nameEdit_NewEmailContactName").Text = "Buyer";
+				TestDatabase.Call(form, "button_AddEmailToContacts_Click", null, EventArgs.Empty);
+				Assert.Equal(1, Count("SELECT COUNT(*) FROM ContactPoint WHERE Entity = 1 AND DeliveryAddress = 'buyer@example.com' AND Type = @Email", "@Email", (int)enumContactPointType.Email));
+			}
+			finally
+			{
+				Close(form);
+			}
+		}
+
+		/// <summary>D10: every quote line is appended to an existing order after its own lines.</summary>
+		[Fact]
+		public void QuoteLinesAreCopiedIntoExistingSalesOrder()
+		{
+			int oid = MakeQuote();
+			TestDatabase.Execute("INSERT INTO SalesOrder (Oid, Code, ReceivableAccount) VALUES (5, 'S5', 10)");
+			TestDatabase.Execute("INSERT INTO SalesOrderLine (SalesOrder, SortOrder, Stock, Quantity, Price) VALUES (5, 10, 1, 1, 10)");
+			SalesQuoteEdit form = OpenQuote(oid);
+			TestDatabase.Field<SalesOrderLookUp>(form, "salesOrderLookUp1").IntValue = 5;
+			TestDatabase.Call(form, "button_CopyToSalesOrder_Click", null, EventArgs.Empty);
+			SalesOrderEdit order = Application.OpenForms.OfType<SalesOrderEdit>().Single();
+			Assert.True(order.HandleAccept(), order.StatusStripText);
+			Close(order);
+			Assert.Equal(4, Count("SELECT COUNT(*) FROM SalesOrderLine WHERE SalesOrder = 5"));
+			Assert.Equal(oid, Count("SELECT SalesQuote FROM SalesOrder WHERE Oid = 5"));
+		}
+
+		/// <summary>D24: the customer stock file has the account's prices; exported contracts load into another account.</summary>
+		[Fact]
+		public void StockFileAndContractsAreExported()
+		{
+			string stockFile = Path.GetTempFileName(), contractFile = Path.GetTempFileName() + ".csv";
+			ReceivableAccountEdit form = new ReceivableAccountEdit();
+			form.DataSet = receivableService.GetReceivableAccountDataSet(true, 10, false, true);
+			form.Show();
+			try
+			{
+				TestDatabase.Field<PathFilenameEdit>(form, "pathFilenameEdit_StockExport").Text = stockFile;
+				TestDatabase.Call(form, "button1_Click", null, EventArgs.Empty);
+				Assert.Contains("\"BOLT\",\"Bolt\",9", File.ReadAllText(stockFile));
+				TestDatabase.Field<PathFilenameEdit>(form, "pathFilenameEdit_NewContractCsvFilename").Text = contractFile;
+				TestDatabase.Call(form, "button_ExportContract_Click", null, EventArgs.Empty);
+			}
+			finally
+			{
+				Close(form);
+			}
+			DataSet errors = receivableService.LoadReceivableContractForReceivableAccount(11, HelperImport.LoadTableFromCSV(contractFile, "TableName"));
+			Assert.False(LLErrorDR.DataSetContainsErrors(errors));
+			Assert.Equal(9m, HelperObject.ObjectToDecimal(TestDatabase.Scalar("SELECT Price FROM ReceivableContract WHERE ReceivableAccount = 11 AND ContractRef = 'C-BOLT'")));
+		}
+
 		/// <summary>D25, D27: search by code and by keywords; the summary shows the account.</summary>
 		[Fact]
 		public void AccountBrowseSearchesByCodeAndKeywords()

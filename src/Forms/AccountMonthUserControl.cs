@@ -17,6 +17,7 @@ namespace Veldazo
 		private void InitializeComponent()
 		{
 			this.dataGridViewBase1 = new DataGridViewBase();
+			this.dataGridViewBase1.AutoGenerateColumns = true;
 			this.dataGridViewBase1.Dock = DockStyle.Fill;
 			this.dataGridViewBase1.TabIndex = 0;
 			this.Controls.Add(this.dataGridViewBase1);

@@ -21,6 +21,7 @@ namespace Veldazo
 		private void InitializeComponent()
 		{
 			this.dataGridViewBase1 = new DataGridViewBase();
+			this.dataGridViewBase1.AutoGenerateColumns = true;
 			this.button_EmailCopy = new ReadOnlyButton();
 			this.dataGridViewBase1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			this.dataGridViewBase1.Location = new Point(3, 32);

@@ -20,7 +20,9 @@ namespace Veldazo
 		private void InitializeComponent()
 		{
 			this.dataGridViewBase_Instigators = new DataGridViewBase();
+			this.dataGridViewBase_Instigators.AutoGenerateColumns = true;
 			this.dataGridViewBase_Settlors = new DataGridViewBase();
+			this.dataGridViewBase_Settlors.AutoGenerateColumns = true;
 			this.label_Totals = new System.Windows.Forms.Label();
 			this.dataGridViewBase_Instigators.Location = new Point(3, 3);
 			this.dataGridViewBase_Instigators.Size = new Size(294, 265);

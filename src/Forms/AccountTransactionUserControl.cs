@@ -18,6 +18,7 @@ namespace Veldazo
 		private void InitializeComponent()
 		{
 			this.dataGridViewBase1 = new DataGridViewBase();
+			this.dataGridViewBase1.AutoGenerateColumns = true;
 			this.Button_Add = new System.Windows.Forms.Button();
 			this.Button_Reverse = new System.Windows.Forms.Button();
 			this.dataGridViewBase1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;

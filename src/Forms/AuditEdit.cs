@@ -21,6 +21,7 @@ namespace Veldazo
 		{
 			this.label_Audit = new System.Windows.Forms.Label();
 			this.dataGridViewBase_Lines = new DataGridViewBase();
+			this.dataGridViewBase_Lines.AutoGenerateColumns = true;
 			this.label_Audit.Location = new Point(12, 9);
 			this.label_Audit.Size = new Size(760, 60);
 			this.dataGridViewBase_Lines.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;

@@ -25,6 +25,7 @@ namespace Veldazo
 			this.upperCaseEdit_Code = new UpperCaseEdit();
 			this.generalTextEdit_Keywords = new GeneralTextEdit();
 			this.dataGridViewBase1 = new DataGridViewBase();
+			this.dataGridViewBase1.AutoGenerateColumns = true;
 			this.label1 = new System.Windows.Forms.Label();
 			this.label2 = new System.Windows.Forms.Label();
 			this.label1.Location = new Point(12, 15);
@@ -68,17 +69,14 @@ namespace Veldazo
 			{
 				ServiceFactory factory = ClientApplicationManager.Instance.NationalStockFactory ?? ClientApplicationManager.Instance.Factory;
 				string sql = "SELECT TOP 500 * FROM NationalStock WHERE Code LIKE @Code";
-				string keywords = generalTextEdit_Keywords.Text.Trim();
-				object[] parameters = new object[2 + 2 * HelperString.FieldCount(keywords, ' ')];
-				parameters[0] = "@Code";
-				parameters[1] = upperCaseEdit_Code.Text + "%";
-				for (int i = 0; keywords.Length > 0 && i < HelperString.FieldCount(keywords, ' '); i++)
+				System.Collections.Generic.List<object> parameters = new System.Collections.Generic.List<object> { "@Code", upperCaseEdit_Code.Text + "%" };
+				foreach (string word in generalTextEdit_Keywords.Text.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
 				{
-					sql += " AND Code + ' ' + ISNULL(Description, '') LIKE @Word" + i;
-					parameters[2 + 2 * i] = "@Word" + i;
-					parameters[3 + 2 * i] = "%" + HelperString.Field(keywords, i, ' ') + "%";
+					sql += " AND Code + ' ' + ISNULL(Description, '') LIKE @Word" + parameters.Count;
+					parameters.Add("@Word" + parameters.Count);
+					parameters.Add("%" + word + "%");
 				}
-				dataGridViewBase1.DataSource = factory.DataAccess.GetDataTable(sql + " ORDER BY Code", parameters);
+				dataGridViewBase1.DataSource = factory.DataAccess.GetDataTable(sql + " ORDER BY Code", parameters.ToArray());
 				StatusStripText = "Count: " + dataGridViewBase1.Rows.Count;
 			}
 			catch (Exception ex)
@@ -96,15 +94,18 @@ namespace Veldazo
 
 		public override bool HandleAccept()
 		{
-			DataRow row = dataGridViewBase1.GetHighlightedDataRowFromDataGridView();
-			if (row == null)
+			try
 			{
-				StatusStripText = "Highlight a national stock item";
+				DataRow row = dataGridViewBase1.GetHighlightedDataRowFromDataGridView();
+				if (AcceptHandler != null)
+					AcceptHandler(new NationalStockDR(row));
+				return true;
+			}
+			catch (Exception ex)
+			{
+				StatusStripText = ex.Message;
 				return false;
 			}
-			if (AcceptHandler != null)
-				AcceptHandler(new NationalStockDR(row));
-			return true;
 		}
 	}
 }
