@@ -392,7 +392,7 @@ namespace Veldazo.Tests
 			}
 		}
 
-		/// <summary>D16, D26: a new account saved through the edit form gets its Account and ReceivableAccount rows; delete removes them.</summary>
+		/// <summary>D16, D17, D26: a new account saved through the edit form gets its Account, ReceivableAccount and audit rows; delete removes it.</summary>
 		[Fact]
 		public void AccountIsAddedThroughEditFormAndDeleted()
 		{
@@ -407,6 +407,14 @@ namespace Veldazo.Tests
 			Close(form);
 			int oid = Count("SELECT Oid FROM Account WHERE Code = 'GAMMA'");
 			Assert.Equal(1, Count("SELECT COUNT(*) FROM ReceivableAccount WHERE Oid = @Oid", "@Oid", oid));
+			form = new ReceivableAccountEdit();
+			form.DataSet = receivableService.GetReceivableAccountDataSet(true, oid, false, true);
+			form.Show();
+			TestDatabase.Call(form, "button_Audit_Click", null, EventArgs.Empty);
+			AuditEdit audit = Application.OpenForms.OfType<AuditEdit>().Single();
+			Assert.Contains("GAMMA", audit.DataSet.Tables["AuditLine"].Rows[0]["Details"].ToString());
+			Close(audit);
+			Close(form);
 			receivableService.DeleteReceivableAccount(oid);
 			Assert.Equal(0, Count("SELECT COUNT(*) FROM Account WHERE Oid = @Oid", "@Oid", oid));
 		}
@@ -455,7 +463,7 @@ namespace Veldazo.Tests
 			Assert.Equal(0, Count("SELECT COUNT(*) FROM ReceivableContract WHERE ContractRef = 'CSV2'"));
 		}
 
-		/// <summary>D21, D22: invoices are made for the account's delivered orders, then printed and marked sent.</summary>
+		/// <summary>D21-D23: invoices are made for the account's delivered orders, show on the allocation tab, then are printed and marked sent.</summary>
 		[Fact]
 		public void AccountInvoicesDeliveredOrdersThenPrintsThem()
 		{
@@ -470,6 +478,8 @@ namespace Veldazo.Tests
 				TestDatabase.Call(form, "button_CreateInvoices_Click", null, EventArgs.Empty);
 				Assert.Equal(18m, HelperObject.ObjectToDecimal(TestDatabase.Scalar("SELECT Amount FROM ReceivableInvoice WHERE SalesOrder = 1")));
 				Assert.Equal(18m, HelperObject.ObjectToDecimal(TestDatabase.Scalar("SELECT Balance FROM Account WHERE Oid = 10")));
+				form.tabControl1.SelectedTab = TestDatabase.Field<TabPage>(form, "tabPage_Allocation");
+				Assert.Contains("Debits 18.00", TestDatabase.Field<Label>(TestDatabase.Field<AccountTransactionAllocateUserControl>(form, "accountTransactionAllocateUserControl1"), "label_Totals").Text);
 				TestDatabase.Call(form, "button_TransportInvoices_Click", null, EventArgs.Empty);
 				Assert.Equal(0, Count("SELECT COUNT(*) FROM ReceivableInvoice WHERE InvoiceDeliveredDateTime IS NULL"));
 			}

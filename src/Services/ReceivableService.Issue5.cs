@@ -78,7 +78,10 @@ namespace Veldazo
 			return dataSet;
 		}
 
-		/// <summary>Saves the account: a code is required and unique; a new account's ReceivableAccount row takes the Account's new Oid.</summary>
+		/// <summary>
+		/// Saves the account: a code is required and unique; a new account's ReceivableAccount row takes the Account's new
+		/// Oid; the account's audit record notes who changed it and a line lists the changes.
+		/// </summary>
 		public DataSet SetReceivableAccountDataSet(bool returnDataSet, DataSet dataSet)
 		{
 			AccountDR accountDR = new AccountDR(dataSet);
@@ -86,9 +89,18 @@ namespace Veldazo
 				throw new Exception("An account code must be entered");
 			if (HelperObject.ObjectToInt(dataAccess.ExecuteScalar("SELECT COUNT(*) FROM Account WHERE Code = @Code AND Oid <> @Oid", "@Code", accountDR.Code, "@Oid", accountDR.Oid)) > 0)
 				throw new Exception("Account code " + accountDR.Code + " is already used");
+			string changes = HelperDataSet.GetMemberChangedDetails(dataSet);
 			dataAccess.BeginTransaction();
 			try
 			{
+				string user = ClientApplicationManager.Instance.UserDescription;
+				if (accountDR.Audit == 0)
+					accountDR.Audit = HelperObject.ObjectToInt(dataAccess.ExecuteScalar("INSERT INTO Audit (CreatedDateTime, CreatedBy, ChangedDateTime, ChangedBy) VALUES (@Now, @User, @Now, @User); SELECT SCOPE_IDENTITY()",
+						"@Now", DateTime.Now, "@User", user));
+				else
+					dataAccess.ExecuteNonQuery("UPDATE Audit SET ChangedDateTime = @Now, ChangedBy = @User WHERE Oid = @Oid", "@Now", DateTime.Now, "@User", user, "@Oid", accountDR.Audit);
+				dataAccess.ExecuteNonQuery("INSERT INTO AuditLine (Audit, ChangedDateTime, ChangedBy, Details) VALUES (@Audit, @Now, @User, @Details)",
+					"@Audit", accountDR.Audit, "@Now", DateTime.Now, "@User", user, "@Details", changes);
 				MarkNewRowsAdded(dataSet.Tables["Account"]);
 				dataAccess.SaveTable(dataSet.Tables["Account"], "Account");
 				DataRow receivable = dataSet.Tables["ReceivableAccount"].Rows[0];
