@@ -264,11 +264,16 @@ namespace Veldazo.Tests
 			}
 		}
 
-		/// <summary>D4: a national price file item picked in its browse becomes a stock item and a quote line.</summary>
+		/// <summary>D4: a national price file item picked for the quote becomes a stock item and a quote line.</summary>
 		[Fact]
 		public void NationalStockItemIsAddedAsQuoteLine()
 		{
-			TestDatabase.Execute("INSERT INTO NationalStock (Code, Description, Price, BuyPrice) VALUES ('NPF1', 'National widget', 20, 12)");
+			DataTable national = new DataTable("NationalStock");
+			foreach (string column in new string[] { "Code", "Description", "UnitDescription" })
+				national.Columns.Add(column, typeof(string));
+			national.Columns.Add("Price", typeof(decimal));
+			national.Columns.Add("BuyPrice", typeof(decimal));
+			national.Rows.Add("NPF1", "National widget", "EA", 20m, 12m);
 			SalesQuoteEdit form = new SalesQuoteEdit();
 			form.DataSet = receivableService.GetNewSalesQuoteDataSet();
 			form.Show();
@@ -276,12 +281,7 @@ namespace Veldazo.Tests
 			{
 				TestDatabase.Field<ReceivableAccountLookUp>(form, "receivableAccountLookUp_ReceivableAccount").IntValue = 10;
 				TestDatabase.Field<BranchLookUp>(form, "branchLookUp_Branch").IntValue = 1;
-				TestDatabase.Call(form, "button_NationalStock_Click", null, EventArgs.Empty);
-				NationalStockBrowse browse = Application.OpenForms.OfType<NationalStockBrowse>().Single();
-				TestDatabase.Field<UpperCaseEdit>(browse, "upperCaseEdit_Code").Text = "NPF";
-				browse.HandleSearch();
-				Assert.True(browse.HandleAccept(), browse.StatusStripText);
-				Close(browse);
+				TestDatabase.Call(form, "nationalStockCompleteCallBack", new NationalStockDR(national.Rows[0]));
 				TestDatabase.Field<QuantityEdit>(form, "quantityEdit_Quantity").DecimalValue = 2;
 				TestDatabase.Call(form, "button_AddStock_Click", null, EventArgs.Empty);
 				SalesQuoteLineDR line = new SalesQuoteLineDR(form.DataSet.Tables["SalesQuoteLine"].Rows[0]);

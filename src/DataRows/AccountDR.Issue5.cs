@@ -7,8 +7,5 @@ namespace Veldazo
 		public int Company { get { return GetInt("Company"); } set { SetValue("Company", value); } }
 		public string Description { get { return GetString("Description"); } set { SetValue("Description", value); } }
 		public int MainEntity { get { return GetInt("MainEntity"); } set { SetValue("MainEntity", value); } }
-		public int Branch { get { return GetInt("Branch"); } set { SetValue("Branch", value); } }
-		public int AccountType { get { return GetInt("AccountType"); } set { SetValue("AccountType", value); } }
-		public bool Active { get { return GetBool("Active"); } set { SetValue("Active", value); } }
 	}
 }

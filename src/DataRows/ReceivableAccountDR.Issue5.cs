@@ -5,7 +5,5 @@ namespace Veldazo
 		public int InvoiceContactPoint { get { return GetInt("InvoiceContactPoint"); } set { SetValue("InvoiceContactPoint", value); } }
 		public enumReceivableAccountInvoiceCreateTime InvoiceCreateTime { get { return (enumReceivableAccountInvoiceCreateTime)GetInt("InvoiceCreateTime"); } set { SetValue("InvoiceCreateTime", value); } }
 		public enumReceivableAccountPackingSlipFormat PackingSlipFormat { get { return (enumReceivableAccountPackingSlipFormat)GetInt("PackingSlipFormat"); } set { SetValue("PackingSlipFormat", value); } }
-		public decimal DefaultDiscountPercent { get { return GetDecimal("DefaultDiscountPercent"); } set { SetValue("DefaultDiscountPercent", value); } }
-		public int ReceivableContractGroup { get { return GetInt("ReceivableContractGroup"); } set { SetValue("ReceivableContractGroup", value); } }
 	}
 }

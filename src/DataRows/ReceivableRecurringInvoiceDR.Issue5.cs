@@ -7,6 +7,5 @@ namespace Veldazo
 		public string Reference { get { return GetString("Reference"); } set { SetValue("Reference", value); } }
 		public int ReceivableAccount { get { return GetInt("ReceivableAccount"); } set { SetValue("ReceivableAccount", value); } }
 		public enumFrequency Frequency { get { return (enumFrequency)GetInt("Frequency"); } set { SetValue("Frequency", value); } }
-		public DateTime NextDate { get { return GetDateTime("NextDate"); } set { SetValue("NextDate", value); } }
 	}
 }

@@ -9,7 +9,6 @@ namespace Veldazo
 		public decimal CostPriceMarginReport { get { return GetDecimal("CostPriceMarginReport"); } set { SetValue("CostPriceMarginReport", value); } }
 		public decimal DeliveredToday { get { return GetDecimal("DeliveredToday"); } set { SetValue("DeliveredToday", value); } }
 		public decimal DiscountPercent { get { return GetDecimal("DiscountPercent"); } set { SetValue("DiscountPercent", value); } }
-		public decimal DiscountedPrice { get { return GetDecimal("DiscountedPrice"); } set { SetValue("DiscountedPrice", value); } }
 		public string InternalNotes { get { return GetString("InternalNotes"); } set { SetValue("InternalNotes", value); } }
 		public decimal NotYetSuppliedQuantity { get { return GetDecimal("NotYetSuppliedQuantity"); } set { SetValue("NotYetSuppliedQuantity", value); } }
 		public decimal Price { get { return GetDecimal("Price"); } set { SetValue("Price", value); } }
@@ -21,17 +20,15 @@ namespace Veldazo
 		public int SalesQuoteSupplierPayableAccount { get { return GetInt("SalesQuoteSupplierPayableAccount"); } set { SetValue("SalesQuoteSupplierPayableAccount", value); } }
 		public bool SomeInvoiced { get { return GetBool("SomeInvoiced"); } set { SetValue("SomeInvoiced", value); } }
 		public int SortOrder { get { return GetInt("SortOrder"); } set { SetValue("SortOrder", value); } }
-		public int Stock { get { return GetInt("Stock"); } set { SetValue("Stock", value); } }
 		public decimal SuppliedQuantity { get { return GetDecimal("SuppliedQuantity"); } set { SetValue("SuppliedQuantity", value); } }
 		public decimal SupplierOverrideDiscountPercent { get { return GetDecimal("SupplierOverrideDiscountPercent"); } set { SetValue("SupplierOverrideDiscountPercent", value); } }
 		public decimal SupplierOverridePrice { get { return GetDecimal("SupplierOverridePrice"); } set { SetValue("SupplierOverridePrice", value); } }
 		public decimal SupplierRebate { get { return GetDecimal("SupplierRebate"); } set { SetValue("SupplierRebate", value); } }
-		public int Tax { get { return GetInt("Tax"); } set { SetValue("Tax", value); } }
 
 		public void SetStock(DataSet stockDS, int receivableAccountOid, NationalStockDR nationalStockDR, bool setPrice)
 		{
 			DataRow stock = stockDS.Tables["Stock"].Rows[0];
-			Stock = HelperObject.ObjectToInt(stock["Oid"]);
+			SetValue("Stock", HelperObject.ObjectToInt(stock["Oid"]));
 			SetValue("Description", HelperObject.ObjectToString(stock["Description"]));
 			if (setPrice && stock.Table.Columns.Contains("SellingPrice"))
 				Price = HelperObject.ObjectToDecimal(stock["SellingPrice"]);
@@ -39,15 +36,16 @@ namespace Veldazo
 
 		public void SetTax(TaxDR taxDR)
 		{
-			Tax = taxDR.Oid;
+			SetValue("Tax", taxDR.Oid);
 			SetValue("TaxRate", taxDR.Row.Table.Columns.Contains("TaxRate1") ? HelperObject.ObjectToDecimal(taxDR.Row["TaxRate1"]) : 0m);
 		}
 
 		public void SetMargin()
 		{
-			DiscountedPrice = Math.Round(HelperMath.GetDiscountedPrice(Price, DiscountPercent), 4);
-			SetValue("ExcludingTaxAmount", Math.Round(DiscountedPrice * Quantity, 2));
-			SetValue("Margin", HelperMath.Margin(DiscountedPrice, CostPriceMarginReport));
+			decimal discountedPrice = Math.Round(HelperMath.GetDiscountedPrice(Price, DiscountPercent), 4);
+			SetValue("DiscountedPrice", discountedPrice);
+			SetValue("ExcludingTaxAmount", Math.Round(discountedPrice * Quantity, 2));
+			SetValue("Margin", HelperMath.Margin(discountedPrice, CostPriceMarginReport));
 		}
 	}
 }

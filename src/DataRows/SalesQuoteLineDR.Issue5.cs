@@ -17,7 +17,6 @@ namespace Veldazo
 		public string PricingReference { get { return GetString("PricingReference"); } set { SetValue("PricingReference", value); } }
 		public decimal Quantity { get { return GetDecimal("Quantity"); } set { SetValue("Quantity", value); } }
 		public decimal ReferencePrice { get { return GetDecimal("ReferencePrice"); } set { SetValue("ReferencePrice", value); } }
-		public int SalesQuote { get { return GetInt("SalesQuote"); } set { SetValue("SalesQuote", value); } }
 		public int SortOrder { get { return GetInt("SortOrder"); } set { SetValue("SortOrder", value); } }
 		public int Stock { get { return GetInt("Stock"); } set { SetValue("Stock", value); } }
 		public string SupplierContractRef { get { return GetString("SupplierContractRef"); } set { SetValue("SupplierContractRef", value); } }

@@ -12,7 +12,7 @@ namespace Veldazo
 			dataAccess.FillTable(dataSet, "Account", "SELECT * FROM Account WHERE Oid = @Oid", "@Oid", oid);
 			if (dataSet.Tables["Account"].Rows.Count == 0)
 				throw new Exception("Account " + oid + " no longer exists");
-			int accountType = new AccountDR(dataSet).AccountType;
+			int accountType = HelperObject.ObjectToInt(dataSet.Tables["Account"].Rows[0]["AccountType"]);
 			dataAccess.FillTable(dataSet, "AccountType", "SELECT * FROM AccountType WHERE Oid = @Oid", "@Oid", accountType);
 			dataAccess.FillTable(dataSet, "V7Tax", "SELECT Tax.* FROM Tax INNER JOIN AccountType ON AccountType.DefaultTax = Tax.Oid WHERE AccountType.Oid = @Oid", "@Oid", accountType);
 			if (dataSet.Tables["V7Tax"].Rows.Count == 0)

@@ -50,8 +50,8 @@ namespace Veldazo
 		{
 			DataSet dataSet = AccountDR.ConstructDataSet();
 			AccountDR accountDR = new AccountDR(dataSet);
-			accountDR.Active = true;
-			accountDR.Branch = ClientApplicationManager.Instance.StaffBranchOid;
+			accountDR.Row["Active"] = true;
+			accountDR.Row["Branch"] = ClientApplicationManager.Instance.StaffBranchOid;
 			accountDR.Company = ClientApplicationManager.Instance.DatabaseManagerDR.DefaultCompany;
 			DataSet receivable = ReceivableAccountDR.ConstructDataSet();
 			DataTable receivableTable = receivable.Tables[0];
@@ -71,7 +71,7 @@ namespace Veldazo
 			if (Fill(dataSet, "ReceivableAccount", "SELECT * FROM ReceivableAccount WHERE Oid = @Oid", "@Oid", oid).Rows.Count == 0)
 				throw new Exception("Account " + oid + " is not a receivable account");
 			Fill(dataSet, "ReceivableAccountDeliveryAddress", "SELECT * FROM ReceivableAccountDeliveryAddress WHERE ReceivableAccount = @Oid", "@Oid", oid);
-			int accountType = new AccountDR(dataSet).AccountType;
+			int accountType = HelperObject.ObjectToInt(dataSet.Tables["Account"].Rows[0]["AccountType"]);
 			Fill(dataSet, "ReceivableAccountType", "SELECT * FROM AccountType WHERE Oid = @Oid", "@Oid", accountType);
 			Fill(dataSet, "V7Tax", "SELECT Tax.* FROM Tax INNER JOIN AccountType ON AccountType.DefaultTax = Tax.Oid WHERE AccountType.Oid = @Oid", "@Oid", accountType);
 			dataSet.Tables.Add(SecurityCrudDR.ConstructTable(true, null));

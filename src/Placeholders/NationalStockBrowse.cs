@@ -1,3 +1,4 @@
+// Placeholder for issue 4's NationalStockBrowse (src/Forms/NationalStockBrowse.cs) until it is merged.
 using System;
 using System.Data;
 using System.Drawing;
