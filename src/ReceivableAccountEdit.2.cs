@@ -837,7 +837,7 @@ namespace Veldazo
 
         /// <summary>
         /// A contact point of 0 means none is set, so the invoices are printed. A contact point of
-        /// type PRT or PHONE goes to the send path, any other type is printed locally.
+        /// type PRT or PHONE is printed locally, any other type (email) goes to the send path.
         /// </summary>
         private void SendOrPrint(int contactPointOid, List<int> invoiceOidList, string watermarkText)
         {
@@ -852,11 +852,11 @@ namespace Veldazo
                 ContactPointDR cpDR = new ContactPointDR(cpDS.Tables[0].Rows[0]);
                 if ((int)cpDR.Type == (int)enumContactPointType.PRT || (int)cpDR.Type == (int)enumContactPointType.PHONE)
                 {
-                    printInvoice = false;
+                    printInvoice = true;
                 }
                 else
                 {
-                    printInvoice = true;
+                    printInvoice = false;
                 }
             }
             // Invoices are marked sent only after Print returns, so an exception while printing

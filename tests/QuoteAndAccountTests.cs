@@ -132,15 +132,12 @@ namespace Veldazo.Tests
 			Assert.Throws<Exception>(() => receivableService.LockSalesQuote(oid));
 		}
 
-		/// <summary>D7: sending by email goes to the SMTP server of the settings; the quote is marked sent.</summary>
-		[Fact]
-		public void QuoteIsSentByEmailThroughSmtpServer()
+		/// <summary>A one-message SMTP server on a free local port, named in the EmailManager settings; the text it receives goes to the builder.</summary>
+		private static System.Threading.Thread StartSmtpSink(System.Text.StringBuilder received)
 		{
-			int oid = MakeQuote();
 			System.Net.Sockets.TcpListener listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
 			listener.Start();
 			TestDatabase.Execute("UPDATE EmailManager SET SMTPHost = '127.0.0.1', SMTPPort = @Port", "@Port", ((System.Net.IPEndPoint)listener.LocalEndpoint).Port);
-			System.Text.StringBuilder received = new System.Text.StringBuilder();
 			System.Threading.Thread sink = new System.Threading.Thread(() =>
 			{
 				using (System.Net.Sockets.TcpClient client = listener.AcceptTcpClient())
@@ -159,11 +156,21 @@ namespace Veldazo.Tests
 						else writer.WriteLine("250 ok");
 					}
 				}
+				listener.Stop();
 			});
 			sink.Start();
+			return sink;
+		}
+
+		/// <summary>D7: sending by email goes to the SMTP server of the settings; the quote is marked sent.</summary>
+		[Fact]
+		public void QuoteIsSentByEmailThroughSmtpServer()
+		{
+			int oid = MakeQuote();
+			System.Text.StringBuilder received = new System.Text.StringBuilder();
+			System.Threading.Thread sink = StartSmtpSink(received);
 			receivableService.SalesQuoteSendQuote(oid, "buyer@example.com", enumCommunicationTransportMethod.Email);
 			sink.Join(5000);
-			listener.Stop();
 			Assert.Contains("buyer@example.com", received.ToString());
 			Assert.Contains("BOLT", received.ToString());
 			Assert.Equal(1, Count("SELECT COUNT(*) FROM SalesQuote WHERE Oid = @Oid AND TransportDateTime IS NOT NULL", "@Oid", oid));
@@ -463,7 +470,7 @@ namespace Veldazo.Tests
 			Assert.Equal(0, Count("SELECT COUNT(*) FROM ReceivableContract WHERE ContractRef = 'CSV2'"));
 		}
 
-		/// <summary>D21-D23: invoices are made for the account's delivered orders, show on the allocation tab, then are printed and marked sent.</summary>
+		/// <summary>D21-D23: invoices are made for the account's delivered orders, show on the allocation tab, then are printed, or emailed to an email invoice contact, and marked sent.</summary>
 		[Fact]
 		public void AccountInvoicesDeliveredOrdersThenPrintsThem()
 		{
@@ -481,6 +488,16 @@ namespace Veldazo.Tests
 				form.tabControl1.SelectedTab = TestDatabase.Field<TabPage>(form, "tabPage_Allocation");
 				Assert.Contains("Debits 18.00", TestDatabase.Field<Label>(TestDatabase.Field<AccountTransactionAllocateUserControl>(form, "accountTransactionAllocateUserControl1"), "label_Totals").Text);
 				TestDatabase.Call(form, "button_TransportInvoices_Click", null, EventArgs.Empty);
+				Assert.Equal(0, Count("SELECT COUNT(*) FROM ReceivableInvoice WHERE InvoiceDeliveredDateTime IS NULL"));
+				TestDatabase.Execute("UPDATE SalesOrderLine SET SomeInvoiced = 0");
+				receivableService.SalesOrderInvoiceOutstandingPackingSlips(1, "", 0, DateTime.MinValue);
+				TestDatabase.Execute("INSERT INTO ContactPoint (Oid, Entity, Type, DeliveryAddress) VALUES (7, 1, @Email, 'accounts@acme.example')", "@Email", (int)enumContactPointType.Email);
+				form.DataSet.Tables["ReceivableAccount"].Rows[0]["InvoiceContactPoint"] = 7;
+				System.Text.StringBuilder received = new System.Text.StringBuilder();
+				System.Threading.Thread sink = StartSmtpSink(received);
+				TestDatabase.Call(form, "button_TransportInvoices_Click", null, EventArgs.Empty);
+				sink.Join(5000);
+				Assert.Contains("accounts@acme.example", received.ToString());
 				Assert.Equal(0, Count("SELECT COUNT(*) FROM ReceivableInvoice WHERE InvoiceDeliveredDateTime IS NULL"));
 			}
 			finally
