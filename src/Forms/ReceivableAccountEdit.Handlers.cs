@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace Veldazo
@@ -9,10 +10,23 @@ namespace Veldazo
 	/// <summary>The handlers the designer part wires that the code part does not hold.</summary>
 	public partial class ReceivableAccountEdit
 	{
-		/// <summary>Mono leaves the first tab unpainted after Load removes tabs; selecting another tab and back paints it.</summary>
+		/// <summary>
+		/// Mono leaves the first tab unpainted after Load removes tabs; selecting another tab and back paints it. Mono's
+		/// WebBrowser shows nothing, so there the summary tab shows the summary as text.
+		/// </summary>
 		protected override void OnShown(EventArgs e)
 		{
 			base.OnShown(e);
+			if (Type.GetType("Mono.Runtime") != null && tabControl1.TabPages.Contains(tabPage_Summary))
+			{
+				string html = rService.GetReceivableAccountSummaryHtml(new AccountDR(DataSet.Tables["Account"].Rows[0]).Oid);
+				html = Regex.Replace(Regex.Replace(html, "</t[dh]>", "\t"), "</(tr|h\\d|table)>", "\r\n");
+				TextBox summary = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill };
+				summary.Font = new System.Drawing.Font(System.Drawing.FontFamily.GenericMonospace, 9);
+				summary.Text = System.Net.WebUtility.HtmlDecode(Regex.Replace(html, "<[^>]*>", "")).Trim();
+				tabPage_Summary.Controls.Add(summary);
+				summary.BringToFront();
+			}
 			int index = tabControl1.SelectedIndex;
 			if (tabControl1.TabCount > 1)
 			{
