@@ -239,6 +239,30 @@ namespace Veldazo.Tests
 			}
 		}
 
+		/// <summary>D12: contracts by group take the first line's discount off the list price per group; without the role none are made.</summary>
+		[Fact]
+		public void QuoteMakesContractsPerGroupWithTheRole()
+		{
+			int oid = MakeQuote();
+			TestDatabase.Execute("DELETE FROM UserSecurityRole WHERE SecurityRole = 500");
+			SalesQuoteEdit form = OpenQuote(oid);
+			try
+			{
+				TestDatabase.Call(form, "button_MakeReceivableContract_Groups_Click", null, EventArgs.Empty);
+				Assert.Contains("does not have the security role", form.StatusStripText);
+				TestDatabase.Execute("INSERT INTO UserSecurityRole ([User], SecurityRole) VALUES (1, 500)");
+				TestDatabase.Call(form, "button_MakeReceivableContract_Groups_Click", null, EventArgs.Empty);
+				DataTable made = ClientApplicationManager.Instance.Factory.DataAccess.GetDataTable("SELECT StockGroup, DiscountPercent FROM ReceivableContract WHERE ContractRef LIKE 'HO%'");
+				Assert.Equal(1, made.Rows.Count);
+				Assert.Equal(1, HelperObject.ObjectToInt(made.Rows[0]["StockGroup"]));
+				Assert.Equal(10m, HelperObject.ObjectToDecimal(made.Rows[0]["DiscountPercent"]));
+			}
+			finally
+			{
+				Close(form);
+			}
+		}
+
 		/// <summary>D13: resetting the selling price takes the account's contract prices again.</summary>
 		[Fact]
 		public void ResetSellingPriceUsesContracts()
@@ -410,6 +434,9 @@ namespace Veldazo.Tests
 			account["Code"] = "GAMMA";
 			account["Description"] = "Gamma";
 			account["AccountType"] = 1;
+			Assert.False(form.HandleAccept());
+			Assert.Equal("An entity must be entered", form.StatusStripText);
+			account["MainEntity"] = 2;
 			Assert.True(form.HandleAccept(), form.StatusStripText);
 			Close(form);
 			int oid = Count("SELECT Oid FROM Account WHERE Code = 'GAMMA'");

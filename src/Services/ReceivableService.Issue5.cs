@@ -79,7 +79,7 @@ namespace Veldazo
 		}
 
 		/// <summary>
-		/// Saves the account: a code is required and unique; a new account's ReceivableAccount row takes the Account's new
+		/// Saves the account: a code (unique) and an entity are required; a new account's ReceivableAccount row takes the Account's new
 		/// Oid; the account's audit record notes who changed it and a line lists the changes.
 		/// </summary>
 		public DataSet SetReceivableAccountDataSet(bool returnDataSet, DataSet dataSet)
@@ -87,6 +87,8 @@ namespace Veldazo
 			AccountDR accountDR = new AccountDR(dataSet);
 			if (string.IsNullOrEmpty(accountDR.Code))
 				throw new Exception("An account code must be entered");
+			if (accountDR.MainEntity == 0)
+				throw new Exception("An entity must be entered");
 			if (HelperObject.ObjectToInt(dataAccess.ExecuteScalar("SELECT COUNT(*) FROM Account WHERE Code = @Code AND Oid <> @Oid", "@Code", accountDR.Code, "@Oid", accountDR.Oid)) > 0)
 				throw new Exception("Account code " + accountDR.Code + " is already used");
 			string changes = HelperDataSet.GetMemberChangedDetails(dataSet);
