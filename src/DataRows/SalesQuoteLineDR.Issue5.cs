@@ -8,7 +8,8 @@ namespace Veldazo
 		public string ClientNotes { get { return GetString("ClientNotes"); } set { SetValue("ClientNotes", value); } }
 		public decimal CostPriceMarginReport { get { return GetDecimal("CostPriceMarginReport"); } set { SetValue("CostPriceMarginReport", value); } }
 		public decimal DiscountPercent { get { return GetDecimal("DiscountPercent"); } set { SetValue("DiscountPercent", value); } }
-		public decimal DiscountedPrice { get { return GetDecimal("DiscountedPrice"); } set { SetValue("DiscountedPrice", value); } }
+		/// <summary>The price less the discount, worked out from them (the column holds it as last set by SetMargin).</summary>
+		public decimal DiscountedPrice { get { return Math.Round(HelperMath.GetDiscountedPrice(Price, DiscountPercent), 4); } set { SetValue("DiscountedPrice", value); } }
 		public string InternalNotes { get { return GetString("InternalNotes"); } set { SetValue("InternalNotes", value); } }
 		public enumSalesQuoteLineType LineType { get { return (enumSalesQuoteLineType)GetInt("LineType"); } set { SetValue("LineType", value); } }
 		public decimal Margin { get { return GetDecimal("Margin"); } set { SetValue("Margin", value); } }
@@ -49,7 +50,7 @@ namespace Veldazo
 		/// <summary>Works out the discounted price, the amounts with and without tax, and the margin on the cost.</summary>
 		public void SetMargin()
 		{
-			DiscountedPrice = Math.Round(HelperMath.GetDiscountedPrice(Price, DiscountPercent), 4);
+			DiscountedPrice = DiscountedPrice;
 			decimal amount = Math.Round(DiscountedPrice * Quantity, 2);
 			SetValue("ExcludingTaxAmount", amount);
 			SetValue("IncludingTaxAmount", Math.Round(amount * (100m + GetDecimal("TaxRate")) / 100m, 2));
