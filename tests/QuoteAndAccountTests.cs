@@ -453,7 +453,7 @@ namespace Veldazo.Tests
 			Assert.Equal(0, Count("SELECT COUNT(*) FROM Account WHERE Oid = @Oid", "@Oid", oid));
 		}
 
-		/// <summary>D16, D18, D20: the account opens with its contracts; selected contracts are updated and deleted in bulk; the report lists them.</summary>
+		/// <summary>D16, D18, D20, D24: the account opens, its delivery addresses are edited and saved with it; selected contracts are updated and deleted in bulk; the report lists them.</summary>
 		[Fact]
 		public void AccountContractsAreListedUpdatedAndDeleted()
 		{
@@ -463,6 +463,10 @@ namespace Veldazo.Tests
 			try
 			{
 				Assert.Contains("ACME", form.Text);
+				TestDatabase.Call(form, "button_EditDeliveryAddresses_Click", null, EventArgs.Empty);
+				form.DataSet.Tables["ReceivableAccountDeliveryAddress"].Rows.Add(null, null, "SITE", "1 Site Road", true);
+				Assert.True(form.HandleAccept(), form.StatusStripText);
+				Assert.Equal("1 Site Road", TestDatabase.Scalar("SELECT Address FROM ReceivableAccountDeliveryAddress WHERE ReceivableAccount = 10"));
 				Veldazo.Report.ReceivableContractReport report = new Veldazo.Report.ReceivableContractReport();
 				report.ReceivableAccountOid = 10;
 				report.Init();
