@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
@@ -105,9 +106,32 @@ namespace Veldazo
 		public string UnitDescription { get { return GetString("UnitDescription"); } }
 	}
 
-	// Issue 3
+	// Issue 3 (LoginNationalStock); issues 6 and 9 (the role lists)
 	public partial class ClientApplicationManager
 	{
+		/// <summary>True when the user holds every role of the list; otherwise the message names the first missing one.</summary>
+		public bool DoesUserContainSecurityRole(List<int> securityRoleOids, out string errorMessage)
+		{
+			errorMessage = "";
+			foreach (int role in securityRoleOids)
+			{
+				if (!DoesUserContainSecurityRole(role))
+				{
+					object description = Factory.DataAccess.ExecuteScalar("SELECT Description FROM SecurityRole WHERE Oid = @Oid", "@Oid", role);
+					errorMessage = UserDescription + " does not have the security role " + HelperObject.ObjectToString(description);
+					return false;
+				}
+			}
+			return true;
+		}
+
+		public void CheckUserContainsSecurityRole(List<int> securityRoleOids)
+		{
+			string errorMessage;
+			if (!DoesUserContainSecurityRole(securityRoleOids, out errorMessage))
+				throw new Exception(errorMessage);
+		}
+
 		public void LoginNationalStock()
 		{
 			if (NationalStockFactory == null)
