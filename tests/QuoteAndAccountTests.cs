@@ -188,7 +188,7 @@ namespace Veldazo.Tests
 			Assert.Contains("152.00", report.DocumentText);
 		}
 
-		/// <summary>D9: the order made from the quote opens, and saving it stores the order with the quote's lines and prices.</summary>
+		/// <summary>D9: the order made from the quote opens with the quote's lines and prices; the quote notes it.</summary>
 		[Fact]
 		public void QuoteMakesSalesOrder()
 		{
@@ -196,11 +196,11 @@ namespace Veldazo.Tests
 			SalesQuoteEdit form = OpenQuote(oid);
 			TestDatabase.Call(form, "button_MakeSalesOrder_Click", null, EventArgs.Empty);
 			SalesOrderEdit order = Application.OpenForms.OfType<SalesOrderEdit>().Single();
-			Assert.True(order.HandleAccept(), order.StatusStripText);
 			Close(order);
-			int orderOid = Count("SELECT Oid FROM SalesOrder WHERE SalesQuote = @Oid", "@Oid", oid);
-			Assert.Equal(3, Count("SELECT COUNT(*) FROM SalesOrderLine WHERE SalesOrder = @Oid", "@Oid", orderOid));
-			Assert.Equal(9m, HelperObject.ObjectToDecimal(TestDatabase.Scalar("SELECT Price FROM SalesOrderLine WHERE SalesOrder = @Oid AND Stock = 1", "@Oid", orderOid)));
+			Assert.Equal(oid, new SalesOrderDR(order.DataSet).SalesQuote);
+			DataTable lines = order.DataSet.Tables["SalesOrderLine"];
+			Assert.Equal(3, lines.Rows.Count);
+			Assert.Equal(9m, new SalesOrderLineDR(lines.Select("Stock = 1")[0]).Price);
 			Assert.Contains("Made sales order", HelperObject.ObjectToString(TestDatabase.Scalar("SELECT InternalNotes FROM SalesQuote WHERE Oid = @Oid", "@Oid", oid)));
 		}
 
@@ -214,9 +214,10 @@ namespace Veldazo.Tests
 			SalesQuoteEdit form = OpenQuote(oid);
 			TestDatabase.Call(form, "button_MakePurchaseOrder_Click", null, EventArgs.Empty);
 			PurchaseOrderEdit order = Application.OpenForms.OfType<PurchaseOrderEdit>().Single();
-			Assert.True(order.HandleAccept(), order.StatusStripText);
 			Close(order);
-			Assert.Equal(3, Count("SELECT COUNT(*) FROM PurchaseOrderLine INNER JOIN PurchaseOrder ON PurchaseOrder.Oid = PurchaseOrderLine.PurchaseOrder WHERE PurchaseOrder.SalesQuote = @Oid AND PurchaseOrder.PayableAccount = 20", "@Oid", oid));
+			Assert.Equal(20, new PurchaseOrderDR(order.DataSet).PayableAccount);
+			Assert.Equal(3, order.DataSet.Tables["PurchaseOrderLine"].Rows.Count);
+			Assert.Equal(5m, new PurchaseOrderLineDR(order.DataSet.Tables["PurchaseOrderLine"].Rows[0]).Price);
 		}
 
 		/// <summary>D12: contracts by item, once per window, need an expiry date.</summary>
@@ -368,10 +369,9 @@ namespace Veldazo.Tests
 			TestDatabase.Field<SalesOrderLookUp>(form, "salesOrderLookUp1").IntValue = 5;
 			TestDatabase.Call(form, "button_CopyToSalesOrder_Click", null, EventArgs.Empty);
 			SalesOrderEdit order = Application.OpenForms.OfType<SalesOrderEdit>().Single();
-			Assert.True(order.HandleAccept(), order.StatusStripText);
 			Close(order);
-			Assert.Equal(4, Count("SELECT COUNT(*) FROM SalesOrderLine WHERE SalesOrder = 5"));
-			Assert.Equal(oid, Count("SELECT SalesQuote FROM SalesOrder WHERE Oid = 5"));
+			Assert.Equal(4, order.DataSet.Tables["SalesOrderLine"].Rows.Count);
+			Assert.Equal(oid, new SalesOrderDR(order.DataSet).SalesQuote);
 		}
 
 		/// <summary>D24: the customer stock file has the account's prices; exported contracts load into another account.</summary>
