@@ -5,7 +5,7 @@ namespace Veldazo
 {
 	public partial class AccountService
 	{
-		/// <summary>The account, its account type and the type's default tax (table V7Tax).</summary>
+		/// <summary>The account, its account type and the type's default tax (table V7Tax, empty when the type has none).</summary>
 		public DataSet GetAccountDataSet(int oid)
 		{
 			DataSet dataSet = new DataSet();
@@ -15,8 +15,6 @@ namespace Veldazo
 			int accountType = HelperObject.ObjectToInt(dataSet.Tables["Account"].Rows[0]["AccountType"]);
 			dataAccess.FillTable(dataSet, "AccountType", "SELECT * FROM AccountType WHERE Oid = @Oid", "@Oid", accountType);
 			dataAccess.FillTable(dataSet, "V7Tax", "SELECT Tax.* FROM Tax INNER JOIN AccountType ON AccountType.DefaultTax = Tax.Oid WHERE AccountType.Oid = @Oid", "@Oid", accountType);
-			if (dataSet.Tables["V7Tax"].Rows.Count == 0)
-				throw new Exception("The account type of account " + new AccountDR(dataSet).Code + " has no default tax");
 			return dataSet;
 		}
 

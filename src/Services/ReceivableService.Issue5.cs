@@ -79,7 +79,7 @@ namespace Veldazo
 		}
 
 		/// <summary>
-		/// Saves the account: a code (unique) and an entity are required; a new account's ReceivableAccount row takes the Account's new
+		/// Saves the account: a code (unique), an entity and an account type are required; a new account's ReceivableAccount row takes the Account's new
 		/// Oid; the account's audit record notes who changed it and a line lists the changes.
 		/// </summary>
 		public DataSet SetReceivableAccountDataSet(bool returnDataSet, DataSet dataSet)
@@ -89,6 +89,8 @@ namespace Veldazo
 				throw new Exception("An account code must be entered");
 			if (accountDR.MainEntity == 0)
 				throw new Exception("An entity must be entered");
+			if (HelperObject.ObjectToInt(accountDR.Row["AccountType"]) == 0)
+				throw new Exception("An account type (it gives the account's tax) must be entered");
 			if (HelperObject.ObjectToInt(dataAccess.ExecuteScalar("SELECT COUNT(*) FROM Account WHERE Code = @Code AND Oid <> @Oid", "@Code", accountDR.Code, "@Oid", accountDR.Oid)) > 0)
 				throw new Exception("Account code " + accountDR.Code + " is already used");
 			string changes = HelperDataSet.GetMemberChangedDetails(dataSet);
