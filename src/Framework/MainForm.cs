@@ -39,6 +39,19 @@ namespace Veldazo
 			AddMenuItem("&Stock", "&Update from National Price File", delegate { ClientApplicationManager.Instance.LoginNationalStock(); return new UpdateFromNationalStockForm(); });
 			AddMenuItem("&Stock", "&Link Items to National Price File", delegate { ClientApplicationManager.Instance.LoginNationalStock(); return new LinkItemsToVeldazoV7Form(); });
 			// Issue 5
+			AddMenuItem("&Sales", "&New Sales Quote", delegate { return new SalesQuoteEdit { DataSet = ClientApplicationManager.Instance.Factory.GetReceivableService().GetNewSalesQuoteDataSet() }; });
+			AddMenuItem("&Sales", "Sales &Quote...", delegate
+			{
+				LookUpPickListForm pickList = new LookUpPickListForm(new SalesQuoteLookUp(), "") { Text = "Pick Sales Quote" };
+				pickList.AcceptHandler = delegate(object oid)
+				{
+					SalesQuoteEdit form = new SalesQuoteEdit { DataSet = ClientApplicationManager.Instance.Factory.GetReceivableService().GetSalesQuoteDataSet((int)oid), MdiParent = this, MaximiseHeight = true };
+					form.Show();
+				};
+				return pickList;
+			});
+			AddMenuItem("&Receivables", "&Accounts", delegate { return new ReceivableAccountBrowse(); });
+			AddMenuItem("&Receivables", "&Recurring Invoices", delegate { return new ReceivableRecurringInvoiceBrowse(); });
 			// Issue 6
 			// Issue 7
 			AddMenuItem("&Payables", "&New Purchase Order", delegate { return new PurchaseOrderEdit { DataSet = ClientApplicationManager.Instance.Factory.GetPayableService().GetNewPurchaseOrderDataSet() }; });
