@@ -577,8 +577,8 @@ namespace Veldazo
                 //Add db columns to table. There should be no non-db columns in create mode.
                 VeldazoDR.AddColumnsToTable(packingSlipTable, PackingSlipDR.DBColumnDefinitions);
 
-                VeldazoDR.AddColumnsToTable(SalesOrderTable, SalesOrderDR.DBColumnDefinitions);
-                SalesOrderDR.AddNonDBColumnsToTable(SalesOrderTable);
+                VeldazoDR.AddColumnsToTable(SalesOrderTable, Veldazo.SalesOrderDR.DBColumnDefinitions);
+                Veldazo.SalesOrderDR.AddNonDBColumnsToTable(SalesOrderTable);
                 System.Data.DataRow SalesOrderRow = SalesOrderTable.NewRow();
                 SalesOrderDR SalesOrderDR = new SalesOrderDR(SalesOrderRow);
                 SalesOrderDR.EnteredDateTime = System.DateTime.Now;

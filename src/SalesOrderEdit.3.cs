@@ -10,7 +10,6 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 
-using Veldazo.Lib;
 using Veldazo.Report;
 
 

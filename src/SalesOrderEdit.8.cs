@@ -53,8 +53,8 @@ namespace Veldazo
 				List<int> invoiceOidList = new List<int>(1);
 				invoiceOidList.Add( HelperObject.ObjectToInt( dRow["InvoiceOid"]) );
 
-				if( iDR.Type == (int)Veldazo.EnumContactPointType.Email ||
-					iDR.Type == (int)Veldazo.EnumContactPointType.FAX ) 
+				if( iDR.Type == Veldazo.enumContactPointType.Email ||
+					iDR.Type == Veldazo.enumContactPointType.FAX ) 
 				{
 					rService.SendInvoices(oid, invoiceOidList, "");
 

@@ -99,9 +99,9 @@ namespace Veldazo
 			this.colCostPriceMarginReport = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.colTotal = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.colSort = new System.Windows.Forms.DataGridViewTextBoxColumn();
-			this.button_SaveAndEditNext = new System.Windows.Forms.Button();
-			this.button_ConfirmMarginNoPoints = new System.Windows.Forms.Button();
-			this.button_ConfirmMargin = new System.Windows.Forms.Button();
+			this.button_SaveAndEditNext = new Button();
+			this.button_ConfirmMarginNoPoints = new Button();
+			this.button_ConfirmMargin = new Button();
 			this.baseCombo_MarginStatus = new Veldazo.BaseCombo();
 			this.label51 = new System.Windows.Forms.Label();
 			this.staffLookup_MarginApprovedBy = new Veldazo.StaffLookup();
@@ -138,10 +138,10 @@ namespace Veldazo
 			this.label7 = new System.Windows.Forms.Label();
 			this.moneyEdit_TotalIncludingTax = new Veldazo.MoneyEdit();
 			this.label54 = new System.Windows.Forms.Label();
-			this.button_Bought = new System.Windows.Forms.Button();
-			this.button_Sold = new System.Windows.Forms.Button();
-			this.button_ViewStock = new System.Windows.Forms.Button();
-			this.button_HoldOnOff = new System.Windows.Forms.Button();
+			this.button_Bought = new Button();
+			this.button_Sold = new Button();
+			this.button_ViewStock = new Button();
+			this.button_HoldOnOff = new Button();
 			this.baseCombo_InvoiceCreateTime1 = new Veldazo.BaseCombo();
 			this.switchEdit1 = new Veldazo.SwitchEdit();
 			this.label56 = new System.Windows.Forms.Label();

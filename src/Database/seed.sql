@@ -21,6 +21,21 @@ INSERT INTO GeneralLedgerManager (Oid, FinancialEndOfYearDate) VALUES (1, '2026-
 -- End of issue 5
 
 -- Issue 6: Sales orders
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (600, 'SALESORDERPRICE', 'Sales Order Price And Discount');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (601, 'SALESORDERCOST', 'Sales Order Cost Price');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (602, 'SALESORDERMARGIN', 'Sales Order Margin Approval');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (603, 'BRANCHMANAGER', 'Branch Manager');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (604, 'BRANCHADMINISTRATOR', 'Branch Administrator');
+INSERT INTO SecurityRole (Oid, Code, Description) VALUES (605, 'DIRECTOROWNER', 'Director Owner');
+UPDATE DatabaseManager SET BranchManagerSecurityRole = 603, BranchAdministratorSecurityRole = 604, DirectorOwnerSecurityRole = 605;
+INSERT INTO ReceivableManager (Oid, SalesOrderPriceAndDiscountSecurityRole, SalesOrderCostPriceSecurityRole, MarginSecurityRole, CashSalesAllowDirectCredit, PackingSlipMustPrintOfficeCopy, MonthEndingDate) VALUES (1, 600, 601, 602, 1, 0, '2026-12-31 00:00:00');
+INSERT INTO PayableManager (Oid, AutoApproveBestContractForQuantity, AllowOutOfBranchPayableContracts) VALUES (1, 1, 1);
+INSERT INTO StockManager (Oid) VALUES (1);
+INSERT INTO EmailManager (Oid, SMTPHost, SMTPPort, DefaultEmailAddress) VALUES (1, 'localhost', 25, 'sales@localhost');
+INSERT INTO CommunicationManager (Oid) VALUES (1);
+INSERT INTO Tax (Oid, Code, Description, Rate1) VALUES (1, 'GST', 'Goods and services tax 15%', 15);
+INSERT INTO AccountTypeGroup (Oid, Code, Description) VALUES (1, 'TRADE', 'Trade');
+INSERT INTO AccountType (Oid, Code, Description, AccountTypeGroup) VALUES (1, 'TRADE', 'Trade', 1);
 -- End of issue 6
 
 -- Issue 7: Purchase orders

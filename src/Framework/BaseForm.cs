@@ -20,6 +20,7 @@ namespace Veldazo
 		public enumFormCloseRequestedBy FormCloseRequestBy = enumFormCloseRequestedBy.User;
 		/// <summary>When set, the form opens as tall as the main window's work area.</summary>
 		public bool MaximiseHeight;
+		public bool MaximiseWidth;
 		public Callback AcceptHandler;
 		public Callback CancelHandler;
 
@@ -144,6 +145,11 @@ namespace Veldazo
 				Top = 0;
 				Height = MdiParent.ClientSize.Height - 30;
 			}
+			if (MaximiseWidth && MdiParent != null)
+			{
+				Left = 0;
+				Width = MdiParent.ClientSize.Width - 4;
+			}
 		}
 
 		protected override void OnFormClosing(FormClosingEventArgs e)
@@ -155,10 +161,26 @@ namespace Veldazo
 			base.OnFormClosing(e);
 		}
 
-		/// <summary>Shows the error's message in the status strip.</summary>
-		public void DisplayException(Exception ex)
+		/// <summary>Shows the error's message in the status strip of the newest open form.</summary>
+		public static void DisplayException(Exception ex)
 		{
-			StatusStripText = ex.Message;
+			for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+			{
+				BaseForm form = Application.OpenForms[i] as BaseForm;
+				if (form != null && !form.IsDisposed)
+				{
+					form.StatusStripText = ex.Message;
+					return;
+				}
+			}
+			MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+		}
+
+		/// <summary>Shows a progress message in the status strip at once.</summary>
+		public void DisplayProgress(string message)
+		{
+			StatusStripText = message;
+			statusStrip.Refresh();
 		}
 
 		/// <summary>

@@ -27,6 +27,9 @@ namespace Veldazo
 			// Issue 4
 			// Issue 5
 			// Issue 6
+			AddMenuItem("&Sales", "Sales &Orders", delegate { return new SalesOrderBrowse(); });
+			AddMenuItem("&Sales", "Sales Order &Margins", delegate { return new SalesOrderMarginBrowse(); });
+			AddMenuItem("&Sales", "&Transport Sales Orders", delegate { return new TransportSalesOrderBrowse(); });
 			// Issue 7
 			// Issue 8
 			// Issue 9

@@ -2,10 +2,10 @@ namespace Veldazo
 {
 	public enum enumPaymentMethod
 	{
-		Cash,
-		Cheque,
-		Credit,
-		NotSet,
-		Unknown,
+		Cash = 1,
+		Cheque = 2,
+		Credit = 3,
+		NotSet = 0,
+		Unknown = NotSet,
 	}
 }

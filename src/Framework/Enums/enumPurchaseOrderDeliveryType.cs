@@ -2,13 +2,13 @@ namespace Veldazo
 {
 	public enum enumPurchaseOrderDeliveryType
 	{
-		ClientPickup,
-		Delivered,
-		InPersonCollection,
-		Split,
-		Standard,
-		UrgentOurTruck,
-		UrgentSupplierTruck,
-		WillCollect,
+		ClientPickup = 1,
+		Delivered = Standard,
+		InPersonCollection = ClientPickup,
+		Split = 2,
+		Standard = 0,
+		UrgentOurTruck = 3,
+		UrgentSupplierTruck = 4,
+		WillCollect = ClientPickup,
 	}
 }

@@ -2,6 +2,6 @@ namespace Veldazo
 {
 	public enum enumSalesOrderBackOrderPackingSlipWatermarkSelection
 	{
-		Disabled,
+		Disabled = 0,
 	}
 }

@@ -2,10 +2,10 @@ namespace Veldazo
 {
 	public enum enumSalesOrderInvoiceStatus
 	{
-		Chargeable,
-		CompletelyInvoiced,
-		NoneSomeOrAllToInvoice,
-		NotInvoiced,
-		PartiallyInvoiced,
+		Chargeable = NotInvoiced,
+		CompletelyInvoiced = 2,
+		NoneSomeOrAllToInvoice = NotInvoiced,
+		NotInvoiced = 0,
+		PartiallyInvoiced = 1,
 	}
 }

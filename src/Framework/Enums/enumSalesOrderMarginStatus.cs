@@ -2,11 +2,11 @@ namespace Veldazo
 {
 	public enum enumSalesOrderMarginStatus
 	{
-		Confirmed,
-		EnoughAndNoLessThanMin,
-		ManagementForceAway,
-		NotApproved,
-		NotSet,
-		Pending,
+		Confirmed = EnoughAndNoLessThanMin,
+		EnoughAndNoLessThanMin = 1,
+		ManagementForceAway = 3,
+		NotApproved = NotSet,
+		NotSet = 0,
+		Pending = 2,
 	}
 }

@@ -2,9 +2,9 @@ namespace Veldazo
 {
 	public enum enumSalesOrderMarginStatusSelection
 	{
-		All,
-		NoneSelected,
-		_DefaultValue,
-		_No_Selection,
+		All = NoneSelected,
+		NoneSelected = -1,
+		_DefaultValue = NoneSelected,
+		_No_Selection = NoneSelected,
 	}
 }

@@ -2,13 +2,13 @@ namespace Veldazo
 {
 	public enum enumSalesOrderPackingSlipStatusSelection
 	{
-		AreAllPackingSlipStatuses,
-		AreLeftToDispatch,
-		NoneSelected,
-		NotDelivered,
-		PartialPending,
-		To_Do,
-		_All,
-		_DefaultValue,
+		AreAllPackingSlipStatuses = NoneSelected,
+		AreLeftToDispatch = NotDelivered,
+		NoneSelected = -1,
+		NotDelivered = 100,
+		PartialPending = (int)enumSalesOrderPackingSlipStatus.PartiallyDelivered,
+		To_Do = NotDelivered,
+		_All = NoneSelected,
+		_DefaultValue = NoneSelected,
 	}
 }

@@ -2,11 +2,11 @@ namespace Veldazo
 {
 	public enum enumSalesOrderStatusSelection
 	{
-		AllNotOnHold,
-		NoneSelected,
-		Outstanding,
-		To_Do,
-		_DefaultValue,
-		_No_Selection,
+		AllNotOnHold = 101,
+		NoneSelected = -1,
+		Outstanding = 100,
+		To_Do = Outstanding,
+		_DefaultValue = NoneSelected,
+		_No_Selection = NoneSelected,
 	}
 }

@@ -2,6 +2,6 @@ namespace Veldazo
 {
 	public enum enumSecondaryPaymentMethod
 	{
-		NotApplicable,
+		NotApplicable = 0,
 	}
 }

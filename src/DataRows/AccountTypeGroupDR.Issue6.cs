@@ -1,0 +1,10 @@
+using System;
+using System.Data;
+
+namespace Veldazo
+{
+	public partial class AccountTypeGroupDR
+	{
+		public int DefaultCashBookBankAccount { get { return GetInt("DefaultCashBookBankAccount"); } set { SetValue("DefaultCashBookBankAccount", value); } }
+	}
+}

@@ -1,0 +1,90 @@
+using System;
+using System.Data;
+
+namespace Veldazo
+{
+	public partial class SalesOrderLineDR
+	{
+		public decimal DiscountedPrice { get { return GetDecimal("DiscountedPrice"); } set { SetValue("DiscountedPrice", value); } }
+		public decimal ExcludingTaxAmount { get { return GetDecimal("ExcludingTaxAmount"); } set { SetValue("ExcludingTaxAmount", value); } }
+		public decimal IncludingTaxAmount { get { return GetDecimal("IncludingTaxAmount"); } set { SetValue("IncludingTaxAmount", value); } }
+		public decimal Margin { get { return GetDecimal("Margin"); } set { SetValue("Margin", value); } }
+		public string OverrideClientOrderNo { get { return GetString("OverrideClientOrderNo"); } set { SetValue("OverrideClientOrderNo", value); } }
+		public int Stock { get { return GetInt("Stock"); } set { SetValue("Stock", value); } }
+		public string StockCodeDescriptionAndClientNotes { get { return GetString("StockCodeDescriptionAndClientNotes"); } set { SetValue("StockCodeDescriptionAndClientNotes", value); } }
+		public bool StockIsKit { get { return GetBool("StockIsKit"); } set { SetValue("StockIsKit", value); } }
+		public bool StockIsMiscStock { get { return GetBool("StockIsMiscStock"); } set { SetValue("StockIsMiscStock", value); } }
+		public bool StockIsNonDiminishing { get { return GetBool("StockIsNonDiminishing"); } set { SetValue("StockIsNonDiminishing", value); } }
+		public enumStockPolicy StockPolicy { get { return (enumStockPolicy)GetInt("StockPolicy"); } set { SetValue("StockPolicy", value); } }
+		public enumStockPurchaseControl StockPurchaseControl { get { return (enumStockPurchaseControl)GetInt("StockPurchaseControl"); } set { SetValue("StockPurchaseControl", value); } }
+		public enumStockControl StockStockControl { get { return (enumStockControl)GetInt("StockStockControl"); } set { SetValue("StockStockControl", value); } }
+		public int Tax { get { return GetInt("Tax"); } set { SetValue("Tax", value); } }
+		public decimal TaxAmount1 { get { return GetDecimal("TaxAmount1"); } set { SetValue("TaxAmount1", value); } }
+		public decimal TaxAmount2 { get { return GetDecimal("TaxAmount2"); } set { SetValue("TaxAmount2", value); } }
+		public decimal TaxAmount3 { get { return GetDecimal("TaxAmount3"); } set { SetValue("TaxAmount3", value); } }
+
+		public string StockCode { get { return GetString("StockCode"); } set { SetValue("StockCode", value); } }
+		public bool StockIsFreightItem { get { return GetBool("StockIsFreightItem"); } set { SetValue("StockIsFreightItem", value); } }
+
+		/// <summary>Adds the line's display and stock columns that the database table lacks.</summary>
+		public static void AddNonDBColumnsToTable(DataTable table)
+		{
+			AddColumnsToTable(table, DBColumnDefinitions);
+			AddColumnToTable(table, "StockCode", typeof(string));
+			AddColumnToTable(table, "StockCodeDescriptionAndClientNotes", typeof(string));
+			AddColumnToTable(table, "StockIsKit", typeof(bool));
+			AddColumnToTable(table, "StockIsMiscStock", typeof(bool));
+			AddColumnToTable(table, "StockIsNonDiminishing", typeof(bool));
+			AddColumnToTable(table, "StockIsFreightItem", typeof(bool));
+			AddColumnToTable(table, "StockPolicy", typeof(int));
+			AddColumnToTable(table, "StockPurchaseControl", typeof(int));
+			AddColumnToTable(table, "StockStockControl", typeof(int));
+			AddColumnToTable(table, "DeliveredToday", typeof(decimal));
+			AddColumnToTable(table, "CostAmount", typeof(decimal));
+			foreach (DataRow row in table.Rows)
+				if (row.RowState != DataRowState.Deleted && row["DeliveredToday"] is DBNull)
+				{
+					row["DeliveredToday"] = 0M;
+					if (row.RowState == DataRowState.Unchanged)
+						row.AcceptChanges();
+				}
+		}
+
+		/// <summary>Copies the line's stock details (code, description, kinds) from the Stock table.</summary>
+		public void SetStockColumns()
+		{
+			DataTable stock = ClientApplicationManager.Instance.Factory.DataAccess.GetDataTable("SELECT * FROM Stock WHERE Oid = @Oid", "@Oid", Stock);
+			if (stock.Rows.Count == 0)
+				return;
+			StockDR stockDR = new StockDR(stock.Rows[0]);
+			StockCode = HelperObject.ObjectToString(stockDR.Row["Code"]);
+			StockCodeDescriptionAndClientNotes = (StockCode + " " + HelperObject.ObjectToString(stockDR.Row["Description"]) + " " + ClientNotes).Trim();
+			StockIsKit = stockDR.IsKit;
+			StockIsMiscStock = stockDR.IsMiscStock;
+			StockIsFreightItem = stockDR.IsFreightItem;
+			StockIsNonDiminishing = HelperObject.ObjectToBool(stockDR.Row["IsNonDiminishing"]);
+			StockPolicy = (enumStockPolicy)HelperObject.ObjectToInt(stockDR.Row["StockPolicy"]);
+			StockPurchaseControl = (enumStockPurchaseControl)HelperObject.ObjectToInt(stockDR.Row["StockPurchaseControl"]);
+			StockStockControl = stockDR.StockControl;
+		}
+
+		/// <summary>Discounted price, amounts excluding and including tax, and the line's tax amounts.</summary>
+		public void SetAmounts()
+		{
+			DiscountedPrice = decimal.Round(Price * (100 - DiscountPercent) / 100, 4);
+			ExcludingTaxAmount = decimal.Round(DiscountedPrice * Quantity, 2);
+			Row["CostAmount"] = decimal.Round(CostPriceMarginReport * Quantity, 2);
+			decimal tax1 = 0, tax2 = 0, tax3 = 0;
+			if (Tax != 0)
+			{
+				DataTable tax = ClientApplicationManager.Instance.Factory.DataAccess.GetDataTable("SELECT * FROM Tax WHERE Oid = @Oid", "@Oid", Tax);
+				if (tax.Rows.Count == 1)
+					new TaxDR(tax.Rows[0]).CalculateTax(ExcludingTaxAmount, ref tax1, ref tax2, ref tax3);
+			}
+			TaxAmount1 = tax1;
+			TaxAmount2 = tax2;
+			TaxAmount3 = tax3;
+			IncludingTaxAmount = ExcludingTaxAmount + tax1 + tax2 + tax3;
+		}
+	}
+}

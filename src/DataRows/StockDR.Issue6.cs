@@ -1,0 +1,10 @@
+using System;
+using System.Data;
+
+namespace Veldazo
+{
+	public partial class StockDR
+	{
+		public bool IsFreightItem { get { return GetBool("IsFreightItem"); } set { SetValue("IsFreightItem", value); } }
+	}
+}

@@ -1,0 +1,44 @@
+using System.Windows.Forms;
+
+namespace Veldazo
+{
+	/// <summary>The stock's latest sales to the account: order, date, quantity and price.</summary>
+	public class StockLastSoldForm : BaseForm
+	{
+		private DataGridViewBase dataGridViewBase1;
+
+		public StockLastSoldForm(int stockOid, int receivableAccountOid)
+		{
+			InitializeComponent();
+			dataGridViewBase1.DataSource = ClientApplicationManager.Instance.Factory.DataAccess.GetDataTable(
+				"SELECT SO.Code AS SalesOrder, SO.EnteredDateTime, SOL.Quantity, SOL.Price, SOL.DiscountPercent, SOL.DiscountedPrice, SOL.CostPriceMarginReport AS Cost, SOL.Margin " +
+				"FROM SalesOrderLine SOL INNER JOIN SalesOrder SO ON SO.Oid = SOL.SalesOrder WHERE SOL.Stock = @Stock AND SO.ReceivableAccount = @Account " +
+				"ORDER BY SO.EnteredDateTime DESC, SO.Oid DESC LIMIT 50", "@Stock", stockOid, "@Account", receivableAccountOid);
+		}
+
+		private void InitializeComponent()
+		{
+			this.dataGridViewBase1 = new Veldazo.DataGridViewBase();
+			((System.ComponentModel.ISupportInitialize)(this.dataGridViewBase1)).BeginInit();
+			this.SuspendLayout();
+			//
+			// dataGridViewBase1
+			//
+			this.dataGridViewBase1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.dataGridViewBase1.Location = new System.Drawing.Point(4, 4);
+			this.dataGridViewBase1.Name = "dataGridViewBase1";
+			this.dataGridViewBase1.ReadOnly = true;
+			this.dataGridViewBase1.Size = new System.Drawing.Size(784, 410);
+			this.dataGridViewBase1.TabIndex = 0;
+			//
+			// StockLastSoldForm
+			//
+			this.button_Accept.Visible = false;
+			this.Controls.Add(this.dataGridViewBase1);
+			this.Name = "StockLastSoldForm";
+			this.Text = "Stock Last Sold";
+			((System.ComponentModel.ISupportInitialize)(this.dataGridViewBase1)).EndInit();
+			this.ResumeLayout(false);
+		}
+	}
+}
