@@ -27,7 +27,7 @@ namespace Veldazo
                 // column properties.
                 dataGridView1.Columns["colRequiredDate"].Visible = false;
                 dataGridView1.Columns["colLastInvoicedDate"].Visible = true;
-                dataGridView1.Columns["colBrn"].DisplayIndex = 2;
+                dataGridView1.Columns["ColBrn"].DisplayIndex = 2;
             }
         }
 

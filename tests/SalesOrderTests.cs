@@ -61,6 +61,52 @@ namespace Veldazo.Tests
 			return form;
 		}
 
+		private static int SaveOrder()
+		{
+			SalesOrderEdit form = OrderWithThreeLines();
+			Assert.True(form.HandleAccept(), form.StatusStripText);
+			form.Close();
+			return Convert.ToInt32(TestDatabase.Scalar("SELECT MAX(Oid) FROM SalesOrder"));
+		}
+
+		private static DataGridViewBase SearchByAccount(BaseBrowseForm browse)
+		{
+			browse.Show();
+			TestDatabase.Field<ReceivableAccountLookUp>(browse, "receivableAccountLookUp1").IntValue = Account;
+			browse.HandleSearch();
+			return TestDatabase.Field<DataGridViewBase>(browse, "dataGridView1");
+		}
+
+		[Fact]
+		public void E17_SalesOrderBrowseFindsTheAccountsOrdersWithTheirTotal()
+		{
+			SaveOrder();
+			SalesOrderBrowse browse = new SalesOrderBrowse();
+			DataGridViewBase grid = SearchByAccount(browse);
+			Assert.True(1 == grid.Rows.Count, browse.StatusStripText);
+			Assert.Equal(110m, TestDatabase.Field<MoneyEdit>(browse, "moneyEdit_TotalExcludingTax").DecimalValue);
+		}
+
+		[Fact]
+		public void E20_SalesOrderMarginBrowseFindsOrdersAndRefusesAdd()
+		{
+			SaveOrder();
+			SalesOrderMarginBrowse browse = new SalesOrderMarginBrowse();
+			DataGridViewBase grid = SearchByAccount(browse);
+			Assert.True(1 == grid.Rows.Count, browse.StatusStripText);
+			browse.HandleAdd();
+			Assert.Equal("Add not permitted from within this browse", browse.StatusStripText);
+		}
+
+		[Fact]
+		public void E23_TransportSalesOrderBrowseFindsTheAccountsOrders()
+		{
+			SaveOrder();
+			TransportSalesOrderBrowse browse = new TransportSalesOrderBrowse();
+			DataGridViewBase grid = SearchByAccount(browse);
+			Assert.True(1 == grid.Rows.Count, browse.StatusStripText);
+		}
+
 		[Fact]
 		public void E7_AcceptSavesTheOrderPacksSuppliedLinesAndInvoicesThem()
 		{
