@@ -36,7 +36,7 @@ namespace Veldazo
                 {
                     dataGridView1.Columns["colRequiredDate"].Visible = false;
                     dataGridView1.Columns["colLastInvoicedDate"].Visible = true;
-                    dataGridView1.Columns["colBrn"].DisplayIndex = 2;
+                    dataGridView1.Columns["ColBrn"].DisplayIndex = 2;
                 }
             }
         }

@@ -18,7 +18,7 @@ namespace Veldazo.Tests
 			TestDatabase.Execute("UPDATE DatabaseManager SET IsTransportSystemActive = 0");
 			TestDatabase.Execute("INSERT INTO Entity (Oid, Code, Description) VALUES (50, 'ACME', 'Acme Ltd')");
 			TestDatabase.Execute("INSERT INTO Account (Oid, Code, Description, MainEntity, AccountType, Tax, CreditLimit) VALUES (50, 'ACME', 'Trading', 50, 1, 1, 10000)");
-			TestDatabase.Execute("INSERT INTO ReceivableAccount (Oid, InvoiceCreateTime) VALUES (50, @T)", "@T", (int)enumReceivableAccountInvoiceCreateTime.OnSimpleTransaction);
+			TestDatabase.Execute("INSERT INTO ReceivableAccount (Oid, InvoiceCreateTime, PackingSlipTime) VALUES (50, @T, @P)", "@T", (int)enumReceivableAccountInvoiceCreateTime.OnSimpleTransaction, "@P", (int)enumReceivableAccountPackingSlipTime.Interval_30);
 			for (int i = 1; i <= 3; i++)
 			{
 				TestDatabase.Execute("INSERT INTO Stock (Oid, Code, Description, SellingPrice, CostPrice, StockControl) VALUES (@O, @C, @D, @P, @Cost, @Sc)",
@@ -119,7 +119,7 @@ namespace Veldazo.Tests
 			Assert.Equal(8m, Convert.ToDecimal(TestDatabase.Scalar("SELECT OnHand FROM StockBranch WHERE Stock = 1")));
 			Assert.Equal(7m, Convert.ToDecimal(TestDatabase.Scalar("SELECT OnHand FROM StockBranch WHERE Stock = 2")));
 			Assert.Equal(10m, Convert.ToDecimal(TestDatabase.Scalar("SELECT OnHand FROM StockBranch WHERE Stock = 3")));
-			Assert.Equal(1, Convert.ToInt32(TestDatabase.Scalar("SELECT COUNT(*) FROM PackingSlip WHERE SalesOrder = @O", "@O", order)));
+			Assert.Equal(1, Convert.ToInt32(TestDatabase.Scalar("SELECT COUNT(*) FROM PackingSlip WHERE SalesOrder = @O AND Printed = 1", "@O", order)));
 			// 2 x 10 + 3 x 20 = 80 excluding tax, 92 with 15% tax.
 			Assert.Equal(92m, Convert.ToDecimal(TestDatabase.Scalar("SELECT TotalIncludingTax FROM ReceivableInvoice WHERE SalesOrder = @O", "@O", order)));
 			Assert.Equal((long)enumSalesOrderPackingSlipStatus.PartiallyDelivered, Convert.ToInt64(TestDatabase.Scalar("SELECT PackingSlipStatus FROM SalesOrder")));

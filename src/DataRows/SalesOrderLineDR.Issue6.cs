@@ -24,6 +24,8 @@ namespace Veldazo
 		public decimal TaxAmount3 { get { return GetDecimal("TaxAmount3"); } set { SetValue("TaxAmount3", value); } }
 
 		public string StockCode { get { return GetString("StockCode"); } set { SetValue("StockCode", value); } }
+		/// <summary>Delivered today and not yet on a packing slip.</summary>
+		public decimal NotYetPackedToday { get { return Math.Max(0, DeliveredToday - GetDecimal("PackedToday")); } }
 		public bool StockIsFreightItem { get { return GetBool("StockIsFreightItem"); } set { SetValue("StockIsFreightItem", value); } }
 
 		/// <summary>Adds the line's display and stock columns that the database table lacks.</summary>
@@ -40,6 +42,7 @@ namespace Veldazo
 			AddColumnToTable(table, "StockPurchaseControl", typeof(int));
 			AddColumnToTable(table, "StockStockControl", typeof(int));
 			AddColumnToTable(table, "DeliveredToday", typeof(decimal));
+			AddColumnToTable(table, "PackedToday", typeof(decimal));
 			AddColumnToTable(table, "CostAmount", typeof(decimal));
 			foreach (DataRow row in table.Rows)
 				if (row.RowState != DataRowState.Deleted && row["DeliveredToday"] is DBNull)

@@ -312,14 +312,14 @@ namespace Veldazo
 			//
 			this.receivableAccountLookUp_ReceivableAccount.Location = new System.Drawing.Point(133, 18);
 			this.receivableAccountLookUp_ReceivableAccount.Name = "receivableAccountLookUp_ReceivableAccount";
-			this.receivableAccountLookUp_ReceivableAccount.Size = new System.Drawing.Size(230, 20);
+			this.receivableAccountLookUp_ReceivableAccount.Size = new System.Drawing.Size(215, 20);
 			this.receivableAccountLookUp_ReceivableAccount.TabIndex = 2;
 			this.receivableAccountLookUp_ReceivableAccount.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindingSource_SalesOrder, "ReceivableAccount", true));
 			this.receivableAccountLookUp_ReceivableAccount.Leave += new System.EventHandler(this.receivableAccountLookUp_ReceivableAccount_Leave_1);
 			//
 			// label9
 			//
-			this.label9.Location = new System.Drawing.Point(378, 21);
+			this.label9.Location = new System.Drawing.Point(366, 21);
 			this.label9.Name = "label9";
 			this.label9.Size = new System.Drawing.Size(120, 13);
 			this.label9.TabIndex = 3;
@@ -328,15 +328,15 @@ namespace Veldazo
 			//
 			// receivableAccountDeliveryAddressLookUp_DeliveryAddress
 			//
-			this.receivableAccountDeliveryAddressLookUp_DeliveryAddress.Location = new System.Drawing.Point(503, 18);
+			this.receivableAccountDeliveryAddressLookUp_DeliveryAddress.Location = new System.Drawing.Point(491, 18);
 			this.receivableAccountDeliveryAddressLookUp_DeliveryAddress.Name = "receivableAccountDeliveryAddressLookUp_DeliveryAddress";
-			this.receivableAccountDeliveryAddressLookUp_DeliveryAddress.Size = new System.Drawing.Size(230, 20);
+			this.receivableAccountDeliveryAddressLookUp_DeliveryAddress.Size = new System.Drawing.Size(215, 20);
 			this.receivableAccountDeliveryAddressLookUp_DeliveryAddress.TabIndex = 4;
 			this.receivableAccountDeliveryAddressLookUp_DeliveryAddress.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindingSource_SalesOrder, "DeliveryAddress", true));
 			//
 			// label7
 			//
-			this.label7.Location = new System.Drawing.Point(748, 21);
+			this.label7.Location = new System.Drawing.Point(724, 21);
 			this.label7.Name = "label7";
 			this.label7.Size = new System.Drawing.Size(120, 13);
 			this.label7.TabIndex = 5;
@@ -345,9 +345,9 @@ namespace Veldazo
 			//
 			// branchLookUp_Branch
 			//
-			this.branchLookUp_Branch.Location = new System.Drawing.Point(873, 18);
+			this.branchLookUp_Branch.Location = new System.Drawing.Point(849, 18);
 			this.branchLookUp_Branch.Name = "branchLookUp_Branch";
-			this.branchLookUp_Branch.Size = new System.Drawing.Size(230, 20);
+			this.branchLookUp_Branch.Size = new System.Drawing.Size(215, 20);
 			this.branchLookUp_Branch.TabIndex = 6;
 			this.branchLookUp_Branch.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindingSource_SalesOrder, "Branch", true));
 			this.branchLookUp_Branch.Leave += new System.EventHandler(this.branchLookUp_Branch_Leave);
@@ -365,13 +365,13 @@ namespace Veldazo
 			//
 			this.nameEdit_Code.Location = new System.Drawing.Point(133, 42);
 			this.nameEdit_Code.Name = "nameEdit_Code";
-			this.nameEdit_Code.Size = new System.Drawing.Size(230, 20);
+			this.nameEdit_Code.Size = new System.Drawing.Size(215, 20);
 			this.nameEdit_Code.TabIndex = 8;
 			this.nameEdit_Code.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource_SalesOrder, "Code", true));
 			//
 			// label4
 			//
-			this.label4.Location = new System.Drawing.Point(378, 45);
+			this.label4.Location = new System.Drawing.Point(366, 45);
 			this.label4.Name = "label4";
 			this.label4.Size = new System.Drawing.Size(120, 13);
 			this.label4.TabIndex = 9;
@@ -380,16 +380,16 @@ namespace Veldazo
 			//
 			// upperCaseEdit_ClientOrderNo
 			//
-			this.upperCaseEdit_ClientOrderNo.Location = new System.Drawing.Point(503, 42);
+			this.upperCaseEdit_ClientOrderNo.Location = new System.Drawing.Point(491, 42);
 			this.upperCaseEdit_ClientOrderNo.Name = "upperCaseEdit_ClientOrderNo";
-			this.upperCaseEdit_ClientOrderNo.Size = new System.Drawing.Size(230, 20);
+			this.upperCaseEdit_ClientOrderNo.Size = new System.Drawing.Size(215, 20);
 			this.upperCaseEdit_ClientOrderNo.TabIndex = 10;
 			this.upperCaseEdit_ClientOrderNo.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource_SalesOrder, "ClientOrderNo", true));
 			this.upperCaseEdit_ClientOrderNo.Leave += new System.EventHandler(this.upperCaseEdit_ClientOrderNo_Leave_1);
 			//
 			// label3
 			//
-			this.label3.Location = new System.Drawing.Point(748, 45);
+			this.label3.Location = new System.Drawing.Point(724, 45);
 			this.label3.Name = "label3";
 			this.label3.Size = new System.Drawing.Size(120, 13);
 			this.label3.TabIndex = 11;
@@ -398,9 +398,9 @@ namespace Veldazo
 			//
 			// nameEdit_ClientOrderReference
 			//
-			this.nameEdit_ClientOrderReference.Location = new System.Drawing.Point(873, 42);
+			this.nameEdit_ClientOrderReference.Location = new System.Drawing.Point(849, 42);
 			this.nameEdit_ClientOrderReference.Name = "nameEdit_ClientOrderReference";
-			this.nameEdit_ClientOrderReference.Size = new System.Drawing.Size(230, 20);
+			this.nameEdit_ClientOrderReference.Size = new System.Drawing.Size(215, 20);
 			this.nameEdit_ClientOrderReference.TabIndex = 12;
 			this.nameEdit_ClientOrderReference.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource_SalesOrder, "ClientOrderReference", true));
 			//
@@ -417,13 +417,13 @@ namespace Veldazo
 			//
 			this.nameEdit_TakenBy.Location = new System.Drawing.Point(133, 66);
 			this.nameEdit_TakenBy.Name = "nameEdit_TakenBy";
-			this.nameEdit_TakenBy.Size = new System.Drawing.Size(230, 20);
+			this.nameEdit_TakenBy.Size = new System.Drawing.Size(215, 20);
 			this.nameEdit_TakenBy.TabIndex = 14;
 			this.nameEdit_TakenBy.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource_SalesOrder, "TakenBy", true));
 			//
 			// label1
 			//
-			this.label1.Location = new System.Drawing.Point(378, 69);
+			this.label1.Location = new System.Drawing.Point(366, 69);
 			this.label1.Name = "label1";
 			this.label1.Size = new System.Drawing.Size(120, 13);
 			this.label1.TabIndex = 15;
@@ -432,15 +432,15 @@ namespace Veldazo
 			//
 			// nameEdit_OrderedBy
 			//
-			this.nameEdit_OrderedBy.Location = new System.Drawing.Point(503, 66);
+			this.nameEdit_OrderedBy.Location = new System.Drawing.Point(491, 66);
 			this.nameEdit_OrderedBy.Name = "nameEdit_OrderedBy";
-			this.nameEdit_OrderedBy.Size = new System.Drawing.Size(230, 20);
+			this.nameEdit_OrderedBy.Size = new System.Drawing.Size(215, 20);
 			this.nameEdit_OrderedBy.TabIndex = 16;
 			this.nameEdit_OrderedBy.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource_SalesOrder, "OrderedBy", true));
 			//
 			// label19
 			//
-			this.label19.Location = new System.Drawing.Point(748, 69);
+			this.label19.Location = new System.Drawing.Point(724, 69);
 			this.label19.Name = "label19";
 			this.label19.Size = new System.Drawing.Size(120, 13);
 			this.label19.TabIndex = 17;
@@ -449,9 +449,9 @@ namespace Veldazo
 			//
 			// staffLookup_EnteredByStaff
 			//
-			this.staffLookup_EnteredByStaff.Location = new System.Drawing.Point(873, 66);
+			this.staffLookup_EnteredByStaff.Location = new System.Drawing.Point(849, 66);
 			this.staffLookup_EnteredByStaff.Name = "staffLookup_EnteredByStaff";
-			this.staffLookup_EnteredByStaff.Size = new System.Drawing.Size(230, 20);
+			this.staffLookup_EnteredByStaff.Size = new System.Drawing.Size(215, 20);
 			this.staffLookup_EnteredByStaff.TabIndex = 18;
 			this.staffLookup_EnteredByStaff.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindingSource_SalesOrder, "EnteredByStaff", true));
 			this.staffLookup_EnteredByStaff.Leave += new System.EventHandler(this.staffLookup_EnteredByStaff_Leave);
@@ -469,14 +469,14 @@ namespace Veldazo
 			//
 			this.staffLookup_PackingSlipStaff.Location = new System.Drawing.Point(133, 90);
 			this.staffLookup_PackingSlipStaff.Name = "staffLookup_PackingSlipStaff";
-			this.staffLookup_PackingSlipStaff.Size = new System.Drawing.Size(230, 20);
+			this.staffLookup_PackingSlipStaff.Size = new System.Drawing.Size(215, 20);
 			this.staffLookup_PackingSlipStaff.TabIndex = 20;
 			this.staffLookup_PackingSlipStaff.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindingSource_SalesOrder, "ThisPackingSlipStaff", true));
 			this.staffLookup_PackingSlipStaff.Leave += new System.EventHandler(this.staffLookup_PackingSlipStaff_Leave);
 			//
 			// label17
 			//
-			this.label17.Location = new System.Drawing.Point(378, 93);
+			this.label17.Location = new System.Drawing.Point(366, 93);
 			this.label17.Name = "label17";
 			this.label17.Size = new System.Drawing.Size(120, 13);
 			this.label17.TabIndex = 21;
@@ -485,15 +485,15 @@ namespace Veldazo
 			//
 			// dateEdit_RequiredDate
 			//
-			this.dateEdit_RequiredDate.Location = new System.Drawing.Point(503, 90);
+			this.dateEdit_RequiredDate.Location = new System.Drawing.Point(491, 90);
 			this.dateEdit_RequiredDate.Name = "dateEdit_RequiredDate";
-			this.dateEdit_RequiredDate.Size = new System.Drawing.Size(230, 20);
+			this.dateEdit_RequiredDate.Size = new System.Drawing.Size(215, 20);
 			this.dateEdit_RequiredDate.TabIndex = 22;
 			this.dateEdit_RequiredDate.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindingSource_SalesOrder, "RequiredDate", true));
 			//
 			// label16
 			//
-			this.label16.Location = new System.Drawing.Point(748, 93);
+			this.label16.Location = new System.Drawing.Point(724, 93);
 			this.label16.Name = "label16";
 			this.label16.Size = new System.Drawing.Size(120, 13);
 			this.label16.TabIndex = 23;
@@ -502,9 +502,9 @@ namespace Veldazo
 			//
 			// dateEdit_RequiredInvoiceDate
 			//
-			this.dateEdit_RequiredInvoiceDate.Location = new System.Drawing.Point(873, 90);
+			this.dateEdit_RequiredInvoiceDate.Location = new System.Drawing.Point(849, 90);
 			this.dateEdit_RequiredInvoiceDate.Name = "dateEdit_RequiredInvoiceDate";
-			this.dateEdit_RequiredInvoiceDate.Size = new System.Drawing.Size(230, 20);
+			this.dateEdit_RequiredInvoiceDate.Size = new System.Drawing.Size(215, 20);
 			this.dateEdit_RequiredInvoiceDate.TabIndex = 24;
 			this.dateEdit_RequiredInvoiceDate.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindingSource_SalesOrder, "RequiredInvoiceDate", true));
 			this.dateEdit_RequiredInvoiceDate.Leave += new System.EventHandler(this.dateEdit_RequiredInvoiceDate_Leave);
@@ -522,14 +522,14 @@ namespace Veldazo
 			//
 			this.switchEdit_InvoiceInCurrentReceivableMonth.Location = new System.Drawing.Point(133, 114);
 			this.switchEdit_InvoiceInCurrentReceivableMonth.Name = "switchEdit_InvoiceInCurrentReceivableMonth";
-			this.switchEdit_InvoiceInCurrentReceivableMonth.Size = new System.Drawing.Size(230, 20);
+			this.switchEdit_InvoiceInCurrentReceivableMonth.Size = new System.Drawing.Size(215, 20);
 			this.switchEdit_InvoiceInCurrentReceivableMonth.TabIndex = 26;
 			this.switchEdit_InvoiceInCurrentReceivableMonth.Text = "";
 			this.switchEdit_InvoiceInCurrentReceivableMonth.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bindingSource_SalesOrder, "MustInvoiceInCurrentReceivableMonth", true));
 			//
 			// label25
 			//
-			this.label25.Location = new System.Drawing.Point(378, 117);
+			this.label25.Location = new System.Drawing.Point(366, 117);
 			this.label25.Name = "label25";
 			this.label25.Size = new System.Drawing.Size(120, 13);
 			this.label25.TabIndex = 27;
@@ -538,15 +538,15 @@ namespace Veldazo
 			//
 			// baseCombo_Status
 			//
-			this.baseCombo_Status.Location = new System.Drawing.Point(503, 114);
+			this.baseCombo_Status.Location = new System.Drawing.Point(491, 114);
 			this.baseCombo_Status.Name = "baseCombo_Status";
-			this.baseCombo_Status.Size = new System.Drawing.Size(230, 20);
+			this.baseCombo_Status.Size = new System.Drawing.Size(215, 20);
 			this.baseCombo_Status.TabIndex = 28;
 			this.baseCombo_Status.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource_SalesOrder, "Status", true));
 			//
 			// label24
 			//
-			this.label24.Location = new System.Drawing.Point(748, 117);
+			this.label24.Location = new System.Drawing.Point(724, 117);
 			this.label24.Name = "label24";
 			this.label24.Size = new System.Drawing.Size(120, 13);
 			this.label24.TabIndex = 29;
@@ -555,9 +555,9 @@ namespace Veldazo
 			//
 			// baseCombo_PackingSlipStatus
 			//
-			this.baseCombo_PackingSlipStatus.Location = new System.Drawing.Point(873, 114);
+			this.baseCombo_PackingSlipStatus.Location = new System.Drawing.Point(849, 114);
 			this.baseCombo_PackingSlipStatus.Name = "baseCombo_PackingSlipStatus";
-			this.baseCombo_PackingSlipStatus.Size = new System.Drawing.Size(230, 20);
+			this.baseCombo_PackingSlipStatus.Size = new System.Drawing.Size(215, 20);
 			this.baseCombo_PackingSlipStatus.TabIndex = 30;
 			this.baseCombo_PackingSlipStatus.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource_SalesOrder, "PackingSlipStatus", true));
 			//
@@ -574,13 +574,13 @@ namespace Veldazo
 			//
 			this.baseCombo_InvoiceStatus.Location = new System.Drawing.Point(133, 138);
 			this.baseCombo_InvoiceStatus.Name = "baseCombo_InvoiceStatus";
-			this.baseCombo_InvoiceStatus.Size = new System.Drawing.Size(230, 20);
+			this.baseCombo_InvoiceStatus.Size = new System.Drawing.Size(215, 20);
 			this.baseCombo_InvoiceStatus.TabIndex = 32;
 			this.baseCombo_InvoiceStatus.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource_SalesOrder, "InvoiceStatus", true));
 			//
 			// label27
 			//
-			this.label27.Location = new System.Drawing.Point(378, 141);
+			this.label27.Location = new System.Drawing.Point(366, 141);
 			this.label27.Name = "label27";
 			this.label27.Size = new System.Drawing.Size(120, 13);
 			this.label27.TabIndex = 33;
@@ -589,15 +589,15 @@ namespace Veldazo
 			//
 			// baseCombo_InvoiceCreateTime1
 			//
-			this.baseCombo_InvoiceCreateTime1.Location = new System.Drawing.Point(503, 138);
+			this.baseCombo_InvoiceCreateTime1.Location = new System.Drawing.Point(491, 138);
 			this.baseCombo_InvoiceCreateTime1.Name = "baseCombo_InvoiceCreateTime1";
-			this.baseCombo_InvoiceCreateTime1.Size = new System.Drawing.Size(230, 20);
+			this.baseCombo_InvoiceCreateTime1.Size = new System.Drawing.Size(215, 20);
 			this.baseCombo_InvoiceCreateTime1.TabIndex = 34;
 			this.baseCombo_InvoiceCreateTime1.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource_SalesOrder, "InvoiceCreateTime", true));
 			//
 			// label13
 			//
-			this.label13.Location = new System.Drawing.Point(748, 141);
+			this.label13.Location = new System.Drawing.Point(724, 141);
 			this.label13.Name = "label13";
 			this.label13.Size = new System.Drawing.Size(120, 13);
 			this.label13.TabIndex = 35;
@@ -606,9 +606,9 @@ namespace Veldazo
 			//
 			// dateTimeReadOnly_EnteredDateTime
 			//
-			this.dateTimeReadOnly_EnteredDateTime.Location = new System.Drawing.Point(873, 138);
+			this.dateTimeReadOnly_EnteredDateTime.Location = new System.Drawing.Point(849, 138);
 			this.dateTimeReadOnly_EnteredDateTime.Name = "dateTimeReadOnly_EnteredDateTime";
-			this.dateTimeReadOnly_EnteredDateTime.Size = new System.Drawing.Size(230, 20);
+			this.dateTimeReadOnly_EnteredDateTime.Size = new System.Drawing.Size(215, 20);
 			this.dateTimeReadOnly_EnteredDateTime.TabIndex = 36;
 			this.dateTimeReadOnly_EnteredDateTime.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindingSource_SalesOrder, "EnteredDateTime", true));
 			//
@@ -625,42 +625,42 @@ namespace Veldazo
 			//
 			this.switchEdit_HoldUntilComplete.Location = new System.Drawing.Point(133, 162);
 			this.switchEdit_HoldUntilComplete.Name = "switchEdit_HoldUntilComplete";
-			this.switchEdit_HoldUntilComplete.Size = new System.Drawing.Size(230, 20);
+			this.switchEdit_HoldUntilComplete.Size = new System.Drawing.Size(215, 20);
 			this.switchEdit_HoldUntilComplete.TabIndex = 38;
 			this.switchEdit_HoldUntilComplete.Text = "";
 			this.switchEdit_HoldUntilComplete.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bindingSource_SalesOrder, "HoldDeliveryUntilComplete", true));
 			//
 			// label8
 			//
-			this.label8.Location = new System.Drawing.Point(378, 165);
+			this.label8.Location = new System.Drawing.Point(366, 165);
 			this.label8.Name = "label8";
 			this.label8.Size = new System.Drawing.Size(120, 13);
 			this.label8.TabIndex = 39;
-			this.label8.Text = "sales Quote Look Up";
+			this.label8.Text = "Sales Quote";
 			this.label8.AutoSize = true;
 			//
 			// salesQuoteLookUp1
 			//
-			this.salesQuoteLookUp1.Location = new System.Drawing.Point(503, 162);
+			this.salesQuoteLookUp1.Location = new System.Drawing.Point(491, 162);
 			this.salesQuoteLookUp1.Name = "salesQuoteLookUp1";
-			this.salesQuoteLookUp1.Size = new System.Drawing.Size(230, 20);
+			this.salesQuoteLookUp1.Size = new System.Drawing.Size(215, 20);
 			this.salesQuoteLookUp1.TabIndex = 40;
 			this.salesQuoteLookUp1.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindingSource_SalesOrder, "SalesQuote", true));
 			//
 			// label_Truck
 			//
-			this.label_Truck.Location = new System.Drawing.Point(748, 165);
+			this.label_Truck.Location = new System.Drawing.Point(724, 165);
 			this.label_Truck.Name = "label_Truck";
 			this.label_Truck.Size = new System.Drawing.Size(120, 13);
 			this.label_Truck.TabIndex = 41;
-			this.label_Truck.Text = "truck Look Up";
+			this.label_Truck.Text = "Truck";
 			this.label_Truck.AutoSize = true;
 			//
 			// truckLookUp1
 			//
-			this.truckLookUp1.Location = new System.Drawing.Point(873, 162);
+			this.truckLookUp1.Location = new System.Drawing.Point(849, 162);
 			this.truckLookUp1.Name = "truckLookUp1";
-			this.truckLookUp1.Size = new System.Drawing.Size(230, 20);
+			this.truckLookUp1.Size = new System.Drawing.Size(215, 20);
 			this.truckLookUp1.TabIndex = 42;
 			this.truckLookUp1.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindingSource_SalesOrder, "Truck", true));
 			//
@@ -677,13 +677,13 @@ namespace Veldazo
 			//
 			this.memoEdit_ClientNotes.Location = new System.Drawing.Point(133, 186);
 			this.memoEdit_ClientNotes.Name = "memoEdit_ClientNotes";
-			this.memoEdit_ClientNotes.Size = new System.Drawing.Size(230, 40);
+			this.memoEdit_ClientNotes.Size = new System.Drawing.Size(215, 40);
 			this.memoEdit_ClientNotes.TabIndex = 44;
 			this.memoEdit_ClientNotes.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource_SalesOrder, "ClientNotes", true));
 			//
 			// label11
 			//
-			this.label11.Location = new System.Drawing.Point(378, 189);
+			this.label11.Location = new System.Drawing.Point(366, 189);
 			this.label11.Name = "label11";
 			this.label11.Size = new System.Drawing.Size(120, 13);
 			this.label11.TabIndex = 45;
@@ -692,9 +692,9 @@ namespace Veldazo
 			//
 			// memoEdit_InternalNotes
 			//
-			this.memoEdit_InternalNotes.Location = new System.Drawing.Point(503, 186);
+			this.memoEdit_InternalNotes.Location = new System.Drawing.Point(491, 186);
 			this.memoEdit_InternalNotes.Name = "memoEdit_InternalNotes";
-			this.memoEdit_InternalNotes.Size = new System.Drawing.Size(230, 40);
+			this.memoEdit_InternalNotes.Size = new System.Drawing.Size(215, 40);
 			this.memoEdit_InternalNotes.TabIndex = 46;
 			this.memoEdit_InternalNotes.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource_SalesOrder, "InternalNotes", true));
 			//
@@ -719,13 +719,13 @@ namespace Veldazo
 			//
 			this.stockLookUp_Stock.Location = new System.Drawing.Point(133, 18);
 			this.stockLookUp_Stock.Name = "stockLookUp_Stock";
-			this.stockLookUp_Stock.Size = new System.Drawing.Size(230, 20);
+			this.stockLookUp_Stock.Size = new System.Drawing.Size(215, 20);
 			this.stockLookUp_Stock.TabIndex = 49;
 			this.stockLookUp_Stock.Leave += new System.EventHandler(this.stockLookUp_Stock_Leave);
 			//
 			// label14
 			//
-			this.label14.Location = new System.Drawing.Point(378, 21);
+			this.label14.Location = new System.Drawing.Point(366, 21);
 			this.label14.Name = "label14";
 			this.label14.Size = new System.Drawing.Size(120, 13);
 			this.label14.TabIndex = 50;
@@ -734,15 +734,15 @@ namespace Veldazo
 			//
 			// quantityEdit_Quantity
 			//
-			this.quantityEdit_Quantity.Location = new System.Drawing.Point(503, 18);
+			this.quantityEdit_Quantity.Location = new System.Drawing.Point(491, 18);
 			this.quantityEdit_Quantity.Name = "quantityEdit_Quantity";
-			this.quantityEdit_Quantity.Size = new System.Drawing.Size(230, 20);
+			this.quantityEdit_Quantity.Size = new System.Drawing.Size(215, 20);
 			this.quantityEdit_Quantity.TabIndex = 51;
 			this.quantityEdit_Quantity.Leave += new System.EventHandler(this.quantityEdit_Quantity_Leave);
 			//
 			// label28
 			//
-			this.label28.Location = new System.Drawing.Point(748, 21);
+			this.label28.Location = new System.Drawing.Point(724, 21);
 			this.label28.Name = "label28";
 			this.label28.Size = new System.Drawing.Size(120, 13);
 			this.label28.TabIndex = 52;
@@ -751,9 +751,9 @@ namespace Veldazo
 			//
 			// upperCaseEdit_UnitDescription
 			//
-			this.upperCaseEdit_UnitDescription.Location = new System.Drawing.Point(873, 18);
+			this.upperCaseEdit_UnitDescription.Location = new System.Drawing.Point(849, 18);
 			this.upperCaseEdit_UnitDescription.Name = "upperCaseEdit_UnitDescription";
-			this.upperCaseEdit_UnitDescription.Size = new System.Drawing.Size(230, 20);
+			this.upperCaseEdit_UnitDescription.Size = new System.Drawing.Size(215, 20);
 			this.upperCaseEdit_UnitDescription.TabIndex = 53;
 			//
 			// label21
@@ -769,12 +769,12 @@ namespace Veldazo
 			//
 			this.nameEdit_CopyLineClientNotes.Location = new System.Drawing.Point(133, 42);
 			this.nameEdit_CopyLineClientNotes.Name = "nameEdit_CopyLineClientNotes";
-			this.nameEdit_CopyLineClientNotes.Size = new System.Drawing.Size(230, 20);
+			this.nameEdit_CopyLineClientNotes.Size = new System.Drawing.Size(215, 20);
 			this.nameEdit_CopyLineClientNotes.TabIndex = 55;
 			//
 			// label20
 			//
-			this.label20.Location = new System.Drawing.Point(378, 45);
+			this.label20.Location = new System.Drawing.Point(366, 45);
 			this.label20.Name = "label20";
 			this.label20.Size = new System.Drawing.Size(120, 13);
 			this.label20.TabIndex = 56;
@@ -783,9 +783,9 @@ namespace Veldazo
 			//
 			// upperCaseEdit_LineOrderNo
 			//
-			this.upperCaseEdit_LineOrderNo.Location = new System.Drawing.Point(503, 42);
+			this.upperCaseEdit_LineOrderNo.Location = new System.Drawing.Point(491, 42);
 			this.upperCaseEdit_LineOrderNo.Name = "upperCaseEdit_LineOrderNo";
-			this.upperCaseEdit_LineOrderNo.Size = new System.Drawing.Size(230, 20);
+			this.upperCaseEdit_LineOrderNo.Size = new System.Drawing.Size(215, 20);
 			this.upperCaseEdit_LineOrderNo.TabIndex = 57;
 			//
 			// button_AddSupplied
@@ -844,7 +844,7 @@ namespace Veldazo
 			// dataGridViewBase_Lines
 			//
 			this.dataGridViewBase_Lines.AllowUserToAddRows = false;
-			this.dataGridViewBase_Lines.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+			this.dataGridViewBase_Lines.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.dataGridViewBase_Lines.AutoGenerateColumns = false;
 			this.dataGridViewBase_Lines.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
 			this.colWarningMessage, 
@@ -1011,7 +1011,7 @@ namespace Veldazo
 			//
 			this.moneyEdit_TotalExcludingTax.Location = new System.Drawing.Point(129, 595);
 			this.moneyEdit_TotalExcludingTax.Name = "moneyEdit_TotalExcludingTax";
-			this.moneyEdit_TotalExcludingTax.Size = new System.Drawing.Size(230, 20);
+			this.moneyEdit_TotalExcludingTax.Size = new System.Drawing.Size(215, 20);
 			this.moneyEdit_TotalExcludingTax.TabIndex = 66;
 			//
 			// label30
@@ -1027,7 +1027,7 @@ namespace Veldazo
 			//
 			this.moneyEdit_TotalIncludingTax.Location = new System.Drawing.Point(429, 595);
 			this.moneyEdit_TotalIncludingTax.Name = "moneyEdit_TotalIncludingTax";
-			this.moneyEdit_TotalIncludingTax.Size = new System.Drawing.Size(230, 20);
+			this.moneyEdit_TotalIncludingTax.Size = new System.Drawing.Size(215, 20);
 			this.moneyEdit_TotalIncludingTax.TabIndex = 68;
 			//
 			// button_HoldOnOff
@@ -1115,12 +1115,12 @@ namespace Veldazo
 			//
 			this.moneyEdit_ExpectedInvoiceTotal.Location = new System.Drawing.Point(133, 8);
 			this.moneyEdit_ExpectedInvoiceTotal.Name = "moneyEdit_ExpectedInvoiceTotal";
-			this.moneyEdit_ExpectedInvoiceTotal.Size = new System.Drawing.Size(230, 20);
+			this.moneyEdit_ExpectedInvoiceTotal.Size = new System.Drawing.Size(215, 20);
 			this.moneyEdit_ExpectedInvoiceTotal.TabIndex = 78;
 			//
 			// label31
 			//
-			this.label31.Location = new System.Drawing.Point(378, 11);
+			this.label31.Location = new System.Drawing.Point(366, 11);
 			this.label31.Name = "label31";
 			this.label31.Size = new System.Drawing.Size(120, 13);
 			this.label31.TabIndex = 79;
@@ -1129,9 +1129,9 @@ namespace Veldazo
 			//
 			// moneyEdit_ExpectedCashSaleTotal
 			//
-			this.moneyEdit_ExpectedCashSaleTotal.Location = new System.Drawing.Point(503, 8);
+			this.moneyEdit_ExpectedCashSaleTotal.Location = new System.Drawing.Point(491, 8);
 			this.moneyEdit_ExpectedCashSaleTotal.Name = "moneyEdit_ExpectedCashSaleTotal";
-			this.moneyEdit_ExpectedCashSaleTotal.Size = new System.Drawing.Size(230, 20);
+			this.moneyEdit_ExpectedCashSaleTotal.Size = new System.Drawing.Size(215, 20);
 			this.moneyEdit_ExpectedCashSaleTotal.TabIndex = 80;
 			//
 			// label33
@@ -1147,12 +1147,12 @@ namespace Veldazo
 			//
 			this.moneyEdit_CashSaleAdjustedInvoiceTotal.Location = new System.Drawing.Point(133, 32);
 			this.moneyEdit_CashSaleAdjustedInvoiceTotal.Name = "moneyEdit_CashSaleAdjustedInvoiceTotal";
-			this.moneyEdit_CashSaleAdjustedInvoiceTotal.Size = new System.Drawing.Size(230, 20);
+			this.moneyEdit_CashSaleAdjustedInvoiceTotal.Size = new System.Drawing.Size(215, 20);
 			this.moneyEdit_CashSaleAdjustedInvoiceTotal.TabIndex = 82;
 			//
 			// label35
 			//
-			this.label35.Location = new System.Drawing.Point(378, 35);
+			this.label35.Location = new System.Drawing.Point(366, 35);
 			this.label35.Name = "label35";
 			this.label35.Size = new System.Drawing.Size(120, 13);
 			this.label35.TabIndex = 83;
@@ -1161,9 +1161,9 @@ namespace Veldazo
 			//
 			// baseCombo_CashSalePaymentMethod
 			//
-			this.baseCombo_CashSalePaymentMethod.Location = new System.Drawing.Point(503, 32);
+			this.baseCombo_CashSalePaymentMethod.Location = new System.Drawing.Point(491, 32);
 			this.baseCombo_CashSalePaymentMethod.Name = "baseCombo_CashSalePaymentMethod";
-			this.baseCombo_CashSalePaymentMethod.Size = new System.Drawing.Size(230, 20);
+			this.baseCombo_CashSalePaymentMethod.Size = new System.Drawing.Size(215, 20);
 			this.baseCombo_CashSalePaymentMethod.TabIndex = 84;
 			this.baseCombo_CashSalePaymentMethod.SelectedIndexChanged += new System.EventHandler(this.baseCombo_CashSalePaymentMethod_SelectedIndexChanged);
 			//
@@ -1180,12 +1180,12 @@ namespace Veldazo
 			//
 			this.moneyEdit_PrimaryPaymentAmount.Location = new System.Drawing.Point(133, 56);
 			this.moneyEdit_PrimaryPaymentAmount.Name = "moneyEdit_PrimaryPaymentAmount";
-			this.moneyEdit_PrimaryPaymentAmount.Size = new System.Drawing.Size(230, 20);
+			this.moneyEdit_PrimaryPaymentAmount.Size = new System.Drawing.Size(215, 20);
 			this.moneyEdit_PrimaryPaymentAmount.TabIndex = 86;
 			//
 			// label37
 			//
-			this.label37.Location = new System.Drawing.Point(378, 59);
+			this.label37.Location = new System.Drawing.Point(366, 59);
 			this.label37.Name = "label37";
 			this.label37.Size = new System.Drawing.Size(120, 13);
 			this.label37.TabIndex = 87;
@@ -1194,9 +1194,9 @@ namespace Veldazo
 			//
 			// moneyEdit_AmountTendered
 			//
-			this.moneyEdit_AmountTendered.Location = new System.Drawing.Point(503, 56);
+			this.moneyEdit_AmountTendered.Location = new System.Drawing.Point(491, 56);
 			this.moneyEdit_AmountTendered.Name = "moneyEdit_AmountTendered";
-			this.moneyEdit_AmountTendered.Size = new System.Drawing.Size(230, 20);
+			this.moneyEdit_AmountTendered.Size = new System.Drawing.Size(215, 20);
 			this.moneyEdit_AmountTendered.TabIndex = 88;
 			this.moneyEdit_AmountTendered.Leave += new System.EventHandler(this.moneyEdit_AmountTendered_Leave);
 			this.moneyEdit_AmountTendered.TextChanged += new System.EventHandler(this.moneyEdit_AmountTendered_TextChanged_1);
@@ -1214,12 +1214,12 @@ namespace Veldazo
 			//
 			this.moneyEdit_ChangeAmount.Location = new System.Drawing.Point(133, 80);
 			this.moneyEdit_ChangeAmount.Name = "moneyEdit_ChangeAmount";
-			this.moneyEdit_ChangeAmount.Size = new System.Drawing.Size(230, 20);
+			this.moneyEdit_ChangeAmount.Size = new System.Drawing.Size(215, 20);
 			this.moneyEdit_ChangeAmount.TabIndex = 90;
 			//
 			// label40
 			//
-			this.label40.Location = new System.Drawing.Point(378, 83);
+			this.label40.Location = new System.Drawing.Point(366, 83);
 			this.label40.Name = "label40";
 			this.label40.Size = new System.Drawing.Size(120, 13);
 			this.label40.TabIndex = 91;
@@ -1228,9 +1228,9 @@ namespace Veldazo
 			//
 			// baseCombo_CashSaleSecondaryPaymentMethod
 			//
-			this.baseCombo_CashSaleSecondaryPaymentMethod.Location = new System.Drawing.Point(503, 80);
+			this.baseCombo_CashSaleSecondaryPaymentMethod.Location = new System.Drawing.Point(491, 80);
 			this.baseCombo_CashSaleSecondaryPaymentMethod.Name = "baseCombo_CashSaleSecondaryPaymentMethod";
-			this.baseCombo_CashSaleSecondaryPaymentMethod.Size = new System.Drawing.Size(230, 20);
+			this.baseCombo_CashSaleSecondaryPaymentMethod.Size = new System.Drawing.Size(215, 20);
 			this.baseCombo_CashSaleSecondaryPaymentMethod.TabIndex = 92;
 			//
 			// label39
@@ -1246,13 +1246,13 @@ namespace Veldazo
 			//
 			this.moneyEdit_SecondaryPaymentAmount.Location = new System.Drawing.Point(133, 104);
 			this.moneyEdit_SecondaryPaymentAmount.Name = "moneyEdit_SecondaryPaymentAmount";
-			this.moneyEdit_SecondaryPaymentAmount.Size = new System.Drawing.Size(230, 20);
+			this.moneyEdit_SecondaryPaymentAmount.Size = new System.Drawing.Size(215, 20);
 			this.moneyEdit_SecondaryPaymentAmount.TabIndex = 94;
 			this.moneyEdit_SecondaryPaymentAmount.Leave += new System.EventHandler(this.moneyEdit_SecondaryPaymentAmount_Leave);
 			//
 			// label42
 			//
-			this.label42.Location = new System.Drawing.Point(378, 107);
+			this.label42.Location = new System.Drawing.Point(366, 107);
 			this.label42.Name = "label42";
 			this.label42.Size = new System.Drawing.Size(120, 13);
 			this.label42.TabIndex = 95;
@@ -1261,9 +1261,9 @@ namespace Veldazo
 			//
 			// upperCaseEdit_ChequeDrawer
 			//
-			this.upperCaseEdit_ChequeDrawer.Location = new System.Drawing.Point(503, 104);
+			this.upperCaseEdit_ChequeDrawer.Location = new System.Drawing.Point(491, 104);
 			this.upperCaseEdit_ChequeDrawer.Name = "upperCaseEdit_ChequeDrawer";
-			this.upperCaseEdit_ChequeDrawer.Size = new System.Drawing.Size(230, 20);
+			this.upperCaseEdit_ChequeDrawer.Size = new System.Drawing.Size(215, 20);
 			this.upperCaseEdit_ChequeDrawer.TabIndex = 96;
 			//
 			// label41
@@ -1279,12 +1279,12 @@ namespace Veldazo
 			//
 			this.upperCaseEdit_ChequeBank.Location = new System.Drawing.Point(133, 128);
 			this.upperCaseEdit_ChequeBank.Name = "upperCaseEdit_ChequeBank";
-			this.upperCaseEdit_ChequeBank.Size = new System.Drawing.Size(230, 20);
+			this.upperCaseEdit_ChequeBank.Size = new System.Drawing.Size(215, 20);
 			this.upperCaseEdit_ChequeBank.TabIndex = 98;
 			//
 			// label43
 			//
-			this.label43.Location = new System.Drawing.Point(378, 131);
+			this.label43.Location = new System.Drawing.Point(366, 131);
 			this.label43.Name = "label43";
 			this.label43.Size = new System.Drawing.Size(120, 13);
 			this.label43.TabIndex = 99;
@@ -1293,9 +1293,9 @@ namespace Veldazo
 			//
 			// upperCaseEdit_ChequeBranch
 			//
-			this.upperCaseEdit_ChequeBranch.Location = new System.Drawing.Point(503, 128);
+			this.upperCaseEdit_ChequeBranch.Location = new System.Drawing.Point(491, 128);
 			this.upperCaseEdit_ChequeBranch.Name = "upperCaseEdit_ChequeBranch";
-			this.upperCaseEdit_ChequeBranch.Size = new System.Drawing.Size(230, 20);
+			this.upperCaseEdit_ChequeBranch.Size = new System.Drawing.Size(215, 20);
 			this.upperCaseEdit_ChequeBranch.TabIndex = 100;
 			//
 			// label46
@@ -1311,15 +1311,15 @@ namespace Veldazo
 			//
 			this.generalTextEdit_LastCashSaleDetails.Location = new System.Drawing.Point(133, 152);
 			this.generalTextEdit_LastCashSaleDetails.Name = "generalTextEdit_LastCashSaleDetails";
-			this.generalTextEdit_LastCashSaleDetails.Size = new System.Drawing.Size(230, 20);
+			this.generalTextEdit_LastCashSaleDetails.Size = new System.Drawing.Size(215, 20);
 			this.generalTextEdit_LastCashSaleDetails.TabIndex = 102;
 			this.generalTextEdit_LastCashSaleDetails.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource_SalesOrder, "LastCashSalePaymentDetails", true));
 			//
 			// button_SavePrintInvoiceRecordReceipt
 			//
-			this.button_SavePrintInvoiceRecordReceipt.Location = new System.Drawing.Point(378, 152);
+			this.button_SavePrintInvoiceRecordReceipt.Location = new System.Drawing.Point(366, 152);
 			this.button_SavePrintInvoiceRecordReceipt.Name = "button_SavePrintInvoiceRecordReceipt";
-			this.button_SavePrintInvoiceRecordReceipt.Size = new System.Drawing.Size(230, 23);
+			this.button_SavePrintInvoiceRecordReceipt.Size = new System.Drawing.Size(215, 23);
 			this.button_SavePrintInvoiceRecordReceipt.TabIndex = 103;
 			this.button_SavePrintInvoiceRecordReceipt.Text = "Save Print Invoice Record Receipt";
 			this.button_SavePrintInvoiceRecordReceipt.Click += new System.EventHandler(this.button_SavePrintInvoiceRecordReceipt_Click_1);
@@ -1337,13 +1337,13 @@ namespace Veldazo
 			//
 			this.receivableAccountLookUp_OverrideBillToReceivableAccount.Location = new System.Drawing.Point(133, 8);
 			this.receivableAccountLookUp_OverrideBillToReceivableAccount.Name = "receivableAccountLookUp_OverrideBillToReceivableAccount";
-			this.receivableAccountLookUp_OverrideBillToReceivableAccount.Size = new System.Drawing.Size(230, 20);
+			this.receivableAccountLookUp_OverrideBillToReceivableAccount.Size = new System.Drawing.Size(215, 20);
 			this.receivableAccountLookUp_OverrideBillToReceivableAccount.TabIndex = 105;
 			this.receivableAccountLookUp_OverrideBillToReceivableAccount.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindingSource_SalesOrder, "OverrideBillToReceivableAccount", true));
 			//
 			// label44
 			//
-			this.label44.Location = new System.Drawing.Point(378, 11);
+			this.label44.Location = new System.Drawing.Point(366, 11);
 			this.label44.Name = "label44";
 			this.label44.Size = new System.Drawing.Size(120, 13);
 			this.label44.TabIndex = 106;
@@ -1352,15 +1352,15 @@ namespace Veldazo
 			//
 			// nameEdit_OverrideBillToName
 			//
-			this.nameEdit_OverrideBillToName.Location = new System.Drawing.Point(503, 8);
+			this.nameEdit_OverrideBillToName.Location = new System.Drawing.Point(491, 8);
 			this.nameEdit_OverrideBillToName.Name = "nameEdit_OverrideBillToName";
-			this.nameEdit_OverrideBillToName.Size = new System.Drawing.Size(230, 20);
+			this.nameEdit_OverrideBillToName.Size = new System.Drawing.Size(215, 20);
 			this.nameEdit_OverrideBillToName.TabIndex = 107;
 			this.nameEdit_OverrideBillToName.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource_SalesOrder, "OverrideBillToName", true));
 			//
 			// label47
 			//
-			this.label47.Location = new System.Drawing.Point(748, 11);
+			this.label47.Location = new System.Drawing.Point(724, 11);
 			this.label47.Name = "label47";
 			this.label47.Size = new System.Drawing.Size(120, 13);
 			this.label47.TabIndex = 108;
@@ -1369,9 +1369,9 @@ namespace Veldazo
 			//
 			// memoEdit_OverrideBillToAddress
 			//
-			this.memoEdit_OverrideBillToAddress.Location = new System.Drawing.Point(873, 8);
+			this.memoEdit_OverrideBillToAddress.Location = new System.Drawing.Point(849, 8);
 			this.memoEdit_OverrideBillToAddress.Name = "memoEdit_OverrideBillToAddress";
-			this.memoEdit_OverrideBillToAddress.Size = new System.Drawing.Size(230, 40);
+			this.memoEdit_OverrideBillToAddress.Size = new System.Drawing.Size(215, 40);
 			this.memoEdit_OverrideBillToAddress.TabIndex = 109;
 			this.memoEdit_OverrideBillToAddress.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource_SalesOrder, "OverrideBillToAddress", true));
 			//
@@ -1388,13 +1388,13 @@ namespace Veldazo
 			//
 			this.memoEdit_OverrideDeliveryAddress.Location = new System.Drawing.Point(133, 32);
 			this.memoEdit_OverrideDeliveryAddress.Name = "memoEdit_OverrideDeliveryAddress";
-			this.memoEdit_OverrideDeliveryAddress.Size = new System.Drawing.Size(230, 40);
+			this.memoEdit_OverrideDeliveryAddress.Size = new System.Drawing.Size(215, 40);
 			this.memoEdit_OverrideDeliveryAddress.TabIndex = 111;
 			this.memoEdit_OverrideDeliveryAddress.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource_SalesOrder, "OverrideDeliveryAddress", true));
 			//
 			// label49
 			//
-			this.label49.Location = new System.Drawing.Point(378, 35);
+			this.label49.Location = new System.Drawing.Point(366, 35);
 			this.label49.Name = "label49";
 			this.label49.Size = new System.Drawing.Size(120, 13);
 			this.label49.TabIndex = 112;
@@ -1403,15 +1403,15 @@ namespace Veldazo
 			//
 			// baseCombo_PackingSlipFormat
 			//
-			this.baseCombo_PackingSlipFormat.Location = new System.Drawing.Point(503, 32);
+			this.baseCombo_PackingSlipFormat.Location = new System.Drawing.Point(491, 32);
 			this.baseCombo_PackingSlipFormat.Name = "baseCombo_PackingSlipFormat";
-			this.baseCombo_PackingSlipFormat.Size = new System.Drawing.Size(230, 20);
+			this.baseCombo_PackingSlipFormat.Size = new System.Drawing.Size(215, 20);
 			this.baseCombo_PackingSlipFormat.TabIndex = 113;
 			this.baseCombo_PackingSlipFormat.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource_SalesOrder, "PackingSlipFormat", true));
 			//
 			// label51
 			//
-			this.label51.Location = new System.Drawing.Point(748, 55);
+			this.label51.Location = new System.Drawing.Point(724, 55);
 			this.label51.Name = "label51";
 			this.label51.Size = new System.Drawing.Size(120, 13);
 			this.label51.TabIndex = 114;
@@ -1420,9 +1420,9 @@ namespace Veldazo
 			//
 			// baseCombo_InvoiceCreateTime
 			//
-			this.baseCombo_InvoiceCreateTime.Location = new System.Drawing.Point(873, 52);
+			this.baseCombo_InvoiceCreateTime.Location = new System.Drawing.Point(849, 52);
 			this.baseCombo_InvoiceCreateTime.Name = "baseCombo_InvoiceCreateTime";
-			this.baseCombo_InvoiceCreateTime.Size = new System.Drawing.Size(230, 20);
+			this.baseCombo_InvoiceCreateTime.Size = new System.Drawing.Size(215, 20);
 			this.baseCombo_InvoiceCreateTime.TabIndex = 115;
 			this.baseCombo_InvoiceCreateTime.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource_SalesOrder, "InvoiceCreateTime", true));
 			//
@@ -1439,13 +1439,13 @@ namespace Veldazo
 			//
 			this.baseCombo_SalesOrderBackOrderPackingSlipWatermarkSelection.Location = new System.Drawing.Point(133, 76);
 			this.baseCombo_SalesOrderBackOrderPackingSlipWatermarkSelection.Name = "baseCombo_SalesOrderBackOrderPackingSlipWatermarkSelection";
-			this.baseCombo_SalesOrderBackOrderPackingSlipWatermarkSelection.Size = new System.Drawing.Size(230, 20);
+			this.baseCombo_SalesOrderBackOrderPackingSlipWatermarkSelection.Size = new System.Drawing.Size(215, 20);
 			this.baseCombo_SalesOrderBackOrderPackingSlipWatermarkSelection.TabIndex = 117;
 			this.baseCombo_SalesOrderBackOrderPackingSlipWatermarkSelection.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource_SalesOrder, "SalesOrderBackOrderPackingSlipWatermarkSelection", true));
 			//
 			// label52
 			//
-			this.label52.Location = new System.Drawing.Point(378, 59);
+			this.label52.Location = new System.Drawing.Point(366, 59);
 			this.label52.Name = "label52";
 			this.label52.Size = new System.Drawing.Size(120, 13);
 			this.label52.TabIndex = 118;
@@ -1454,15 +1454,15 @@ namespace Veldazo
 			//
 			// baseCombo_PointsMethod
 			//
-			this.baseCombo_PointsMethod.Location = new System.Drawing.Point(503, 56);
+			this.baseCombo_PointsMethod.Location = new System.Drawing.Point(491, 56);
 			this.baseCombo_PointsMethod.Name = "baseCombo_PointsMethod";
-			this.baseCombo_PointsMethod.Size = new System.Drawing.Size(230, 20);
+			this.baseCombo_PointsMethod.Size = new System.Drawing.Size(215, 20);
 			this.baseCombo_PointsMethod.TabIndex = 119;
 			this.baseCombo_PointsMethod.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource_SalesOrder, "PointsCalculationMethod", true));
 			//
 			// label53
 			//
-			this.label53.Location = new System.Drawing.Point(748, 79);
+			this.label53.Location = new System.Drawing.Point(724, 79);
 			this.label53.Name = "label53";
 			this.label53.Size = new System.Drawing.Size(120, 13);
 			this.label53.TabIndex = 120;
@@ -1471,9 +1471,9 @@ namespace Veldazo
 			//
 			// rateEdit_OverridePointsValue
 			//
-			this.rateEdit_OverridePointsValue.Location = new System.Drawing.Point(873, 76);
+			this.rateEdit_OverridePointsValue.Location = new System.Drawing.Point(849, 76);
 			this.rateEdit_OverridePointsValue.Name = "rateEdit_OverridePointsValue";
-			this.rateEdit_OverridePointsValue.Size = new System.Drawing.Size(230, 20);
+			this.rateEdit_OverridePointsValue.Size = new System.Drawing.Size(215, 20);
 			this.rateEdit_OverridePointsValue.TabIndex = 121;
 			this.rateEdit_OverridePointsValue.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindingSource_SalesOrder, "OverridePointsValue", true));
 			//
@@ -1490,13 +1490,13 @@ namespace Veldazo
 			//
 			this.salesPromotionLookUp_SalesPromotion.Location = new System.Drawing.Point(133, 100);
 			this.salesPromotionLookUp_SalesPromotion.Name = "salesPromotionLookUp_SalesPromotion";
-			this.salesPromotionLookUp_SalesPromotion.Size = new System.Drawing.Size(230, 20);
+			this.salesPromotionLookUp_SalesPromotion.Size = new System.Drawing.Size(215, 20);
 			this.salesPromotionLookUp_SalesPromotion.TabIndex = 123;
 			this.salesPromotionLookUp_SalesPromotion.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindingSource_SalesOrder, "SalesPromotion", true));
 			//
 			// label55
 			//
-			this.label55.Location = new System.Drawing.Point(378, 83);
+			this.label55.Location = new System.Drawing.Point(366, 83);
 			this.label55.Name = "label55";
 			this.label55.Size = new System.Drawing.Size(120, 13);
 			this.label55.TabIndex = 124;
@@ -1505,15 +1505,15 @@ namespace Veldazo
 			//
 			// dateEditReadOnly_FirstDeliveredDate
 			//
-			this.dateEditReadOnly_FirstDeliveredDate.Location = new System.Drawing.Point(503, 80);
+			this.dateEditReadOnly_FirstDeliveredDate.Location = new System.Drawing.Point(491, 80);
 			this.dateEditReadOnly_FirstDeliveredDate.Name = "dateEditReadOnly_FirstDeliveredDate";
-			this.dateEditReadOnly_FirstDeliveredDate.Size = new System.Drawing.Size(230, 20);
+			this.dateEditReadOnly_FirstDeliveredDate.Size = new System.Drawing.Size(215, 20);
 			this.dateEditReadOnly_FirstDeliveredDate.TabIndex = 125;
 			this.dateEditReadOnly_FirstDeliveredDate.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindingSource_SalesOrder, "FirstDeliveredDate", true));
 			//
 			// label22
 			//
-			this.label22.Location = new System.Drawing.Point(748, 103);
+			this.label22.Location = new System.Drawing.Point(724, 103);
 			this.label22.Name = "label22";
 			this.label22.Size = new System.Drawing.Size(120, 13);
 			this.label22.TabIndex = 126;
@@ -1522,9 +1522,9 @@ namespace Veldazo
 			//
 			// dateEditReadOnly_LastDeliveredDate
 			//
-			this.dateEditReadOnly_LastDeliveredDate.Location = new System.Drawing.Point(873, 100);
+			this.dateEditReadOnly_LastDeliveredDate.Location = new System.Drawing.Point(849, 100);
 			this.dateEditReadOnly_LastDeliveredDate.Name = "dateEditReadOnly_LastDeliveredDate";
-			this.dateEditReadOnly_LastDeliveredDate.Size = new System.Drawing.Size(230, 20);
+			this.dateEditReadOnly_LastDeliveredDate.Size = new System.Drawing.Size(215, 20);
 			this.dateEditReadOnly_LastDeliveredDate.TabIndex = 127;
 			this.dateEditReadOnly_LastDeliveredDate.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindingSource_SalesOrder, "LastDeliveredDate", true));
 			//
@@ -1541,13 +1541,13 @@ namespace Veldazo
 			//
 			this.dateEditReadOnly_FirstInvoicedDate.Location = new System.Drawing.Point(133, 124);
 			this.dateEditReadOnly_FirstInvoicedDate.Name = "dateEditReadOnly_FirstInvoicedDate";
-			this.dateEditReadOnly_FirstInvoicedDate.Size = new System.Drawing.Size(230, 20);
+			this.dateEditReadOnly_FirstInvoicedDate.Size = new System.Drawing.Size(215, 20);
 			this.dateEditReadOnly_FirstInvoicedDate.TabIndex = 129;
 			this.dateEditReadOnly_FirstInvoicedDate.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindingSource_SalesOrder, "FirstInvoicedDate", true));
 			//
 			// label56
 			//
-			this.label56.Location = new System.Drawing.Point(378, 107);
+			this.label56.Location = new System.Drawing.Point(366, 107);
 			this.label56.Name = "label56";
 			this.label56.Size = new System.Drawing.Size(120, 13);
 			this.label56.TabIndex = 130;
@@ -1556,15 +1556,15 @@ namespace Veldazo
 			//
 			// dateEditReadOnly_LastInvoicedDate
 			//
-			this.dateEditReadOnly_LastInvoicedDate.Location = new System.Drawing.Point(503, 104);
+			this.dateEditReadOnly_LastInvoicedDate.Location = new System.Drawing.Point(491, 104);
 			this.dateEditReadOnly_LastInvoicedDate.Name = "dateEditReadOnly_LastInvoicedDate";
-			this.dateEditReadOnly_LastInvoicedDate.Size = new System.Drawing.Size(230, 20);
+			this.dateEditReadOnly_LastInvoicedDate.Size = new System.Drawing.Size(215, 20);
 			this.dateEditReadOnly_LastInvoicedDate.TabIndex = 131;
 			this.dateEditReadOnly_LastInvoicedDate.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindingSource_SalesOrder, "LastInvoicedDate", true));
 			//
 			// label57
 			//
-			this.label57.Location = new System.Drawing.Point(748, 127);
+			this.label57.Location = new System.Drawing.Point(724, 127);
 			this.label57.Name = "label57";
 			this.label57.Size = new System.Drawing.Size(120, 13);
 			this.label57.TabIndex = 132;
@@ -1573,15 +1573,15 @@ namespace Veldazo
 			//
 			// generalTextEdit_EmailSalesOrderDetails
 			//
-			this.generalTextEdit_EmailSalesOrderDetails.Location = new System.Drawing.Point(873, 124);
+			this.generalTextEdit_EmailSalesOrderDetails.Location = new System.Drawing.Point(849, 124);
 			this.generalTextEdit_EmailSalesOrderDetails.Name = "generalTextEdit_EmailSalesOrderDetails";
-			this.generalTextEdit_EmailSalesOrderDetails.Size = new System.Drawing.Size(230, 20);
+			this.generalTextEdit_EmailSalesOrderDetails.Size = new System.Drawing.Size(215, 20);
 			this.generalTextEdit_EmailSalesOrderDetails.TabIndex = 133;
 			//
 			// dataGridViewBase_PackingSlips
 			//
 			this.dataGridViewBase_PackingSlips.AllowUserToAddRows = false;
-			this.dataGridViewBase_PackingSlips.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+			this.dataGridViewBase_PackingSlips.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.dataGridViewBase_PackingSlips.AutoGenerateColumns = false;
 			this.dataGridViewBase_PackingSlips.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
 			this.Column1, 
@@ -1632,7 +1632,7 @@ namespace Veldazo
 			// dataGridViewBase_Invoices
 			//
 			this.dataGridViewBase_Invoices.AllowUserToAddRows = false;
-			this.dataGridViewBase_Invoices.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+			this.dataGridViewBase_Invoices.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.dataGridViewBase_Invoices.AutoGenerateColumns = false;
 			this.dataGridViewBase_Invoices.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
 			this.colInvoiceCode, 
@@ -1768,14 +1768,14 @@ namespace Veldazo
 			this.label58.Name = "label58";
 			this.label58.Size = new System.Drawing.Size(120, 13);
 			this.label58.TabIndex = 146;
-			this.label58.Text = "contact Point Look Up";
+			this.label58.Text = "Contact Point";
 			this.label58.AutoSize = true;
 			//
 			// contactPointLookUp1
 			//
 			this.contactPointLookUp1.Location = new System.Drawing.Point(133, 18);
 			this.contactPointLookUp1.Name = "contactPointLookUp1";
-			this.contactPointLookUp1.Size = new System.Drawing.Size(230, 20);
+			this.contactPointLookUp1.Size = new System.Drawing.Size(215, 20);
 			this.contactPointLookUp1.TabIndex = 147;
 			this.contactPointLookUp1.Enter += new System.EventHandler(this.contactPointLookUp1_Enter);
 			//
@@ -1809,7 +1809,7 @@ namespace Veldazo
 			//
 			this.contactPointLookUp_ForInvoice.Location = new System.Drawing.Point(133, 18);
 			this.contactPointLookUp_ForInvoice.Name = "contactPointLookUp_ForInvoice";
-			this.contactPointLookUp_ForInvoice.Size = new System.Drawing.Size(230, 20);
+			this.contactPointLookUp_ForInvoice.Size = new System.Drawing.Size(215, 20);
 			this.contactPointLookUp_ForInvoice.TabIndex = 151;
 			//
 			// button_SendInvoice
@@ -1842,13 +1842,13 @@ namespace Veldazo
 			//
 			this.baseCombo_MarginStatus.Location = new System.Drawing.Point(133, 8);
 			this.baseCombo_MarginStatus.Name = "baseCombo_MarginStatus";
-			this.baseCombo_MarginStatus.Size = new System.Drawing.Size(230, 20);
+			this.baseCombo_MarginStatus.Size = new System.Drawing.Size(215, 20);
 			this.baseCombo_MarginStatus.TabIndex = 155;
 			this.baseCombo_MarginStatus.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bindingSource_SalesOrder, "MarginStatus", true));
 			//
 			// label61
 			//
-			this.label61.Location = new System.Drawing.Point(378, 11);
+			this.label61.Location = new System.Drawing.Point(366, 11);
 			this.label61.Name = "label61";
 			this.label61.Size = new System.Drawing.Size(120, 13);
 			this.label61.TabIndex = 156;
@@ -1857,15 +1857,15 @@ namespace Veldazo
 			//
 			// percentEdit_Margin
 			//
-			this.percentEdit_Margin.Location = new System.Drawing.Point(503, 8);
+			this.percentEdit_Margin.Location = new System.Drawing.Point(491, 8);
 			this.percentEdit_Margin.Name = "percentEdit_Margin";
-			this.percentEdit_Margin.Size = new System.Drawing.Size(230, 20);
+			this.percentEdit_Margin.Size = new System.Drawing.Size(215, 20);
 			this.percentEdit_Margin.TabIndex = 157;
 			this.percentEdit_Margin.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindingSource_SalesOrder, "Margin", true));
 			//
 			// label62
 			//
-			this.label62.Location = new System.Drawing.Point(748, 11);
+			this.label62.Location = new System.Drawing.Point(724, 11);
 			this.label62.Name = "label62";
 			this.label62.Size = new System.Drawing.Size(120, 13);
 			this.label62.TabIndex = 158;
@@ -1874,9 +1874,9 @@ namespace Veldazo
 			//
 			// staffLookup_MarginApprovedBy
 			//
-			this.staffLookup_MarginApprovedBy.Location = new System.Drawing.Point(873, 8);
+			this.staffLookup_MarginApprovedBy.Location = new System.Drawing.Point(849, 8);
 			this.staffLookup_MarginApprovedBy.Name = "staffLookup_MarginApprovedBy";
-			this.staffLookup_MarginApprovedBy.Size = new System.Drawing.Size(230, 20);
+			this.staffLookup_MarginApprovedBy.Size = new System.Drawing.Size(215, 20);
 			this.staffLookup_MarginApprovedBy.TabIndex = 159;
 			this.staffLookup_MarginApprovedBy.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindingSource_SalesOrder, "MarginApprovedBy", true));
 			//
@@ -1893,13 +1893,13 @@ namespace Veldazo
 			//
 			this.staffLookup_LastApprovedBy.Location = new System.Drawing.Point(133, 32);
 			this.staffLookup_LastApprovedBy.Name = "staffLookup_LastApprovedBy";
-			this.staffLookup_LastApprovedBy.Size = new System.Drawing.Size(230, 20);
+			this.staffLookup_LastApprovedBy.Size = new System.Drawing.Size(215, 20);
 			this.staffLookup_LastApprovedBy.TabIndex = 161;
 			this.staffLookup_LastApprovedBy.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindingSource_SalesOrder, "LastMarginApprovedBy", true));
 			//
 			// label64
 			//
-			this.label64.Location = new System.Drawing.Point(378, 35);
+			this.label64.Location = new System.Drawing.Point(366, 35);
 			this.label64.Name = "label64";
 			this.label64.Size = new System.Drawing.Size(120, 13);
 			this.label64.TabIndex = 162;
@@ -1908,9 +1908,9 @@ namespace Veldazo
 			//
 			// dateTimeReadOnly_MarginApprovedDateTime
 			//
-			this.dateTimeReadOnly_MarginApprovedDateTime.Location = new System.Drawing.Point(503, 32);
+			this.dateTimeReadOnly_MarginApprovedDateTime.Location = new System.Drawing.Point(491, 32);
 			this.dateTimeReadOnly_MarginApprovedDateTime.Name = "dateTimeReadOnly_MarginApprovedDateTime";
-			this.dateTimeReadOnly_MarginApprovedDateTime.Size = new System.Drawing.Size(230, 20);
+			this.dateTimeReadOnly_MarginApprovedDateTime.Size = new System.Drawing.Size(215, 20);
 			this.dateTimeReadOnly_MarginApprovedDateTime.TabIndex = 163;
 			this.dateTimeReadOnly_MarginApprovedDateTime.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bindingSource_SalesOrder, "LastMarginApprovedDateTime", true));
 			//
@@ -1935,7 +1935,7 @@ namespace Veldazo
 			// dataGridViewBase_MarginAnalysis
 			//
 			this.dataGridViewBase_MarginAnalysis.AllowUserToAddRows = false;
-			this.dataGridViewBase_MarginAnalysis.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+			this.dataGridViewBase_MarginAnalysis.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.dataGridViewBase_MarginAnalysis.AutoGenerateColumns = false;
 			this.dataGridViewBase_MarginAnalysis.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
 			this.colPriceRefMT, 
@@ -2036,7 +2036,7 @@ namespace Veldazo
 			//
 			this.payableAccountLookUp_POPayableAccount.Location = new System.Drawing.Point(133, 8);
 			this.payableAccountLookUp_POPayableAccount.Name = "payableAccountLookUp_POPayableAccount";
-			this.payableAccountLookUp_POPayableAccount.Size = new System.Drawing.Size(230, 20);
+			this.payableAccountLookUp_POPayableAccount.Size = new System.Drawing.Size(215, 20);
 			this.payableAccountLookUp_POPayableAccount.TabIndex = 168;
 			//
 			// button_SetSupplier
@@ -2069,7 +2069,7 @@ namespace Veldazo
 			// dataGridViewBase_ToOrder
 			//
 			this.dataGridViewBase_ToOrder.AllowUserToAddRows = false;
-			this.dataGridViewBase_ToOrder.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+			this.dataGridViewBase_ToOrder.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.dataGridViewBase_ToOrder.AutoGenerateColumns = false;
 			this.dataGridViewBase_ToOrder.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
 			this.colSortOrder, 
@@ -2154,7 +2154,7 @@ namespace Veldazo
 			// dataGridViewBase_AssociatedPurchaseOrders
 			//
 			this.dataGridViewBase_AssociatedPurchaseOrders.AllowUserToAddRows = false;
-			this.dataGridViewBase_AssociatedPurchaseOrders.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+			this.dataGridViewBase_AssociatedPurchaseOrders.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.dataGridViewBase_AssociatedPurchaseOrders.AutoGenerateColumns = false;
 			this.dataGridViewBase_AssociatedPurchaseOrders.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
 			this.colCodeAO, 

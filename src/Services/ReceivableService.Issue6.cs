@@ -58,7 +58,7 @@ namespace Veldazo
 					continue;
 				SalesOrderLineDR lineDR = new SalesOrderLineDR(row);
 				lineDR.SetMargin();
-				lineDR.NotYetSuppliedQuantity = lineDR.Quantity - lineDR.SuppliedQuantity - lineDR.DeliveredToday;
+				lineDR.NotYetSuppliedQuantity = lineDR.Quantity - lineDR.SuppliedQuantity - lineDR.NotYetPackedToday;
 				excluding += lineDR.ExcludingTaxAmount;
 				including += lineDR.IncludingTaxAmount;
 			}
@@ -97,8 +97,9 @@ namespace Veldazo
 		}
 
 		/// <summary>
-		/// Packs what each line delivered today onto one new packing slip: lines and amounts, the lines'
-		/// supplied quantities, stock on hand at the order's posting branch. Returns the new slips' Oids.
+		/// Packs what each line delivered today and has not packed yet onto one new packing slip: lines and
+		/// amounts, the lines' supplied quantities, stock on hand at the order's posting branch. The lines keep
+		/// their quantity delivered today for the form's printing. Returns the new slips' Oids.
 		/// </summary>
 		public ArrayList SalesOrderCreatePackingSlipsIfRequired(DataSet dataSet, bool cashSale)
 		{
@@ -107,7 +108,7 @@ namespace Veldazo
 			DataTable lines = dataSet.Tables["SalesOrderLine"];
 			bool anyToday = false;
 			foreach (DataRow row in lines.Rows)
-				anyToday |= row.RowState != DataRowState.Deleted && new SalesOrderLineDR(row).DeliveredToday != 0;
+				anyToday |= row.RowState != DataRowState.Deleted && new SalesOrderLineDR(row).NotYetPackedToday != 0;
 			if (!anyToday || orderDR.Oid <= 0)
 				return packingSlipOids;
 			int postingBranch = HelperObject.ObjectToInt(dataAccess.ExecuteScalar("SELECT SalesOrderPostingBranch FROM Branch WHERE Oid = @Oid", "@Oid", orderDR.Branch));
@@ -127,7 +128,7 @@ namespace Veldazo
 					if (row.RowState == DataRowState.Deleted)
 						continue;
 					SalesOrderLineDR lineDR = new SalesOrderLineDR(row);
-					decimal quantity = lineDR.DeliveredToday;
+					decimal quantity = lineDR.NotYetPackedToday;
 					if (quantity == 0)
 						continue;
 					decimal excluding = decimal.Round(lineDR.DiscountedPrice * quantity, 2);
@@ -139,7 +140,7 @@ namespace Veldazo
 						"VALUES (@P, @L, @S, @Q, @Pr, @D, @Dp, @E, @T, @T1, @T2, @T3)", "@P", packingSlipOid, "@L", lineDR.Oid, "@S", lineDR.Stock, "@Q", quantity,
 						"@Pr", lineDR.Price, "@D", lineDR.DiscountPercent, "@Dp", lineDR.DiscountedPrice, "@E", excluding, "@T", lineDR.Tax, "@T1", tax1, "@T2", tax2, "@T3", tax3);
 					lineDR.SuppliedQuantity += quantity;
-					lineDR.DeliveredToday = 0;
+					lineDR.Row["PackedToday"] = lineDR.DeliveredToday;
 					lineDR.NotYetSuppliedQuantity = lineDR.Quantity - lineDR.SuppliedQuantity;
 					if (lineDR.StockStockControl != enumStockControl.NotControlled && !lineDR.StockIsNonDiminishing)
 						stockService.AddToStockOnHand(lineDR.Stock, postingBranch, -quantity);
