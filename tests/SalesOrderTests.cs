@@ -33,6 +33,32 @@ namespace Veldazo.Tests
 				form.Dispose();
 		}
 
+		/// <summary>Answers each message box shown until disposed with that result; keeps the messages.</summary>
+		private sealed class MessageBoxAnswer : IDisposable
+		{
+			public readonly System.Collections.Generic.List<string> Messages = new System.Collections.Generic.List<string>();
+			private readonly Timer timer = new Timer { Interval = 100 };
+
+			public MessageBoxAnswer(DialogResult answer)
+			{
+				timer.Tick += delegate
+				{
+					foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+					{
+						System.Reflection.FieldInfo text = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+						Messages.Add(text == null ? form.Text : (string)text.GetValue(form));
+						form.DialogResult = answer;
+					}
+				};
+				timer.Start();
+			}
+
+			public void Dispose()
+			{
+				timer.Dispose();
+			}
+		}
+
 		private static SalesOrderEdit NewOrderFromBrowse()
 		{
 			SalesOrderBrowse browse = new SalesOrderBrowse();
@@ -123,6 +149,20 @@ namespace Veldazo.Tests
 			// 2 x 10 + 3 x 20 = 80 excluding tax, 92 with 15% tax.
 			Assert.Equal(92m, Convert.ToDecimal(TestDatabase.Scalar("SELECT TotalIncludingTax FROM ReceivableInvoice WHERE SalesOrder = @O", "@O", order)));
 			Assert.Equal((long)enumSalesOrderPackingSlipStatus.PartiallyDelivered, Convert.ToInt64(TestDatabase.Scalar("SELECT PackingSlipStatus FROM SalesOrder")));
+		}
+
+		[Fact]
+		public void E7_AnOrderOverTheCreditLimitIsStoppedWhenTheUserDeclines()
+		{
+			TestDatabase.Execute("UPDATE Account SET CreditLimit = 50 WHERE Oid = 50");
+			SalesOrderEdit form = OrderWithThreeLines();
+			using (MessageBoxAnswer answer = new MessageBoxAnswer(DialogResult.No))
+			{
+				Assert.False(form.HandleAccept());
+				Assert.Contains(answer.Messages, m => m.Contains("Credit Limit 50.00"));
+			}
+			Assert.Equal("Cancelled Order", form.StatusStripText);
+			Assert.Equal(0, Convert.ToInt32(TestDatabase.Scalar("SELECT COUNT(*) FROM SalesOrder")));
 		}
 	}
 }
