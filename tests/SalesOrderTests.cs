@@ -18,7 +18,7 @@ namespace Veldazo.Tests
 			TestDatabase.Execute("UPDATE DatabaseManager SET IsTransportSystemActive = 0");
 			TestDatabase.Execute("INSERT INTO Entity (Oid, Code, Description) VALUES (50, 'ACME', 'Acme Ltd')");
 			TestDatabase.Execute("INSERT INTO Account (Oid, Code, Description, MainEntity, AccountType, Tax, CreditLimit) VALUES (50, 'ACME', 'Trading', 50, 1, 1, 10000)");
-			TestDatabase.Execute("INSERT INTO ReceivableAccount (Oid, InvoiceCreateTime, PackingSlipTime) VALUES (50, @T, @P)", "@T", (int)enumReceivableAccountInvoiceCreateTime.OnSimpleTransaction, "@P", (int)enumReceivableAccountPackingSlipTime.Interval_30);
+			TestDatabase.Execute("INSERT INTO ReceivableAccount (Oid, ReceivableAccountType, InvoiceCreateTime, PackingSlipTime) VALUES (50, 1, @T, @P)", "@T", (int)enumReceivableAccountInvoiceCreateTime.OnSimpleTransaction, "@P", (int)enumReceivableAccountPackingSlipTime.Interval_30);
 			for (int i = 1; i <= 3; i++)
 			{
 				TestDatabase.Execute("INSERT INTO Stock (Oid, Code, Description, SellingPrice, CostPrice, StockControl) VALUES (@O, @C, @D, @P, @Cost, @Sc)",
@@ -131,6 +131,180 @@ namespace Veldazo.Tests
 			TransportSalesOrderBrowse browse = new TransportSalesOrderBrowse();
 			DataGridViewBase grid = SearchByAccount(browse);
 			Assert.True(1 == grid.Rows.Count, browse.StatusStripText);
+		}
+
+		private static SalesOrderEdit EditFromBrowse(int order)
+		{
+			SalesOrderBrowse browse = new SalesOrderBrowse();
+			DataGridViewBase grid = SearchByAccount(browse);
+			grid.Rows[grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(((DataRowView)r.DataBoundItem)["Oid"]) == order).Index].Cells[2].Selected = true;
+			browse.HandleEdit();
+			return Application.OpenForms.OfType<SalesOrderEdit>().Last();
+		}
+
+		[Fact]
+		public void E1_EditingLocksTheOrderAndClosingUnlocksIt()
+		{
+			int order = SaveOrder();
+			SalesOrderEdit form = EditFromBrowse(order);
+			Assert.Equal(1, Convert.ToInt32(TestDatabase.Scalar("SELECT EditLockByUser FROM SalesOrder WHERE Oid = @O", "@O", order)));
+			form.Dispose();
+			Assert.Equal(DBNull.Value, TestDatabase.Scalar("SELECT EditLockByUser FROM SalesOrder WHERE Oid = @O", "@O", order));
+		}
+
+		[Fact]
+		public void E18_AnOrderLockedByAnotherUserOpensOnlyWhenTheWarningIsAccepted()
+		{
+			int order = SaveOrder();
+			TestDatabase.Execute("UPDATE SalesOrder SET EditLockByUser = 1, EditLockDateTime = @Now WHERE Oid = @O", "@Now", DateTime.Now, "@O", order);
+			using (MessageBoxAnswer answer = new MessageBoxAnswer(DialogResult.No))
+			{
+				SalesOrderBrowse browse = new SalesOrderBrowse();
+				SearchByAccount(browse).Rows[0].Cells[2].Selected = true;
+				browse.HandleEdit();
+				Assert.Contains(answer.Messages, m => m.Contains("currently being edited"));
+			}
+			Assert.Empty(Application.OpenForms.OfType<SalesOrderEdit>().Where(f => !f.IsDisposed && f.Visible));
+		}
+
+		[Fact]
+		public void E2_AnOrderWithoutAnAccountIsNotSaved()
+		{
+			SalesOrderEdit form = NewOrderFromBrowse();
+			Assert.False(form.HandleAccept());
+			Assert.Equal("Receivable Account not entered", form.StatusStripText);
+		}
+
+		[Fact]
+		public void E5_SupplyAvailableDeliversToFollowLinesFromStockOnHand()
+		{
+			SalesOrderEdit form = OrderWithThreeLines();
+			TestDatabase.Execute("UPDATE StockBranch SET OnHand = 0 WHERE Stock = 3");
+			TestDatabase.Call(form, "button_SupplyAvailable_Click_1", form, EventArgs.Empty);
+			Assert.Equal(0m, new SalesOrderLineDR(form.DataSet.Tables["SalesOrderLine"].Rows[2]).DeliveredToday);
+			TestDatabase.Execute("UPDATE StockBranch SET OnHand = 5 WHERE Stock = 3");
+			TestDatabase.Call(form, "button_SupplyAvailable_Click_1", form, EventArgs.Empty);
+			Assert.Equal(1m, new SalesOrderLineDR(form.DataSet.Tables["SalesOrderLine"].Rows[2]).DeliveredToday);
+		}
+
+		[Fact]
+		public void E6_HoldTogglesTheInvoiceCreateTimeAndLockRecordsTheStaff()
+		{
+			SalesOrderEdit form = OrderWithThreeLines();
+			SalesOrderDR orderDR = new SalesOrderDR(form.DataSet);
+			TestDatabase.Call(form, "button_HoldOnOff_Click_1", form, EventArgs.Empty);
+			Assert.Equal(enumReceivableAccountInvoiceCreateTime.Hold, orderDR.InvoiceCreateTime);
+			TestDatabase.Call(form, "button_HoldOnOff_Click_1", form, EventArgs.Empty);
+			Assert.Equal(enumReceivableAccountInvoiceCreateTime.OnSimpleTransaction, orderDR.InvoiceCreateTime);
+			form.ConvertToLockedOrder(1);
+			Assert.Equal(1, orderDR.LockedByStaff);
+			Assert.Contains("already locked by Administrator", Assert.ThrowsAny<Exception>(() => form.ConvertToLockedOrder(1)).Message);
+			form.ConvertToUnLockedOrder(1);
+			Assert.Equal(0, orderDR.LockedByStaff);
+		}
+
+		[Fact]
+		public void E9_InvoiceAndPrintInvoicesAnOrderThatWaitsForInvoicing()
+		{
+			TestDatabase.Execute("UPDATE ReceivableAccount SET InvoiceCreateTime = @T", "@T", (int)enumReceivableAccountInvoiceCreateTime.Normal);
+			SalesOrderEdit form = OrderWithThreeLines();
+			TestDatabase.Call(form, "button_InvoiceAndPrint_Click", form, EventArgs.Empty);
+			Assert.Equal(80m, Convert.ToDecimal(TestDatabase.Scalar("SELECT TotalExcludingTax FROM ReceivableInvoice")));
+			Assert.Equal(92m, Convert.ToDecimal(TestDatabase.Scalar("SELECT Balance FROM Account WHERE Oid = 50")));
+		}
+
+		[Fact]
+		public void E10_CashSaleRecordsItsInvoiceAndTillReceipt()
+		{
+			TestDatabase.Execute("UPDATE ReceivableAccount SET CashSaleAccount = 1");
+			SalesOrderEdit form = OrderWithThreeLines();
+			TestDatabase.Field<BaseCombo>(form, "baseCombo_CashSalePaymentMethod").SelectedValue = enumPaymentMethod.Cash;
+			TestDatabase.Call(form, "baseCombo_CashSalePaymentMethod_SelectedIndexChanged", form, EventArgs.Empty);
+			TestDatabase.Field<MoneyEdit>(form, "moneyEdit_AmountTendered").DecimalValue = 200m;
+			TestDatabase.Call(form, "moneyEdit_AmountTendered_Leave", form, EventArgs.Empty);
+			TestDatabase.Call(form, "button_SavePrintInvoiceRecordReceipt_Click_1", form, EventArgs.Empty);
+			Assert.True(form.IsDisposed, form.StatusStripText);
+			Assert.Equal(92m, Convert.ToDecimal(TestDatabase.Scalar("SELECT Amount FROM CashBookTillReceipt")));
+			Assert.Equal(0m, Convert.ToDecimal(TestDatabase.Scalar("SELECT Balance FROM Account WHERE Oid = 50")));
+		}
+
+		[Fact]
+		public void E11_CopyMakesANewOrderWithTheLinesNotSupplied()
+		{
+			int order = SaveOrder();
+			SalesOrderEdit form = EditFromBrowse(order);
+			TestDatabase.Call(form, "button_CopySalesOrder_Click_1", form, EventArgs.Empty);
+			SalesOrderEdit copy = Application.OpenForms.OfType<SalesOrderEdit>().Last();
+			Assert.NotSame(form, copy);
+			Assert.True(copy.HandleAccept(), copy.StatusStripText);
+			Assert.Equal(2, Convert.ToInt32(TestDatabase.Scalar("SELECT COUNT(*) FROM SalesOrder")));
+			Assert.Equal(0m, Convert.ToDecimal(TestDatabase.Scalar("SELECT SUM(SuppliedQuantity) FROM SalesOrderLine WHERE SalesOrder <> @O", "@O", order)));
+		}
+
+		[Fact]
+		public void E16_OrderGoodsRaisesAPurchaseOrderForTheLineToFollow()
+		{
+			TestDatabase.Execute("INSERT INTO Entity (Oid, Code, Description) VALUES (60, 'SUPP', 'Supplier Ltd')");
+			TestDatabase.Execute("INSERT INTO Account (Oid, Code, Description, MainEntity, AccountType, Tax) VALUES (60, 'SUPP', 'Trade', 60, 1, 1)");
+			TestDatabase.Execute("INSERT INTO PayableAccount (Oid) VALUES (60)");
+			TestDatabase.Execute("UPDATE Stock SET PreferredPayableAccount = 60");
+			SalesOrderEdit form = OrderWithThreeLines();
+			TabControl tabs = TestDatabase.Field<TabControl>(form, "tabControl1");
+			tabs.SelectedTab = TestDatabase.Field<TabPage>(form, "tabPage_OrderGoods");
+			TestDatabase.Call(form, "baseTabControl1_SelectedIndexChanged_1", form, EventArgs.Empty);
+			DataTable toOrder = (DataTable)TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase_ToOrder").DataSource;
+			Assert.Equal(1, toOrder.Rows.Count);
+			Assert.Equal(60, toOrder.Rows[0]["ProposedSupplierAccountOid"]);
+			toOrder.Rows[0]["Reviewed"] = true;
+			TestDatabase.Call(form, "button_CreatePurchaseOrders_Click", form, EventArgs.Empty);
+			PurchaseOrderEdit purchaseOrderEdit = Application.OpenForms.OfType<PurchaseOrderEdit>().Single();
+			Assert.True(purchaseOrderEdit.HandleAccept());
+			Assert.Equal(60, Convert.ToInt32(TestDatabase.Scalar("SELECT PayableAccount FROM PurchaseOrder")));
+			Assert.Equal(1m, Convert.ToDecimal(TestDatabase.Scalar("SELECT SalesOrderLineQuantityRequired FROM PurchaseOrderLineAllocation")));
+		}
+
+		[Fact]
+		public void E12_PickListPrintsTheLinesStillToSupply()
+		{
+			SalesOrderEdit form = OrderWithThreeLines();
+			TestDatabase.Call(form, "button_PrintPickList_Click_1", form, EventArgs.Empty);
+			Assert.True(Convert.ToInt32(TestDatabase.Scalar("SELECT COUNT(*) FROM SalesOrder")) == 1, form.StatusStripText);
+		}
+
+		[Fact]
+		public void E19_TakeAllOffHoldReleasesTheAccountsHeldOrders()
+		{
+			int order = SaveOrder();
+			TestDatabase.Execute("UPDATE SalesOrder SET InvoiceCreateTime = @T, EditLockByUser = NULL", "@T", (int)enumReceivableAccountInvoiceCreateTime.Hold);
+			SalesOrderBrowse browse = new SalesOrderBrowse();
+			SearchByAccount(browse);
+			TestDatabase.Call(browse, "button_TakeAllOffHold_Click", browse, EventArgs.Empty);
+			Assert.Equal((int)enumReceivableAccountInvoiceCreateTime.AutomaticInvoice, Convert.ToInt32(TestDatabase.Scalar("SELECT InvoiceCreateTime FROM SalesOrder WHERE Oid = @O", "@O", order)));
+		}
+
+		[Fact]
+		public void E21_ConfirmMarginApprovesAndSavesTheOrder()
+		{
+			int order = SaveOrder();
+			TestDatabase.Execute("UPDATE SalesOrder SET MarginStatus = 0, EditLockByUser = NULL");
+			SalesOrderMarginEdit form = new SalesOrderMarginEdit();
+			form.DataSet = ClientApplicationManager.Instance.Factory.GetReceivableService().GetSalesOrderDataSet(true, order);
+			form.Show();
+			TestDatabase.Call(form, "button_ConfirmMargin_Click", form, EventArgs.Empty);
+			Assert.Equal((int)enumSalesOrderMarginStatus.EnoughAndNoLessThanMin, Convert.ToInt32(TestDatabase.Scalar("SELECT MarginStatus FROM SalesOrder")));
+			Assert.Equal(1, Convert.ToInt32(TestDatabase.Scalar("SELECT MarginApprovedBy FROM SalesOrder")));
+		}
+
+		[Fact]
+		public void E22_BoughtAndSoldFormsListTheStocksHistory()
+		{
+			SaveOrder();
+			StockLastSoldForm sold = new StockLastSoldForm(1, Account);
+			sold.Show();
+			Assert.Equal(1, TestDatabase.Field<DataGridViewBase>(sold, "dataGridViewBase1").Rows.Count);
+			StockLastBoughtForm bought = new StockLastBoughtForm(1);
+			bought.Show();
+			Assert.Equal(0, TestDatabase.Field<DataGridViewBase>(bought, "dataGridViewBase1").Rows.Count);
 		}
 
 		[Fact]

@@ -5,9 +5,6 @@ namespace Veldazo
 {
 	public partial class SalesOrderLineDR
 	{
-		public decimal DiscountedPrice { get { return GetDecimal("DiscountedPrice"); } set { SetValue("DiscountedPrice", value); } }
-		public decimal ExcludingTaxAmount { get { return GetDecimal("ExcludingTaxAmount"); } set { SetValue("ExcludingTaxAmount", value); } }
-		public decimal IncludingTaxAmount { get { return GetDecimal("IncludingTaxAmount"); } set { SetValue("IncludingTaxAmount", value); } }
 		public decimal Margin { get { return GetDecimal("Margin"); } set { SetValue("Margin", value); } }
 		public string OverrideClientOrderNo { get { return GetString("OverrideClientOrderNo"); } set { SetValue("OverrideClientOrderNo", value); } }
 		public int Stock { get { return GetInt("Stock"); } set { SetValue("Stock", value); } }
@@ -19,9 +16,6 @@ namespace Veldazo
 		public enumStockPurchaseControl StockPurchaseControl { get { return (enumStockPurchaseControl)GetInt("StockPurchaseControl"); } set { SetValue("StockPurchaseControl", value); } }
 		public enumStockControl StockStockControl { get { return (enumStockControl)GetInt("StockStockControl"); } set { SetValue("StockStockControl", value); } }
 		public int Tax { get { return GetInt("Tax"); } set { SetValue("Tax", value); } }
-		public decimal TaxAmount1 { get { return GetDecimal("TaxAmount1"); } set { SetValue("TaxAmount1", value); } }
-		public decimal TaxAmount2 { get { return GetDecimal("TaxAmount2"); } set { SetValue("TaxAmount2", value); } }
-		public decimal TaxAmount3 { get { return GetDecimal("TaxAmount3"); } set { SetValue("TaxAmount3", value); } }
 
 		public string StockCode { get { return GetString("StockCode"); } set { SetValue("StockCode", value); } }
 		/// <summary>Delivered today and not yet on a packing slip.</summary>
@@ -71,23 +65,36 @@ namespace Veldazo
 			StockStockControl = stockDR.StockControl;
 		}
 
-		/// <summary>Discounted price, amounts excluding and including tax, and the line's tax amounts.</summary>
+		/// <summary>The price less the discount, from the line's current price and discount.</summary>
+		public decimal DiscountedPrice { get { return decimal.Round(Price * (100 - DiscountPercent) / 100, 4); } set { SetValue("DiscountedPrice", value); } }
+		public decimal ExcludingTaxAmount { get { return decimal.Round(DiscountedPrice * Quantity, 2); } set { SetValue("ExcludingTaxAmount", value); } }
+		public decimal TaxAmount1 { get { return GetTaxAmount(1); } set { SetValue("TaxAmount1", value); } }
+		public decimal TaxAmount2 { get { return GetTaxAmount(2); } set { SetValue("TaxAmount2", value); } }
+		public decimal TaxAmount3 { get { return GetTaxAmount(3); } set { SetValue("TaxAmount3", value); } }
+		public decimal IncludingTaxAmount { get { return ExcludingTaxAmount + TaxAmount1 + TaxAmount2 + TaxAmount3; } set { SetValue("IncludingTaxAmount", value); } }
+
+		/// <summary>The line's tax at that rate (1 to 3) of its tax, on its current amount excluding tax.</summary>
+		private decimal GetTaxAmount(int rate)
+		{
+			if (Tax == 0)
+				return 0;
+			decimal[] amounts = new decimal[4];
+			DataTable tax = ClientApplicationManager.Instance.Factory.DataAccess.GetDataTable("SELECT * FROM Tax WHERE Oid = @Oid", "@Oid", Tax);
+			if (tax.Rows.Count == 1)
+				new TaxDR(tax.Rows[0]).CalculateTax(ExcludingTaxAmount, ref amounts[1], ref amounts[2], ref amounts[3]);
+			return amounts[rate];
+		}
+
+		/// <summary>Writes the discounted price, the amounts and the cost amount into the line's columns.</summary>
 		public void SetAmounts()
 		{
-			DiscountedPrice = decimal.Round(Price * (100 - DiscountPercent) / 100, 4);
-			ExcludingTaxAmount = decimal.Round(DiscountedPrice * Quantity, 2);
-			Row["CostAmount"] = decimal.Round(CostPriceMarginReport * Quantity, 2);
-			decimal tax1 = 0, tax2 = 0, tax3 = 0;
-			if (Tax != 0)
-			{
-				DataTable tax = ClientApplicationManager.Instance.Factory.DataAccess.GetDataTable("SELECT * FROM Tax WHERE Oid = @Oid", "@Oid", Tax);
-				if (tax.Rows.Count == 1)
-					new TaxDR(tax.Rows[0]).CalculateTax(ExcludingTaxAmount, ref tax1, ref tax2, ref tax3);
-			}
-			TaxAmount1 = tax1;
-			TaxAmount2 = tax2;
-			TaxAmount3 = tax3;
-			IncludingTaxAmount = ExcludingTaxAmount + tax1 + tax2 + tax3;
+			DiscountedPrice = DiscountedPrice;
+			ExcludingTaxAmount = ExcludingTaxAmount;
+			TaxAmount1 = TaxAmount1;
+			TaxAmount2 = TaxAmount2;
+			TaxAmount3 = TaxAmount3;
+			IncludingTaxAmount = IncludingTaxAmount;
+			SetValue("CostAmount", decimal.Round(CostPriceMarginReport * Quantity, 2));
 		}
 	}
 }

@@ -18,8 +18,8 @@ namespace Veldazo
 			Row = row;
 		}
 
-		/// <summary>Row 0 of the table of that name.</summary>
-		public VeldazoDR(DataSet dataSet, string tableName) : this(dataSet.Tables[tableName].Rows[0])
+		/// <summary>Row 0 of the table of that name (or of the first table, for a DataSet read by SQL).</summary>
+		public VeldazoDR(DataSet dataSet, string tableName) : this((dataSet.Tables.Contains(tableName) ? dataSet.Tables[tableName] : dataSet.Tables[0]).Rows[0])
 		{
 		}
 

@@ -436,7 +436,13 @@ CREATE TABLE ReceivableAccount (
 	PackingSlipTime INT,
 	SalesOrderOrderedByRequired BIT NOT NULL DEFAULT 0,
 	SalesOrderReferenceRequired BIT NOT NULL DEFAULT 0,
-	SalesOrderTakenByRequired BIT NOT NULL DEFAULT 0
+	SalesOrderTakenByRequired BIT NOT NULL DEFAULT 0,
+	ReceivableAccountType INT
+);
+CREATE TABLE ReceivableAccountType (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(255),
+	Description VARCHAR(255)
 );
 ALTER TABLE [ReceivableInvoice] ADD BillToReceivableAccount INT;
 ALTER TABLE [ReceivableInvoice] ADD InvoiceDeliveredDateTime DATETIME;

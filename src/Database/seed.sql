@@ -36,6 +36,7 @@ INSERT INTO CommunicationManager (Oid) VALUES (1);
 INSERT INTO Tax (Oid, Code, Description, Rate1) VALUES (1, 'GST', 'Goods and services tax 15%', 15);
 INSERT INTO AccountTypeGroup (Oid, Code, Description) VALUES (1, 'TRADE', 'Trade');
 INSERT INTO AccountType (Oid, Code, Description, AccountTypeGroup) VALUES (1, 'TRADE', 'Trade', 1);
+INSERT INTO ReceivableAccountType (Oid, Code, Description) VALUES (1, 'TRADE', 'Trade');
 -- End of issue 6
 
 -- Issue 7: Purchase orders

@@ -105,6 +105,7 @@ namespace Veldazo
 			// dataGridViewBase_Lines
 			//
 			this.dataGridViewBase_Lines.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.dataGridViewBase_Lines.AutoGenerateColumns = true;
 			this.dataGridViewBase_Lines.Location = new System.Drawing.Point(12, top);
 			this.dataGridViewBase_Lines.Name = "dataGridViewBase_Lines";
 			this.dataGridViewBase_Lines.ReadOnly = true;

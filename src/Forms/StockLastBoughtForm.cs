@@ -11,9 +11,9 @@ namespace Veldazo
 		{
 			InitializeComponent();
 			dataGridViewBase1.DataSource = ClientApplicationManager.Instance.Factory.DataAccess.GetDataTable(
-				"SELECT PO.Code AS PurchaseOrder, PO.OrderDate, E.Description AS Supplier, POL.Quantity, POL.Price, POL.DiscountPercent, POL.DiscountedPrice " +
+				"SELECT TOP 50 PO.Code AS PurchaseOrder, PO.OrderDate, E.Description AS Supplier, POL.Quantity, POL.Price, POL.DiscountPercent, POL.DiscountedPrice " +
 				"FROM PurchaseOrderLine POL INNER JOIN PurchaseOrder PO ON PO.Oid = POL.PurchaseOrder LEFT OUTER JOIN Account A ON A.Oid = PO.PayableAccount " +
-				"LEFT OUTER JOIN Entity E ON E.Oid = A.MainEntity WHERE POL.Stock = @Stock ORDER BY PO.OrderDate DESC, PO.Oid DESC LIMIT 50", "@Stock", stockOid);
+				"LEFT OUTER JOIN Entity E ON E.Oid = A.MainEntity WHERE POL.Stock = @Stock ORDER BY PO.OrderDate DESC, PO.Oid DESC", "@Stock", stockOid);
 		}
 
 		private void InitializeComponent()
@@ -25,6 +25,7 @@ namespace Veldazo
 			// dataGridViewBase1
 			//
 			this.dataGridViewBase1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.dataGridViewBase1.AutoGenerateColumns = true;
 			this.dataGridViewBase1.Location = new System.Drawing.Point(4, 4);
 			this.dataGridViewBase1.Name = "dataGridViewBase1";
 			this.dataGridViewBase1.ReadOnly = true;

@@ -11,9 +11,9 @@ namespace Veldazo
 		{
 			InitializeComponent();
 			dataGridViewBase1.DataSource = ClientApplicationManager.Instance.Factory.DataAccess.GetDataTable(
-				"SELECT SO.Code AS SalesOrder, SO.EnteredDateTime, SOL.Quantity, SOL.Price, SOL.DiscountPercent, SOL.DiscountedPrice, SOL.CostPriceMarginReport AS Cost, SOL.Margin " +
+				"SELECT TOP 50 SO.Code AS SalesOrder, SO.EnteredDateTime, SOL.Quantity, SOL.Price, SOL.DiscountPercent, SOL.DiscountedPrice, SOL.CostPriceMarginReport AS Cost, SOL.Margin " +
 				"FROM SalesOrderLine SOL INNER JOIN SalesOrder SO ON SO.Oid = SOL.SalesOrder WHERE SOL.Stock = @Stock AND SO.ReceivableAccount = @Account " +
-				"ORDER BY SO.EnteredDateTime DESC, SO.Oid DESC LIMIT 50", "@Stock", stockOid, "@Account", receivableAccountOid);
+				"ORDER BY SO.EnteredDateTime DESC, SO.Oid DESC", "@Stock", stockOid, "@Account", receivableAccountOid);
 		}
 
 		private void InitializeComponent()
@@ -25,6 +25,7 @@ namespace Veldazo
 			// dataGridViewBase1
 			//
 			this.dataGridViewBase1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.dataGridViewBase1.AutoGenerateColumns = true;
 			this.dataGridViewBase1.Location = new System.Drawing.Point(4, 4);
 			this.dataGridViewBase1.Name = "dataGridViewBase1";
 			this.dataGridViewBase1.ReadOnly = true;

@@ -21,8 +21,9 @@ namespace Veldazo
 		/// <summary>Tables Account and V7Tax (the account's tax).</summary>
 		public DataSet GetAccountDataSet(int oid)
 		{
-			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, "Account", "SELECT * FROM Account WHERE Oid = @Oid", "@Oid", oid);
+			DataSet dataSet = oid == 0 ? AccountDR.ConstructDataSet() : new DataSet();
+			if (oid != 0)
+				dataAccess.FillTable(dataSet, "Account", "SELECT * FROM Account WHERE Oid = @Oid", "@Oid", oid);
 			if (dataSet.Tables["Account"].Rows.Count == 0)
 				throw new Exception("Account " + oid + " no longer exists");
 			dataAccess.FillTable(dataSet, "V7Tax", "SELECT T.* FROM Tax T INNER JOIN Account A ON A.Tax = T.Oid WHERE A.Oid = @Oid", "@Oid", oid);
@@ -106,6 +107,7 @@ namespace Veldazo
 			if (dataSet.Tables["ReceivableAccount"].Rows.Count == 0)
 				throw new Exception("Receivable account " + oid + " no longer exists");
 			dataAccess.FillTable(dataSet, "Account", "SELECT * FROM Account WHERE Oid = @Oid", "@Oid", oid);
+			dataAccess.FillTable(dataSet, "ReceivableAccountType", "SELECT T.* FROM ReceivableAccountType T INNER JOIN ReceivableAccount RA ON RA.ReceivableAccountType = T.Oid WHERE RA.Oid = @Oid", "@Oid", oid);
 			return dataSet;
 		}
 
@@ -171,7 +173,7 @@ namespace Veldazo
 		public ArrayList SalesOrderInvoiceOutstandingPackingSlips(int salesOrderOid, string description, decimal rounding, DateTime invoiceDate)
 		{
 			ArrayList invoiceOids = new ArrayList();
-			DataTable slips = dataAccess.GetDataTable("SELECT Oid FROM PackingSlip WHERE SalesOrder = @Oid AND IFNULL(ReceivableInvoice, 0) = 0", "@Oid", salesOrderOid);
+			DataTable slips = dataAccess.GetDataTable("SELECT Oid FROM PackingSlip WHERE SalesOrder = @Oid AND ISNULL(ReceivableInvoice, 0) = 0", "@Oid", salesOrderOid);
 			if (slips.Rows.Count == 0)
 				return invoiceOids;
 			SalesOrderDR orderDR = new SalesOrderDR(dataAccess.GetDataTable("SELECT * FROM SalesOrder WHERE Oid = @Oid", "@Oid", salesOrderOid));

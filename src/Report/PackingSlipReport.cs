@@ -14,7 +14,7 @@ namespace Veldazo.Report
 			foreach (object oid in packingSlipOids)
 			{
 				DataTable lines = dataAccess.GetDataTable(
-					"SELECT SO.Code || '-' || PS.PackingSlipNo AS PackingSlipNo, A.Code AS Account, E.Description AS CustomerName, S.Code AS StockCode, S.Description AS StockDescription, " +
+					"SELECT SO.Code + '-' + CAST(PS.PackingSlipNo AS VARCHAR(10)) AS PackingSlipNo, A.Code AS Account, E.Description AS CustomerName, S.Code AS StockCode, S.Description AS StockDescription, " +
 					"PL.Quantity, SOL.NotYetSuppliedQuantity AS BackOrder, PL.DiscountedPrice AS Price, PL.ExcludingTaxAmount AS Amount " +
 					"FROM PackingSlipLine PL INNER JOIN PackingSlip PS ON PS.Oid = PL.PackingSlip INNER JOIN SalesOrder SO ON SO.Oid = PS.SalesOrder " +
 					"LEFT OUTER JOIN Account A ON A.Oid = SO.ReceivableAccount LEFT OUTER JOIN Entity E ON E.Oid = A.MainEntity " +

@@ -11,9 +11,9 @@ namespace Veldazo
 		public DataTable GetAccountCreditDetails(int accountOid)
 		{
 			return dataAccess.GetDataTable(
-				"SELECT (SELECT IFNULL(SUM(PL.ExcludingTaxAmount), 0) FROM PackingSlipLine PL INNER JOIN PackingSlip PS ON PS.Oid = PL.PackingSlip " +
-				"INNER JOIN SalesOrder SO ON SO.Oid = PS.SalesOrder WHERE SO.ReceivableAccount = @A AND IFNULL(PS.ReceivableInvoice, 0) = 0) AS SuppliedNotYetInvoicedAmount, " +
-				"(SELECT IFNULL(SUM(SOL.NotYetSuppliedQuantity * SOL.DiscountedPrice), 0) FROM SalesOrderLine SOL INNER JOIN SalesOrder SO ON SO.Oid = SOL.SalesOrder " +
+				"SELECT (SELECT ISNULL(SUM(PL.ExcludingTaxAmount), 0) FROM PackingSlipLine PL INNER JOIN PackingSlip PS ON PS.Oid = PL.PackingSlip " +
+				"INNER JOIN SalesOrder SO ON SO.Oid = PS.SalesOrder WHERE SO.ReceivableAccount = @A AND ISNULL(PS.ReceivableInvoice, 0) = 0) AS SuppliedNotYetInvoicedAmount, " +
+				"(SELECT ISNULL(SUM(SOL.NotYetSuppliedQuantity * SOL.DiscountedPrice), 0) FROM SalesOrderLine SOL INNER JOIN SalesOrder SO ON SO.Oid = SOL.SalesOrder " +
 				"WHERE SO.ReceivableAccount = @A) AS NotYetSuppliedAmount", "@A", accountOid);
 		}
 	}

@@ -9,6 +9,7 @@ namespace Veldazo
 		public void SetCashBookTillReceiptDataSet(DataSet dataSet)
 		{
 			DataTable table = dataSet.Tables["CashBookTillReceipt"];
+			ReceivableService.PrepareRowsForSave(table);
 			dataAccess.BeginTransaction();
 			try
 			{

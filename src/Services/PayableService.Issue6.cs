@@ -58,6 +58,8 @@ namespace Veldazo
 				total += decimal.Round(lineDR.DiscountedPrice * lineDR.Quantity, 2);
 			}
 			orderDR.TotalExcludingTaxAmount = total;
+			foreach (DataTable table in dataSet.Tables)
+				ReceivableService.PrepareRowsForSave(table);
 			dataAccess.BeginTransaction();
 			try
 			{

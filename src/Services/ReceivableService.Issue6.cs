@@ -64,14 +64,14 @@ namespace Veldazo
 			}
 			orderDR.Row["TotalExcludingTax"] = excluding;
 			orderDR.Row["TotalIncludingTax"] = including;
-			FillNotNullDefaults(dataSet.Tables["SalesOrder"]);
-			FillNotNullDefaults(lines);
+			PrepareRowsForSave(dataSet.Tables["SalesOrder"]);
+			PrepareRowsForSave(lines);
 			dataAccess.BeginTransaction();
 			try
 			{
 				DataAccess.CarryNewOids(lines, "SalesOrder", dataAccess.SaveTable(dataSet.Tables["SalesOrder"], "SalesOrder"));
 				foreach (DataRow row in lines.Rows)
-					if (row.RowState != DataRowState.Deleted && HelperObject.ObjectToInt(row["SalesOrder"]) <= 0)
+					if (row.RowState != DataRowState.Deleted && HelperObject.ObjectToInt(row["SalesOrder"]) != orderDR.Oid)
 						row["SalesOrder"] = orderDR.Oid;
 				dataAccess.SaveTable(lines, "SalesOrderLine");
 				dataAccess.Commit();
@@ -83,17 +83,30 @@ namespace Veldazo
 			}
 			if (!dataSet.Tables.Contains("PackingSlip"))
 				dataSet.Tables.Add(PackingSlipDR.DBColumnDefinitions.Clone());
+			if (!dataSet.Tables.Contains("SecurityCrud"))
+				dataSet.Tables.Add(SecurityCrudDR.ConstructTable(true, ""));
 			return dataSet;
 		}
 
-		/// <summary>Empty bit and amount columns of the table's rows become false and zero, as the database wants them.</summary>
-		private static void FillNotNullDefaults(DataTable table)
+		/// <summary>
+		/// Readies a table's rows for SaveTable: rows of Oid zero or below become new rows, and empty bit and
+		/// amount columns become false and zero, as the database wants them.
+		/// </summary>
+		internal static void PrepareRowsForSave(DataTable table)
 		{
 			foreach (DataRow row in table.Rows)
-				if (row.RowState != DataRowState.Deleted)
-					foreach (DataColumn column in table.Columns)
-						if (row[column] is DBNull && (column.DataType == typeof(bool) || column.DataType == typeof(decimal)))
-							row[column] = column.DataType == typeof(bool) ? (object)false : 0M;
+			{
+				if (row.RowState == DataRowState.Deleted)
+					continue;
+				if (row.RowState != DataRowState.Added && table.Columns.Contains("Oid") && HelperObject.ObjectToInt(row["Oid"]) <= 0)
+				{
+					row.AcceptChanges();
+					row.SetAdded();
+				}
+				foreach (DataColumn column in table.Columns)
+					if (row[column] is DBNull && (column.DataType == typeof(bool) || column.DataType == typeof(decimal)))
+						row[column] = column.DataType == typeof(bool) ? (object)false : 0M;
+			}
 		}
 
 		/// <summary>
@@ -168,7 +181,7 @@ namespace Veldazo
 		{
 			DataRow totals = dataAccess.GetDataTable("SELECT SUM(ABS(Quantity)) AS Ordered, SUM(ABS(SuppliedQuantity)) AS Supplied FROM SalesOrderLine WHERE SalesOrder = @Oid", "@Oid", salesOrderOid).Rows[0];
 			decimal ordered = HelperObject.ObjectToDecimal(totals["Ordered"]), supplied = HelperObject.ObjectToDecimal(totals["Supplied"]);
-			DataRow slips = dataAccess.GetDataTable("SELECT COUNT(*) AS Slips, SUM(CASE WHEN IFNULL(ReceivableInvoice, 0) = 0 THEN 0 ELSE 1 END) AS Invoiced, MIN(DispatchedDateTime) AS FirstDelivered, MAX(DispatchedDateTime) AS LastDelivered FROM PackingSlip WHERE SalesOrder = @Oid", "@Oid", salesOrderOid).Rows[0];
+			DataRow slips = dataAccess.GetDataTable("SELECT COUNT(*) AS Slips, SUM(CASE WHEN ISNULL(ReceivableInvoice, 0) = 0 THEN 0 ELSE 1 END) AS Invoiced, MIN(DispatchedDateTime) AS FirstDelivered, MAX(DispatchedDateTime) AS LastDelivered FROM PackingSlip WHERE SalesOrder = @Oid", "@Oid", salesOrderOid).Rows[0];
 			int slipCount = HelperObject.ObjectToInt(slips["Slips"]), invoicedCount = HelperObject.ObjectToInt(slips["Invoiced"]);
 			enumSalesOrderPackingSlipStatus packingSlipStatus = supplied == 0 ? enumSalesOrderPackingSlipStatus.NotDelivered
 				: supplied < ordered ? enumSalesOrderPackingSlipStatus.PartiallyDelivered : enumSalesOrderPackingSlipStatus.NoneLeftToPack;

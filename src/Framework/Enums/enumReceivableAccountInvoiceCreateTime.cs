@@ -2,18 +2,18 @@ namespace Veldazo
 {
 	public enum enumReceivableAccountInvoiceCreateTime
 	{
-		AllSalesOrdersNotAttachedToPackingSlip,
-		AutoCreateOnAccept,
-		AutomaticInvoice,
-		DeferrToIndividualInvoiceSettting,
-		Hold,
-		HoldOrder,
-		HoldSalesOrder,
-		Immediate,
-		Interval_30,
-		Manual,
-		Normal,
-		OnSimpleTransaction,
-		Wait,
+		AllSalesOrdersNotAttachedToPackingSlip = 0,
+		AutoCreateOnAccept = OnSimpleTransaction,
+		AutomaticInvoice = OnSimpleTransaction,
+		DeferrToIndividualInvoiceSettting = 3,
+		Hold = 1,
+		HoldOrder = Hold,
+		HoldSalesOrder = Hold,
+		Immediate = OnSimpleTransaction,
+		Interval_30 = 4,
+		Manual = 5,
+		Normal = AllSalesOrdersNotAttachedToPackingSlip,
+		OnSimpleTransaction = 2,
+		Wait = Hold,
 	}
 }
