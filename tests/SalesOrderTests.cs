@@ -307,6 +307,81 @@ namespace Veldazo.Tests
 			Assert.Equal(0, TestDatabase.Field<DataGridViewBase>(bought, "dataGridViewBase1").Rows.Count);
 		}
 
+		private static string NewestPrint(string report)
+		{
+			return System.IO.File.ReadAllText(new System.IO.DirectoryInfo(System.IO.Path.GetTempPath()).GetFiles(report + "_*.txt").OrderBy(f => f.LastWriteTime).Last().FullName);
+		}
+
+		[Fact]
+		public void E8_CancelWithChangesAsksAndSavesWhenTheUserSaysYes()
+		{
+			SalesOrderEdit form = OrderWithThreeLines();
+			using (MessageBoxAnswer answer = new MessageBoxAnswer(DialogResult.Yes))
+			{
+				Assert.True(form.HandleCancel());
+				Assert.Contains(answer.Messages, m => m.Contains("Save Changes?"));
+			}
+			Assert.Equal(1, Convert.ToInt32(TestDatabase.Scalar("SELECT COUNT(*) FROM SalesOrder")));
+		}
+
+		[Fact]
+		public void E13_E15_PackingSlipAndSalesOrderInvoicePrintFromTheOrder()
+		{
+			int order = SaveOrder();
+			SalesOrderEdit form = EditFromBrowse(order);
+			DataGridViewBase slips = TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase_PackingSlips");
+			slips.Rows[0].Selected = true;
+			slips.CurrentCell = slips.Rows[0].Cells[0];
+			TestDatabase.Call(form, "button_PrintPackingSlip_Click_1", form, EventArgs.Empty);
+			Assert.Contains("1001-1", NewestPrint("PackingSlipReport"));
+			TestDatabase.Call(form, "button_PrintSalesOrderInvoice_Click", form, EventArgs.Empty);
+			Assert.Contains("126.5", NewestPrint("SalesOrderInvoiceReport"));
+		}
+
+		[Fact]
+		public void E14_PackingSlipEditSavesTheSlipsHeader()
+		{
+			SaveOrder();
+			int slip = Convert.ToInt32(TestDatabase.Scalar("SELECT Oid FROM PackingSlip"));
+			DataSet dataSet = ClientApplicationManager.Instance.Factory.GetReceivableService().GetPackingSlipDataSet(slip);
+			PackingSlipEdit edit = new PackingSlipEdit { DataSet = dataSet, DataRow = dataSet.Tables["PackingSlip"].Rows[0], CustomerNameAndAddress = "Acme" };
+			edit.Show();
+			Assert.Equal(2, TestDatabase.Field<DataGridViewBase>(edit, "dataGridViewBase_Lines").Rows.Count);
+			TestDatabase.Field<NameEdit>(edit, "nameEdit_TakenBy").Text = "JOE";
+			Assert.True(edit.HandleAccept());
+			Assert.Equal("JOE", TestDatabase.Scalar("SELECT TakenBy FROM PackingSlip"));
+		}
+
+		[Fact]
+		public void E4_LineEditChangesQuantityAndPriceAndRecalculatesTheLine()
+		{
+			SalesOrderEdit form = OrderWithThreeLines();
+			DataRow row = form.DataSet.Tables["SalesOrderLine"].Rows[2];
+			SalesOrderLineEdit edit = new SalesOrderLineEdit { DataSet = form.DataSet, DataRowPassed = row };
+			edit.Show();
+			TestDatabase.Field<QuantityEdit>(edit, "quantityEdit_Quantity").DecimalValue = 4;
+			TestDatabase.Field<PriceEdit>(edit, "priceEdit_Price").DecimalValue = 25;
+			Assert.True(edit.HandleAccept(), edit.StatusStripText);
+			SalesOrderLineDR lineDR = new SalesOrderLineDR(row);
+			Assert.Equal(100m, lineDR.ExcludingTaxAmount);
+			Assert.Equal(4m, lineDR.NotYetSuppliedQuantity);
+			Assert.Equal(28m, lineDR.Margin);
+		}
+
+		[Fact]
+		public void E24_E25_TransportBrowseAddsOrdersAndTakesThemOffHold()
+		{
+			int order = SaveOrder();
+			TestDatabase.Execute("UPDATE DatabaseManager SET IsTransportSystemActive = 1");
+			TestDatabase.Execute("UPDATE SalesOrder SET InvoiceCreateTime = @T, EditLockByUser = NULL", "@T", (int)enumReceivableAccountInvoiceCreateTime.Hold);
+			TransportSalesOrderBrowse browse = new TransportSalesOrderBrowse();
+			SearchByAccount(browse);
+			TestDatabase.Call(browse, "button_TakeAllOffHold_Click", browse, EventArgs.Empty);
+			Assert.Equal((int)enumReceivableAccountInvoiceCreateTime.AllSalesOrdersNotAttachedToPackingSlip, Convert.ToInt32(TestDatabase.Scalar("SELECT InvoiceCreateTime FROM SalesOrder WHERE Oid = @O", "@O", order)));
+			browse.HandleAdd();
+			Assert.Single(Application.OpenForms.OfType<TransportSalesOrderEdit>());
+		}
+
 		[Fact]
 		public void E7_AcceptSavesTheOrderPacksSuppliedLinesAndInvoicesThem()
 		{
