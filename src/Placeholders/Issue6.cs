@@ -309,14 +309,11 @@ namespace Veldazo.Report
 		public void Init(IEnumerable invoiceOids, bool copy, string message)
 		{
 			DataAccess dataAccess = ClientApplicationManager.Instance.Factory.DataAccess;
-			DataTable table = null;
+			DataTable table = new DataTable();
 			foreach (object oid in invoiceOids)
 			{
 				DataTable lines = dataAccess.GetDataTable("SELECT I.Code, IL.Description, IL.Quantity, IL.DiscountedPrice, IL.ExcludingTaxAmount, IL.TaxAmount, IL.IncludingTaxAmount FROM ReceivableInvoice I INNER JOIN ReceivableInvoiceLine IL ON IL.ReceivableInvoice = I.Oid WHERE I.Oid = @Oid", "@Oid", oid);
-				if (table == null)
-					table = lines;
-				else
-					table.Merge(lines);
+				table.Merge(lines);
 			}
 			TableReportLayout.Build(this, "Tax Invoice " + message, table, "Code", "Description", "Quantity", "DiscountedPrice", "ExcludingTaxAmount", "TaxAmount", "IncludingTaxAmount");
 		}

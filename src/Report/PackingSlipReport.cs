@@ -10,7 +10,7 @@ namespace Veldazo.Report
 		public void Init(IEnumerable packingSlipOids, bool hidePricing, string message, bool hideBackOrders, bool hideTotals)
 		{
 			DataAccess dataAccess = ClientApplicationManager.Instance.Factory.DataAccess;
-			DataTable table = null;
+			DataTable table = new DataTable();
 			foreach (object oid in packingSlipOids)
 			{
 				DataTable lines = dataAccess.GetDataTable(
@@ -19,10 +19,7 @@ namespace Veldazo.Report
 					"FROM PackingSlipLine PL INNER JOIN PackingSlip PS ON PS.Oid = PL.PackingSlip INNER JOIN SalesOrder SO ON SO.Oid = PS.SalesOrder " +
 					"LEFT OUTER JOIN Account A ON A.Oid = SO.ReceivableAccount LEFT OUTER JOIN Entity E ON E.Oid = A.MainEntity " +
 					"LEFT OUTER JOIN Stock S ON S.Oid = PL.Stock LEFT OUTER JOIN SalesOrderLine SOL ON SOL.Oid = PL.SalesOrderLine WHERE PS.Oid = @Oid", "@Oid", oid);
-				if (table == null)
-					table = lines;
-				else
-					table.Merge(lines);
+				table.Merge(lines);
 			}
 			System.Collections.Generic.List<string> columns = new System.Collections.Generic.List<string> { "PackingSlipNo", "Account", "CustomerName", "StockCode", "StockDescription", "Quantity" };
 			if (!hideBackOrders)

@@ -50,6 +50,8 @@ namespace Veldazo
 				throw new Exception("Receivable Account must be entered");
 			if (string.IsNullOrEmpty(orderDR.Code))
 				orderDR.Code = SalesOrderGetNewCode();
+			if (orderDR.Row["MarginStatus"] is DBNull)
+				orderDR.MarginStatus = enumSalesOrderMarginStatus.NotSet;
 			DataTable lines = dataSet.Tables["SalesOrderLine"];
 			decimal excluding = 0, including = 0;
 			foreach (DataRow row in lines.Rows)
