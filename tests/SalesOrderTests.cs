@@ -383,6 +383,37 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
+		public void StatusesFollowPartThenFullSupplyAndInvoicing()
+		{
+			int order = SaveOrder();
+			Func<string, int> status = column => Convert.ToInt32(TestDatabase.Scalar("SELECT " + column + " FROM SalesOrder WHERE Oid = @O", "@O", order));
+			Assert.Equal((int)enumSalesOrderPackingSlipStatus.PartiallyDelivered, status("PackingSlipStatus"));
+			Assert.Equal((int)enumSalesOrderInvoiceStatus.PartiallyInvoiced, status("InvoiceStatus"));
+			SalesOrderEdit form = EditFromBrowse(order);
+			TestDatabase.Call(form, "button_SupplyAvailable_Click_1", form, EventArgs.Empty);
+			Assert.True(form.HandleAccept(), form.StatusStripText);
+			Assert.Equal((int)enumSalesOrderPackingSlipStatus.NoneLeftToPack, status("PackingSlipStatus"));
+			Assert.Equal((int)enumSalesOrderInvoiceStatus.CompletelyInvoiced, status("InvoiceStatus"));
+			Assert.Equal((int)enumSalesOrderStatus.Complete, status("Status"));
+			Assert.Equal(9m, Convert.ToDecimal(TestDatabase.Scalar("SELECT OnHand FROM StockBranch WHERE Stock = 3")));
+		}
+
+		[Fact]
+		public void TaxIsWorkedOnTheTotalSoTheOrderAndItsInvoiceAgree()
+		{
+			TestDatabase.Execute("UPDATE Stock SET SellingPrice = 0.10");
+			SalesOrderEdit form = NewOrderFromBrowse();
+			TestDatabase.Field<ReceivableAccountLookUp>(form, "receivableAccountLookUp_ReceivableAccount").IntValue = Account;
+			TestDatabase.Call(form, "receivableAccountLookUp_ReceivableAccount_Leave_1", form, EventArgs.Empty);
+			for (int stock = 1; stock <= 3; stock++)
+				AddLine(form, stock, 1, true);
+			// Each line's 15% of 0.10 rounds to 0.02, but 15% of the 0.30 total is 0.04.
+			Assert.Equal(0.34m, TestDatabase.Field<MoneyEdit>(form, "moneyEdit_TotalIncludingTax").DecimalValue);
+			Assert.True(form.HandleAccept(), form.StatusStripText);
+			Assert.Equal(0.34m, Convert.ToDecimal(TestDatabase.Scalar("SELECT TotalIncludingTax FROM ReceivableInvoice")));
+		}
+
+		[Fact]
 		public void E7_AcceptSavesTheOrderPacksSuppliedLinesAndInvoicesThem()
 		{
 			SalesOrderEdit form = OrderWithThreeLines();

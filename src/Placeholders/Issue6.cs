@@ -185,6 +185,7 @@ namespace Veldazo
 					"@A", orderDR.ReceivableAccount, "@B", billTo, "@S", salesOrderOid, "@D", description ?? "", "@R", rounding);
 				int invoiceOid = HelperObject.ObjectToInt(dataAccess.ExecuteScalar("SELECT MAX(Oid) FROM ReceivableInvoice"));
 				decimal excluding = 0, tax = 0;
+				System.Collections.Generic.Dictionary<int, decimal> excludingByTax = new System.Collections.Generic.Dictionary<int, decimal>();
 				foreach (DataRow slip in slips.Rows)
 				{
 					int slipOid = HelperObject.ObjectToInt(slip["Oid"]);
@@ -198,9 +199,19 @@ namespace Veldazo
 							"@Q", line["Quantity"], "@P", line["Price"], "@Dp", line["DiscountPercent"], "@Dpr", line["DiscountedPrice"], "@E", lineExcluding,
 							"@Pl", line["Oid"], "@Sl", line["SalesOrderLine"], "@T", line["Tax"], "@Ta", lineTax, "@Inc", lineExcluding + lineTax);
 						excluding += lineExcluding;
-						tax += lineTax;
+						int taxOid = HelperObject.ObjectToInt(line["Tax"]);
+						excludingByTax[taxOid] = (excludingByTax.ContainsKey(taxOid) ? excludingByTax[taxOid] : 0) + lineExcluding;
 					}
 					dataAccess.ExecuteNonQuery("UPDATE PackingSlip SET ReceivableInvoice = @I WHERE Oid = @Oid", "@I", invoiceOid, "@Oid", slipOid);
+				}
+				// Tax is worked on each tax's total, so the lines' rounding differences do not add up.
+				foreach (System.Collections.Generic.KeyValuePair<int, decimal> byTax in excludingByTax)
+				{
+					DataTable taxTable = dataAccess.GetDataTable("SELECT * FROM Tax WHERE Oid = @Oid", "@Oid", byTax.Key);
+					decimal tax1 = 0, tax2 = 0, tax3 = 0;
+					if (taxTable.Rows.Count == 1)
+						new TaxDR(taxTable.Rows[0]).CalculateTax(byTax.Value, ref tax1, ref tax2, ref tax3);
+					tax += tax1 + tax2 + tax3;
 				}
 				decimal including = excluding + tax + rounding;
 				dataAccess.ExecuteNonQuery("INSERT INTO AccountTransaction (Account, TransactionDate, Reference, OurReference, Amount) VALUES (@A, @D, @R, @R, @Amt)",
