@@ -111,6 +111,11 @@ namespace Veldazo.Tests
 			DataGridViewBase grid = SearchByAccount(browse);
 			Assert.True(1 == grid.Rows.Count, browse.StatusStripText);
 			Assert.Equal(110m, TestDatabase.Field<MoneyEdit>(browse, "moneyEdit_TotalExcludingTax").DecimalValue);
+			// E19: the order still has a line to follow, so it is outstanding for its staff member and branch.
+			TestDatabase.Call(browse, "button_MyOutstandingSalesOrders_Click", browse, EventArgs.Empty);
+			Assert.True(1 == grid.Rows.Count, browse.StatusStripText);
+			TestDatabase.Call(browse, "button1_Click", browse, EventArgs.Empty);
+			Assert.True(1 == grid.Rows.Count, browse.StatusStripText);
 		}
 
 		[Fact]
