@@ -178,6 +178,9 @@ namespace Veldazo.Tests
 			SalesOrderEdit form = NewOrderFromBrowse();
 			Assert.False(form.HandleAccept());
 			Assert.Equal("Receivable Account not entered", form.StatusStripText);
+			new SalesOrderDR(form.DataSet).RequiredInvoiceDate = DateTime.Today.AddMonths(2);
+			Assert.False(form.HandleAccept());
+			Assert.Contains("must be in current Receivable Month", form.StatusStripText);
 		}
 
 		[Fact]

@@ -28,7 +28,7 @@ INSERT INTO SecurityRole (Oid, Code, Description) VALUES (603, 'BRANCHMANAGER', 
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (604, 'BRANCHADMINISTRATOR', 'Branch Administrator');
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (605, 'DIRECTOROWNER', 'Director Owner');
 UPDATE DatabaseManager SET BranchManagerSecurityRole = 603, BranchAdministratorSecurityRole = 604, DirectorOwnerSecurityRole = 605;
-INSERT INTO ReceivableManager (Oid, SalesOrderPriceAndDiscountSecurityRole, SalesOrderCostPriceSecurityRole, MarginSecurityRole, CashSalesAllowDirectCredit, PackingSlipMustPrintOfficeCopy, MonthEndingDate) VALUES (1, 600, 601, 602, 1, 0, '2026-12-31 00:00:00');
+INSERT INTO ReceivableManager (Oid, SalesOrderPriceAndDiscountSecurityRole, SalesOrderCostPriceSecurityRole, MarginSecurityRole, CashSalesAllowDirectCredit, PackingSlipMustPrintOfficeCopy, MonthEndingDate) VALUES (1, 600, 601, 602, 1, 0, DATEADD(DAY, -1, DATEADD(MONTH, 1, DATEADD(DAY, 1 - DATEPART(DAY, GETDATE()), GETDATE()))));
 INSERT INTO PayableManager (Oid, AutoApproveBestContractForQuantity, AllowOutOfBranchPayableContracts) VALUES (1, 1, 1);
 INSERT INTO StockManager (Oid) VALUES (1);
 INSERT INTO EmailManager (Oid, SMTPHost, SMTPPort, DefaultEmailAddress) VALUES (1, 'localhost', 25, 'sales@localhost');
