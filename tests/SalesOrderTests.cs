@@ -422,6 +422,26 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
+		public void E18_DeleteRemovesAnOrderWithoutPackingSlipsOnly()
+		{
+			int packed = SaveOrder();
+			SalesOrderEdit form = NewOrderFromBrowse();
+			TestDatabase.Field<ReceivableAccountLookUp>(form, "receivableAccountLookUp_ReceivableAccount").IntValue = Account;
+			TestDatabase.Call(form, "receivableAccountLookUp_ReceivableAccount_Leave_1", form, EventArgs.Empty);
+			AddLine(form, 1, 1, false);
+			Assert.True(form.HandleAccept(), form.StatusStripText);
+			SalesOrderBrowse browse = new SalesOrderBrowse();
+			DataGridViewBase grid = SearchByAccount(browse);
+			grid.CurrentCell = grid.Rows[1].Cells[2];
+			browse.HandleDelete();
+			Assert.Equal("The sales order has packing slips and cannot be deleted", browse.StatusStripText);
+			grid.CurrentCell = grid.Rows[0].Cells[2];
+			browse.HandleDelete();
+			Assert.Equal(packed, Convert.ToInt32(TestDatabase.Scalar("SELECT Oid FROM SalesOrder")));
+			Assert.Equal(3, Convert.ToInt32(TestDatabase.Scalar("SELECT COUNT(*) FROM SalesOrderLine")));
+		}
+
+		[Fact]
 		public void E7_AcceptSavesTheOrderPacksSuppliedLinesAndInvoicesThem()
 		{
 			SalesOrderEdit form = OrderWithThreeLines();
