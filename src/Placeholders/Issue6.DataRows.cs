@@ -108,7 +108,6 @@ namespace Veldazo
 
 	public partial class StockDR
 	{
-		public string FullDescription { get { return GetString("FullDescription"); } set { SetValue("FullDescription", value); } }
 		public bool IsKit { get { return GetBool("IsKit"); } set { SetValue("IsKit", value); } }
 		public bool IsMiscStock { get { return GetBool("IsMiscStock"); } set { SetValue("IsMiscStock", value); } }
 		public int PreferredPayableAccount { get { return GetInt("PreferredPayableAccount"); } set { SetValue("PreferredPayableAccount", value); } }

@@ -280,6 +280,8 @@ namespace Veldazo
 
 	public partial class StockDR
 	{
+		public string FullDescription { get { return (GetString("Code") + " " + GetString("Description")).Trim(); } }
+
 		public decimal GetExpectedBestBuyPriceExcludingContracts()
 		{
 			return GetDecimal("CostPrice");
