@@ -88,7 +88,7 @@ namespace Veldazo
 			for (int i = 0; i < edits.Length; i++)
 			{
 				labels[i].Location = new System.Drawing.Point(12, top + 3);
-				labels[i].Size = new System.Drawing.Size(100, 13);
+				labels[i].AutoSize = true;
 				labels[i].Text = texts[i];
 				edits[i].Location = new System.Drawing.Point(120, top);
 				edits[i].Size = new System.Drawing.Size(400, edits[i] is MemoEdit ? 50 : 20);

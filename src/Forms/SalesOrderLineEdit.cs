@@ -107,7 +107,7 @@ namespace Veldazo
 			for (int i = 0; i < edits.Length; i++)
 			{
 				labels[i].Location = new System.Drawing.Point(12, 15 + i * 30);
-				labels[i].Size = new System.Drawing.Size(100, 13);
+				labels[i].AutoSize = true;
 				labels[i].Text = texts[i];
 				edits[i].Location = new System.Drawing.Point(120, 12 + i * 30);
 				edits[i].Size = new System.Drawing.Size(i == 0 || i >= 5 ? 400 : 120, i == 6 ? 60 : 20);
