@@ -256,6 +256,7 @@ ALTER TABLE [Account] ADD Balance DECIMAL(18,4) NOT NULL DEFAULT 0;
 ALTER TABLE [Account] ADD CreditLimit DECIMAL(18,4) NOT NULL DEFAULT 0;
 ALTER TABLE [Account] ADD Tax INT;
 ALTER TABLE [Account] ADD InternalNotes VARCHAR(255);
+ALTER TABLE [Account] ADD OverrideAccountActualAddressContactPoint INT;
 ALTER TABLE [AccountTransaction] ADD OurReference VARCHAR(255);
 ALTER TABLE [AccountTransaction] ADD TransactionType INT;
 CREATE TABLE AccountType (
@@ -309,7 +310,11 @@ CREATE TABLE ContactPoint (
 	DeliveryAddress VARCHAR(255),
 	Type INT,
 	Entity INT,
-	Description VARCHAR(255)
+	Description VARCHAR(255),
+	Street VARCHAR(255),
+	Suburb VARCHAR(255),
+	City VARCHAR(255),
+	PostCode VARCHAR(255)
 );
 ALTER TABLE [DatabaseManager] ADD BranchAdministratorSecurityRole INT;
 ALTER TABLE [DatabaseManager] ADD BranchManagerSecurityRole INT;
@@ -321,6 +326,8 @@ CREATE TABLE EmailManager (
 	SMTPPort INT
 );
 ALTER TABLE [Entity] ADD EmailContactPoint INT;
+ALTER TABLE [Entity] ADD ActualAddressContactPoint INT;
+ALTER TABLE [Entity] ADD PostalAddressContactPoint INT;
 CREATE TABLE NonStockReturn (
 	Oid INTEGER PRIMARY KEY,
 	Reference VARCHAR(255),
@@ -336,6 +343,8 @@ CREATE TABLE PackingSlip (
 	Printed BIT NOT NULL DEFAULT 0,
 	ReceivableInvoice INT,
 	Staff INT,
+	IsCredit BIT NOT NULL DEFAULT 0,
+	DeliveryNote INT,
 	SalesOrder INT,
 	DispatchedDateTime DATETIME,
 	TakenBy VARCHAR(255),
@@ -394,6 +403,7 @@ CREATE TABLE PurchaseOrder (
 	ReceivableClientOrderedBy VARCHAR(255),
 	TotalExcludingTaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
 	TransportContactPoint INT,
+	PurchaseOrderNo VARCHAR(255),
 	Code VARCHAR(255),
 	OrderDate DATETIME,
 	PurchaseOrderStatus INT,
@@ -438,6 +448,12 @@ CREATE TABLE ReceivableAccount (
 	SalesOrderReferenceRequired BIT NOT NULL DEFAULT 0,
 	SalesOrderTakenByRequired BIT NOT NULL DEFAULT 0,
 	ReceivableAccountType INT
+);
+CREATE TABLE ReceivableAccountDeliveryAddress (
+	Oid INTEGER PRIMARY KEY,
+	ReceivableAccount INT,
+	Code VARCHAR(255),
+	Address VARCHAR(255)
 );
 CREATE TABLE ReceivableAccountType (
 	Oid INTEGER PRIMARY KEY,
@@ -537,9 +553,6 @@ CREATE TABLE SalesOrderLine (
 	ClientNotes VARCHAR(255),
 	CostPriceMarginReport DECIMAL(18,4) NOT NULL DEFAULT 0,
 	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
-	DiscountedPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
-	ExcludingTaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
-	IncludingTaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
 	InternalNotes VARCHAR(255),
 	Margin DECIMAL(18,4) NOT NULL DEFAULT 0,
 	NotYetSuppliedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
@@ -559,10 +572,13 @@ CREATE TABLE SalesOrderLine (
 	SupplierOverridePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
 	SupplierRebate DECIMAL(18,4) NOT NULL DEFAULT 0,
 	Tax INT,
+	UnitDescription VARCHAR(255),
+	DiscountedPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ExcludingTaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+	IncludingTaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
 	TaxAmount1 DECIMAL(18,4) NOT NULL DEFAULT 0,
 	TaxAmount2 DECIMAL(18,4) NOT NULL DEFAULT 0,
-	TaxAmount3 DECIMAL(18,4) NOT NULL DEFAULT 0,
-	UnitDescription VARCHAR(255)
+	TaxAmount3 DECIMAL(18,4) NOT NULL DEFAULT 0
 );
 ALTER TABLE [Staff] ADD EmailContactPoint INT;
 ALTER TABLE [Staff] ADD EmailSignature VARCHAR(255);
@@ -574,6 +590,7 @@ ALTER TABLE [Stock] ADD SellingNote VARCHAR(255);
 ALTER TABLE [Stock] ADD SellingPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
 ALTER TABLE [Stock] ADD StockControl INT;
 ALTER TABLE [Stock] ADD UnitDescription VARCHAR(255);
+ALTER TABLE [Stock] ADD FullDescription VARCHAR(255);
 ALTER TABLE [Stock] ADD IsNonDiminishing BIT NOT NULL DEFAULT 0;
 ALTER TABLE [Stock] ADD StockPolicy INT;
 ALTER TABLE [Stock] ADD StockPurchaseControl INT;

@@ -280,7 +280,7 @@ namespace Veldazo
 
 	public partial class StockDR
 	{
-		public string FullDescription { get { return (GetString("Code") + " " + GetString("Description")).Trim(); } }
+		public string FullDescription { get { return GetString("FullDescription") != "" ? GetString("FullDescription") : (GetString("Code") + " " + GetString("Description")).Trim(); } }
 
 		public decimal GetExpectedBestBuyPriceExcludingContracts()
 		{
