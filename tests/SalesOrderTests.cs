@@ -528,6 +528,29 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
+		public void E17_E20_E23_EveryBrowseFilterRunsItsSql()
+		{
+			SaveOrder();
+			foreach (BaseBrowseForm browse in new BaseBrowseForm[] { new SalesOrderBrowse(), new SalesOrderMarginBrowse(), new TransportSalesOrderBrowse() })
+			{
+				SearchByAccount(browse);
+				foreach (System.Reflection.FieldInfo field in browse.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
+				{
+					object control = field.GetValue(browse);
+					if (control is SwitchEdit)
+						((SwitchEdit)control).Checked = true;
+					else if (control is DateEdit)
+						((DateEdit)control).DateTimeValue = DateTime.Today;
+					else if (control is UpperCaseEdit)
+						((UpperCaseEdit)control).Text = "1001";
+					else if (control is StockLookUp || control is StaffLookup || control is BranchLookUp)
+						((LookUp)control).IntValue = 1;
+				}
+				browse.HandleSearch();
+			}
+		}
+
+		[Fact]
 		public void E7_AcceptSavesTheOrderPacksSuppliedLinesAndInvoicesThem()
 		{
 			SalesOrderEdit form = OrderWithThreeLines();
