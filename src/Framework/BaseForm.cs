@@ -167,6 +167,11 @@ namespace Veldazo
 				Left = 0;
 				Width = MdiParent.ClientSize.Width - 10;
 			}
+			if (MaximiseWidth && MdiParent != null)
+			{
+				Left = 0;
+				Width = MdiParent.ClientSize.Width - 4;
+			}
 		}
 
 		protected override void OnFormClosing(FormClosingEventArgs e)
@@ -178,17 +183,26 @@ namespace Veldazo
 			base.OnFormClosing(e);
 		}
 
-		/// <summary>Shows a step of a long task in the status strip.</summary>
+		/// <summary>Shows the error's message in the status strip of the newest open form.</summary>
+		public static void DisplayException(Exception ex)
+		{
+			for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+			{
+				BaseForm form = Application.OpenForms[i] as BaseForm;
+				if (form != null && !form.IsDisposed)
+				{
+					form.StatusStripText = ex.Message;
+					return;
+				}
+			}
+			MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+		}
+
+		/// <summary>Shows a progress message in the status strip at once.</summary>
 		public void DisplayProgress(string message)
 		{
 			StatusStripText = message;
-			Application.DoEvents();
-		}
-
-		/// <summary>Shows the error's message in the status strip.</summary>
-		public void DisplayException(Exception ex)
-		{
-			MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			statusStrip.Refresh();
 		}
 
 		/// <summary>

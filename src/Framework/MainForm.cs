@@ -53,6 +53,9 @@ namespace Veldazo
 			AddMenuItem("&Receivables", "&Accounts", delegate { return new ReceivableAccountBrowse(); });
 			AddMenuItem("&Receivables", "&Recurring Invoices", delegate { return new ReceivableRecurringInvoiceBrowse(); });
 			// Issue 6
+			AddMenuItem("&Sales", "Sales &Orders", delegate { return new SalesOrderBrowse(); });
+			AddMenuItem("&Sales", "Sales Order &Margins", delegate { return new SalesOrderMarginBrowse(); });
+			AddMenuItem("&Sales", "&Transport Sales Orders", delegate { return new TransportSalesOrderBrowse(); });
 			// Issue 7
 			AddMenuItem("&Payables", "&New Purchase Order", delegate { return new PurchaseOrderEdit { DataSet = ClientApplicationManager.Instance.Factory.GetPayableService().GetNewPurchaseOrderDataSet() }; });
 			AddMenuItem("&Payables", "&Purchase Order...", delegate

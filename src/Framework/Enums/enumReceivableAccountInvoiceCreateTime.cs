@@ -2,18 +2,18 @@ namespace Veldazo
 {
 	public enum enumReceivableAccountInvoiceCreateTime
 	{
-		AllSalesOrdersNotAttachedToPackingSlip = 4,
-		AutoCreateOnAccept = 5,
-		AutomaticInvoice = 6,
-		DeferrToIndividualInvoiceSettting = 7,
-		Hold = 2,
+		AllSalesOrdersNotAttachedToPackingSlip = 0,
+		AutoCreateOnAccept = OnSimpleTransaction,
+		AutomaticInvoice = OnSimpleTransaction,
+		DeferrToIndividualInvoiceSettting = 3,
+		Hold = 1,
 		HoldOrder = Hold,
 		HoldSalesOrder = Hold,
-		Immediate = 3,
-		Interval_30 = 0,
-		Manual = 1,
-		Normal = Interval_30,
-		OnSimpleTransaction = 8,
-		Wait = 9,
+		Immediate = OnSimpleTransaction,
+		Interval_30 = 4,
+		Manual = 5,
+		Normal = AllSalesOrdersNotAttachedToPackingSlip,
+		OnSimpleTransaction = 2,
+		Wait = Hold,
 	}
 }
