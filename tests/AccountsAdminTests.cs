@@ -22,9 +22,9 @@ namespace Veldazo.Tests
 		{
 			TestDatabase.Start();
 			service = ClientApplicationManager.Instance.Factory.GetCommonService();
-			TestDatabase.Execute("INSERT INTO Tax (Oid, Code, Description, TaxRate1) VALUES (1, 'GST', 'Goods and services tax', 15)");
+			TestDatabase.Execute("DELETE FROM Tax WHERE Oid = 1; INSERT INTO Tax (Oid, Code, Description, TaxRate1) VALUES (1, 'GST', 'Goods and services tax', 15)");
 			TestDatabase.Execute("INSERT INTO AccountTransactionType (Oid, Code, Description, InputType, Tax) VALUES (1, 'ADJ', 'Adjustment', 3, 1), (2, 'INV', 'Invoice', 1, 1)");
-			TestDatabase.Execute("INSERT INTO AccountType (Oid, Code, Description, AccountTypeGroup) VALUES (1, 'TRADE', 'Trade customers', 1), (2, 'CASH', 'Cash sales', 1)");
+			TestDatabase.Execute("DELETE FROM AccountType WHERE Oid = 1; INSERT INTO AccountType (Oid, Code, Description, AccountTypeGroup) VALUES (1, 'TRADE', 'Trade customers', 1), (2, 'CASH', 'Cash sales', 1)");
 			TestDatabase.Execute("INSERT INTO Account (Oid, Code, Description, AccountType, Branch, Company, Department) VALUES (1, 'ACME', 'Acme Ltd', 1, 1, 1, 0), (2, 'BOLT', 'Bolt Co', 1, 1, 1, 0)");
 			TestDatabase.Execute("INSERT INTO ReceivableAccount (Oid) VALUES (1), (2)");
 			TestDatabase.Execute("INSERT INTO GeneralLedgerAccount (Oid, Code, Description) VALUES (1, '4000', 'Sales')");

@@ -31,7 +31,7 @@ namespace Veldazo.Tests
 			other.ExecuteNonQuery("INSERT INTO PackingSlip (SalesOrder, PackingSlipNo, Staff, DispatchedDateTime, ReceivableInvoice, TakenBy) VALUES (1, 1, 1, @Now, 60, 'Jo')", "@Now", DateTime.Now);
 
 			TestDatabase.Execute("UPDATE DatabaseManager SET ThisDatabaseAccountPrefixForTransfers = 'US', OtherDatabaseNames = @Name", "@Name", otherName);
-			TestDatabase.Execute("INSERT INTO Tax (Oid, Code, TaxRate1) VALUES (1, 'GST', 15)");
+			TestDatabase.Execute("DELETE FROM Tax WHERE Oid = 1; INSERT INTO Tax (Oid, Code, TaxRate1) VALUES (1, 'GST', 15)");
 			TestDatabase.Execute("UPDATE AccountType SET DefaultTax = 1");
 			TestDatabase.Execute("INSERT INTO Stock (Oid, Code, Description, StockControl, SellingPrice) VALUES (12, 'ICNS', 'Inter company', @NoControl, 0)", "@NoControl", (int)enumStockControl.NoStockControl);
 			TestDatabase.Execute("INSERT INTO Stock (Oid, Code, Description, StockControl, SellingPrice) VALUES (13, 'BOLT', 'Bolt', @Standard, 60)", "@Standard", (int)enumStockControl.Standard);

@@ -17,8 +17,8 @@ namespace Veldazo.Tests
 		{
 			TestDatabase.Start();
 			payableService = ClientApplicationManager.Instance.Factory.GetPayableService();
-			TestDatabase.Execute("INSERT INTO Tax (Oid, Code, Description, TaxRate1) VALUES (1, 'GST', 'GST 15%', 15)");
-			TestDatabase.Execute("INSERT INTO AccountType (Oid, Code, DefaultTax) VALUES (1, 'SUP', 1)");
+			TestDatabase.Execute("DELETE FROM Tax WHERE Oid = 1; INSERT INTO Tax (Oid, Code, Description, TaxRate1) VALUES (1, 'GST', 'GST 15%', 15)");
+			TestDatabase.Execute("DELETE FROM AccountType WHERE Oid = 1; INSERT INTO AccountType (Oid, Code, DefaultTax) VALUES (1, 'SUP', 1)");
 			TestDatabase.Execute("INSERT INTO Entity (Oid, Code, Description) VALUES (1, 'ACME', 'Acme')");
 			TestDatabase.Execute("INSERT INTO ContactPoint (Oid, Entity, Type, Description) VALUES (1, 1, @Type, 'Orders printer')", "@Type", (int)enumContactPointType.PRT);
 			TestDatabase.Execute("INSERT INTO Account (Oid, Code, Description, MainEntity, AccountType) VALUES (10, 'ACME', 'Acme Supplies', 1, 1)");
@@ -290,7 +290,7 @@ namespace Veldazo.Tests
 		public void AdditionalAndQuickInvoicesAreSavedAndAddToStockCost()
 		{
 			TestDatabase.Execute("INSERT INTO GeneralLedgerAccount (Oid, Code, Description) VALUES (1, '400', 'Purchases')");
-			TestDatabase.Execute("INSERT INTO Tax (Oid, Code, Description) VALUES (2, 'NOGST', 'No GST')");
+			TestDatabase.Execute("DELETE FROM Tax WHERE Oid = 2; INSERT INTO Tax (Oid, Code, Description) VALUES (2, 'NOGST', 'No GST')");
 			TestDatabase.Execute("UPDATE PayableManager SET QuickInvoiceFreightInwardsGeneralLedgerAccount = 1, QuickInvoiceGSTGeneralLedgerAccount = 1, QuickInvoiceCustomsGSTGeneralLedgerAccount = 1, QuickInvoiceNoGSTTax = 2");
 			int oid = RaiseOrder();
 			ReceiveAll(oid);

@@ -1,37 +1,51 @@
+using System;
 using System.Data;
 
 namespace Veldazo
 {
 	/// <summary>
-	/// A list of errors found while checking an import: the LLError table's one row and its LLErrorLine lines.
+	/// The heading of an error list (table LLError, one row) whose lines are the LLErrorLine rows;
+	/// not a database table. LLErrorDisplayDialog shows it.
 	/// </summary>
 	public partial class LLErrorDR : VeldazoDR
 	{
-		public const string TableName = "LLError";
+		public LLErrorDR(DataRow row) : base(row) { }
 
-		public LLErrorDR(DataSet dataSet) : base(dataSet, TableName) { }
+		public static DataTable DBColumnDefinitions
+		{
+			get
+			{
+				DataTable table = new DataTable("LLError");
+				table.Columns.Add("Oid", typeof(int));
+				table.Columns.Add("Date", typeof(DateTime));
+				table.Columns.Add("Description", typeof(string));
+				return table;
+			}
+		}
 
+		/// <summary>An error list with its heading row (dated now) and no lines.</summary>
 		public static DataSet ConstructDataSet()
 		{
 			DataSet dataSet = new DataSet();
-			DataTable table = dataSet.Tables.Add(TableName);
-			table.Columns.Add("Oid", typeof(int));
-			table.Rows.Add(-1);
-			DataTable lines = dataSet.Tables.Add(LLErrorLineDR.TableName);
-			lines.Columns.Add("Line", typeof(int));
-			lines.Columns.Add("ErrorText", typeof(string));
+			DataTable heading = DBColumnDefinitions;
+			heading.Rows.Add(1, DateTime.Now, "");
+			dataSet.Tables.Add(heading);
+			dataSet.Tables.Add(LLErrorLineDR.DBColumnDefinitions);
 			return dataSet;
 		}
 
-		public static void AddErrorLine(DataSet dataSet, string errorText)
+		public static void AddErrorLine(DataSet dataSet, string message)
 		{
-			DataTable lines = dataSet.Tables[LLErrorLineDR.TableName];
-			lines.Rows.Add(lines.Rows.Count + 1, errorText);
+			DataTable lines = dataSet.Tables["LLErrorLine"];
+			lines.Rows.Add(lines.Rows.Count + 1, 1, message);
 		}
 
 		public static bool DataSetContainsErrors(DataSet dataSet)
 		{
-			return dataSet.Tables[LLErrorLineDR.TableName].Rows.Count > 0;
+			return dataSet.Tables["LLErrorLine"].Rows.Count > 0;
 		}
+
+		public DateTime Date { get { return GetDateTime("Date"); } set { SetValue("Date", value); } }
+		public string Description { get { return GetString("Description"); } set { SetValue("Description", value); } }
 	}
 }

@@ -10,12 +10,12 @@ namespace Veldazo
 		public bool IsKit { get { return GetBool("IsKit"); } }
 		public bool IsLinkedToNationalStockFile { get { return GetBool("IsLinkedToNationalStockFile"); } }
 		public decimal LastPurchaseCostPriceAdjusted { get { return GetDecimal("LastPurchaseCostPriceAdjusted"); } }
-		public enumStockLifeCycle LifeCycle { get { return (enumStockLifeCycle)GetInt("LifeCycle"); } }
+		public enumStockLifeCycle LifeCycle { get { return (enumStockLifeCycle)GetInt("LifeCycle"); } set { SetValue("LifeCycle", value); } }
 		public int PurchaseAuthorisation { get { return GetInt("PurchaseAuthorisation"); } }
-		public enumStockPurchaseControl PurchaseControl { get { return (enumStockPurchaseControl)GetInt("PurchaseControl"); } }
-		public decimal SellingPrice { get { return GetDecimal("SellingPrice"); } }
-		public enumStockControl StockControl { get { return (enumStockControl)GetInt("StockControl"); } }
-		public enumStockPolicy StockPolicy { get { return (enumStockPolicy)GetInt("StockPolicy"); } }
+		public enumStockPurchaseControl PurchaseControl { get { return (enumStockPurchaseControl)GetInt("PurchaseControl"); } set { SetValue("PurchaseControl", value); } }
+		public decimal SellingPrice { get { return GetDecimal("SellingPrice"); } set { SetValue("SellingPrice", value); } }
+		public enumStockControl StockControl { get { return (enumStockControl)GetInt("StockControl"); } set { SetValue("StockControl", value); } }
+		public enumStockPolicy StockPolicy { get { return (enumStockPolicy)GetInt("StockPolicy"); } set { SetValue("StockPolicy", value); } }
 
 		/// <summary>Brand, description and manufacturer's marking, as the browse's query joins them.</summary>
 		public string FullDescription

@@ -14,7 +14,10 @@ CREATE TABLE Branch (
 	Code VARCHAR(20) NOT NULL,
 	Description VARCHAR(100),
 	Company INT,
-	Active BIT NOT NULL DEFAULT 1
+	Active BIT NOT NULL DEFAULT 1,
+	BranchManager INT,
+	SalesOrderPostingBranch INT,
+	BranchName VARCHAR(255)
 );
 
 CREATE TABLE Staff (
@@ -24,6 +27,8 @@ CREATE TABLE Staff (
 	Branch INT,
 	EmailAddress VARCHAR(255),
 	Active BIT NOT NULL DEFAULT 1,
+	EmailContactPoint INT,
+	EmailSignature VARCHAR(255),
 	PayStandardRate DECIMAL(18,4) NOT NULL DEFAULT 0,
 	PayStandardUnitsPerDay DECIMAL(18,4) NOT NULL DEFAULT 0
 );
@@ -67,34 +72,34 @@ CREATE TABLE DatabaseManager (
 	Name VARCHAR(100),
 	ErrorLogPathAndFilename VARCHAR(255),
 	IsTransportSystemActive BIT NOT NULL DEFAULT 0,
+	DatabaseMaintenanceSecurityRole INT,
 	IsDalderoVeldazoClient BIT NOT NULL DEFAULT 0,
 	IsPowerbaseVeldazoClient BIT NOT NULL DEFAULT 0,
-	DefaultCurrency INT,
-	EndOfDayLastRunTime DATETIME,
+	DefaultCompany INT,
+	DirectDebitSecurityRole INT,
+	BankAccountManagementSecurityRole INT,
 	IsAdvertisingSystemActive BIT NOT NULL DEFAULT 0,
 	BranchAdministratorSecurityRole INT,
 	BranchManagerSecurityRole INT,
+	DirectorOwnerSecurityRole INT,
+	DefaultCurrency INT,
+	EndOfDayLastRunTime DATETIME,
 	BackOfficeAdministratorSecurityRole INT,
 	DefaultBranch INT,
 	OtherDatabaseNames VARCHAR(255),
 	ThisDatabaseAccountPrefixForTransfers VARCHAR(20),
-	DatabaseMaintenanceSecurityRole INT,
 	BackUpPathAndFilename VARCHAR(255),
 	LastBackupDatetime DATETIME,
 	AccountPointsManagementSecurityRole INT,
 	AddressLabelPrinter INT,
-	BankAccountManagementSecurityRole INT,
 	ConfigurationIssueEmailAddress VARCHAR(255),
 	ConfigurationSecurityRole INT,
 	ContactPointCanDelete BIT NOT NULL DEFAULT 0,
 	CreditControllerSecurityRole INT,
-	DefaultCompany INT,
 	DefaultCountry INT,
 	DefaultDepartment INT,
 	DefaultStaff INT,
 	DefaultUser INT,
-	DirectDebitSecurityRole INT,
-	DirectorOwnerSecurityRole INT,
 	EndOfDayPreferredStartTime DATETIME,
 	EndOfDayReportListEmail VARCHAR(255),
 	EndOfDayReportListEmailSenderName VARCHAR(255),
@@ -151,8 +156,12 @@ CREATE TABLE Entity (
 	Code VARCHAR(20),
 	Description VARCHAR(100),
 	Active BIT NOT NULL DEFAULT 1,
-	EmailAddress VARCHAR(255),
+	SecondaryCode VARCHAR(20),
 	Staff INT,
+	EmailContactPoint INT,
+	ActualAddressContactPoint INT,
+	PostalAddressContactPoint INT,
+	EmailAddress VARCHAR(255),
 	Industry INT,
 	EntityGroup INT
 );
@@ -165,17 +174,48 @@ CREATE TABLE Account (
 	AccountType INT,
 	Active BIT NOT NULL DEFAULT 1,
 	Currency INT,
-	AccountStopped BIT NOT NULL DEFAULT 0,
-	InternalNotes TEXT,
-	Balance DECIMAL(18,2) NOT NULL DEFAULT 0,
+	ClientAccountNo VARCHAR(40),
 	Branch INT,
 	Company INT,
 	Department INT,
+	Region INT,
+	Balance DECIMAL(18,4) NOT NULL DEFAULT 0,
+	CreditLimit DECIMAL(18,4) NOT NULL DEFAULT 0,
+	InternalNotes TEXT,
+	OpenedDate DATETIME,
+	ClosedDate DATETIME,
+	Source INT NOT NULL DEFAULT 0,
+	AccountStopped BIT NOT NULL DEFAULT 0,
+	Audit INT,
+	AccountInterestProfile INT,
+	AutoAllocateTransactions BIT NOT NULL DEFAULT 0,
+	Channel INT,
+	Industry INT,
+	TradingChain INT,
+	CreditCardNumber VARCHAR(40),
+	CreditCardStatementBalance BIT NOT NULL DEFAULT 0,
+	CreditRating INT NOT NULL DEFAULT 0,
+	DirectDebitBankAccount INT,
+	DirectDebitBankReference VARCHAR(100),
+	DirectDebitContactPoint INT,
+	DirectDebitFrequency INT NOT NULL DEFAULT 0,
+	DirectDebitNextAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DirectDebitNextDate DATETIME,
+	DirectDebitStandardAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DirectDebitStandardNextDate DATETIME,
+	DirectDebitStatementBalance BIT NOT NULL DEFAULT 0,
+	DirectDebitStatementBalanceDiscount DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DirectDebitSuspend BIT NOT NULL DEFAULT 0,
+	LastPrimaryInitiatorTransactionAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+	LastPrimaryInitiatorTransactionDate DATETIME,
+	LastSettlorTransactionAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+	LastSettlorTransactionDate DATETIME,
+	OverrideAccountActualAddressContactPoint INT,
+	Tax INT,
 	ApprovedPaymentAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
 	DirectCreditBankAccount INT,
 	DirectCreditBankReference VARCHAR(50),
 	RemittanceAdviceNotes TEXT,
-	Region INT,
 	BalanceCurrent DECIMAL(18,4) NOT NULL DEFAULT 0,
 	MonthThis DECIMAL(18,4) NOT NULL DEFAULT 0,
 	Month1 DECIMAL(18,4) NOT NULL DEFAULT 0,
@@ -185,19 +225,12 @@ CREATE TABLE Account (
 	Month5 DECIMAL(18,4) NOT NULL DEFAULT 0,
 	Month6 DECIMAL(18,4) NOT NULL DEFAULT 0,
 	Unallocated DECIMAL(18,4) NOT NULL DEFAULT 0,
-	OpenedDate DATETIME,
 	OverdueNextActionDate DATETIME,
 	OverdueNotes TEXT,
-	LastSettlorTransactionAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
-	LastSettlorTransactionDate DATETIME,
-	CreditLimit DECIMAL(18,4) NOT NULL DEFAULT 0,
 	OverdueCreditStaff INT,
 	StatementNextDate DATETIME,
 	StatementTransactionCountSinceLastStatement INT NOT NULL DEFAULT 0,
 	StatementContactPoint INT,
-	DirectDebitStatementBalance BIT NOT NULL DEFAULT 0,
-	DirectDebitStatementBalanceDiscount DECIMAL(18,4) NOT NULL DEFAULT 0,
-	AutoAllocateTransactions BIT NOT NULL DEFAULT 0,
 	PointBalance DECIMAL(18,4) NOT NULL DEFAULT 0,
 	PointSecondaryBalance DECIMAL(18,4) NOT NULL DEFAULT 0,
 	PointsType INT NOT NULL DEFAULT 0
@@ -209,10 +242,11 @@ CREATE TABLE AccountTransaction (
 	TransactionDate DATETIME,
 	Reference VARCHAR(100),
 	Amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	OurReference VARCHAR(255),
+	TransactionType INT,
 	AccountTransactionType INT,
 	DueDate DATETIME,
 	Description VARCHAR(255),
-	OurReference VARCHAR(50),
 	YourReference VARCHAR(50),
 	UnallocatedAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
 	DisputedAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
@@ -231,47 +265,63 @@ CREATE TABLE Stock (
 	Code VARCHAR(40) NOT NULL,
 	Description VARCHAR(255),
 	Active BIT NOT NULL DEFAULT 1,
-	DescriptionLineOne VARCHAR(255),
 	AlternateCode VARCHAR(40),
 	PowerbaseCode VARCHAR(40),
+	DescriptionLineOne VARCHAR(255),
 	Brand VARCHAR(100),
 	ManufactureMarking VARCHAR(100),
-	UnitDescription VARCHAR(20),
 	AdditionalKeywords VARCHAR(255),
-	BuyingInstructions VARCHAR(255),
-	DescriptionLocked BIT NOT NULL DEFAULT 0,
+	UnitDescription VARCHAR(40),
+	OnHand DECIMAL(18,4) NOT NULL DEFAULT 0,
 	SellingPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
 	SellingPriceLocked BIT NOT NULL DEFAULT 0,
 	StandardCostPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
-	OnHand DECIMAL(18,4) NOT NULL DEFAULT 0,
-	LastSellingPriceChangeDate DATETIME,
-	LastSignificantChangeDateTime DATETIME,
-	LastPriceFeedCheckedDateTime DATETIME,
-	LastPriceFeedStandardCostPriceUpdateDateTime DATETIME,
-	InitialAvailabilityDate DATETIME,
-	ObsoleteDate DATETIME,
-	ObsoleteDateLocked BIT NOT NULL DEFAULT 0,
+	NegotiatedCostPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	LastPurchaseCostPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	LastPurchaseCostPriceAdjusted DECIMAL(18,4) NOT NULL DEFAULT 0,
+	LastReceivedInCostPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	PreferredPayableAccount INT,
+	LastPurchasePayableAccount INT,
+	StockGroup INT,
+	SecondaryStockGroup INT,
+	OverrideDiscountGroup INT,
+	SecondaryDiscountGroup INT,
 	LifeCycle INT NOT NULL DEFAULT 0,
 	StockPolicy INT NOT NULL DEFAULT 0,
 	StockControl INT NOT NULL DEFAULT 0,
 	PurchaseControl INT NOT NULL DEFAULT 0,
-	KeyProductIndicator INT NOT NULL DEFAULT 0,
-	StockGroup INT,
-	StockGroupLocked BIT NOT NULL DEFAULT 0,
-	SecondaryStockGroup INT,
-	OverrideDiscountGroup INT,
-	OverrideDiscountGroupLocked BIT NOT NULL DEFAULT 0,
-	SecondaryDiscountGroup INT,
-	PreferredPayableAccount INT,
-	IsLinkedToNationalStockFile BIT NOT NULL DEFAULT 0,
+	PurchaseAuthorisation INT NOT NULL DEFAULT 0,
+	BuyingInstructions VARCHAR(255),
 	IsKit BIT NOT NULL DEFAULT 0,
 	IsMiscStock BIT NOT NULL DEFAULT 0,
-	IsFreightItem BIT NOT NULL DEFAULT 0,
-	LastPurchaseCostPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
-	PurchasesGeneralLedgerAccount INT,
-	FullDescription VARCHAR(255),
+	DoNotDisplayOnExternalPriceList BIT NOT NULL DEFAULT 0,
+	IsLinkedToNationalStockFile BIT NOT NULL DEFAULT 0,
+	InitialAvailabilityDate DATETIME,
+	LastSellingPriceChangeDate DATETIME,
+	LastSignificantChangeDateTime DATETIME,
+	LastPriceFeedCheckedDateTime DATETIME,
+	LastPurchasedDate DATETIME,
+	LastReceivedInDate DATETIME,
+	LastSoldDate DATETIME,
+	DescriptionLocked BIT NOT NULL DEFAULT 0,
+	LastPriceFeedStandardCostPriceUpdateDateTime DATETIME,
+	ObsoleteDate DATETIME,
+	ObsoleteDateLocked BIT NOT NULL DEFAULT 0,
+	KeyProductIndicator INT NOT NULL DEFAULT 0,
+	StockGroupLocked BIT NOT NULL DEFAULT 0,
+	OverrideDiscountGroupLocked BIT NOT NULL DEFAULT 0,
+	CostPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
 	StockCategory INT,
 	DiscountGroup INT,
+	CodeAndFullDescription VARCHAR(300),
+	IsLinkedToNationalPriceFile BIT NOT NULL DEFAULT 0,
+	SellingNote VARCHAR(255),
+	IsFreightItem BIT NOT NULL DEFAULT 0,
+	FullDescription VARCHAR(255),
+	IsNonDiminishing BIT NOT NULL DEFAULT 0,
+	StockPurchaseControl INT,
+	Tax INT,
+	PurchasesGeneralLedgerAccount INT,
 	StandardCost DECIMAL(18,4) NOT NULL DEFAULT 0
 );
 
@@ -280,11 +330,19 @@ CREATE TABLE ReceivableInvoice (
 	Code VARCHAR(20),
 	ReceivableAccount INT,
 	AccountTransaction INT,
-	Branch INT,
+	SalesOrder INT,
+	InvoiceDate DATETIME,
+	Amount DECIMAL(18,4) NOT NULL DEFAULT 0,
+	InvoiceDeliveredDateTime DATETIME,
 	BillToReceivableAccount INT,
+	Description VARCHAR(255),
+	TotalExcludingTax DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TotalIncludingTax DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Rounding DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Branch INT,
 	Staff INT,
 	MarginApprovedBy INT,
-	InvoiceDeliveredDateTime DATETIME,
 	PackingSlipNos VARCHAR(255)
 );
 
@@ -300,6 +358,11 @@ CREATE TABLE ReceivableInvoiceLine (
 	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
 	DiscountedPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
 	ExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	PackingSlipLine INT,
+	SalesOrderLine INT,
+	Tax INT,
+	TaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+	IncludingTaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
 	GeneralLedgerAccount INT,
 	PricingReference VARCHAR(40),
 	OurReference VARCHAR(100),
@@ -451,45 +514,6 @@ CREATE TABLE Truck (
 );
 
 -- Issue 3: Stock
-ALTER TABLE Stock ADD AlternateCode VARCHAR(40);
-ALTER TABLE Stock ADD PowerbaseCode VARCHAR(40);
-ALTER TABLE Stock ADD DescriptionLineOne VARCHAR(255);
-ALTER TABLE Stock ADD Brand VARCHAR(100);
-ALTER TABLE Stock ADD ManufactureMarking VARCHAR(100);
-ALTER TABLE Stock ADD AdditionalKeywords VARCHAR(255);
-ALTER TABLE Stock ADD UnitDescription VARCHAR(40);
-ALTER TABLE Stock ADD OnHand DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD SellingPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD SellingPriceLocked BIT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD StandardCostPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD NegotiatedCostPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD LastPurchaseCostPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD LastPurchaseCostPriceAdjusted DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD LastReceivedInCostPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD PreferredPayableAccount INT;
-ALTER TABLE Stock ADD LastPurchasePayableAccount INT;
-ALTER TABLE Stock ADD StockGroup INT;
-ALTER TABLE Stock ADD SecondaryStockGroup INT;
-ALTER TABLE Stock ADD OverrideDiscountGroup INT;
-ALTER TABLE Stock ADD SecondaryDiscountGroup INT;
-ALTER TABLE Stock ADD LifeCycle INT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD StockPolicy INT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD StockControl INT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD PurchaseControl INT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD PurchaseAuthorisation INT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD BuyingInstructions VARCHAR(255);
-ALTER TABLE Stock ADD IsKit BIT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD IsMiscStock BIT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD DoNotDisplayOnExternalPriceList BIT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD IsLinkedToNationalStockFile BIT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD InitialAvailabilityDate DATETIME;
-ALTER TABLE Stock ADD LastSellingPriceChangeDate DATETIME;
-ALTER TABLE Stock ADD LastSignificantChangeDateTime DATETIME;
-ALTER TABLE Stock ADD LastPriceFeedCheckedDateTime DATETIME;
-ALTER TABLE Stock ADD LastPurchasedDate DATETIME;
-ALTER TABLE Stock ADD LastReceivedInDate DATETIME;
-ALTER TABLE Stock ADD LastSoldDate DATETIME;
-ALTER TABLE Account ADD Currency INT;
 
 CREATE TABLE StockManager (
 	Oid INTEGER PRIMARY KEY,
@@ -498,10 +522,17 @@ CREATE TABLE StockManager (
 	StockAdjustmentQuantitySecurityRole INT,
 	StockBranchClearanceSecurityRole INT,
 	BinLocationMaintenanceSecurityRole INT,
-	StockManagementReportSecurityRole INT
+	StockManagementReportSecurityRole INT,
+	StripStockCodeNpfSuffix BIT NOT NULL DEFAULT 0,
+	FreightInwardsChargeStock INT,
+	FreightRecoveredStock INT,
+	PurchasesGeneralLedgerAccount INT,
+	KeyProductIndicatorForStockDays INT NOT NULL DEFAULT 0,
+	StockDaysForKeyProduct INT NOT NULL DEFAULT 0,
+	StockDaysForNonKeyProduct INT NOT NULL DEFAULT 0,
+	MonthEndingDate DATETIME,
+	StockMarginSummaryReportSecurityRole INT
 );
-
-ALTER TABLE DatabaseManager ADD DatabaseMaintenanceSecurityRole INT;
 
 CREATE TABLE StockCategory (
 	Oid INTEGER PRIMARY KEY,
@@ -524,14 +555,20 @@ CREATE TABLE DiscountGroup (
 	Oid INTEGER PRIMARY KEY,
 	Code VARCHAR(20) NOT NULL,
 	Description VARCHAR(100),
-	Active BIT NOT NULL DEFAULT 1
+	Active BIT NOT NULL DEFAULT 1,
+	NpfMaintained BIT NOT NULL DEFAULT 0,
+	NpfHighDiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	NpfLowDiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	NpfMeanDiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	NpfModeDiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0
 );
 
 CREATE TABLE BinLocation (
 	Oid INTEGER PRIMARY KEY,
 	Code VARCHAR(20) NOT NULL,
 	Description VARCHAR(100),
-	Active BIT NOT NULL DEFAULT 1
+	Active BIT NOT NULL DEFAULT 1,
+	Branch INT
 );
 
 CREATE TABLE StockBranch (
@@ -542,7 +579,11 @@ CREATE TABLE StockBranch (
 	OnOrder DECIMAL(18,4) NOT NULL DEFAULT 0,
 	CurrentAverageCost DECIMAL(18,4) NOT NULL DEFAULT 0,
 	ReorderLevel DECIMAL(18,4) NOT NULL DEFAULT 0,
-	ReorderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0
+	ReorderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	AverageCost DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ShouldOrderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	OnOrderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	PendingOrderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0
 );
 
 CREATE TABLE StockBranchMonth (
@@ -550,7 +591,10 @@ CREATE TABLE StockBranchMonth (
 	StockBranch INT NOT NULL,
 	GLMonthEndDate DATETIME,
 	ChangedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	SoldQuantity DECIMAL(18,4) NOT NULL DEFAULT 0
+	SoldQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SalesQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TransferOutTransitQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TransferOutConfirmedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0
 );
 
 CREATE TABLE StockBranchBinLocation (
@@ -570,13 +614,18 @@ CREATE TABLE StockAdjustment (
 	OldQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
 	NewQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
 	OldAverageCost DECIMAL(18,4) NOT NULL DEFAULT 0,
-	NewAverageCost DECIMAL(18,4) NOT NULL DEFAULT 0
+	NewAverageCost DECIMAL(18,4) NOT NULL DEFAULT 0,
+	StockBranch INT NOT NULL,
+	TransactionDate DATETIME,
+	Description VARCHAR(255),
+	AdjustQuantity DECIMAL(18,4) NOT NULL DEFAULT 0
 );
 
 CREATE TABLE StockBarcode (
 	Oid INTEGER PRIMARY KEY,
 	Stock INT NOT NULL,
-	Code VARCHAR(40) NOT NULL
+	Code VARCHAR(40) NOT NULL,
+	Quantity DECIMAL(18,4) NOT NULL DEFAULT 1
 );
 
 CREATE TABLE StockComponent (
@@ -602,117 +651,7 @@ CREATE TABLE StockListItem (
 
 CREATE TABLE PayableAccount (
 	Oid INTEGER PRIMARY KEY,
-	SpecialBuyingInstructions VARCHAR(255)
-);
-
-CREATE TABLE PayableManager (
-	Oid INTEGER PRIMARY KEY,
-	AccountTypeGroup INT,
-	NonContractDefaultBuyPriceMethod INT NOT NULL DEFAULT 0
-);
-
-CREATE TABLE PayableStock (
-	Oid INTEGER PRIMARY KEY,
-	Stock INT NOT NULL,
-	PayableAccount INT,
-	SupplierStockCode VARCHAR(40),
-	NationalSupplierOid INT
-);
-
-CREATE TABLE ReceivableStock (
-	Oid INTEGER PRIMARY KEY,
-	Stock INT NOT NULL,
-	ReceivableAccount INT,
-	ClientCode VARCHAR(40)
-);
-
-CREATE TABLE Currency (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(10) NOT NULL,
-	Description VARCHAR(100)
-);
-
-CREATE TABLE CurrencyExchangeRate (
-	Oid INTEGER PRIMARY KEY,
-	Currency INT NOT NULL,
-	[Date] DATETIME,
-	Rate DECIMAL(18,6) NOT NULL DEFAULT 1
-);
-
-CREATE TABLE PurchaseOrder (
-	Oid INTEGER PRIMARY KEY,
-	PurchaseOrderNo VARCHAR(20),
-	Branch INT,
-	PayableAccount INT,
-	OrderDate DATETIME,
-	PurchaseOrderStatus INT NOT NULL DEFAULT 0
-);
-
-CREATE TABLE PurchaseOrderLine (
-	Oid INTEGER PRIMARY KEY,
-	PurchaseOrder INT NOT NULL,
-	Stock INT,
-	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	Price DECIMAL(18,4) NOT NULL DEFAULT 0,
-	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0
-);
-
-CREATE TABLE DeliveryNote (
-	Oid INTEGER PRIMARY KEY,
-	PurchaseOrder INT,
-	PayableInvoice INT,
-	ReceivedDateTime DATETIME
-);
-
-CREATE TABLE DeliveryNoteLine (
-	Oid INTEGER PRIMARY KEY,
-	DeliveryNote INT NOT NULL,
-	PurchaseOrderLine INT,
-	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0
-);
--- End of issue 3
-
--- Issue 4: National price file
-
-CREATE TABLE StockManager (
-	Oid INTEGER PRIMARY KEY,
-	MaintenanceSecurityRole INT,
-	StripStockCodeNpfSuffix BIT NOT NULL DEFAULT 0,
-	FreightInwardsChargeStock INT,
-	PurchasesGeneralLedgerAccount INT,
-	KeyProductIndicatorForStockDays INT NOT NULL DEFAULT 0,
-	StockDaysForKeyProduct INT NOT NULL DEFAULT 0,
-	StockDaysForNonKeyProduct INT NOT NULL DEFAULT 0,
-	MonthEndingDate DATETIME,
-	StockMarginSummaryReportSecurityRole INT
-);
-
-CREATE TABLE StockGroup (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(40) NOT NULL,
-	Description VARCHAR(100)
-);
-
-CREATE TABLE DiscountGroup (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(40) NOT NULL,
-	Description VARCHAR(100),
-	NpfMaintained BIT NOT NULL DEFAULT 0,
-	NpfHighDiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
-	NpfLowDiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
-	NpfMeanDiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
-	NpfModeDiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0
-);
-
-CREATE TABLE StockBarcode (
-	Oid INTEGER PRIMARY KEY,
-	Stock INT NOT NULL,
-	Code VARCHAR(40) NOT NULL,
-	Quantity DECIMAL(18,4) NOT NULL DEFAULT 1
-);
-
-CREATE TABLE PayableAccount (
-	Oid INTEGER PRIMARY KEY,
+	SpecialBuyingInstructions VARCHAR(255),
 	NationalSupplier INT NOT NULL DEFAULT 0,
 	NationalStockUpdateStockCode BIT NOT NULL DEFAULT 0,
 	NationalStockOverwriteAlternateCode BIT NOT NULL DEFAULT 0,
@@ -725,32 +664,183 @@ CREATE TABLE PayableAccount (
 	NationalStockUpdateDiscountGroup BIT NOT NULL DEFAULT 0,
 	NationalStockUpdateSecondaryDiscountGroup BIT NOT NULL DEFAULT 0,
 	NationalStockUpdateStockGroupAndDiscountDescription BIT NOT NULL DEFAULT 0,
-	SpecialBuyingInstructions TEXT,
-	DefaultPurchaseOrderDeliveryType INT NOT NULL DEFAULT 0,
+	FreightContractReference VARCHAR(255),
+	FreightValue DECIMAL(18,4) NOT NULL DEFAULT 0,
+	MinimumValueFreightFree DECIMAL(18,4) NOT NULL DEFAULT 0,
 	PurchaseOrderContactPoint INT,
-	FreightValue DECIMAL(18,2) NOT NULL DEFAULT 0,
-	FreightContractReference VARCHAR(50),
-	UrgentFreightValue DECIMAL(18,2) NOT NULL DEFAULT 0,
-	UrgentFreightContractReference VARCHAR(50),
-	MinimumValueFreightFree DECIMAL(18,2) NOT NULL DEFAULT 0,
+	ReceivableExtraFreightValue DECIMAL(18,4) NOT NULL DEFAULT 0,
+	UrgentFreightContractReference VARCHAR(255),
+	UrgentFreightValue DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DefaultPurchaseOrderDeliveryType INT NOT NULL DEFAULT 0,
 	CreateOneInvoicePerDeliveryNote BIT NOT NULL DEFAULT 0,
 	InvoiceCostIsTrueCost BIT NOT NULL DEFAULT 0,
 	DefaultNonStockGeneralLedgerAccount INT
 );
 
+CREATE TABLE PayableManager (
+	Oid INTEGER PRIMARY KEY,
+	AccountTypeGroup INT,
+	NonContractDefaultBuyPriceMethod INT NOT NULL DEFAULT 0,
+	AllowOutOfBranchPayableContracts BIT NOT NULL DEFAULT 0,
+	AutoApproveBestContractForQuantity BIT NOT NULL DEFAULT 0,
+	ManagePurchaseOrderSecurityRole INT,
+	DeletePurchaseOrderSecurityRole INT,
+	ApprovePayableInvoiceSecurityRole INT,
+	PurchaseOrderAlwaysEnablePriceEdit BIT NOT NULL DEFAULT 0,
+	PurchaseOrderShouldTabToInternalNotes BIT NOT NULL DEFAULT 0,
+	MonthEndingDate DATETIME,
+	PermittedRoundingVarianceAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	QuickInvoiceFreightInwardsGeneralLedgerAccount INT,
+	QuickInvoiceGSTGeneralLedgerAccount INT,
+	QuickInvoiceCustomsGSTGeneralLedgerAccount INT,
+	QuickInvoiceNoGSTTax INT,
+	CreditRequestNonStock INT,
+	PayableInvoiceCostAdjustmentMethod INT NOT NULL DEFAULT 0,
+	AccountsPayableFromEmailAddress VARCHAR(255),
+	CashBookBankAccount INT,
+	ContractMaintenanceSecurityRole INT,
+	ManagePaymentSecurityRole INT,
+	ViewSecurityRole INT,
+	ReportSecurityRole INT
+);
+
 CREATE TABLE PayableStock (
 	Oid INTEGER PRIMARY KEY,
 	Stock INT NOT NULL,
-	PayableAccount INT NOT NULL,
+	PayableAccount INT,
 	SupplierStockCode VARCHAR(40),
+	NationalSupplierOid INT,
 	SupplierStockGroup VARCHAR(40),
 	SupplierStockCategory VARCHAR(40),
 	SupplierDiscountGroup VARCHAR(40),
-	NationalSupplierOid INT NOT NULL DEFAULT 0,
 	BuyingUnit DECIMAL(18,4) NOT NULL DEFAULT 0,
 	SellingUnit DECIMAL(18,4) NOT NULL DEFAULT 0,
 	SupplierPackSizeOptions VARCHAR(255)
 );
+
+CREATE TABLE ReceivableStock (
+	Oid INTEGER PRIMARY KEY,
+	Stock INT NOT NULL,
+	ReceivableAccount INT,
+	ClientCode VARCHAR(40)
+);
+
+CREATE TABLE Currency (
+	Oid INTEGER PRIMARY KEY,
+	Code VARCHAR(10) NOT NULL,
+	Description VARCHAR(100),
+	ExchangeRate DECIMAL(18,6) NOT NULL DEFAULT 1,
+	Active BIT NOT NULL DEFAULT 1
+);
+
+CREATE TABLE CurrencyExchangeRate (
+	Oid INTEGER PRIMARY KEY,
+	Currency INT NOT NULL,
+	[Date] DATETIME,
+	Rate DECIMAL(18,6) NOT NULL DEFAULT 1,
+	RateDate DATETIME NOT NULL,
+	ExchangeRate DECIMAL(18,6) NOT NULL DEFAULT 1
+);
+
+CREATE TABLE PurchaseOrder (
+	Oid INTEGER PRIMARY KEY,
+	PurchaseOrderNo VARCHAR(20),
+	Branch INT,
+	PayableAccount INT,
+	OrderDate DATETIME,
+	PurchaseOrderStatus INT NOT NULL DEFAULT 0,
+	Code VARCHAR(20),
+	ReceivableAccount INT,
+	SalesOrder INT,
+	SalesQuote INT,
+	InternalNotes TEXT,
+	PurchaseOrderDeliveryType INT,
+	ReceivableClientOrderedBy VARCHAR(255),
+	TotalExcludingTaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TransportContactPoint INT,
+	Staff INT,
+	SupplierNotes VARCHAR(255),
+	ExpectedDeliveryDate DATETIME,
+	ExpectedPaymentDate DATETIME,
+	TransportDateTime DATETIME,
+	ReceivableClientOrderNo VARCHAR(50),
+	SupplierContractRef VARCHAR(50),
+	SpecialDeliveryAddress TEXT,
+	Truck INT,
+	TotalIncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE PurchaseOrderLine (
+	Oid INTEGER PRIMARY KEY,
+	PurchaseOrder INT NOT NULL,
+	Stock INT,
+	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Price DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SortOrder INT NOT NULL DEFAULT 0,
+	Tax INT,
+	Description VARCHAR(255),
+	SupplierContractRef VARCHAR(40),
+	SupplierNotes TEXT,
+	SalesQuoteLine INT,
+	ReceivablePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ReceivableDiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ReceivableMargin DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DiscountedPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ExpectedDeliveryDate DATETIME,
+	Rebate DECIMAL(18,4) NOT NULL DEFAULT 0,
+	SuppliedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	NotYetSuppliedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TaxPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	ExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	TaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	IncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	SupplierPackSize VARCHAR(50),
+	OverridePurchasesGeneralLedgerAccount INT
+);
+
+CREATE TABLE DeliveryNote (
+	Oid INTEGER PRIMARY KEY,
+	PurchaseOrder INT,
+	PayableInvoice INT,
+	ReceivedDateTime DATETIME,
+	Code VARCHAR(20),
+	Branch INT,
+	SupplierDeliveryNote VARCHAR(50),
+	ReceivedInByStaff INT,
+	InternalNotes TEXT,
+	ExchangeRate DECIMAL(18,6) NOT NULL DEFAULT 1,
+	IsGoodsReturnNote BIT NOT NULL DEFAULT 0,
+	ReturnsType INT NOT NULL DEFAULT 0,
+	SupplierGoodsReturnAuthority VARCHAR(50),
+	ReturnReason TEXT,
+	ReturnMethod VARCHAR(100),
+	ExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	TotalTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	IncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	DeliveryDate DATETIME,
+	Reference VARCHAR(50),
+	Notes TEXT,
+	Staff INT
+);
+
+CREATE TABLE DeliveryNoteLine (
+	Oid INTEGER PRIMARY KEY,
+	DeliveryNote INT NOT NULL,
+	PurchaseOrderLine INT,
+	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Stock INT,
+	Description VARCHAR(255),
+	Price DECIMAL(18,4) NOT NULL DEFAULT 0,
+	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Tax INT,
+	ExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	TaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	IncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0
+);
+-- End of issue 3
+
+-- Issue 4: National price file
 
 CREATE TABLE CommunicationType (
 	Oid INTEGER PRIMARY KEY,
@@ -784,9 +874,12 @@ CREATE TABLE Communication (
 	Transported BIT NOT NULL DEFAULT 0,
 	Active BIT NOT NULL DEFAULT 1,
 	ContactPoint INT,
-	EmailAddress VARCHAR(255),
 	Subject VARCHAR(255),
-	Body TEXT,
+	Body VARCHAR(255),
+	AttachmentPath VARCHAR(255),
+	CommunicationDateTime DATETIME,
+	ToAddress VARCHAR(255),
+	EmailAddress VARCHAR(255),
 	CreatedDateTime DATETIME,
 	OwnedByStaff INT,
 	OwnedBy INT NOT NULL DEFAULT 0
@@ -800,70 +893,6 @@ CREATE TABLE CommunicationAttachment (
 -- End of issue 4
 
 -- Issue 5: Customer accounts and quotes
-ALTER TABLE Account ADD ClientAccountNo VARCHAR(40);
-ALTER TABLE Account ADD Branch INT;
-ALTER TABLE Account ADD Company INT;
-ALTER TABLE Account ADD Department INT;
-ALTER TABLE Account ADD Currency INT;
-ALTER TABLE Account ADD Region INT;
-ALTER TABLE Account ADD Balance DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD CreditLimit DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD InternalNotes TEXT;
-ALTER TABLE Account ADD OpenedDate DATETIME;
-ALTER TABLE Account ADD ClosedDate DATETIME;
-ALTER TABLE Account ADD Source INT NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD AccountStopped BIT NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD Audit INT;
-ALTER TABLE Account ADD AccountInterestProfile INT;
-ALTER TABLE Account ADD AutoAllocateTransactions BIT NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD Channel INT;
-ALTER TABLE Account ADD Industry INT;
-ALTER TABLE Account ADD TradingChain INT;
-ALTER TABLE Account ADD CreditCardNumber VARCHAR(40);
-ALTER TABLE Account ADD CreditCardStatementBalance BIT NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD CreditRating INT NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD DirectDebitBankAccount INT;
-ALTER TABLE Account ADD DirectDebitBankReference VARCHAR(100);
-ALTER TABLE Account ADD DirectDebitContactPoint INT;
-ALTER TABLE Account ADD DirectDebitFrequency INT NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD DirectDebitNextAmount DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD DirectDebitNextDate DATETIME;
-ALTER TABLE Account ADD DirectDebitStandardAmount DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD DirectDebitStandardNextDate DATETIME;
-ALTER TABLE Account ADD DirectDebitStatementBalance BIT NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD DirectDebitStatementBalanceDiscount DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD DirectDebitSuspend BIT NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD LastPrimaryInitiatorTransactionAmount DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD LastPrimaryInitiatorTransactionDate DATETIME;
-ALTER TABLE Account ADD LastSettlorTransactionAmount DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Account ADD LastSettlorTransactionDate DATETIME;
-ALTER TABLE Account ADD OverrideAccountActualAddressContactPoint INT;
-ALTER TABLE Entity ADD SecondaryCode VARCHAR(20);
-ALTER TABLE Entity ADD Staff INT;
-ALTER TABLE Stock ADD SellingPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD CostPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD StockGroup INT;
-ALTER TABLE Stock ADD StockCategory INT;
-ALTER TABLE Stock ADD DiscountGroup INT;
-ALTER TABLE Stock ADD OverrideDiscountGroup INT;
-ALTER TABLE Stock ADD SecondaryDiscountGroup INT;
-ALTER TABLE Stock ADD SecondaryStockGroup INT;
-ALTER TABLE Stock ADD CodeAndFullDescription VARCHAR(300);
-ALTER TABLE Stock ADD PowerbaseCode VARCHAR(40);
-ALTER TABLE Stock ADD StockControl INT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD PreferredPayableAccount INT;
-ALTER TABLE Stock ADD IsMiscStock BIT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD IsLinkedToNationalPriceFile BIT NOT NULL DEFAULT 0;
-ALTER TABLE Stock ADD SellingNote VARCHAR(255);
-ALTER TABLE Stock ADD UnitDescription VARCHAR(20);
-ALTER TABLE ReceivableInvoice ADD SalesOrder INT;
-ALTER TABLE ReceivableInvoice ADD InvoiceDate DATETIME;
-ALTER TABLE ReceivableInvoice ADD Amount DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE ReceivableInvoice ADD InvoiceDeliveredDateTime DATETIME;
-ALTER TABLE DatabaseManager ADD DefaultCompany INT;
-ALTER TABLE DatabaseManager ADD DirectDebitSecurityRole INT;
-ALTER TABLE DatabaseManager ADD BankAccountManagementSecurityRole INT;
-ALTER TABLE DatabaseManager ADD IsAdvertisingSystemActive BIT NOT NULL DEFAULT 0;
 
 CREATE TABLE ReceivableAccount (
 	Oid INTEGER PRIMARY KEY,
@@ -906,7 +935,10 @@ CREATE TABLE ReceivableAccount (
 	SuppressBranchDetailsOnPackingSlip BIT NOT NULL DEFAULT 0,
 	TradeCompanyName VARCHAR(100),
 	TradeTax INT,
-	XeroExpenseGLCode VARCHAR(40)
+	XeroExpenseGLCode VARCHAR(40),
+	ReceivableAccountType INT,
+	TradingChain INT,
+	Channel INT
 );
 
 CREATE TABLE ReceivableAccountDeliveryAddress (
@@ -923,7 +955,9 @@ CREATE TABLE AccountType (
 	Description VARCHAR(100),
 	DefaultTax INT,
 	AccountTypeGroup INT,
-	Active BIT NOT NULL DEFAULT 1
+	Active BIT NOT NULL DEFAULT 1,
+	DefaultCashPaymentAccountTransactionType INT,
+	ControlGeneralLedgerAccount INT
 );
 
 CREATE TABLE Tax (
@@ -931,7 +965,18 @@ CREATE TABLE Tax (
 	Code VARCHAR(20) NOT NULL,
 	Description VARCHAR(100),
 	TaxRate1 DECIMAL(18,4) NOT NULL DEFAULT 0,
-	Active BIT NOT NULL DEFAULT 1
+	Active BIT NOT NULL DEFAULT 1,
+	Rate1 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Rate2 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Rate3 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TaxDecimalPlace1 INT NOT NULL DEFAULT 2,
+	TaxRate2 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TaxDecimalPlace2 INT NOT NULL DEFAULT 2,
+	Tax2IncludesTax1 BIT NOT NULL DEFAULT 0,
+	TaxRate3 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TaxDecimalPlace3 INT NOT NULL DEFAULT 2,
+	Tax3IncludesTax1 BIT NOT NULL DEFAULT 0,
+	Tax3IncludesTax2 BIT NOT NULL DEFAULT 0
 );
 
 CREATE TABLE ReceivableManager (
@@ -947,7 +992,37 @@ CREATE TABLE ReceivableManager (
 	PrintSendInvoiceSecurityRole INT,
 	SalesQuoteContractDepartmentSecurityRole INT,
 	ViewAccountBalanceInSummarySecurityRole INT,
-	RecurringInvoiceMaintenanceSecurityRole INT
+	RecurringInvoiceMaintenanceSecurityRole INT,
+	AllowCashSalesOnNonCashAccount BIT NOT NULL DEFAULT 0,
+	AutosavePendingSalesOrders BIT NOT NULL DEFAULT 0,
+	CashSalesAllowDirectCredit BIT NOT NULL DEFAULT 0,
+	CashSalesMustUseCashSalePaymentDetails BIT NOT NULL DEFAULT 0,
+	CheckForSellingBelowCost BIT NOT NULL DEFAULT 0,
+	DefaultSalesOrderBackOrderPackingSlipWatermarkSelection INT,
+	FreightIgnoreInMarginApproval BIT NOT NULL DEFAULT 0,
+	GetInvoiceMarginCostFromLinkedPurchaseOrder BIT NOT NULL DEFAULT 0,
+	HideSalesOrderCopyButton BIT NOT NULL DEFAULT 0,
+	MarginSecurityRole INT,
+	OnlyAdministratorsCanResetSalesOrders BIT NOT NULL DEFAULT 0,
+	PackingSlipMustPrintOfficeCopy BIT NOT NULL DEFAULT 0,
+	PackingSlipOfficeCopyShowBinLocations BIT NOT NULL DEFAULT 0,
+	SalesOrderCostPriceSecurityRole INT,
+	SalesOrderIncludeClientNotesTabStop BIT NOT NULL DEFAULT 0,
+	SalesOrderIncludeClientReferenceTabStop BIT NOT NULL DEFAULT 0,
+	SalesOrderPriceAndDiscountSecurityRole INT,
+	SalesOrderStaffMustBeEntered BIT NOT NULL DEFAULT 0,
+	SalesOrdersCheckForNegativeStock BIT NOT NULL DEFAULT 0,
+	MonthEndingDate DATETIME,
+	ViewInvoiceBrowseSecurityRole INT,
+	OverdueManagementSecurityRole INT,
+	ReceivableOverdueAccountReportSecurityRole INT,
+	ReceivableStockConfidentialReportSecurityRole INT,
+	InvoiceAnalysisReportSecurityRole INT,
+	PackingSlipAnalysisReportSecurityRole INT,
+	InterCompanyChargingSecurityRole INT,
+	InterCompanyNonStockItem INT,
+	ReceivableStatementPrintBranchDetails BIT NOT NULL DEFAULT 0,
+	ReceivableStatementSuppressAccountType BIT NOT NULL DEFAULT 0
 );
 
 CREATE TABLE ReceivableContract (
@@ -1086,7 +1161,26 @@ CREATE TABLE SalesOrder (
 	TakenBy VARCHAR(40),
 	LockedByStaff INT,
 	EditLockByUser INT,
-	EditLockDateTime DATETIME
+	EditLockDateTime DATETIME,
+	HoldDeliveryUntilComplete BIT NOT NULL DEFAULT 0,
+	InvoiceStatus INT,
+	LastCashSalePaymentDetails VARCHAR(255),
+	LastMarginApprovedBy INT,
+	LastMarginApprovedDateTime DATETIME,
+	LockedDateTime DATETIME,
+	Margin DECIMAL(18,4) NOT NULL DEFAULT 0,
+	MarginApprovedBy INT,
+	PackingSlipNotes VARCHAR(255),
+	RequiredInvoiceDate DATETIME,
+	ThisPackingSlipStaff INT,
+	OrderedBy VARCHAR(255),
+	MustInvoiceInCurrentReceivableMonth BIT NOT NULL DEFAULT 0,
+	Truck INT,
+	OverrideDeliveryAddress VARCHAR(255),
+	SalesOrderBackOrderPackingSlipWatermarkSelection INT,
+	SalesPromotion INT,
+	TotalExcludingTax DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TotalIncludingTax DECIMAL(18,4) NOT NULL DEFAULT 0
 );
 
 CREATE TABLE SalesOrderLine (
@@ -1113,42 +1207,17 @@ CREATE TABLE SalesOrderLine (
 	SalesQuoteSupplierPayableAccount INT,
 	SupplierOverridePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
 	SupplierOverrideDiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
-	SupplierRebate DECIMAL(18,4) NOT NULL DEFAULT 0
-);
-
-CREATE TABLE PurchaseOrder (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20),
-	Branch INT,
-	PayableAccount INT,
-	ReceivableAccount INT,
-	SalesOrder INT,
-	SalesQuote INT,
-	OrderDate DATETIME,
-	InternalNotes TEXT
-);
-
-CREATE TABLE PurchaseOrderLine (
-	Oid INTEGER PRIMARY KEY,
-	PurchaseOrder INT,
-	SortOrder INT NOT NULL DEFAULT 0,
-	Stock INT,
-	Tax INT,
-	Description VARCHAR(255),
-	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	Price DECIMAL(18,4) NOT NULL DEFAULT 0,
-	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
-	SupplierContractRef VARCHAR(40),
-	SupplierNotes TEXT,
-	SalesQuoteLine INT,
-	ReceivablePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
-	ReceivableDiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
-	ReceivableMargin DECIMAL(18,4) NOT NULL DEFAULT 0
-);
-
-CREATE TABLE PayableAccount (
-	Oid INTEGER PRIMARY KEY,
-	SpecialBuyingInstructions TEXT
+	SupplierRebate DECIMAL(18,4) NOT NULL DEFAULT 0,
+	Margin DECIMAL(18,4) NOT NULL DEFAULT 0,
+	OverrideClientOrderNo VARCHAR(255),
+	UnitDescription VARCHAR(255),
+	ExcludingTaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+	IncludingTaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TaxAmount1 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TaxAmount2 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TaxAmount3 DECIMAL(18,4) NOT NULL DEFAULT 0,
+	OverrideSalesGeneralLedgerAccount INT,
+	DeliveredIn BIT NOT NULL DEFAULT 0
 );
 
 CREATE TABLE ContactPoint (
@@ -1158,7 +1227,13 @@ CREATE TABLE ContactPoint (
 	Description VARCHAR(100),
 	DeliveryAddress VARCHAR(255),
 	EnteredDate DATETIME,
-	Active BIT NOT NULL DEFAULT 1
+	Active BIT NOT NULL DEFAULT 1,
+	Street VARCHAR(255),
+	Suburb VARCHAR(255),
+	City VARCHAR(255),
+	PostCode VARCHAR(255),
+	Code VARCHAR(20),
+	Person INT
 );
 
 CREATE TABLE Audit (
@@ -1182,42 +1257,32 @@ CREATE TABLE EmailManager (
 	SMTPHost VARCHAR(100),
 	SMTPPort INT,
 	DefaultEmailAddress VARCHAR(255),
-	DefaultEmailSenderName VARCHAR(100)
-);
-
-CREATE TABLE StockGroup (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20) NOT NULL,
-	Description VARCHAR(100),
-	Active BIT NOT NULL DEFAULT 1
-);
-
-CREATE TABLE StockCategory (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20) NOT NULL,
-	Description VARCHAR(100),
-	Active BIT NOT NULL DEFAULT 1
-);
-
-CREATE TABLE DiscountGroup (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20) NOT NULL,
-	Description VARCHAR(100),
-	Active BIT NOT NULL DEFAULT 1
-);
-
-CREATE TABLE StockBranch (
-	Oid INTEGER PRIMARY KEY,
-	Stock INT,
-	Branch INT,
-	AverageCost DECIMAL(18,4) NOT NULL DEFAULT 0
+	DefaultEmailSenderName VARCHAR(100),
+	SMTPUserName VARCHAR(100),
+	SMTPPassword VARCHAR(100),
+	SMTPEnableSSL BIT NOT NULL DEFAULT 0,
+	IncomingEmailCommunicationType INT,
+	POP3Host VARCHAR(100),
+	POP3Port INT,
+	POP3UserName VARCHAR(100),
+	POP3Password VARCHAR(100),
+	SecondaryPOP3Host VARCHAR(100),
+	SecondaryPOP3Port INT,
+	SecondaryPOP3UserName VARCHAR(100),
+	SecondaryPOP3Password VARCHAR(100)
 );
 
 CREATE TABLE AccountStatement (
 	Oid INTEGER PRIMARY KEY,
 	Account INT,
 	StatementDate DATETIME,
-	ClosingBalance DECIMAL(18,4) NOT NULL DEFAULT 0
+	ClosingBalance DECIMAL(18,4) NOT NULL DEFAULT 0,
+	OpeningDate DATETIME,
+	ClosingDate DATETIME,
+	OpeningBalance DECIMAL(18,4) NOT NULL DEFAULT 0,
+	TransportContactPoint INT,
+	TransportDateTime DATETIME,
+	CreatedDateTime DATETIME
 );
 
 CREATE TABLE AccountPointTransaction (
@@ -1225,52 +1290,39 @@ CREATE TABLE AccountPointTransaction (
 	Account INT,
 	TransactionDate DATETIME,
 	Reference VARCHAR(100),
-	Points DECIMAL(18,4) NOT NULL DEFAULT 0
+	Points DECIMAL(18,4) NOT NULL DEFAULT 0,
+	PostingType INT NOT NULL DEFAULT 0,
+	ValueDate DATETIME,
+	Description VARCHAR(255),
+	InternalNotes TEXT,
+	Amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+	EnteredDateTime DATETIME,
+	EnteredUser INT
 );
 
 CREATE TABLE Department (
 	Oid INTEGER PRIMARY KEY,
 	Code VARCHAR(20) NOT NULL,
-	Description VARCHAR(100)
-);
-
-CREATE TABLE Currency (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20) NOT NULL,
-	Description VARCHAR(100)
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
 );
 
 CREATE TABLE Region (
 	Oid INTEGER PRIMARY KEY,
 	Code VARCHAR(20) NOT NULL,
-	Description VARCHAR(100)
+	Description VARCHAR(100),
+	Active BIT NOT NULL DEFAULT 1
 );
 -- End of issue 5
 
 -- Issue 6: Sales orders
-ALTER TABLE [Account] ADD AccountStopped BIT NOT NULL DEFAULT 0;
-ALTER TABLE [Account] ADD Balance DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE [Account] ADD CreditLimit DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE [Account] ADD Tax INT;
-ALTER TABLE [Account] ADD InternalNotes VARCHAR(255);
-ALTER TABLE [Account] ADD OverrideAccountActualAddressContactPoint INT;
-ALTER TABLE [AccountTransaction] ADD OurReference VARCHAR(255);
-ALTER TABLE [AccountTransaction] ADD TransactionType INT;
-CREATE TABLE AccountType (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(255),
-	Description VARCHAR(255),
-	AccountTypeGroup INT
-);
 CREATE TABLE AccountTypeGroup (
 	Oid INTEGER PRIMARY KEY,
 	DefaultCashBookBankAccount INT,
 	Code VARCHAR(255),
-	Description VARCHAR(255)
+	Description VARCHAR(255),
+	Active BIT NOT NULL DEFAULT 1
 );
-ALTER TABLE [Branch] ADD BranchManager INT;
-ALTER TABLE [Branch] ADD SalesOrderPostingBranch INT;
-ALTER TABLE [Branch] ADD BranchName VARCHAR(255);
 CREATE TABLE CashBookTillReceipt (
 	Oid INTEGER PRIMARY KEY,
 	Account INT,
@@ -1286,45 +1338,6 @@ CREATE TABLE CashBookTillReceipt (
 	PaymentMethod INT,
 	ReceiptDate DATETIME
 );
-CREATE TABLE Communication (
-	Oid INTEGER PRIMARY KEY,
-	Entity INT,
-	Account INT,
-	ContactPoint INT,
-	Staff INT,
-	Subject VARCHAR(255),
-	Body VARCHAR(255),
-	AttachmentPath VARCHAR(255),
-	CommunicationDateTime DATETIME,
-	ToAddress VARCHAR(255)
-);
-CREATE TABLE CommunicationManager (
-	Oid INTEGER PRIMARY KEY,
-	TempDirectoryPath VARCHAR(255)
-);
-CREATE TABLE ContactPoint (
-	Oid INTEGER PRIMARY KEY,
-	DeliveryAddress VARCHAR(255),
-	Type INT,
-	Entity INT,
-	Description VARCHAR(255),
-	Street VARCHAR(255),
-	Suburb VARCHAR(255),
-	City VARCHAR(255),
-	PostCode VARCHAR(255)
-);
-ALTER TABLE [DatabaseManager] ADD BranchAdministratorSecurityRole INT;
-ALTER TABLE [DatabaseManager] ADD BranchManagerSecurityRole INT;
-ALTER TABLE [DatabaseManager] ADD DirectorOwnerSecurityRole INT;
-CREATE TABLE EmailManager (
-	Oid INTEGER PRIMARY KEY,
-	DefaultEmailAddress VARCHAR(255),
-	SMTPHost VARCHAR(255),
-	SMTPPort INT
-);
-ALTER TABLE [Entity] ADD EmailContactPoint INT;
-ALTER TABLE [Entity] ADD ActualAddressContactPoint INT;
-ALTER TABLE [Entity] ADD PostalAddressContactPoint INT;
 CREATE TABLE NonStockReturn (
 	Oid INTEGER PRIMARY KEY,
 	Reference VARCHAR(255),
@@ -1347,7 +1360,9 @@ CREATE TABLE PackingSlip (
 	TakenBy VARCHAR(255),
 	Branch INT,
 	EnteredDateTime DATETIME,
-	Notes VARCHAR(255)
+	Notes VARCHAR(255),
+	PackingSlipNotes TEXT,
+	InternalNotes TEXT
 );
 CREATE TABLE PackingSlipLine (
 	Oid INTEGER PRIMARY KEY,
@@ -1364,16 +1379,6 @@ CREATE TABLE PackingSlipLine (
 	TaxAmount2 DECIMAL(18,4) NOT NULL DEFAULT 0,
 	TaxAmount3 DECIMAL(18,4) NOT NULL DEFAULT 0
 );
-CREATE TABLE PayableAccount (
-	Oid INTEGER PRIMARY KEY,
-	FreightContractReference VARCHAR(255),
-	FreightValue DECIMAL(18,4) NOT NULL DEFAULT 0,
-	MinimumValueFreightFree DECIMAL(18,4) NOT NULL DEFAULT 0,
-	PurchaseOrderContactPoint INT,
-	ReceivableExtraFreightValue DECIMAL(18,4) NOT NULL DEFAULT 0,
-	UrgentFreightContractReference VARCHAR(255),
-	UrgentFreightValue DECIMAL(18,4) NOT NULL DEFAULT 0
-);
 CREATE TABLE PayableContract (
 	Oid INTEGER PRIMARY KEY,
 	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
@@ -1384,43 +1389,8 @@ CREATE TABLE PayableContract (
 	Stock INT,
 	Branch INT,
 	StartDate DATETIME,
-	EndDate DATETIME
-);
-CREATE TABLE PayableManager (
-	Oid INTEGER PRIMARY KEY,
-	AllowOutOfBranchPayableContracts BIT NOT NULL DEFAULT 0,
-	AutoApproveBestContractForQuantity BIT NOT NULL DEFAULT 0
-);
-CREATE TABLE PurchaseOrder (
-	Oid INTEGER PRIMARY KEY,
-	Branch INT,
-	InternalNotes VARCHAR(255),
-	PayableAccount INT,
-	PurchaseOrderDeliveryType INT,
-	ReceivableClientOrderedBy VARCHAR(255),
-	TotalExcludingTaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
-	TransportContactPoint INT,
-	PurchaseOrderNo VARCHAR(255),
-	Code VARCHAR(255),
-	OrderDate DATETIME,
-	PurchaseOrderStatus INT,
-	Staff INT,
-	SupplierNotes VARCHAR(255)
-);
-CREATE TABLE PurchaseOrderLine (
-	Oid INTEGER PRIMARY KEY,
-	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
-	DiscountedPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
-	ExpectedDeliveryDate DATETIME,
-	Price DECIMAL(18,4) NOT NULL DEFAULT 0,
-	PurchaseOrder INT,
-	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	Rebate DECIMAL(18,4) NOT NULL DEFAULT 0,
-	SortOrder INT,
-	Stock INT,
-	SupplierContractRef VARCHAR(255),
-	SupplierNotes VARCHAR(255),
-	Tax INT
+	EndDate DATETIME,
+	Rebate INT
 );
 CREATE TABLE PurchaseOrderLineAllocation (
 	Oid INTEGER PRIMARY KEY,
@@ -1430,316 +1400,23 @@ CREATE TABLE PurchaseOrderLineAllocation (
 	SalesOrderLine INT,
 	SalesOrderLineQuantityRequired DECIMAL(18,4) NOT NULL DEFAULT 0,
 	SalesOrderLineQuantitySupplied DECIMAL(18,4) NOT NULL DEFAULT 0,
-	SalesOrder INT
-);
-CREATE TABLE ReceivableAccount (
-	Oid INTEGER PRIMARY KEY,
-	BillToReceivableAccount INT,
-	CashSaleAccount BIT NOT NULL DEFAULT 0,
-	HasUniqueClientOrderNo BIT NOT NULL DEFAULT 0,
-	InvoiceContactPoint INT,
-	InvoiceCreateTime INT,
-	PackingSlipFormat INT,
-	PackingSlipTime INT,
-	SalesOrderOrderedByRequired BIT NOT NULL DEFAULT 0,
-	SalesOrderReferenceRequired BIT NOT NULL DEFAULT 0,
-	SalesOrderTakenByRequired BIT NOT NULL DEFAULT 0,
-	ReceivableAccountType INT
-);
-CREATE TABLE ReceivableAccountDeliveryAddress (
-	Oid INTEGER PRIMARY KEY,
-	ReceivableAccount INT,
-	Code VARCHAR(255),
-	Address VARCHAR(255)
+	SalesOrder INT,
+	ReceivableAccount INT
 );
 CREATE TABLE ReceivableAccountType (
 	Oid INTEGER PRIMARY KEY,
 	Code VARCHAR(255),
 	Description VARCHAR(255)
 );
-ALTER TABLE [ReceivableInvoice] ADD BillToReceivableAccount INT;
-ALTER TABLE [ReceivableInvoice] ADD InvoiceDeliveredDateTime DATETIME;
-ALTER TABLE [ReceivableInvoice] ADD SalesOrder INT;
-ALTER TABLE [ReceivableInvoice] ADD Description VARCHAR(255);
-ALTER TABLE [ReceivableInvoice] ADD TotalExcludingTax DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE [ReceivableInvoice] ADD TaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE [ReceivableInvoice] ADD TotalIncludingTax DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE [ReceivableInvoice] ADD Rounding DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE [ReceivableInvoiceLine] ADD PackingSlipLine INT;
-ALTER TABLE [ReceivableInvoiceLine] ADD SalesOrderLine INT;
-ALTER TABLE [ReceivableInvoiceLine] ADD Tax INT;
-ALTER TABLE [ReceivableInvoiceLine] ADD TaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE [ReceivableInvoiceLine] ADD IncludingTaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0;
-CREATE TABLE ReceivableManager (
-	Oid INTEGER PRIMARY KEY,
-	AllowCashSalesOnNonCashAccount BIT NOT NULL DEFAULT 0,
-	AutosavePendingSalesOrders BIT NOT NULL DEFAULT 0,
-	CashSalesAllowDirectCredit BIT NOT NULL DEFAULT 0,
-	CashSalesMustUseCashSalePaymentDetails BIT NOT NULL DEFAULT 0,
-	CheckForSellingBelowCost BIT NOT NULL DEFAULT 0,
-	DefaultSalesOrderBackOrderPackingSlipWatermarkSelection INT,
-	FreightIgnoreInMarginApproval BIT NOT NULL DEFAULT 0,
-	GetInvoiceMarginCostFromLinkedPurchaseOrder BIT NOT NULL DEFAULT 0,
-	HideSalesOrderCopyButton BIT NOT NULL DEFAULT 0,
-	MarginSecurityRole INT,
-	OnlyAdministratorsCanResetSalesOrders BIT NOT NULL DEFAULT 0,
-	PackingSlipMustPrintOfficeCopy BIT NOT NULL DEFAULT 0,
-	PackingSlipOfficeCopyShowBinLocations BIT NOT NULL DEFAULT 0,
-	SalesOrderCostPriceSecurityRole INT,
-	SalesOrderIncludeClientNotesTabStop BIT NOT NULL DEFAULT 0,
-	SalesOrderIncludeClientReferenceTabStop BIT NOT NULL DEFAULT 0,
-	SalesOrderPriceAndDiscountSecurityRole INT,
-	SalesOrderStaffMustBeEntered BIT NOT NULL DEFAULT 0,
-	SalesOrdersCheckForNegativeStock BIT NOT NULL DEFAULT 0,
-	MonthEndingDate DATETIME
-);
-CREATE TABLE SalesOrder (
-	Oid INTEGER PRIMARY KEY,
-	Branch INT,
-	ClientNotes VARCHAR(255),
-	ClientOrderNo VARCHAR(255),
-	ClientOrderReference VARCHAR(255),
-	Code VARCHAR(255),
-	DeliveryAddress INT,
-	EnteredByStaff INT,
-	EnteredDateTime DATETIME,
-	HoldDeliveryUntilComplete BIT NOT NULL DEFAULT 0,
-	InternalNotes VARCHAR(255),
-	InvoiceCreateTime INT,
-	InvoiceStatus INT,
-	LastCashSalePaymentDetails VARCHAR(255),
-	LastMarginApprovedBy INT,
-	LastMarginApprovedDateTime DATETIME,
-	LockedByStaff INT,
-	LockedDateTime DATETIME,
-	Margin DECIMAL(18,4) NOT NULL DEFAULT 0,
-	MarginApprovedBy INT,
-	MarginStatus INT,
-	OverrideBillToName VARCHAR(255),
-	OverrideBillToReceivableAccount INT,
-	OverridePointsValue DECIMAL(18,4) NOT NULL DEFAULT 0,
-	PackingSlipFormat INT,
-	PackingSlipNotes VARCHAR(255),
-	PackingSlipStatus INT,
-	PointsCalculationMethod INT,
-	ReceivableAccount INT,
-	RequiredInvoiceDate DATETIME,
-	Status INT,
-	TakenBy VARCHAR(255),
-	ThisPackingSlipStaff INT,
-	RequiredDate DATETIME,
-	OrderedBy VARCHAR(255),
-	MustInvoiceInCurrentReceivableMonth BIT NOT NULL DEFAULT 0,
-	SalesQuote INT,
-	Truck INT,
-	OverrideBillToAddress VARCHAR(255),
-	OverrideDeliveryAddress VARCHAR(255),
-	SalesOrderBackOrderPackingSlipWatermarkSelection INT,
-	SalesPromotion INT,
-	FirstDeliveredDate DATETIME,
-	LastDeliveredDate DATETIME,
-	FirstInvoicedDate DATETIME,
-	LastInvoicedDate DATETIME,
-	EditLockByuser INT,
-	EditLockDateTime DATETIME,
-	TotalExcludingTax DECIMAL(18,4) NOT NULL DEFAULT 0,
-	TotalIncludingTax DECIMAL(18,4) NOT NULL DEFAULT 0
-);
-CREATE TABLE SalesOrderLine (
-	Oid INTEGER PRIMARY KEY,
-	ClientNotes VARCHAR(255),
-	CostPriceMarginReport DECIMAL(18,4) NOT NULL DEFAULT 0,
-	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
-	InternalNotes VARCHAR(255),
-	Margin DECIMAL(18,4) NOT NULL DEFAULT 0,
-	NotYetSuppliedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	OverrideClientOrderNo VARCHAR(255),
-	Price DECIMAL(18,4) NOT NULL DEFAULT 0,
-	PricingReference VARCHAR(255),
-	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	ReferencePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
-	SalesOrder INT,
-	SalesQuoteSupplierContractRef VARCHAR(255),
-	SalesQuoteSupplierPayableAccount INT,
-	SomeInvoiced BIT NOT NULL DEFAULT 0,
-	SortOrder INT,
-	Stock INT,
-	SuppliedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	SupplierOverrideDiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
-	SupplierOverridePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
-	SupplierRebate DECIMAL(18,4) NOT NULL DEFAULT 0,
-	Tax INT,
-	UnitDescription VARCHAR(255),
-	DiscountedPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
-	ExcludingTaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
-	IncludingTaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
-	TaxAmount1 DECIMAL(18,4) NOT NULL DEFAULT 0,
-	TaxAmount2 DECIMAL(18,4) NOT NULL DEFAULT 0,
-	TaxAmount3 DECIMAL(18,4) NOT NULL DEFAULT 0
-);
-ALTER TABLE [Staff] ADD EmailContactPoint INT;
-ALTER TABLE [Staff] ADD EmailSignature VARCHAR(255);
-ALTER TABLE [Stock] ADD IsFreightItem BIT NOT NULL DEFAULT 0;
-ALTER TABLE [Stock] ADD IsKit BIT NOT NULL DEFAULT 0;
-ALTER TABLE [Stock] ADD IsMiscStock BIT NOT NULL DEFAULT 0;
-ALTER TABLE [Stock] ADD PreferredPayableAccount INT;
-ALTER TABLE [Stock] ADD SellingNote VARCHAR(255);
-ALTER TABLE [Stock] ADD SellingPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
-ALTER TABLE [Stock] ADD StockControl INT;
-ALTER TABLE [Stock] ADD UnitDescription VARCHAR(255);
-ALTER TABLE [Stock] ADD FullDescription VARCHAR(255);
-ALTER TABLE [Stock] ADD IsNonDiminishing BIT NOT NULL DEFAULT 0;
-ALTER TABLE [Stock] ADD StockPolicy INT;
-ALTER TABLE [Stock] ADD StockPurchaseControl INT;
-ALTER TABLE [Stock] ADD Tax INT;
-ALTER TABLE [Stock] ADD CostPrice DECIMAL(18,4) NOT NULL DEFAULT 0;
-CREATE TABLE StockBranch (
-	Oid INTEGER PRIMARY KEY,
-	Stock INT,
-	Branch INT,
-	OnHand DECIMAL(18,4) NOT NULL DEFAULT 0
-);
-CREATE TABLE StockComponent (
-	Oid INTEGER PRIMARY KEY,
-	Component INT,
-	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	Stock INT
-);
-CREATE TABLE StockManager (
-	Oid INTEGER PRIMARY KEY,
-	FreightInwardsChargeStock INT,
-	FreightRecoveredStock INT
-);
-CREATE TABLE Tax (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(255),
-	Description VARCHAR(255),
-	Rate1 DECIMAL(18,4) NOT NULL DEFAULT 0,
-	Rate2 DECIMAL(18,4) NOT NULL DEFAULT 0,
-	Rate3 DECIMAL(18,4) NOT NULL DEFAULT 0
-);
 -- End of issue 6
 
 -- Issue 7: Purchase orders
-
-CREATE TABLE AccountType (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20),
-	Description VARCHAR(100),
-	DefaultTax INT,
-	AccountTypeGroup INT,
-	DefaultCashPaymentAccountTransactionType INT,
-	ControlGeneralLedgerAccount INT,
-	Active BIT NOT NULL DEFAULT 1
-);
 
 CREATE TABLE GeneralLedgerAccount (
 	Oid INTEGER PRIMARY KEY,
 	Code VARCHAR(20) NOT NULL,
 	Description VARCHAR(100),
 	Active BIT NOT NULL DEFAULT 1
-);
-
-CREATE TABLE Tax (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20) NOT NULL,
-	Description VARCHAR(100),
-	TaxRate1 DECIMAL(18,4) NOT NULL DEFAULT 0,
-	TaxDecimalPlace1 INT NOT NULL DEFAULT 2,
-	TaxRate2 DECIMAL(18,4) NOT NULL DEFAULT 0,
-	TaxDecimalPlace2 INT NOT NULL DEFAULT 2,
-	Tax2IncludesTax1 BIT NOT NULL DEFAULT 0,
-	TaxRate3 DECIMAL(18,4) NOT NULL DEFAULT 0,
-	TaxDecimalPlace3 INT NOT NULL DEFAULT 2,
-	Tax3IncludesTax1 BIT NOT NULL DEFAULT 0,
-	Tax3IncludesTax2 BIT NOT NULL DEFAULT 0,
-	Active BIT NOT NULL DEFAULT 1
-);
-
-CREATE TABLE Currency (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20) NOT NULL,
-	Description VARCHAR(100),
-	ExchangeRate DECIMAL(18,6) NOT NULL DEFAULT 1,
-	Active BIT NOT NULL DEFAULT 1
-);
-
-CREATE TABLE CurrencyExchangeRate (
-	Oid INTEGER PRIMARY KEY,
-	Currency INT NOT NULL,
-	RateDate DATETIME NOT NULL,
-	ExchangeRate DECIMAL(18,6) NOT NULL DEFAULT 1
-);
-
-CREATE TABLE ContactPoint (
-	Oid INTEGER PRIMARY KEY,
-	Entity INT,
-	Type INT NOT NULL DEFAULT 0,
-	Description VARCHAR(100),
-	DeliveryAddress VARCHAR(255),
-	Active BIT NOT NULL DEFAULT 1,
-	Code VARCHAR(20),
-	Person INT
-);
-
-CREATE TABLE EmailManager (
-	Oid INTEGER PRIMARY KEY,
-	SMTPHost VARCHAR(100),
-	SMTPPort INT,
-	SMTPUserName VARCHAR(100),
-	SMTPPassword VARCHAR(100),
-	SMTPEnableSSL BIT NOT NULL DEFAULT 0,
-	DefaultEmailAddress VARCHAR(255),
-	DefaultEmailSenderName VARCHAR(100),
-	IncomingEmailCommunicationType INT,
-	POP3Host VARCHAR(100),
-	POP3Port INT,
-	POP3UserName VARCHAR(100),
-	POP3Password VARCHAR(100),
-	SecondaryPOP3Host VARCHAR(100),
-	SecondaryPOP3Port INT,
-	SecondaryPOP3UserName VARCHAR(100),
-	SecondaryPOP3Password VARCHAR(100)
-);
-
-CREATE TABLE PayableManager (
-	Oid INTEGER PRIMARY KEY,
-	ManagePurchaseOrderSecurityRole INT,
-	DeletePurchaseOrderSecurityRole INT,
-	ApprovePayableInvoiceSecurityRole INT,
-	PurchaseOrderAlwaysEnablePriceEdit BIT NOT NULL DEFAULT 0,
-	AllowOutOfBranchPayableContracts BIT NOT NULL DEFAULT 0,
-	AutoApproveBestContractForQuantity BIT NOT NULL DEFAULT 0,
-	PurchaseOrderShouldTabToInternalNotes BIT NOT NULL DEFAULT 0,
-	MonthEndingDate DATETIME,
-	PermittedRoundingVarianceAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
-	QuickInvoiceFreightInwardsGeneralLedgerAccount INT,
-	QuickInvoiceGSTGeneralLedgerAccount INT,
-	QuickInvoiceCustomsGSTGeneralLedgerAccount INT,
-	QuickInvoiceNoGSTTax INT,
-	CreditRequestNonStock INT,
-	PayableInvoiceCostAdjustmentMethod INT NOT NULL DEFAULT 0,
-	AccountTypeGroup INT,
-	AccountsPayableFromEmailAddress VARCHAR(255),
-	CashBookBankAccount INT,
-	ContractMaintenanceSecurityRole INT,
-	ManagePaymentSecurityRole INT,
-	ViewSecurityRole INT,
-	ReportSecurityRole INT
-);
-
-CREATE TABLE PayableContract (
-	Oid INTEGER PRIMARY KEY,
-	Stock INT NOT NULL,
-	PayableAccount INT,
-	Branch INT,
-	Price DECIMAL(18,4) NOT NULL DEFAULT 0,
-	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
-	SupplierContractRef VARCHAR(50),
-	Rebate INT,
-	MinimumOrderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	StartDate DATETIME,
-	EndDate DATETIME
 );
 
 CREATE TABLE Rebate (
@@ -1749,191 +1426,9 @@ CREATE TABLE Rebate (
 	RebatePercent DECIMAL(18,4) NOT NULL DEFAULT 0
 );
 
-CREATE TABLE StockBranch (
-	Oid INTEGER PRIMARY KEY,
-	Stock INT NOT NULL,
-	Branch INT NOT NULL,
-	OnHand DECIMAL(18,4) NOT NULL DEFAULT 0,
-	ReorderLevel DECIMAL(18,4) NOT NULL DEFAULT 0,
-	ShouldOrderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	OnOrderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	PendingOrderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	ReorderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	CurrentAverageCost DECIMAL(18,4) NOT NULL DEFAULT 0
-);
-
-CREATE TABLE StockBranchMonth (
-	Oid INTEGER PRIMARY KEY,
-	StockBranch INT NOT NULL,
-	GLMonthEndDate DATETIME NOT NULL,
-	SoldQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	SalesQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	TransferOutTransitQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	TransferOutConfirmedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0
-);
-
-CREATE TABLE SalesOrder (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20),
-	ReceivableAccount INT,
-	ClientOrderNo VARCHAR(50),
-	EnteredDateTime DATETIME,
-	EditLockByUser INT,
-	EditLockDateTime DATETIME,
-	Branch INT,
-	Status INT NOT NULL DEFAULT 0,
-	PackingSlipStatus INT NOT NULL DEFAULT 0,
-	InvoiceStatus INT NOT NULL DEFAULT 0,
-	MarginStatus INT NOT NULL DEFAULT 0,
-	EnteredByStaff INT,
-	InvoiceCreateTime INT NOT NULL DEFAULT 0,
-	PackingSlipFormat INT NOT NULL DEFAULT 0,
-	ClientOrderReference VARCHAR(40),
-	TakenBy VARCHAR(100),
-	InternalNotes TEXT,
-	ClientNotes TEXT
-);
-
-CREATE TABLE SalesOrderLine (
-	Oid INTEGER PRIMARY KEY,
-	SalesOrder INT NOT NULL,
-	SortOrder INT NOT NULL DEFAULT 0,
-	Stock INT,
-	Tax INT,
-	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	DeliveredToday DECIMAL(18,4) NOT NULL DEFAULT 0,
-	SuppliedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	NotYetSuppliedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	Price DECIMAL(18,4) NOT NULL DEFAULT 0,
-	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
-	DiscountedPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
-	ReferencePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
-	CostPriceMarginReport DECIMAL(18,4) NOT NULL DEFAULT 0,
-	ExcludingTaxAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
-	PricingReference VARCHAR(40),
-	OverrideSalesGeneralLedgerAccount INT,
-	OverrideClientOrderNo VARCHAR(40),
-	SomeInvoiced BIT NOT NULL DEFAULT 0,
-	DeliveredIn BIT NOT NULL DEFAULT 0,
-	ClientNotes TEXT,
-	InternalNotes TEXT,
-	SalesQuoteSupplierContractRef VARCHAR(40),
-	SalesQuoteSupplierPayableAccount INT,
-	SupplierOverridePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
-	SupplierOverrideDiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0
-);
-
-CREATE TABLE PurchaseOrder (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20),
-	PurchaseOrderNo VARCHAR(20),
-	PayableAccount INT,
-	Branch INT,
-	Staff INT,
-	OrderDate DATETIME,
-	ExpectedDeliveryDate DATETIME,
-	ExpectedPaymentDate DATETIME,
-	PurchaseOrderStatus INT NOT NULL DEFAULT 0,
-	PurchaseOrderDeliveryType INT NOT NULL DEFAULT 0,
-	TransportContactPoint INT,
-	TransportDateTime DATETIME,
-	ReceivableAccount INT,
-	SalesOrder INT,
-	ReceivableClientOrderNo VARCHAR(50),
-	ReceivableClientOrderedBy VARCHAR(100),
-	SupplierContractRef VARCHAR(50),
-	SpecialDeliveryAddress TEXT,
-	SupplierNotes TEXT,
-	InternalNotes TEXT,
-	Truck INT,
-	TotalExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
-	TotalIncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0
-);
-
-CREATE TABLE PurchaseOrderLine (
-	Oid INTEGER PRIMARY KEY,
-	PurchaseOrder INT NOT NULL,
-	SortOrder INT,
-	Stock INT,
-	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	SuppliedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	NotYetSuppliedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	Price DECIMAL(18,4) NOT NULL DEFAULT 0,
-	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
-	DiscountedPrice DECIMAL(18,4) NOT NULL DEFAULT 0,
-	Tax INT,
-	TaxPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
-	ExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
-	TaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
-	IncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
-	SupplierContractRef VARCHAR(50),
-	Rebate INT,
-	ReceivablePrice DECIMAL(18,4) NOT NULL DEFAULT 0,
-	SupplierPackSize VARCHAR(50),
-	SupplierNotes VARCHAR(255),
-	ExpectedDeliveryDate DATETIME,
-	OverridePurchasesGeneralLedgerAccount INT,
-	Description VARCHAR(255)
-);
-
-CREATE TABLE PurchaseOrderLineAllocation (
-	Oid INTEGER PRIMARY KEY,
-	PurchaseOrderLine INT NOT NULL,
-	SalesOrderLine INT,
-	ReceivableAccount INT,
-	ReceivableQuantityRequired DECIMAL(18,4) NOT NULL DEFAULT 0,
-	ReceivableQuantitySupplied DECIMAL(18,4) NOT NULL DEFAULT 0
-);
-
-CREATE TABLE DeliveryNote (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20),
-	PurchaseOrder INT NOT NULL,
-	Branch INT,
-	SupplierDeliveryNote VARCHAR(50),
-	ReceivedDateTime DATETIME,
-	ReceivedInByStaff INT,
-	PayableInvoice INT,
-	InternalNotes TEXT,
-	ExchangeRate DECIMAL(18,6) NOT NULL DEFAULT 1,
-	IsGoodsReturnNote BIT NOT NULL DEFAULT 0,
-	ReturnsType INT NOT NULL DEFAULT 0,
-	SupplierGoodsReturnAuthority VARCHAR(50),
-	ReturnReason TEXT,
-	ReturnMethod VARCHAR(100),
-	ExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
-	TotalTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
-	IncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
-	DeliveryDate DATETIME,
-	Reference VARCHAR(50),
-	Notes TEXT,
-	Staff INT
-);
-
-CREATE TABLE DeliveryNoteLine (
-	Oid INTEGER PRIMARY KEY,
-	DeliveryNote INT NOT NULL,
-	PurchaseOrderLine INT,
-	Stock INT,
-	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	Description VARCHAR(255),
-	Price DECIMAL(18,4) NOT NULL DEFAULT 0,
-	DiscountPercent DECIMAL(18,4) NOT NULL DEFAULT 0,
-	Tax INT,
-	ExcludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
-	TaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
-	IncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0
-);
-
 -- End of issue 7
 
 -- Issue 8: Payables
-CREATE TABLE AccountTypeGroup (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20) NOT NULL,
-	Description VARCHAR(100),
-	Active BIT NOT NULL DEFAULT 1
-);
 CREATE TABLE AccountTransactionType (
 	Oid INTEGER PRIMARY KEY,
 	Code VARCHAR(20) NOT NULL,
@@ -1968,22 +1463,6 @@ CREATE TABLE AccountOtherPartyTransaction (
 	Amount DECIMAL(18,2) NOT NULL DEFAULT 0,
 	AccountTransaction INT,
 	EnteredDateTime DATETIME
-);
-CREATE TABLE ReceivableManager (
-	Oid INTEGER PRIMARY KEY,
-	MonthEndingDate DATETIME,
-	AccountTypeGroup INT,
-	ViewInvoiceBrowseSecurityRole INT,
-	PrintSendInvoiceSecurityRole INT,
-	OverdueManagementSecurityRole INT,
-	ReceivableOverdueAccountReportSecurityRole INT,
-	ReceivableStockConfidentialReportSecurityRole INT,
-	InvoiceAnalysisReportSecurityRole INT,
-	PackingSlipAnalysisReportSecurityRole INT,
-	InterCompanyChargingSecurityRole INT,
-	InterCompanyNonStockItem INT,
-	ReceivableStatementPrintBranchDetails BIT NOT NULL DEFAULT 0,
-	ReceivableStatementSuppressAccountType BIT NOT NULL DEFAULT 0
 );
 CREATE TABLE GeneralLedgerTransaction (
 	Oid INTEGER PRIMARY KEY,
@@ -2057,57 +1536,9 @@ CREATE TABLE CashBookStatementTransactionAnalysis (
 	GeneralLedgerJournal INT,
 	Posted BIT NOT NULL DEFAULT 0
 );
-CREATE TABLE BinLocation (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20) NOT NULL,
-	Description VARCHAR(100),
-	Branch INT
-);
-CREATE TABLE StockBranchBinLocation (
-	Oid INTEGER PRIMARY KEY,
-	StockBranch INT NOT NULL,
-	BinLocation INT NOT NULL
-);
-CREATE TABLE StockComponent (
-	Oid INTEGER PRIMARY KEY,
-	Stock INT NOT NULL,
-	Component INT NOT NULL,
-	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0
-);
-CREATE TABLE StockAdjustment (
-	Oid INTEGER PRIMARY KEY,
-	StockBranch INT NOT NULL,
-	TransactionDate DATETIME,
-	Description VARCHAR(255),
-	AdjustQuantity DECIMAL(18,4) NOT NULL DEFAULT 0
-);
 -- End of issue 8
 
 -- Issue 9: Receivable invoices and reports
-
-CREATE TABLE ReceivableAccount (
-	Oid INTEGER PRIMARY KEY,
-	InvoiceDeliverTime INT NOT NULL DEFAULT 0,
-	InvoiceContactPoint INT,
-	InvoiceCreateTime INT NOT NULL DEFAULT 0,
-	PackingSlipFormat INT NOT NULL DEFAULT 0,
-	SalesOrderReferenceRequired BIT NOT NULL DEFAULT 0,
-	ReceivableContractGroup INT,
-	TradingChain INT,
-	Channel INT
-);
-
-CREATE TABLE AccountStatement (
-	Oid INTEGER PRIMARY KEY,
-	Account INT NOT NULL,
-	OpeningDate DATETIME,
-	ClosingDate DATETIME,
-	OpeningBalance DECIMAL(18,4) NOT NULL DEFAULT 0,
-	ClosingBalance DECIMAL(18,4) NOT NULL DEFAULT 0,
-	TransportContactPoint INT,
-	TransportDateTime DATETIME,
-	CreatedDateTime DATETIME
-);
 
 CREATE TABLE DirectDebit (
 	Oid INTEGER PRIMARY KEY,
@@ -2118,40 +1549,6 @@ CREATE TABLE DirectDebit (
 	AccountStatement INT,
 	Description VARCHAR(100),
 	Processed BIT NOT NULL DEFAULT 0
-);
-
-CREATE TABLE PackingSlip (
-	Oid INTEGER PRIMARY KEY,
-	SalesOrder INT NOT NULL,
-	PackingSlipNo INT NOT NULL DEFAULT 0,
-	Staff INT,
-	DispatchedDateTime DATETIME,
-	TakenBy VARCHAR(100),
-	PackingSlipNotes TEXT,
-	InternalNotes TEXT,
-	ReceivableInvoice INT
-);
-
-CREATE TABLE PackingSlipLine (
-	Oid INTEGER PRIMARY KEY,
-	PackingSlip INT NOT NULL,
-	SalesOrderLine INT,
-	Stock INT,
-	Quantity DECIMAL(18,4) NOT NULL DEFAULT 0
-);
-
-CREATE TABLE Department (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20),
-	Description VARCHAR(100),
-	Active BIT NOT NULL DEFAULT 1
-);
-
-CREATE TABLE Region (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20),
-	Description VARCHAR(100),
-	Active BIT NOT NULL DEFAULT 1
 );
 
 CREATE TABLE Channel (
@@ -2172,46 +1569,15 @@ CREATE TABLE Industry (
 	Description VARCHAR(100)
 );
 
-CREATE TABLE ReceivableContractGroup (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20),
-	Description VARCHAR(100)
-);
-
-CREATE TABLE StockCategory (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20),
-	Description VARCHAR(100)
-);
-
-CREATE TABLE StockList (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20),
-	Description VARCHAR(100)
-);
-
 CREATE TABLE TradingChain (
 	Oid INTEGER PRIMARY KEY,
 	Code VARCHAR(20),
 	Description VARCHAR(100)
 );
 
-CREATE TABLE StockListItem (
-	Oid INTEGER PRIMARY KEY,
-	StockList INT NOT NULL,
-	Stock INT NOT NULL
-);
-
 -- End of issue 9
 
 -- Issue 10: Contacts
-
-CREATE TABLE SalesQuote (
-	Oid INTEGER PRIMARY KEY,
-	Code VARCHAR(20),
-	ReceivableAccount INT,
-	EnteredByStaff INT
-);
 
 CREATE TABLE FollowUp (
 	Oid INTEGER PRIMARY KEY,
@@ -2249,19 +1615,6 @@ CREATE TABLE Person (
 -- End of issue 10
 
 -- Issue 11: Accounts, cash book, payroll, administration
-
-CREATE TABLE AccountPointTransaction (
-	Oid INTEGER PRIMARY KEY,
-	Account INT,
-	PostingType INT NOT NULL DEFAULT 0,
-	ValueDate DATETIME,
-	Reference VARCHAR(50),
-	Description VARCHAR(255),
-	InternalNotes TEXT,
-	Amount DECIMAL(18,2) NOT NULL DEFAULT 0,
-	EnteredDateTime DATETIME,
-	EnteredUser INT
-);
 
 CREATE TABLE AccountPointSecondaryTransaction (
 	Oid INTEGER PRIMARY KEY,

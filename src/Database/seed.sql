@@ -19,14 +19,12 @@ INSERT INTO SecurityRole (Oid, Code, Description) VALUES (303, 'STOCKBRANCHCLEAR
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (304, 'BINLOCATIONMAINTENANCE', 'Bin Location Maintenance');
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (305, 'STOCKMANAGEMENTREPORT', 'Stock Management Report');
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (306, 'DATABASEMAINTENANCE', 'Database Maintenance');
-INSERT INTO StockManager (Oid, MaintenanceSecurityRole, ReportSecurityRole, StockAdjustmentQuantitySecurityRole, StockBranchClearanceSecurityRole,
-	BinLocationMaintenanceSecurityRole, StockManagementReportSecurityRole) VALUES (1, 300, 301, 302, 303, 304, 305);
+INSERT INTO StockManager (Oid, MaintenanceSecurityRole, ReportSecurityRole, StockAdjustmentQuantitySecurityRole, StockBranchClearanceSecurityRole, BinLocationMaintenanceSecurityRole, StockManagementReportSecurityRole, StripStockCodeNpfSuffix, StockMarginSummaryReportSecurityRole) VALUES (1, 300, 301, 302, 303, 304, 305, 0, 907);
 UPDATE DatabaseManager SET DatabaseMaintenanceSecurityRole = 306;
 -- End of issue 3
 
 -- Issue 4: National price file
 UPDATE DatabaseManager SET IsDalderoVeldazoClient = 1, IsPowerbaseVeldazoClient = 1;
-INSERT INTO StockManager (Oid, StripStockCodeNpfSuffix, StockMarginSummaryReportSecurityRole) VALUES (1, 0, 907);
 INSERT INTO CommunicationType (Oid, Code, Description, StoragePath) VALUES (4, 'OUTBOUND', 'Outbound', '');
 INSERT INTO CommunicationManager (Oid, OutboundCommunicationType, TempDirectoryPath, MemoType) VALUES (1, 4, '', 1);
 -- End of issue 4
@@ -44,13 +42,11 @@ INSERT INTO SecurityRole (Oid, Code, Description) VALUES (508, 'VIEWACCOUNTBALAN
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (509, 'RECURRINGINVOICE', 'Recurring Invoice Maintenance');
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (510, 'DIRECTDEBIT', 'Direct Debit');
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (511, 'BANKACCOUNTMANAGEMENT', 'Bank Account Management');
-INSERT INTO ReceivableManager (Oid, LowMarginThreshold, ContractMaintenanceSecurityRole, ContractViewSecurityRole, PointsMaintenanceSecurityRole, PointsViewSecurityRole,
-	AccountCreateInvoiceSecurityRole, PrintSendInvoiceSecurityRole, AccountNoMarginCheckSecurityRole, SalesQuoteContractDepartmentSecurityRole,
-	ViewAccountBalanceInSummarySecurityRole, RecurringInvoiceMaintenanceSecurityRole) VALUES (1, 10, 500, 501, 502, 503, 504, 505, 506, 507, 508, 509);
+INSERT INTO ReceivableManager (Oid, LowMarginThreshold, ContractMaintenanceSecurityRole, ContractViewSecurityRole, PointsMaintenanceSecurityRole, PointsViewSecurityRole, AccountCreateInvoiceSecurityRole, PrintSendInvoiceSecurityRole, AccountNoMarginCheckSecurityRole, SalesQuoteContractDepartmentSecurityRole, ViewAccountBalanceInSummarySecurityRole, RecurringInvoiceMaintenanceSecurityRole, SalesOrderPriceAndDiscountSecurityRole, SalesOrderCostPriceSecurityRole, MarginSecurityRole, CashSalesAllowDirectCredit, PackingSlipMustPrintOfficeCopy, MonthEndingDate, AccountTypeGroup, ViewInvoiceBrowseSecurityRole, OverdueManagementSecurityRole, ReceivableOverdueAccountReportSecurityRole, ReceivableStockConfidentialReportSecurityRole, InvoiceAnalysisReportSecurityRole, PackingSlipAnalysisReportSecurityRole, InterCompanyChargingSecurityRole) VALUES (1, 10, 500, 501, 502, 503, 504, 505, 506, 507, 508, 509, 600, 601, 602, 1, 0, DATEADD(DAY, -1, DATEADD(MONTH, 1, DATEADD(DAY, 1 - DATEPART(DAY, GETDATE()), GETDATE()))), 1, 900, 902, 903, 904, 905, 906, 908);
 UPDATE DatabaseManager SET DefaultCompany = 1, DirectDebitSecurityRole = 510, BankAccountManagementSecurityRole = 511;
 INSERT INTO Tax (Oid, Code, Description, TaxRate1) VALUES (1, 'GST', 'Goods and Services Tax 15%', 15);
 INSERT INTO AccountType (Oid, Code, Description, DefaultTax) VALUES (1, 'TRADE', 'Trade Customer', 1);
-INSERT INTO EmailManager (Oid, SMTPHost, SMTPPort, DefaultEmailAddress, DefaultEmailSenderName) VALUES (1, 'localhost', 25, 'admin@localhost', 'Main Company');
+INSERT INTO EmailManager (Oid, SMTPHost, SMTPPort, DefaultEmailAddress, DefaultEmailSenderName, IncomingEmailCommunicationType, POP3Host, POP3Port) VALUES (1, 'localhost', 25, 'admin@localhost', 'Main Company', 2, 'localhost', 110);
 -- End of issue 5
 
 -- Issue 6: Sales orders
@@ -61,14 +57,9 @@ INSERT INTO SecurityRole (Oid, Code, Description) VALUES (603, 'BRANCHMANAGER', 
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (604, 'BRANCHADMINISTRATOR', 'Branch Administrator');
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (605, 'DIRECTOROWNER', 'Director Owner');
 UPDATE DatabaseManager SET BranchManagerSecurityRole = 603, BranchAdministratorSecurityRole = 604, DirectorOwnerSecurityRole = 605;
-INSERT INTO ReceivableManager (Oid, SalesOrderPriceAndDiscountSecurityRole, SalesOrderCostPriceSecurityRole, MarginSecurityRole, CashSalesAllowDirectCredit, PackingSlipMustPrintOfficeCopy, MonthEndingDate) VALUES (1, 600, 601, 602, 1, 0, DATEADD(DAY, -1, DATEADD(MONTH, 1, DATEADD(DAY, 1 - DATEPART(DAY, GETDATE()), GETDATE()))));
-INSERT INTO PayableManager (Oid, AutoApproveBestContractForQuantity, AllowOutOfBranchPayableContracts) VALUES (1, 1, 1);
-INSERT INTO StockManager (Oid) VALUES (1);
-INSERT INTO EmailManager (Oid, SMTPHost, SMTPPort, DefaultEmailAddress) VALUES (1, 'localhost', 25, 'sales@localhost');
-INSERT INTO CommunicationManager (Oid) VALUES (1);
-INSERT INTO Tax (Oid, Code, Description, Rate1) VALUES (1, 'GST', 'Goods and services tax 15%', 15);
+INSERT INTO PayableManager (Oid, AutoApproveBestContractForQuantity, AllowOutOfBranchPayableContracts, ManagePurchaseOrderSecurityRole, DeletePurchaseOrderSecurityRole, ApprovePayableInvoiceSecurityRole, MonthEndingDate, PermittedRoundingVarianceAmount, AccountTypeGroup, AccountsPayableFromEmailAddress, CashBookBankAccount, ManagePaymentSecurityRole, ContractMaintenanceSecurityRole, ViewSecurityRole, ReportSecurityRole) VALUES (1, 1, 1, 700, 701, 702, '2026-12-31 00:00:00', 0.05, 2, 'payables@localhost', 81, 800, 801, 802, 803);
 INSERT INTO AccountTypeGroup (Oid, Code, Description) VALUES (1, 'TRADE', 'Trade');
-INSERT INTO AccountType (Oid, Code, Description, AccountTypeGroup) VALUES (1, 'TRADE', 'Trade', 1);
+UPDATE AccountType SET AccountTypeGroup = 1 WHERE Oid = 1;
 INSERT INTO ReceivableAccountType (Oid, Code, Description) VALUES (1, 'TRADE', 'Trade');
 -- End of issue 6
 
@@ -76,7 +67,6 @@ INSERT INTO ReceivableAccountType (Oid, Code, Description) VALUES (1, 'TRADE', '
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (700, 'PURCHASEORDERMANAGE', 'Manage Purchase Orders');
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (701, 'PURCHASEORDERDELETE', 'Delete Purchase Orders');
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (702, 'PAYABLEINVOICEAPPROVE', 'Approve Supplier Invoices');
-INSERT INTO PayableManager (Oid, ManagePurchaseOrderSecurityRole, DeletePurchaseOrderSecurityRole, ApprovePayableInvoiceSecurityRole, MonthEndingDate, PermittedRoundingVarianceAmount, AccountTypeGroup, AccountsPayableFromEmailAddress, CashBookBankAccount, ManagePaymentSecurityRole, ContractMaintenanceSecurityRole, ViewSecurityRole, ReportSecurityRole) VALUES (1, 700, 701, 702, '2026-12-31 00:00:00', 0.05, 2, 'payables@localhost', 81, 800, 801, 802, 803);
 -- End of issue 7
 
 -- Issue 8: Payables
@@ -98,8 +88,6 @@ INSERT INTO GeneralLedgerAccount (Oid, Code, Description) VALUES (82, '2000', 'T
 INSERT INTO GeneralLedgerAccount (Oid, Code, Description) VALUES (83, '6000', 'General expenses');
 INSERT INTO AccountType (Oid, Code, Description, AccountTypeGroup, DefaultTax, DefaultCashPaymentAccountTransactionType, ControlGeneralLedgerAccount) VALUES (20, 'SUPPLIER', 'Trade suppliers', 2, 81, 11, 82);
 INSERT INTO CashBookBankAccount (Oid, Code, Description, GeneralLedgerAccount) VALUES (81, 'CHEQUE', 'Cheque account', 81);
-INSERT INTO EmailManager (Oid, SMTPHost, SMTPPort, DefaultEmailAddress, DefaultEmailSenderName, IncomingEmailCommunicationType, POP3Host, POP3Port) VALUES (1, 'localhost', 25, 'admin@localhost', 'Accounts', 2, 'localhost', 110);
-INSERT INTO ReceivableManager (Oid, MonthEndingDate, AccountTypeGroup, ViewInvoiceBrowseSecurityRole, PrintSendInvoiceSecurityRole, OverdueManagementSecurityRole, ReceivableOverdueAccountReportSecurityRole, ReceivableStockConfidentialReportSecurityRole, InvoiceAnalysisReportSecurityRole, PackingSlipAnalysisReportSecurityRole, InterCompanyChargingSecurityRole) VALUES (1, '2026-12-31 00:00:00', 1, 900, 901, 902, 903, 904, 905, 906, 908);
 -- End of issue 8
 
 -- Issue 9: Receivable invoices and reports

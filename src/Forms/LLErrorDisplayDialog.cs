@@ -38,13 +38,13 @@ namespace Veldazo
 			// 
 			// Line
 			// 
-			this.Line.DataPropertyName = "Line";
+			this.Line.DataPropertyName = "Oid";
 			this.Line.HeaderText = "No";
 			this.Line.Name = "Line";
 			// 
 			// ErrorText
 			// 
-			this.ErrorText.DataPropertyName = "ErrorText";
+			this.ErrorText.DataPropertyName = "Message";
 			this.ErrorText.HeaderText = "Error";
 			this.ErrorText.Name = "ErrorText";
 			this.ErrorText.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;

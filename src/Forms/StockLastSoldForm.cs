@@ -7,12 +7,17 @@ namespace Veldazo
 	{
 		private DataGridViewBase dataGridViewBase1;
 
+		/// <summary>The stock item's sales to any account.</summary>
+		public StockLastSoldForm(int stockOid) : this(stockOid, 0)
+		{
+		}
+
 		public StockLastSoldForm(int stockOid, int receivableAccountOid)
 		{
 			InitializeComponent();
 			dataGridViewBase1.DataSource = ClientApplicationManager.Instance.Factory.DataAccess.GetDataTable(
 				"SELECT TOP 50 SO.Code AS SalesOrder, SO.EnteredDateTime, SOL.Quantity, SOL.Price, SOL.DiscountPercent, SOL.DiscountedPrice, SOL.CostPriceMarginReport AS Cost, SOL.Margin " +
-				"FROM SalesOrderLine SOL INNER JOIN SalesOrder SO ON SO.Oid = SOL.SalesOrder WHERE SOL.Stock = @Stock AND SO.ReceivableAccount = @Account " +
+				"FROM SalesOrderLine SOL INNER JOIN SalesOrder SO ON SO.Oid = SOL.SalesOrder WHERE SOL.Stock = @Stock AND (@Account = 0 OR SO.ReceivableAccount = @Account) " +
 				"ORDER BY SO.EnteredDateTime DESC, SO.Oid DESC", "@Stock", stockOid, "@Account", receivableAccountOid);
 		}
 

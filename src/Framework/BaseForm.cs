@@ -71,18 +71,6 @@ namespace Veldazo
 			set { statusLabelText.Text = value; }
 		}
 
-		/// <summary>Shows a progress message in the status strip at once.</summary>
-		public void DisplayProgress(string message)
-		{
-			StatusStripText = message;
-			Application.DoEvents();
-		}
-
-		public void SetStatusPanelOid(string oid)
-		{
-			statusLabelOid.Text = "Oid: " + oid;
-		}
-
 		/// <summary>
 		/// Puts Cancel in the bottom right corner, on the status strip's row, and Accept to its left,
 		/// in front of the form's other controls.
@@ -162,16 +150,6 @@ namespace Veldazo
 				Left = 0;
 				Width = Parent.ClientSize.Width;
 			}
-			if (MaximiseWidth && MdiParent != null)
-			{
-				Left = 0;
-				Width = MdiParent.ClientSize.Width - 10;
-			}
-			if (MaximiseWidth && MdiParent != null)
-			{
-				Left = 0;
-				Width = MdiParent.ClientSize.Width - 4;
-			}
 		}
 
 		protected override void OnFormClosing(FormClosingEventArgs e)
@@ -203,6 +181,11 @@ namespace Veldazo
 		{
 			StatusStripText = message;
 			statusStrip.Refresh();
+		}
+
+		public void SetStatusPanelOid(string oid)
+		{
+			statusLabelOid.Text = "Oid: " + oid;
 		}
 
 		/// <summary>

@@ -21,6 +21,10 @@ namespace Veldazo
 		public decimal PayableAccountCostPriceContractRef;
 		public decimal PayableAccountDiscountPercent;
 		public decimal PayableAccountCostPriceMarginReport;
+		public int PayableAccountRebate;
+		/// <summary>The stock's current supplier contracts, and the one with the lowest net price.</summary>
+		public DataTable PayableContractDT;
+		public PayableContractDR BestPayableContractDR;
 		public decimal ReceivableAccountPrice;
 		public decimal ReceivableAccountDiscountPercent;
 		public decimal ReceivableAccountDiscountedPrice;
@@ -105,6 +109,17 @@ namespace Veldazo
 			PayableAccountDiscountPercent = 0;
 			PayableAccountSupplierContractRef = "";
 			PayableAccountCostPriceMarginReport = Factory.GetStockService().StockGetCostPriceMarginReport(StockOid, branchOid);
+			DataSet contracts = Factory.GetPayableService().GetDataSetOfValidContractsForStock(StockOid);
+			PayableContractDT = contracts.Tables[0];
+			bool severalContracts = false;
+			BestPayableContractDR = PayableContractDR.GetPayableContractBestStandardForStock(contracts, StockDR, branchOid, ref severalContracts, null);
+			if (BestPayableContractDR != null)
+			{
+				PayableAccountCostPriceContractRef = BestPayableContractDR.Price;
+				PayableAccountDiscountPercent = BestPayableContractDR.DiscountPercent;
+				PayableAccountSupplierContractRef = BestPayableContractDR.SupplierContractRef;
+				PayableAccountRebate = BestPayableContractDR.Rebate;
+			}
 		}
 
 		/// <summary>The customer's price and discount by contract (or the stock price) for the quantity.</summary>

@@ -37,7 +37,7 @@ namespace Veldazo.Report
 			groupFooter.Controls.Add(total);
 		}
 
-		public void Init(List<int> invoiceOids, bool copy, string watermarkText)
+		public void Init(System.Collections.IEnumerable invoiceOids, bool copy, string watermarkText)
 		{
 			DataTable lines = null;
 			foreach (int oid in invoiceOids)

@@ -30,28 +30,6 @@ namespace Veldazo
 			return new EmailManagerDR(dataSet);
 		}
 
-		/// <summary>Sends the mail through the SMTP server of the email settings; the attachment is a file path.</summary>
-		public void SendEmail(string fromAddress, string fromDescription, string toAddress, string toDescription, string subject, string body, string attachmentPath, string ccAddress, string bccAddress)
-		{
-			EmailManagerDR emailManagerDR = GetEmailManagerDR();
-			if (string.IsNullOrEmpty(fromAddress))
-				fromAddress = emailManagerDR.DefaultEmailAddress;
-			using (MailMessage message = new MailMessage(new MailAddress(fromAddress, fromDescription ?? ""), new MailAddress(toAddress, toDescription ?? "")))
-			{
-				message.Subject = subject;
-				message.Body = body;
-				if (!string.IsNullOrEmpty(ccAddress))
-					message.CC.Add(ccAddress);
-				if (!string.IsNullOrEmpty(bccAddress))
-					message.Bcc.Add(bccAddress);
-				if (!string.IsNullOrEmpty(attachmentPath))
-					message.Attachments.Add(new Attachment(attachmentPath));
-				int port = HelperObject.ObjectToInt(emailManagerDR.Row["SMTPPort"]);
-				using (SmtpClient client = new SmtpClient(HelperObject.ObjectToString(emailManagerDR.Row["SMTPHost"]), port == 0 ? 25 : port))
-					client.Send(message);
-			}
-		}
-
 		/// <summary>Stores a communication to the account's contact point with the PDF written to the temp folder; returns its Oid.</summary>
 		public int MakePdfCommunication(int staffOid, string subject, string body, byte[] pdf, int entityOid, int accountOid, int contactPointOid, bool sent)
 		{
@@ -74,5 +52,15 @@ namespace Veldazo
 			SendEmail(fromAddress, fromDescription, toAddress, "", HelperObject.ObjectToString(row["Subject"]), HelperObject.ObjectToString(row["Body"]),
 				HelperObject.ObjectToString(row["AttachmentPath"]), null, null);
 		}
-	}
+	
+
+		private DataSet GetOneRowDataSet(string table, int oid)
+		{
+			DataSet dataSet = new DataSet();
+			dataAccess.FillTable(dataSet, table, "SELECT * FROM [" + table + "] WHERE Oid = @Oid", "@Oid", oid);
+			return dataSet;
+		}
+
+		public DataSet GetBranchDataSet(bool withCrud, int oid) { return GetOneRowDataSet("Branch", oid); }
+}
 }

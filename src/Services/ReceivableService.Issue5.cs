@@ -593,58 +593,6 @@ namespace Veldazo
 			return dataSet;
 		}
 
-		/// <summary>
-		/// Invoices the order's lines not yet invoiced: one ReceivableInvoice with a line per order line and an
-		/// AccountTransaction for the account. Returns the invoice's Oid, 0 when nothing was left to invoice.
-		/// </summary>
-		public int SalesOrderInvoiceOutstandingPackingSlips(int salesOrderOid, string watermark, int packingSlipOid, DateTime invoiceDate)
-		{
-			if (invoiceDate == DateTime.MinValue)
-				invoiceDate = DateTime.Today;
-			DataSet order = GetSalesOrderDataSet(false, salesOrderOid);
-			SalesOrderDR orderDR = new SalesOrderDR(order);
-			List<DataRow> lines = new List<DataRow>();
-			foreach (DataRow row in order.Tables["SalesOrderLine"].Rows)
-				if (!HelperObject.ObjectToBool(row["SomeInvoiced"]) && HelperObject.ObjectToDecimal(row["Quantity"]) != 0)
-					lines.Add(row);
-			if (lines.Count == 0)
-				return 0;
-			dataAccess.BeginTransaction();
-			try
-			{
-				decimal total = 0;
-				foreach (DataRow row in lines)
-					total += Math.Round(HelperMath.GetDiscountedPrice(HelperObject.ObjectToDecimal(row["Price"]), HelperObject.ObjectToDecimal(row["DiscountPercent"])) * HelperObject.ObjectToDecimal(row["Quantity"]), 2);
-				string code = NextCode("ReceivableInvoice", "I");
-				dataAccess.ExecuteNonQuery("INSERT INTO AccountTransaction (Account, TransactionDate, Reference, Amount) VALUES (@Account, @Date, @Reference, @Amount)",
-					"@Account", orderDR.ReceivableAccount, "@Date", invoiceDate, "@Reference", code, "@Amount", total);
-				int transaction = HelperObject.ObjectToInt(dataAccess.ExecuteScalar("SELECT MAX(Oid) FROM AccountTransaction"));
-				dataAccess.ExecuteNonQuery("INSERT INTO ReceivableInvoice (Code, ReceivableAccount, AccountTransaction, SalesOrder, InvoiceDate, Amount) VALUES (@Code, @Account, @Transaction, @SalesOrder, @Date, @Amount)",
-					"@Code", code, "@Account", orderDR.ReceivableAccount, "@Transaction", transaction, "@SalesOrder", salesOrderOid, "@Date", invoiceDate, "@Amount", total);
-				int invoice = HelperObject.ObjectToInt(dataAccess.ExecuteScalar("SELECT MAX(Oid) FROM ReceivableInvoice"));
-				foreach (DataRow row in lines)
-				{
-					decimal quantity = HelperObject.ObjectToDecimal(row["Quantity"]);
-					decimal price = HelperObject.ObjectToDecimal(row["Price"]), discount = HelperObject.ObjectToDecimal(row["DiscountPercent"]);
-					decimal discounted = HelperMath.GetDiscountedPrice(price, discount);
-					dataAccess.ExecuteNonQuery("INSERT INTO ReceivableInvoiceLine (ReceivableInvoice, Stock, Description, Quantity, Price, DiscountPercent, DiscountedPrice, ExcludingTaxAmount) " +
-						"VALUES (@Invoice, @Stock, @Description, @Quantity, @Price, @Discount, @Discounted, @Amount)",
-						"@Invoice", invoice, "@Stock", row["Stock"], "@Description", row.Table.Columns.Contains("Description") ? row["Description"] : row["ClientNotes"],
-						"@Quantity", quantity, "@Price", price, "@Discount", discount, "@Discounted", discounted, "@Amount", Math.Round(discounted * quantity, 2));
-					dataAccess.ExecuteNonQuery("UPDATE SalesOrderLine SET SomeInvoiced = 1 WHERE Oid = @Oid", "@Oid", row["Oid"]);
-				}
-				dataAccess.ExecuteNonQuery("UPDATE SalesOrder SET LastInvoicedDate = @Date, FirstInvoicedDate = ISNULL(FirstInvoicedDate, @Date) WHERE Oid = @Oid", "@Date", invoiceDate, "@Oid", salesOrderOid);
-				dataAccess.ExecuteNonQuery("UPDATE Account SET Balance = ISNULL(Balance, 0) + @Amount WHERE Oid = @Oid", "@Amount", total, "@Oid", orderDR.ReceivableAccount);
-				dataAccess.Commit();
-				return invoice;
-			}
-			catch
-			{
-				dataAccess.Rollback();
-				throw;
-			}
-		}
-
 		public void MarkInvoicesAsSent(List<int> invoiceOids)
 		{
 			foreach (int oid in invoiceOids)

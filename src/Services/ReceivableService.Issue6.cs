@@ -236,5 +236,83 @@ namespace Veldazo
 				fromAddress = commonService.GetEmailManagerDR().DefaultEmailAddress;
 			commonService.SendEmail(fromAddress, ClientApplicationManager.Instance.StaffDescription, toAddress, toAddress, "Invoice", message, path, null, null);
 		}
-	}
+	
+
+		/// <summary>Emails the packing slips, as one report, to that address.</summary>
+		public void SalesOrderEmailPackingSlip(IEnumerable packingSlipOids, bool hidePricing, string message, bool hideBackOrders, bool hideTotals,
+			string fromAddress, string fromDescription, string toAddress, string toDescription, string subject)
+		{
+			Veldazo.Report.PackingSlipReport report = new Veldazo.Report.PackingSlipReport();
+			report.Init(packingSlipOids, hidePricing, message, hideBackOrders, hideTotals);
+			string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "PackingSlip_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".pdf");
+			HelperIO.WriteBytesToFile(path, report.GetPDF());
+			factory.GetCommonService().SendEmail(fromAddress, fromDescription, toAddress, toDescription, subject, message, path, null, null);
+		}
+
+		/// <summary>
+		/// Invoices the order's packing slips that have no invoice yet: one invoice whose lines carry the
+		/// slips' lines with tax, posted as an account transaction. Returns the new invoice Oids.
+		/// </summary>
+		public ArrayList SalesOrderInvoiceOutstandingPackingSlips(int salesOrderOid, string description, decimal rounding, DateTime invoiceDate)
+		{
+			ArrayList invoiceOids = new ArrayList();
+			DataTable slips = dataAccess.GetDataTable("SELECT Oid FROM PackingSlip WHERE SalesOrder = @Oid AND ISNULL(ReceivableInvoice, 0) = 0", "@Oid", salesOrderOid);
+			if (slips.Rows.Count == 0)
+				return invoiceOids;
+			SalesOrderDR orderDR = new SalesOrderDR(dataAccess.GetDataTable("SELECT * FROM SalesOrder WHERE Oid = @Oid", "@Oid", salesOrderOid));
+			int billTo = orderDR.OverrideBillToReceivableAccount != 0 ? orderDR.OverrideBillToReceivableAccount : orderDR.ReceivableAccount;
+			dataAccess.BeginTransaction();
+			try
+			{
+				dataAccess.ExecuteNonQuery("INSERT INTO ReceivableInvoice (ReceivableAccount, BillToReceivableAccount, SalesOrder, Description, Rounding) VALUES (@A, @B, @S, @D, @R)",
+					"@A", orderDR.ReceivableAccount, "@B", billTo, "@S", salesOrderOid, "@D", description ?? "", "@R", rounding);
+				int invoiceOid = HelperObject.ObjectToInt(dataAccess.ExecuteScalar("SELECT MAX(Oid) FROM ReceivableInvoice"));
+				decimal excluding = 0, tax = 0;
+				System.Collections.Generic.Dictionary<int, decimal> excludingByTax = new System.Collections.Generic.Dictionary<int, decimal>();
+				foreach (DataRow slip in slips.Rows)
+				{
+					int slipOid = HelperObject.ObjectToInt(slip["Oid"]);
+					foreach (DataRow line in dataAccess.GetDataTable("SELECT PL.*, S.Code, S.Description AS StockDescription, S.UnitDescription FROM PackingSlipLine PL LEFT OUTER JOIN Stock S ON S.Oid = PL.Stock WHERE PL.PackingSlip = @Oid", "@Oid", slipOid).Rows)
+					{
+						decimal lineTax = HelperObject.ObjectToDecimal(line["TaxAmount1"]) + HelperObject.ObjectToDecimal(line["TaxAmount2"]) + HelperObject.ObjectToDecimal(line["TaxAmount3"]);
+						decimal lineExcluding = HelperObject.ObjectToDecimal(line["ExcludingTaxAmount"]);
+						dataAccess.ExecuteNonQuery("INSERT INTO ReceivableInvoiceLine (ReceivableInvoice, Stock, Description, Unit, Quantity, Price, DiscountPercent, DiscountedPrice, ExcludingTaxAmount, PackingSlipLine, SalesOrderLine, Tax, TaxAmount, IncludingTaxAmount) " +
+							"VALUES (@I, @St, @De, @U, @Q, @P, @Dp, @Dpr, @E, @Pl, @Sl, @T, @Ta, @Inc)",
+							"@I", invoiceOid, "@St", line["Stock"], "@De", HelperObject.ObjectToString(line["Code"]) + " " + HelperObject.ObjectToString(line["StockDescription"]), "@U", line["UnitDescription"],
+							"@Q", line["Quantity"], "@P", line["Price"], "@Dp", line["DiscountPercent"], "@Dpr", line["DiscountedPrice"], "@E", lineExcluding,
+							"@Pl", line["Oid"], "@Sl", line["SalesOrderLine"], "@T", line["Tax"], "@Ta", lineTax, "@Inc", lineExcluding + lineTax);
+						excluding += lineExcluding;
+						int taxOid = HelperObject.ObjectToInt(line["Tax"]);
+						excludingByTax[taxOid] = (excludingByTax.ContainsKey(taxOid) ? excludingByTax[taxOid] : 0) + lineExcluding;
+					}
+					dataAccess.ExecuteNonQuery("UPDATE PackingSlip SET ReceivableInvoice = @I WHERE Oid = @Oid", "@I", invoiceOid, "@Oid", slipOid);
+				}
+				// Tax is worked on each tax's total, so the lines' rounding differences do not add up.
+				foreach (System.Collections.Generic.KeyValuePair<int, decimal> byTax in excludingByTax)
+				{
+					DataTable taxTable = dataAccess.GetDataTable("SELECT * FROM Tax WHERE Oid = @Oid", "@Oid", byTax.Key);
+					decimal tax1 = 0, tax2 = 0, tax3 = 0;
+					if (taxTable.Rows.Count == 1)
+						new TaxDR(taxTable.Rows[0]).CalculateTax(byTax.Value, ref tax1, ref tax2, ref tax3);
+					tax += tax1 + tax2 + tax3;
+				}
+				decimal including = excluding + tax + rounding;
+				dataAccess.ExecuteNonQuery("INSERT INTO AccountTransaction (Account, TransactionDate, Reference, OurReference, Amount) VALUES (@A, @D, @R, @R, @Amt)",
+					"@A", billTo, "@D", invoiceDate, "@R", "INV" + invoiceOid, "@Amt", including);
+				int transactionOid = HelperObject.ObjectToInt(dataAccess.ExecuteScalar("SELECT MAX(Oid) FROM AccountTransaction"));
+				dataAccess.ExecuteNonQuery("UPDATE ReceivableInvoice SET Code = @C, AccountTransaction = @T, TotalExcludingTax = @E, TaxAmount = @Tx, TotalIncludingTax = @Inc WHERE Oid = @Oid",
+					"@C", "INV" + invoiceOid, "@T", transactionOid, "@E", excluding, "@Tx", tax, "@Inc", including, "@Oid", invoiceOid);
+				dataAccess.ExecuteNonQuery("UPDATE Account SET Balance = Balance + @Amt WHERE Oid = @A", "@Amt", including, "@A", billTo);
+				dataAccess.Commit();
+				invoiceOids.Add(invoiceOid);
+			}
+			catch
+			{
+				dataAccess.Rollback();
+				throw;
+			}
+			SetSalesOrderStatusFromDatabase(salesOrderOid);
+			return invoiceOids;
+		}
+}
 }

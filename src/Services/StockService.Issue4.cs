@@ -5,11 +5,6 @@ namespace Veldazo
 {
 	public partial class StockService
 	{
-		/// <summary>Saves the stock item with its supplier links and barcodes, and returns it read back.</summary>
-		public DataSet SetStockDataSet(DataSet dataSet)
-		{
-			return SetStockDataSetNoAuditRequired(dataSet);
-		}
 
 		/// <summary>
 		/// Saves the Stock row (a new one gets its Oid) and the rows of its child tables (PayableStock,

@@ -4,11 +4,11 @@ namespace Veldazo
 	{
 		ClientPickup = 1,
 		Delivered = Standard,
-		InPersonCollection = ClientPickup,
+		InPersonCollection = 5,
 		Split = 2,
 		Standard = 0,
 		UrgentOurTruck = 3,
 		UrgentSupplierTruck = 4,
-		WillCollect = ClientPickup,
+		WillCollect = 6,
 	}
 }
