@@ -16,6 +16,7 @@ namespace Veldazo.Tests
 		public StockTests()
 		{
 			TestDatabase.Start();
+			ClientApplicationManager.Instance.NationalStockFactory = ClientApplicationManager.OpenNationalStockDatabase(TempFile(".db"));
 			stockService = ClientApplicationManager.Instance.Factory.GetStockService();
 		}
 
@@ -308,10 +309,10 @@ namespace Veldazo.Tests
 		public void B11_KitExportWritesEachComponentWithItsCostInLocalCurrency()
 		{
 			int kit = AddStock("KIT", "Kit", 30m), part = AddStock("PART", "Part", 10m);
-			TestDatabase.Execute("INSERT INTO Currency (Oid, Code) VALUES (1, 'USD')");
-			TestDatabase.Execute("INSERT INTO CurrencyExchangeRate (Currency, [Date], Rate) VALUES (1, @Date, 0.5)", "@Date", DateTime.Today);
+			TestDatabase.Execute("INSERT INTO Currency (Oid, Code) VALUES (2, 'USD')");
+			TestDatabase.Execute("INSERT INTO CurrencyExchangeRate (Currency, [Date], Rate, RateDate, ExchangeRate) VALUES (2, @Date, 0.5, @Date, 0.5)", "@Date", DateTime.Today);
 			TestDatabase.Execute("INSERT INTO Entity (Oid, Code) VALUES (1, 'ACME')");
-			TestDatabase.Execute("INSERT INTO Account (Oid, Code, MainEntity, Currency) VALUES (1, 'ACME', 1, 1)");
+			TestDatabase.Execute("INSERT INTO Account (Oid, Code, MainEntity, Currency) VALUES (1, 'ACME', 1, 2)");
 			TestDatabase.Execute("UPDATE Stock SET IsKit = 1 WHERE Oid = @Oid", "@Oid", kit);
 			TestDatabase.Execute("UPDATE Stock SET PreferredPayableAccount = 1, LastPurchaseCostPrice = 4 WHERE Oid = @Oid", "@Oid", part);
 			TestDatabase.Execute("INSERT INTO StockComponent (Stock, Component, Quantity) VALUES (@Kit, @Part, 3)", "@Kit", kit, "@Part", part);
@@ -337,7 +338,7 @@ namespace Veldazo.Tests
 			file.Text = TempFile(".csv", "BranchCode,StockCode,ReorderLevel,ReorderQuantity\r\nHO,RO,5,10\r\nHO,NOSUCH,-1,2\r\n");
 			List<string> errors = null;
 			AnswerNextDialog(DialogResult.OK, dialog => errors = ((DataTable)Field<DataGridView>(dialog, "dataGridViewBase1").DataSource)
-				.Rows.Cast<DataRow>().Select(r => (string)r["ErrorText"]).ToList());
+				.Rows.Cast<DataRow>().Select(r => (string)r["Message"]).ToList());
 			form.HandleAccept();
 			Assert.Equal(new[] { "Line 3 Reorder Level is less than zero", "Line 3 Stock Code [NOSUCH] is invalid" }, errors);
 			Assert.Equal("Errors found.  Processing aborted", form.StatusStripText);

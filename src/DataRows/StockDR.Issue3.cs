@@ -17,12 +17,12 @@ namespace Veldazo
 		public enumStockControl StockControl { get { return (enumStockControl)GetInt("StockControl"); } set { SetValue("StockControl", value); } }
 		public enumStockPolicy StockPolicy { get { return (enumStockPolicy)GetInt("StockPolicy"); } set { SetValue("StockPolicy", value); } }
 
-		/// <summary>Brand, description and manufacturer's marking, as the browse's query joins them.</summary>
+		/// <summary>Brand, description and manufacturer's marking; a query's row without them carries it as a column.</summary>
 		public string FullDescription
 		{
 			get
 			{
-				if (Row.Table.Columns.Contains("FullDescription"))
+				if (!Row.Table.Columns.Contains("DescriptionLineOne"))
 					return GetString("FullDescription");
 				return HelperString.AddWithSpace(HelperString.AddWithSpace(GetString("Brand"), DescriptionLineOne), GetString("ManufactureMarking")).Trim();
 			}

@@ -83,7 +83,8 @@ namespace Veldazo
 			DataRow row = stockDR.Row;
 			if (row.RowState == DataRowState.Added || !Equals(row["SellingPrice", DataRowVersion.Original], row["SellingPrice"]))
 				row["LastSellingPriceChangeDate"] = DateTime.Today;
-			row["Description"] = stockDR.FullDescription;
+			row["Description"] = row["FullDescription"] = stockDR.FullDescription;
+			row["CodeAndFullDescription"] = stockDR.Code + " " + stockDR.FullDescription;
 			row["LastSignificantChangeDateTime"] = DateTime.Now;
 			dataAccess.BeginTransaction();
 			try
@@ -249,8 +250,8 @@ namespace Veldazo
 				decimal oldCost = HelperObject.ObjectToDecimal(stockBranch["CurrentAverageCost"]);
 				decimal newQuantity = isQuantity ? quantity : oldQuantity;
 				decimal newCost = isAverageCost ? averageCost : oldCost;
-				dataAccess.ExecuteNonQuery("INSERT INTO StockAdjustment (Stock, Branch, AdjustmentDate, Reason, [User], OldQuantity, NewQuantity, OldAverageCost, NewAverageCost) "
-					+ "VALUES (@Stock, @Branch, @Date, @Reason, @User, @OldQuantity, @NewQuantity, @OldCost, @NewCost)", "@Stock", stockOid, "@Branch", branchOid,
+				dataAccess.ExecuteNonQuery("INSERT INTO StockAdjustment (Stock, Branch, StockBranch, AdjustmentDate, Reason, [User], OldQuantity, NewQuantity, OldAverageCost, NewAverageCost) "
+					+ "VALUES (@Stock, @Branch, @StockBranch, @Date, @Reason, @User, @OldQuantity, @NewQuantity, @OldCost, @NewCost)", "@Stock", stockOid, "@Branch", branchOid, "@StockBranch", stockBranch["Oid"],
 					"@Date", date, "@Reason", reason, "@User", ClientApplicationManager.Instance.UserOid, "@OldQuantity", oldQuantity, "@NewQuantity", newQuantity, "@OldCost", oldCost, "@NewCost", newCost);
 				if (newQuantity != oldQuantity)
 					dataAccess.ExecuteNonQuery("INSERT INTO StockBranchMonth (StockBranch, GLMonthEndDate, ChangedQuantity) VALUES (@StockBranch, @Month, @Changed)",
@@ -319,8 +320,8 @@ namespace Veldazo
 						dataAccess.ExecuteNonQuery("UPDATE StockBranch SET OnHand = 0 WHERE Oid = @Oid", "@Oid", row["Oid"]);
 						dataAccess.ExecuteNonQuery("INSERT INTO StockBranchMonth (StockBranch, GLMonthEndDate, ChangedQuantity) VALUES (@StockBranch, @Month, @Changed)",
 							"@StockBranch", row["Oid"], "@Month", HelperDate.GetMonthEndDate(DateTime.Today), "@Changed", -onHand);
-						dataAccess.ExecuteNonQuery("INSERT INTO StockAdjustment (Stock, Branch, AdjustmentDate, Reason, [User], OldQuantity, NewQuantity) "
-							+ "VALUES (@Stock, @Branch, @Date, @Reason, @User, @OldQuantity, 0)", "@Stock", row["Stock"], "@Branch", branchOid,
+						dataAccess.ExecuteNonQuery("INSERT INTO StockAdjustment (Stock, Branch, StockBranch, AdjustmentDate, Reason, [User], OldQuantity, NewQuantity) "
+							+ "VALUES (@Stock, @Branch, @StockBranch, @Date, @Reason, @User, @OldQuantity, 0)", "@Stock", row["Stock"], "@Branch", branchOid, "@StockBranch", row["Oid"],
 							"@Date", DateTime.Today, "@Reason", "Branch clearance " + mode, "@User", userOid, "@OldQuantity", onHand);
 						dataAccess.ExecuteNonQuery("UPDATE Stock SET OnHand = (SELECT SUM(OnHand) FROM StockBranch WHERE Stock = @Oid) WHERE Oid = @Oid", "@Oid", row["Stock"]);
 					}
