@@ -101,7 +101,7 @@ namespace Veldazo
 			listBox_Barcodes.Items.Clear();
 			if (stockLookUp1.IntValue == 0)
 				return;
-			DataSet dataSet = ClientApplicationManager.Instance.Factory.GetStockService().GetStockDataSet(false, stockLookUp1.IntValue, false, true, false, false, false, false, false, false);
+			DataSet dataSet = ClientApplicationManager.Instance.Factory.GetStockService().GetStockDataSet(false, stockLookUp1.IntValue, false, false, false, false, false, false, false, true);
 			foreach (DataRow row in dataSet.Tables["StockBarcode"].Rows)
 				listBox_Barcodes.Items.Add(row["Code"]);
 		}

@@ -23,11 +23,11 @@ namespace Veldazo
 
 		/// <summary>
 		/// The Stock table with the item of that Oid and, as asked, its SecurityCrud table and the tables of its
-		/// branches, barcodes, kit components, suppliers' and customers' codes, bin locations, adjustments and lists.
+		/// branches, bin locations, customers' codes, kit components, lists, suppliers' codes, adjustments and barcodes.
 		/// </summary>
-		public DataSet GetStockDataSet(bool includeSecurityCrud, int oid, bool includeStockBranch, bool includeStockBarcode,
-			bool includeStockComponent, bool includePayableStock, bool includeReceivableStock, bool includeStockBranchBinLocation,
-			bool includeStockAdjustment, bool includeStockListItem)
+		public DataSet GetStockDataSet(bool includeSecurityCrud, int oid, bool includeStockBranch, bool includeStockBranchBinLocation,
+			bool includeReceivableStock, bool includeStockComponent, bool includeStockListItem, bool includePayableStock,
+			bool includeStockAdjustment, bool includeStockBarcode)
 		{
 			DataSet dataSet = new DataSet();
 			dataAccess.FillTable(dataSet, "Stock", "SELECT * FROM Stock WHERE Oid = @Oid", "@Oid", oid);
@@ -66,8 +66,8 @@ namespace Veldazo
 		}
 
 		/// <summary>
-		/// Saves the item (a new one gets its Oid) with its barcodes and branch reorder settings, when the DataSet holds
-		/// them, and returns it read back with all its tables.
+		/// Saves the item (a new one gets its Oid) with the rows of its child tables the DataSet holds (barcodes, branch
+		/// settings, supplier links, ...) and returns it read back with all its tables.
 		/// </summary>
 		public DataSet SetStockDataSet(DataSet dataSet)
 		{
@@ -91,17 +91,16 @@ namespace Veldazo
 			{
 				MarkNewRowsAdded(dataSet.Tables["Stock"]);
 				dataAccess.SaveTable(dataSet.Tables["Stock"], "Stock");
-				foreach (string child in new string[] { "StockBarcode", "StockBranch" })
+				foreach (DataTable table in dataSet.Tables)
 				{
-					DataTable table = dataSet.Tables[child];
-					if (table == null)
+					if (table.TableName == "Stock" || !table.Columns.Contains("Stock") || !dataAccess.GetColumnNames(table.TableName).Contains("Stock"))
 						continue;
 					foreach (DataRow childRow in table.Select("", "", DataViewRowState.Added))
-						if (child == "StockBarcode" && string.IsNullOrEmpty(HelperObject.ObjectToString(childRow["Code"]).Trim()))
+						if (table.TableName == "StockBarcode" && string.IsNullOrEmpty(HelperObject.ObjectToString(childRow["Code"]).Trim()))
 							table.Rows.Remove(childRow);
 						else
 							childRow["Stock"] = stockDR.Oid;
-					dataAccess.SaveTable(table, child);
+					dataAccess.SaveTable(table, table.TableName);
 				}
 				dataAccess.Commit();
 			}
@@ -148,7 +147,7 @@ namespace Veldazo
 		/// <summary>An HTML page of the item's details, prices, branch quantities and barcodes.</summary>
 		public string GetStockSummaryHtml(int oid)
 		{
-			DataSet dataSet = GetStockDataSet(false, oid, true, true, false, false, false, false, false, false);
+			DataSet dataSet = GetStockDataSet(false, oid, true, false, false, false, false, false, false, true);
 			DataRow stock = dataSet.Tables["Stock"].Rows[0];
 			StringBuilder html = new StringBuilder("<html><body>");
 			html.Append("<h2>" + WebUtility.HtmlEncode(stock["Code"] + " - " + new StockDR(stock).FullDescription) + "</h2><table>");
