@@ -401,7 +401,7 @@ namespace Veldazo.Tests
 			slips.Rows[0].Selected = true;
 			slips.CurrentCell = slips.Rows[0].Cells[0];
 			TestDatabase.Call(form, "button_PrintPackingSlip_Click_1", form, EventArgs.Empty);
-			Assert.Contains("1001-1", NewestPrint("PackingSlipReport"));
+			Assert.Contains(TestDatabase.Scalar("SELECT Code FROM SalesOrder") + "-1", NewestPrint("PackingSlipReport"));
 			TestDatabase.Call(form, "button_PrintSalesOrderInvoice_Click", form, EventArgs.Empty);
 			Assert.Contains("126.5", NewestPrint("SalesOrderInvoiceReport"));
 		}
@@ -470,6 +470,7 @@ namespace Veldazo.Tests
 		public void TaxIsWorkedOnTheTotalSoTheOrderAndItsInvoiceAgree()
 		{
 			TestDatabase.Execute("UPDATE Stock SET SellingPrice = 0.10");
+			TestDatabase.Execute("UPDATE ReceivableManager SET LowMarginThreshold = 0");
 			SalesOrderEdit form = NewOrderFromBrowse();
 			TestDatabase.Field<ReceivableAccountLookUp>(form, "receivableAccountLookUp_ReceivableAccount").IntValue = Account;
 			TestDatabase.Call(form, "receivableAccountLookUp_ReceivableAccount_Leave_1", form, EventArgs.Empty);
@@ -522,7 +523,7 @@ namespace Veldazo.Tests
 				TestDatabase.Call(form, "button_SendConsolidatedPackingSlips_Click", form, EventArgs.Empty);
 				TestDatabase.Call(form, "button_SendInvoice_Click", form, EventArgs.Empty);
 				Assert.Equal(2, sink.Mails.Count);
-				Assert.Contains("Consolidated Packing Slip for Sales Order 1001", sink.Mails[0]);
+				Assert.Contains("Consolidated Packing Slip for Sales Order " + TestDatabase.Scalar("SELECT Code FROM SalesOrder"), sink.Mails[0]);
 				Assert.Contains("Subject: Invoice", sink.Mails[1]);
 			}
 		}
@@ -542,7 +543,7 @@ namespace Veldazo.Tests
 					else if (control is DateEdit)
 						((DateEdit)control).DateTimeValue = DateTime.Today;
 					else if (control is UpperCaseEdit)
-						((UpperCaseEdit)control).Text = "1001";
+						((UpperCaseEdit)control).Text = "S000001";
 					else if (control is StockLookUp || control is StaffLookup || control is BranchLookUp)
 						((LookUp)control).IntValue = 1;
 				}
