@@ -507,7 +507,9 @@ namespace Veldazo.Tests
 		{
 			TestDatabase.Execute("INSERT INTO SalesOrder (Oid, Code, ReceivableAccount, PackingSlipStatus, Status) VALUES (1, 'S1', 10, @Logged, @Open)",
 				"@Logged", (int)enumPackingSlipStatus.LOGGED, "@Open", (int)enumSalesOrderStatus.Open);
-			TestDatabase.Execute("INSERT INTO SalesOrderLine (SalesOrder, Stock, Quantity, Price, DiscountPercent) VALUES (1, 1, 2, 10, 10)");
+			TestDatabase.Execute("INSERT INTO SalesOrderLine (Oid, SalesOrder, Stock, Quantity, Price, DiscountPercent) VALUES (1, 1, 1, 2, 10, 10)");
+			TestDatabase.Execute("INSERT INTO PackingSlip (Oid, SalesOrder, PackingSlipNo) VALUES (1, 1, 1)");
+			TestDatabase.Execute("INSERT INTO PackingSlipLine (PackingSlip, SalesOrderLine, Stock, Quantity, Price, DiscountPercent, DiscountedPrice, ExcludingTaxAmount) VALUES (1, 1, 1, 2, 10, 10, 9, 18)");
 			ReceivableAccountEdit form = new ReceivableAccountEdit();
 			form.DataSet = receivableService.GetReceivableAccountDataSet(true, 10, false, true);
 			form.Show();
@@ -520,7 +522,7 @@ namespace Veldazo.Tests
 				Assert.Contains("Debits 18.00", TestDatabase.Field<Label>(TestDatabase.Field<AccountTransactionAllocateUserControl>(form, "accountTransactionAllocateUserControl1"), "label_Totals").Text);
 				TestDatabase.Call(form, "button_TransportInvoices_Click", null, EventArgs.Empty);
 				Assert.Equal(0, Count("SELECT COUNT(*) FROM ReceivableInvoice WHERE InvoiceDeliveredDateTime IS NULL"));
-				TestDatabase.Execute("UPDATE SalesOrderLine SET SomeInvoiced = 0");
+				TestDatabase.Execute("UPDATE PackingSlip SET ReceivableInvoice = NULL");
 				receivableService.SalesOrderInvoiceOutstandingPackingSlips(1, "", 0, DateTime.MinValue);
 				TestDatabase.Execute("INSERT INTO ContactPoint (Oid, Entity, Type, DeliveryAddress) VALUES (7, 1, @Email, 'accounts@acme.example')", "@Email", (int)enumContactPointType.Email);
 				form.DataSet.Tables["ReceivableAccount"].Rows[0]["InvoiceContactPoint"] = 7;

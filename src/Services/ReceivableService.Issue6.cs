@@ -256,16 +256,19 @@ namespace Veldazo
 		public ArrayList SalesOrderInvoiceOutstandingPackingSlips(int salesOrderOid, string description, decimal rounding, DateTime invoiceDate)
 		{
 			ArrayList invoiceOids = new ArrayList();
-			DataTable slips = dataAccess.GetDataTable("SELECT Oid FROM PackingSlip WHERE SalesOrder = @Oid AND ISNULL(ReceivableInvoice, 0) = 0", "@Oid", salesOrderOid);
+			DataTable slips = dataAccess.GetDataTable("SELECT Oid, PackingSlipNo FROM PackingSlip WHERE SalesOrder = @Oid AND ISNULL(ReceivableInvoice, 0) = 0", "@Oid", salesOrderOid);
 			if (slips.Rows.Count == 0)
 				return invoiceOids;
 			SalesOrderDR orderDR = new SalesOrderDR(dataAccess.GetDataTable("SELECT * FROM SalesOrder WHERE Oid = @Oid", "@Oid", salesOrderOid));
 			int billTo = orderDR.OverrideBillToReceivableAccount != 0 ? orderDR.OverrideBillToReceivableAccount : orderDR.ReceivableAccount;
+			if (invoiceDate == DateTime.MinValue)
+				invoiceDate = DateTime.Today;
+			string packingSlipNos = "";
 			dataAccess.BeginTransaction();
 			try
 			{
-				dataAccess.ExecuteNonQuery("INSERT INTO ReceivableInvoice (ReceivableAccount, BillToReceivableAccount, SalesOrder, Description, Rounding) VALUES (@A, @B, @S, @D, @R)",
-					"@A", orderDR.ReceivableAccount, "@B", billTo, "@S", salesOrderOid, "@D", description ?? "", "@R", rounding);
+				dataAccess.ExecuteNonQuery("INSERT INTO ReceivableInvoice (ReceivableAccount, BillToReceivableAccount, SalesOrder, Description, Rounding, InvoiceDate, Branch, Staff) VALUES (@A, @B, @S, @D, @R, @Date, @Br, @St)",
+					"@A", orderDR.ReceivableAccount, "@B", billTo, "@S", salesOrderOid, "@D", description ?? "", "@R", rounding, "@Date", invoiceDate, "@Br", orderDR.Branch, "@St", ClientApplicationManager.Instance.StaffOid);
 				int invoiceOid = HelperObject.ObjectToInt(dataAccess.ExecuteScalar("SELECT MAX(Oid) FROM ReceivableInvoice"));
 				decimal excluding = 0, tax = 0;
 				System.Collections.Generic.Dictionary<int, decimal> excludingByTax = new System.Collections.Generic.Dictionary<int, decimal>();
@@ -284,7 +287,9 @@ namespace Veldazo
 						excluding += lineExcluding;
 						int taxOid = HelperObject.ObjectToInt(line["Tax"]);
 						excludingByTax[taxOid] = (excludingByTax.ContainsKey(taxOid) ? excludingByTax[taxOid] : 0) + lineExcluding;
+						dataAccess.ExecuteNonQuery("UPDATE SalesOrderLine SET SomeInvoiced = 1 WHERE Oid = @Oid", "@Oid", line["SalesOrderLine"]);
 					}
+					packingSlipNos += (packingSlipNos == "" ? "" : ", ") + orderDR.Code + "-" + slip["PackingSlipNo"];
 					dataAccess.ExecuteNonQuery("UPDATE PackingSlip SET ReceivableInvoice = @I WHERE Oid = @Oid", "@I", invoiceOid, "@Oid", slipOid);
 				}
 				// Tax is worked on each tax's total, so the lines' rounding differences do not add up.
@@ -297,11 +302,11 @@ namespace Veldazo
 					tax += tax1 + tax2 + tax3;
 				}
 				decimal including = excluding + tax + rounding;
-				dataAccess.ExecuteNonQuery("INSERT INTO AccountTransaction (Account, TransactionDate, Reference, OurReference, Amount) VALUES (@A, @D, @R, @R, @Amt)",
-					"@A", billTo, "@D", invoiceDate, "@R", "INV" + invoiceOid, "@Amt", including);
+				dataAccess.ExecuteNonQuery("INSERT INTO AccountTransaction (Account, TransactionDate, Reference, OurReference, Amount, UnallocatedAmount, TaxAmount) VALUES (@A, @D, @R, @R, @Amt, @Amt, @Tx)",
+					"@A", billTo, "@D", invoiceDate, "@R", "INV" + invoiceOid, "@Amt", including, "@Tx", tax);
 				int transactionOid = HelperObject.ObjectToInt(dataAccess.ExecuteScalar("SELECT MAX(Oid) FROM AccountTransaction"));
-				dataAccess.ExecuteNonQuery("UPDATE ReceivableInvoice SET Code = @C, AccountTransaction = @T, TotalExcludingTax = @E, TaxAmount = @Tx, TotalIncludingTax = @Inc WHERE Oid = @Oid",
-					"@C", "INV" + invoiceOid, "@T", transactionOid, "@E", excluding, "@Tx", tax, "@Inc", including, "@Oid", invoiceOid);
+				dataAccess.ExecuteNonQuery("UPDATE ReceivableInvoice SET Code = @C, AccountTransaction = @T, TotalExcludingTax = @E, TaxAmount = @Tx, TotalIncludingTax = @Inc, Amount = @Inc, PackingSlipNos = @Nos WHERE Oid = @Oid",
+					"@C", "INV" + invoiceOid, "@T", transactionOid, "@E", excluding, "@Tx", tax, "@Inc", including, "@Nos", packingSlipNos, "@Oid", invoiceOid);
 				dataAccess.ExecuteNonQuery("UPDATE Account SET Balance = Balance + @Amt WHERE Oid = @A", "@Amt", including, "@A", billTo);
 				dataAccess.Commit();
 				invoiceOids.Add(invoiceOid);
