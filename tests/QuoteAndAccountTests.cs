@@ -364,7 +364,7 @@ namespace Veldazo.Tests
 		{
 			int oid = MakeQuote();
 			TestDatabase.Execute("INSERT INTO SalesOrder (Oid, Code, ReceivableAccount) VALUES (5, 'S5', 10)");
-			TestDatabase.Execute("INSERT INTO SalesOrderLine (SalesOrder, SortOrder, Stock, Quantity, Price) VALUES (5, 10, 1, 1, 10)");
+			TestDatabase.Execute("INSERT INTO SalesOrderLine (SalesOrder, SortOrder, Stock, Quantity, Price, Tax) VALUES (5, 10, 1, 1, 10, 1)");
 			SalesQuoteEdit form = OpenQuote(oid);
 			TestDatabase.Field<SalesOrderLookUp>(form, "salesOrderLookUp1").IntValue = 5;
 			TestDatabase.Call(form, "button_CopyToSalesOrder_Click", null, EventArgs.Empty);

@@ -13,7 +13,14 @@ namespace Veldazo
 		public SalesOrderDR(DataSet dataSet) : base(dataSet, TableName) { }
 		public SalesOrderDR(DataTable table) : base(table) { }
 
-		public static DataSet ConstructDataSet() { DataSet dataSet = ConstructDataSet(TableName); dataSet.Tables.Add(GetColumnDefinitions("SalesOrderLine").Clone()); return dataSet; }
+		/// <summary>A new order with empty SalesOrderLine (display columns too) and PackingSlip tables, as the order browse makes one.</summary>
+		public static DataSet ConstructDataSet()
+		{
+			DataSet dataSet = ConstructDataSet(TableName);
+			SalesOrderLineDR.AddNonDBColumnsToTable(dataSet.Tables.Add(SalesOrderLineDR.TableName));
+			dataSet.Tables.Add(PackingSlipDR.DBColumnDefinitions.Clone());
+			return dataSet;
+		}
 		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
 	}
 }
