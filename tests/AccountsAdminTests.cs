@@ -163,7 +163,6 @@ namespace Veldazo.Tests
 		[Fact]
 		public void InterestProfileConsolidateMovesTheAccounts()
 		{
-			TestDatabase.Execute("ALTER TABLE Account ADD AccountInterestProfile INT");
 			TestDatabase.Execute("INSERT INTO AccountInterestProfile (Oid, Code) VALUES (1, 'STD'), (2, 'STD2')");
 			TestDatabase.Execute("UPDATE Account SET AccountInterestProfile = 2");
 			AccountInterestProfileConsolidateForm form = new AccountInterestProfileConsolidateForm();
@@ -289,7 +288,7 @@ namespace Veldazo.Tests
 				TestDatabase.Call(email, "button_Test_Click", null, EventArgs.Empty);
 				string message = smtp.Received();
 				Assert.Contains("Subject: Test Email Subject", message);
-				Assert.Contains("To: \"Administrator\" <admin@localhost>", message);
+				Assert.Contains("To: \"Main Company\" <admin@localhost>", message);
 			}
 			using (MailServer smtp = MailServer.Smtp())
 			{

@@ -24,10 +24,10 @@ namespace Veldazo
 		public DateTime TransactionDate { get { return GetDateTime("TransactionDate"); } set { SetValue("TransactionDate", value); } }
 		public int CreatedAccountTransaction { get { return GetInt("CreatedAccountTransaction"); } set { SetValue("CreatedAccountTransaction", value); } }
 
-		/// <summary>The account code shown beside each analysis row.</summary>
+		/// <summary>The account shown beside each analysis row.</summary>
 		public static void AddNonDBColumnsToTable(DataTable table)
 		{
-			AddColumnToTable(table, "AccountCode", typeof(string));
+			AddColumnToTable(table, "AccountDescription", typeof(string));
 		}
 	}
 }

@@ -21,9 +21,7 @@ namespace Veldazo
 		public DataSet GetAccountDataSet(string code)
 		{
 			object oid = dataAccess.ExecuteScalar("SELECT Oid FROM Account WHERE Code = @Code", "@Code", code);
-			if (oid == null || oid is DBNull)
-				throw new Exception("Account code " + code + " is not found");
-			return GetAccountDataSet(HelperObject.ObjectToInt(oid));
+			return oid == null || oid is DBNull ? null : GetAccountDataSet(HelperObject.ObjectToInt(oid));
 		}
 	}
 }

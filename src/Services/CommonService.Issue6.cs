@@ -20,6 +20,8 @@ namespace Veldazo
 			dataAccess.FillTable(dataSet, "Staff", "SELECT * FROM Staff WHERE Oid = @Oid", "@Oid", oid);
 			if (dataSet.Tables["Staff"].Rows.Count == 0)
 				throw new Exception("Staff member " + oid + " no longer exists");
+			if (b1)
+				dataAccess.FillTable(dataSet, "PayStandard", "SELECT * FROM PayStandard WHERE Staff = @Oid", "@Oid", oid);
 			return dataSet;
 		}
 
