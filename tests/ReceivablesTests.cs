@@ -45,7 +45,7 @@ namespace Veldazo.Tests
 		{
 			TestDatabase.Execute("INSERT INTO AccountTransaction (Oid, Account, TransactionDate, OurReference, YourReference, Amount, TaxAmount) VALUES (@Oid, @Account, @Date, @Ref, @YourRef, @Amount, @Tax)",
 				"@Oid", oid, "@Account", account, "@Date", date, "@Ref", reference, "@YourRef", yourReference, "@Amount", amount, "@Tax", tax);
-			TestDatabase.Execute("INSERT INTO ReceivableInvoice (Oid, ReceivableAccount, BillToReceivableAccount, Branch, AccountTransaction) VALUES (@Oid, @Account, @Account, 1, @Oid)", "@Oid", oid, "@Account", account);
+			TestDatabase.Execute("INSERT INTO ReceivableInvoice (Oid, Code, ReceivableAccount, BillToReceivableAccount, Branch, AccountTransaction) VALUES (@Oid, @Ref, @Account, @Account, 1, @Oid)", "@Oid", oid, "@Ref", reference, "@Account", account);
 			TestDatabase.Execute("INSERT INTO ReceivableInvoiceLine (ReceivableInvoice, Stock, Description, Quantity, Price, DiscountedPrice, ExcludingTaxAmount, CostPrice) VALUES (@Oid, @Stock, 'Line', @Qty, @Price, @Price, @Amount, @Cost)",
 				"@Oid", oid, "@Stock", stock, "@Qty", quantity, "@Price", price, "@Amount", quantity * price, "@Cost", cost);
 		}
@@ -207,7 +207,7 @@ namespace Veldazo.Tests
 				LLErrorDisplayDialog dialog = Application.OpenForms.OfType<LLErrorDisplayDialog>().FirstOrDefault();
 				if (dialog == null)
 					return;
-				shown = string.Join("\n", dialog.Controls.OfType<ListBox>().Single().Items.Cast<object>());
+				shown = string.Join("\n", ((DataTable)TestDatabase.Field<DataGridViewBase>(dialog, "dataGridViewBase1").DataSource).Rows.Cast<DataRow>().Select(r => r["Message"]));
 				timer.Stop();
 				dialog.Close();
 			};
