@@ -4,9 +4,9 @@ namespace Veldazo
 {
 	public partial class PurchaseOrderLineDR
 	{
-		public decimal DiscountPercent { get { return GetDecimal("DiscountPercent"); } set { SetValue("DiscountPercent", value); } }
-		public decimal Price { get { return GetDecimal("Price"); } set { SetValue("Price", value); } }
-		public decimal Quantity { get { return GetDecimal("Quantity"); } set { SetValue("Quantity", value); } }
+		public decimal DiscountPercent { get { return GetDecimal("DiscountPercent"); } set { SetValue("DiscountPercent", value); SetAmounts(); } }
+		public decimal Price { get { return GetDecimal("Price"); } set { SetValue("Price", value); SetAmounts(); } }
+		public decimal Quantity { get { return GetDecimal("Quantity"); } set { SetValue("Quantity", value); SetAmounts(); } }
 		public decimal ReceivableDiscountPercent { get { return GetDecimal("ReceivableDiscountPercent"); } set { SetValue("ReceivableDiscountPercent", value); } }
 		public decimal ReceivableMargin { get { return GetDecimal("ReceivableMargin"); } set { SetValue("ReceivableMargin", value); } }
 		public decimal ReceivablePrice { get { return GetDecimal("ReceivablePrice"); } set { SetValue("ReceivablePrice", value); } }
@@ -25,6 +25,8 @@ namespace Veldazo
 		public void SetTax(TaxDR taxDR)
 		{
 			SetValue("Tax", taxDR.Oid);
+			SetValue("TaxPercent", taxDR.CombinedTaxPercent);
+			SetAmounts();
 		}
 	}
 }

@@ -61,7 +61,7 @@ namespace Veldazo.Report
 			DataRow dn = dataSet.Tables["DeliveryNote"].Rows[0];
 			DataTable lines = dataSet.Tables["DeliveryNoteLine"];
 			foreach (string column in new[] { "HeaderText", "ReturnText", "Description" })
-				lines.Columns.Add(column, typeof(string));
+				VeldazoDR.AddColumnToTable(lines, column, typeof(string));
 			lines.Columns.Add("Amount", typeof(decimal));
 			bool isReturn = HelperObject.ObjectToBool(dn["IsGoodsReturnNote"]);
 			foreach (DataRow row in lines.Rows)

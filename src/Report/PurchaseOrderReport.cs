@@ -72,7 +72,7 @@ namespace Veldazo.Report
 			DataTable lines = dataAccess.GetDataTable("SELECT POL.*, S.Code AS StockCode, S.Description AS StockDescription FROM PurchaseOrderLine POL " +
 				"LEFT OUTER JOIN Stock S ON S.Oid = POL.Stock WHERE POL.PurchaseOrder = @Oid ORDER BY POL.SortOrder", "@Oid", purchaseOrderOid);
 			foreach (string column in new[] { "Supplier", "OrderDateText", "DeliveryText", "SupplierNotesHeader", "Description", "BranchDescription" })
-				lines.Columns.Add(column, typeof(string));
+				VeldazoDR.AddColumnToTable(lines, column, typeof(string));
 			foreach (DataRow row in lines.Rows)
 			{
 				row["Supplier"] = "To: " + po["SupplierCode"] + " " + po["SupplierDescription"] + "   Attention: " + po["ContactPointDescription"];

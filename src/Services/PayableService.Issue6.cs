@@ -37,34 +37,37 @@ namespace Veldazo
 			dataAccess.FillTable(dataSet, "PurchaseOrder", "SELECT * FROM PurchaseOrder WHERE Oid = @Oid", "@Oid", oid);
 			if (dataSet.Tables["PurchaseOrder"].Rows.Count == 0)
 				throw new Exception("Purchase order " + oid + " no longer exists");
-			dataAccess.FillTable(dataSet, "PurchaseOrderLine", "SELECT POL.*, S.Code AS StockCode, S.StockControl AS StockStockControl FROM PurchaseOrderLine POL LEFT OUTER JOIN Stock S ON S.Oid = POL.Stock WHERE POL.PurchaseOrder = @Oid ORDER BY POL.SortOrder", "@Oid", oid);
+			dataAccess.FillTable(dataSet, "PurchaseOrderLine", "SELECT POL.*, S.Code AS StockCode, S.StockControl AS StockStockControl, S.Code + ' ' + ISNULL(S.Description, '') + ' ' + ISNULL(POL.SupplierNotes, '') AS StockCodeDescriptionAndSupplierNotes FROM PurchaseOrderLine POL LEFT OUTER JOIN Stock S ON S.Oid = POL.Stock WHERE POL.PurchaseOrder = @Oid ORDER BY POL.SortOrder", "@Oid", oid);
+			dataAccess.FillTable(dataSet, "DeliveryNote", "SELECT DN.*, B.Code AS BranchCode, S.Description AS StaffDescription FROM DeliveryNote DN LEFT OUTER JOIN Branch B ON B.Oid = DN.Branch LEFT OUTER JOIN Staff S ON S.Oid = DN.ReceivedInByStaff WHERE DN.PurchaseOrder = @Oid ORDER BY DN.Oid", "@Oid", oid);
 			dataAccess.FillTable(dataSet, "PurchaseOrderLineAllocation", "SELECT POLA.* FROM PurchaseOrderLineAllocation POLA INNER JOIN PurchaseOrderLine POL ON POL.Oid = POLA.PurchaseOrderLine WHERE POL.PurchaseOrder = @Oid", "@Oid", oid);
 			return dataSet;
 		}
 
-		/// <summary>Saves the order, its lines (discounted prices, total) and their sales-order allocations; returns it read back.</summary>
+		/// <summary>Saves the order, its lines (amounts, totals) and their sales-order allocations; returns the DataSet with the new Oids.</summary>
 		public DataSet SetPurchaseOrderDataSet(DataSet dataSet)
 		{
 			PurchaseOrderDR orderDR = new PurchaseOrderDR(dataSet);
 			if (orderDR.PayableAccount == 0)
 				throw new Exception("A supplier must be entered");
-			decimal total = 0;
+			decimal total = 0, including = 0;
 			foreach (DataRow row in dataSet.Tables["PurchaseOrderLine"].Rows)
 			{
 				if (row.RowState == DataRowState.Deleted)
 					continue;
 				PurchaseOrderLineDR lineDR = new PurchaseOrderLineDR(row);
-				lineDR.DiscountedPrice = decimal.Round(lineDR.Price * (100 - lineDR.DiscountPercent) / 100, 4);
-				total += decimal.Round(lineDR.DiscountedPrice * lineDR.Quantity, 2);
+				lineDR.SetAmounts();
+				total += lineDR.ExcludingTaxAmount;
+				including += lineDR.IncludingTaxAmount;
 			}
 			orderDR.TotalExcludingTaxAmount = total;
+			orderDR.Row["TotalIncludingTaxAmount"] = including;
 			foreach (DataTable table in dataSet.Tables)
 				ReceivableService.PrepareRowsForSave(table);
 			dataAccess.BeginTransaction();
 			try
 			{
 				if (orderDR.Oid <= 0 && string.IsNullOrEmpty(HelperObject.ObjectToString(orderDR.Row["Code"])))
-					orderDR.Row["Code"] = (1 + HelperObject.ObjectToInt(dataAccess.ExecuteScalar("SELECT MAX(Oid) FROM PurchaseOrder"))).ToString();
+					orderDR.Row["Code"] = orderDR.Row["PurchaseOrderNo"] = (1 + HelperObject.ObjectToInt(dataAccess.ExecuteScalar("SELECT MAX(Oid) FROM PurchaseOrder"))).ToString();
 				DataTable lines = dataSet.Tables["PurchaseOrderLine"];
 				DataAccess.CarryNewOids(lines, "PurchaseOrder", dataAccess.SaveTable(dataSet.Tables["PurchaseOrder"], "PurchaseOrder"));
 				foreach (DataRow row in lines.Rows)
@@ -79,7 +82,7 @@ namespace Veldazo
 				dataAccess.Rollback();
 				throw;
 			}
-			return GetPurchaseOrderDataSet(orderDR.Oid);
+			return dataSet;
 		}
 	}
 }

@@ -33,6 +33,7 @@ namespace Veldazo
 			dataAccess.FillTable(dataSet, "Stock", "SELECT * FROM Stock WHERE Oid = @Oid", "@Oid", oid);
 			if (dataSet.Tables["Stock"].Rows.Count == 0)
 				throw new Exception("Stock item " + oid + " no longer exists");
+			dataAccess.FillTable(dataSet, "Rebate", "SELECT * FROM Rebate WHERE Stock = @Oid", "@Oid", oid);
 			if (includeSecurityCrud)
 				dataSet.Tables.Add(GetStockNewCrudTable());
 			if (includeStockBranch)
