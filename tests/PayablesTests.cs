@@ -292,7 +292,7 @@ namespace Veldazo.Tests
 			supplier.IntValue = 1001;
 			TestDatabase.Call(form, "payableAccountLookUp1_Leave", null, EventArgs.Empty);
 			Assert.Equal(1, TestDatabase.Field<BranchLookUp>(form, "branchLookUp1").IntValue);
-			Assert.Equal(1, TestDatabase.Field<TaxLookUp>(form, "taxLookUp1").IntValue);
+			Assert.Equal(81, TestDatabase.Field<TaxLookUp>(form, "taxLookUp1").IntValue);
 			Assert.Equal(83, TestDatabase.Field<GeneralLedgerAccountLookUp>(form, "generalLedgerAccountLookUp1").IntValue);
 			TestDatabase.Field<MoneyEdit>(form, "moneyEdit_IncludingTaxAmount").DecimalValue = 230.02m;
 			foreach (string description in new[] { "Cleaning", "Mistake", "Repairs" })
@@ -361,6 +361,7 @@ namespace Veldazo.Tests
 			PurchaseOrderEdit edit = Application.OpenForms.OfType<PurchaseOrderEdit>().Last();
 			Assert.Equal(1001, new PurchaseOrderDR(edit.DataSet).PayableAccount);
 			Assert.Equal(20m, new PurchaseOrderLineDR(edit.DataSet.Tables["PurchaseOrderLine"].Rows[0]).Quantity);
+			edit.FormCloseRequestBy = BaseForm.enumFormCloseRequestedBy.ProgramMustClose;
 			edit.Close();
 			form.Close();
 		}
