@@ -69,15 +69,23 @@ namespace Veldazo.Tests
 		/// <summary>Clicks the button of that text on the next modal window (a message box or CommunicationEdit) that opens.</summary>
 		private static void AnswerNextDialog(string buttonText, Action<Form> inspect = null)
 		{
+			System.Collections.Generic.List<Form> before = Application.OpenForms.Cast<Form>().ToList();
 			Timer timer = new Timer { Interval = 100 };
 			timer.Tick += delegate
 			{
 				foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-					if (form.Modal)
+					if (form.Modal && !before.Contains(form))
 					{
 						timer.Stop();
-						if (inspect != null)
-							inspect(form);
+						// An exception leaving a modal loop from a timer leaves Mono's message loop pointing at the dialog.
+						try
+						{
+							if (inspect != null)
+								inspect(form);
+						}
+						catch (Exception)
+						{
+						}
 						foreach (Control control in form.Controls)
 							if (control is System.Windows.Forms.Button && control.Text.Replace("&", "").StartsWith(buttonText))
 								((System.Windows.Forms.Button)control).PerformClick();

@@ -43,15 +43,23 @@ namespace Veldazo.Tests
 		/// <summary>Answers the next modal dialog (a MessageBox or a form's ShowDialog) once it is open.</summary>
 		private static void AnswerNextDialog(DialogResult answer, Action<Form> inspect = null)
 		{
+			List<Form> before = Application.OpenForms.Cast<Form>().ToList();
 			Timer timer = new Timer { Interval = 100 };
 			timer.Tick += delegate
 			{
-				Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+				Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && !before.Contains(f));
 				if (dialog == null)
 					return;
 				timer.Stop();
-				if (inspect != null)
-					inspect(dialog);
+				// An exception leaving a modal loop from a timer leaves Mono's message loop pointing at the dialog.
+				try
+				{
+					if (inspect != null)
+						inspect(dialog);
+				}
+				catch (Exception)
+				{
+				}
 				dialog.DialogResult = answer;
 			};
 			timer.Start();
