@@ -14,6 +14,7 @@ namespace Veldazo.Tests
 
 		public SalesOrderTests()
 		{
+			Dispose();
 			TestDatabase.Start();
 			TestDatabase.Execute("UPDATE DatabaseManager SET IsTransportSystemActive = 0");
 			TestDatabase.Execute("INSERT INTO Entity (Oid, Code, Description) VALUES (50, 'ACME', 'Acme Ltd')");
