@@ -76,7 +76,10 @@ namespace Veldazo.Tests
 			Assert.Equal(45m, TestDatabase.Scalar("SELECT PayableInvoiceLine.Price FROM PayableInvoiceLine INNER JOIN PayableInvoice ON PayableInvoice.Oid = PayableInvoiceLine.PayableInvoice WHERE SupplierInvoiceNo = 'T-500' AND PayableAccount = 20"));
 			Assert.True(Convert.ToBoolean(other.ExecuteScalar("SELECT OtherSystemAllocated FROM AccountTransaction WHERE Oid = 50")));
 			Assert.Equal(0, grid.Rows.Count);
-			Assert.Single(Application.OpenForms.OfType<SalesOrderEdit>()).Close();
+			SalesOrderEdit soe = Assert.Single(Application.OpenForms.OfType<SalesOrderEdit>());
+			Assert.Equal("", HelperDataSet.GetMemberChangedDetails(TestDatabase.Field<DataSet>(soe, "DataSet")));
+			Application.DoEvents();
+			soe.Close();
 		}
 
 		[Fact]

@@ -589,7 +589,13 @@ namespace Veldazo
 			if (Fill(dataSet, "SalesOrder", "SELECT * FROM SalesOrder WHERE Oid = @Oid", "@Oid", oid).Rows.Count == 0)
 				throw new Exception("Sales order " + oid + " no longer exists");
 			Fill(dataSet, "SalesOrderLine", "SELECT * FROM SalesOrderLine WHERE SalesOrder = @Oid ORDER BY SortOrder", "@Oid", oid);
+			Fill(dataSet, "PackingSlip", "SELECT * FROM PackingSlip WHERE SalesOrder = @Oid ORDER BY PackingSlipNo", "@Oid", oid);
+			SalesOrderDR.AddNonDBColumnsToTable(dataSet.Tables["SalesOrder"]);
+			SalesOrderLineDR.AddNonDBColumnsToTable(dataSet.Tables["SalesOrderLine"]);
+			foreach (DataRow row in dataSet.Tables["SalesOrderLine"].Rows)
+				new SalesOrderLineDR(row).SetStockColumns();
 			dataSet.Tables.Add(SecurityCrudDR.ConstructTable(true, null));
+			dataSet.AcceptChanges();
 			return dataSet;
 		}
 

@@ -66,6 +66,7 @@ namespace Veldazo
 			}
 			orderDR.Row["TotalExcludingTax"] = excluding;
 			orderDR.Row["TotalIncludingTax"] = including;
+			SalesOrderDR.SetMargin(dataSet, GetReceivableManagerDR().FreightIgnoreInMarginApproval);
 			PrepareRowsForSave(dataSet.Tables["SalesOrder"]);
 			PrepareRowsForSave(lines);
 			dataAccess.BeginTransaction();
