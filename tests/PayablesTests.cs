@@ -236,7 +236,7 @@ namespace Veldazo.Tests
 			DataSet errors = ClientApplicationManager.Instance.Factory.GetPayableService().LoadPayableContractForPayableAccount(1001, true,
 				HelperImport.LoadTableFromCSV(WriteCsv("SupplierCode,StockCode,Price", "SUPA,BOLT,2", "SUPA,SCREW,1", "SUPA,NUT,cheap"), "table"));
 			Assert.Equal(2, errors.Tables["LLErrorLine"].Rows.Count);
-			Assert.Contains("stock code [SCREW] not found", errors.Tables["LLErrorLine"].Rows[0]["Description"].ToString());
+			Assert.Contains("stock code [SCREW] not found", errors.Tables["LLErrorLine"].Rows[0]["Message"].ToString());
 			Assert.Equal(2m, Convert.ToDecimal(TestDatabase.Scalar("SELECT Price FROM PayableContract WHERE PayableAccount = 1001")));
 			ClientApplicationManager.Instance.Factory.GetPayableService().DeleteAllPayableContractForAllPayableAccounts();
 			Assert.Equal(0L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM PayableContract")));

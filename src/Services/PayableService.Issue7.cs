@@ -199,7 +199,7 @@ namespace Veldazo
 			header.Rows[0]["TaxAmount"] = including - excluding;
 			header.Rows[0]["IncludingTaxAmount"] = including + invoiceDR.RoundingAmount;
 			header.Rows[0]["ExchangeRate"] = exchangeRate == 0 ? 1 : exchangeRate;
-			header.Rows[0]["DueDate"] = overrideDueDate != DateTime.MinValue ? overrideDueDate : HelperDate.GetMonthEndDate(invoiceDR.InvoiceDate.AddMonths(1));
+			header.Rows[0]["DueDate"] = overrideDueDate != DateTime.MinValue ? overrideDueDate : HelperDate.GetMonthBeginDate(invoiceDR.InvoiceDate).AddMonths(1).AddDays(19);
 			header.Rows[0]["DisputedAmount"] = disputedAmount;
 			header.Rows[0]["DisputedReason"] = disputedReason;
 			header.Rows[0]["EnteredByStaff"] = staffOid;
@@ -209,10 +209,16 @@ namespace Veldazo
 			dataAccess.BeginTransaction();
 			try
 			{
+				// The supplier's invoice is a credit on its account (a negative amount, due on the 20th of
+				// the next month unless overridden), left unallocated until it is paid.
+				decimal total = including + invoiceDR.RoundingAmount;
 				header.Rows[0]["AccountTransaction"] = HelperObject.ObjectToInt(dataAccess.ExecuteScalar(
-					"INSERT INTO AccountTransaction (Account, TransactionDate, Reference, Amount) VALUES (@Account, @Date, @Reference, @Amount); SELECT SCOPE_IDENTITY()",
-					"@Account", invoiceDR.PayableAccount, "@Date", invoiceDR.InvoiceDate, "@Reference", string.IsNullOrEmpty(description) ? supplierReference : description,
-					"@Amount", including + invoiceDR.RoundingAmount));
+					"INSERT INTO AccountTransaction (Account, AccountTransactionType, TransactionDate, DueDate, Reference, OurReference, YourReference, Description, Amount, UnallocatedAmount, DisputedAmount, EnteredByStaff, EnteredDateTime) " +
+					"VALUES (@Account, @Type, @Date, @Due, @Reference, @OurReference, @YourReference, @Description, @Amount, @Amount, @Disputed, @Staff, @Now); SELECT SCOPE_IDENTITY()",
+					"@Account", invoiceDR.PayableAccount, "@Type", 10, "@Date", invoiceDR.InvoiceDate, "@Due", header.Rows[0]["DueDate"], "@Reference", string.IsNullOrEmpty(description) ? supplierReference : description,
+					"@OurReference", ourReference, "@YourReference", supplierReference, "@Description", description, "@Amount", -total, "@Disputed", -disputedAmount,
+					"@Staff", staffOid, "@Now", DateTime.Now));
+				dataAccess.ExecuteNonQuery("UPDATE Account SET Balance = ISNULL(Balance, 0) - @Amount WHERE Oid = @Oid", "@Amount", total, "@Oid", invoiceDR.PayableAccount);
 				Dictionary<int, int> newOids = dataAccess.SaveTable(header, "PayableInvoice");
 				foreach (DataRow row in lines.Rows)
 					if (row.RowState != DataRowState.Deleted)
