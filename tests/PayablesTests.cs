@@ -371,7 +371,7 @@ namespace Veldazo.Tests
 		{
 			AddStock();
 			TestDatabase.Execute("UPDATE Stock SET StockPolicy = 1");
-			TestDatabase.Execute("INSERT INTO StockManager (MonthEndingDate) VALUES (@Date)", "@Date", HelperDate.GetMonthEndDate(DateTime.Today));
+			TestDatabase.Execute("UPDATE StockManager SET MonthEndingDate = @Date", "@Date", HelperDate.GetMonthEndDate(DateTime.Today));
 			TestDatabase.Execute("INSERT INTO AccountTransaction (Oid, Account, TransactionDate, Amount) VALUES (5000, 1001, @Date, 10)", "@Date", DateTime.Today.AddMonths(-1));
 			TestDatabase.Execute("INSERT INTO ReceivableInvoice (Oid, Branch, AccountTransaction) VALUES (1, 1, 5000)");
 			TestDatabase.Execute("INSERT INTO ReceivableInvoiceLine (ReceivableInvoice, Stock, Quantity) VALUES (1, 1, 6)");
@@ -414,7 +414,7 @@ namespace Veldazo.Tests
 			TestDatabase.Call(form, "AcceptAndClose");
 			Assert.True(form.IsDisposed, form.StatusStripText);
 			Assert.Equal(-8m, Convert.ToDecimal(TestDatabase.Scalar("SELECT SUM(Quantity) FROM PurchaseOrderLine")));
-			Assert.Equal("CREDIT REQUEST", TestDatabase.Scalar("SELECT Reference FROM DeliveryNote"));
+			Assert.Equal("CREDIT REQUEST", TestDatabase.Scalar("SELECT SupplierDeliveryNote FROM DeliveryNote"));
 		}
 
 		[Fact]

@@ -14,10 +14,12 @@ namespace Veldazo
 
 		public DataSet GetPayableAccountDataSet(bool withCrud, int oid)
 		{
-			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, "PayableAccount", "SELECT * FROM PayableAccount WHERE Oid = @Oid", "@Oid", oid);
+			DataSet dataSet = factory.GetAccountService().GetAccountDataSet(oid);
+			dataAccess.FillTable(dataSet, "PayableAccount", "SELECT PA.*, A.Code, A.Description FROM PayableAccount PA INNER JOIN Account A ON A.Oid = PA.Oid WHERE PA.Oid = @Oid", "@Oid", oid);
 			if (dataSet.Tables["PayableAccount"].Rows.Count == 0)
 				throw new Exception("Payable account " + oid + " no longer exists");
+			dataSet.Tables.Add(SecurityCrudDR.ConstructTable(true, ""));
+			dataSet.AcceptChanges();
 			return dataSet;
 		}
 
