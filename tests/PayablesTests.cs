@@ -370,7 +370,7 @@ namespace Veldazo.Tests
 		public void G16_ExtractTheSalesTrendForecastAndCoverOfTheSuppliersItems()
 		{
 			AddStock();
-			TestDatabase.Execute("UPDATE Stock SET StockPolicy = 1");
+			TestDatabase.Execute("UPDATE Stock SET StockPolicy = @Buy", "@Buy", (int)enumStockPolicy.Buy);
 			TestDatabase.Execute("UPDATE StockManager SET MonthEndingDate = @Date", "@Date", HelperDate.GetMonthEndDate(DateTime.Today));
 			TestDatabase.Execute("INSERT INTO AccountTransaction (Oid, Account, TransactionDate, Amount) VALUES (5000, 1001, @Date, 10)", "@Date", DateTime.Today.AddMonths(-1));
 			TestDatabase.Execute("INSERT INTO ReceivableInvoice (Oid, Branch, AccountTransaction) VALUES (1, 1, 5000)");
