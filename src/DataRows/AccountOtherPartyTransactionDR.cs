@@ -1,5 +1,6 @@
 using System.Data;
 
+using System;
 namespace Veldazo
 {
 	/// <summary>
@@ -15,5 +16,12 @@ namespace Veldazo
 
 		public static DataSet ConstructDataSet() { return ConstructDataSet(TableName); }
 		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
+
+		public int Account { get { return GetInt("Account"); } set { SetValue("Account", value); } }
+		public string OurReference { get { return GetString("OurReference"); } set { SetValue("OurReference", value); } }
+		public string YourReference { get { return GetString("YourReference"); } set { SetValue("YourReference", value); } }
+		public DateTime TransactionDate { get { return GetDateTime("TransactionDate"); } set { SetValue("TransactionDate", value); } }
+		public decimal Amount { get { return GetDecimal("Amount"); } set { SetValue("Amount", value); } }
+		public int AccountTransaction { get { return GetInt("AccountTransaction"); } set { SetValue("AccountTransaction", value); } }
 	}
 }

@@ -15,5 +15,8 @@ namespace Veldazo
 
 		public static DataSet ConstructDataSet() { return ConstructDataSet(TableName); }
 		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
+
+		public string Description { get { return GetString("Description"); } }
+		public string Reference { get { return GetString("Reference"); } }
 	}
 }

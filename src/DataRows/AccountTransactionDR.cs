@@ -15,5 +15,7 @@ namespace Veldazo
 
 		public static DataSet ConstructDataSet() { return ConstructDataSet(TableName); }
 		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
+
+		public string Description { get { return GetString("Description"); } set { SetValue("Description", value); } }
 	}
 }

@@ -1,5 +1,6 @@
 using System.Data;
 
+using System;
 namespace Veldazo
 {
 	/// <summary>
@@ -15,5 +16,9 @@ namespace Veldazo
 
 		public static DataSet ConstructDataSet() { return ConstructDataSet(TableName); }
 		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
+
+		public int AllocationType { get { return GetInt("AllocationType"); } }
+
+		public int Tax { get { return GetInt("Tax"); } set { SetValue("Tax", value); } }
 	}
 }

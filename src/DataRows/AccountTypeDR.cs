@@ -15,5 +15,10 @@ namespace Veldazo
 
 		public static DataSet ConstructDataSet() { return ConstructDataSet(TableName); }
 		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
+
+		public int DefaultTax { get { return GetInt("DefaultTax"); } set { SetValue("DefaultTax", value); } }
+
+		public string Code { get { return GetString("Code"); } set { SetValue("Code", value); } }
+		public int DefaultCashPaymentAccountTransactionType { get { return GetInt("DefaultCashPaymentAccountTransactionType"); } set { SetValue("DefaultCashPaymentAccountTransactionType", value); } }
 	}
 }

@@ -1,5 +1,6 @@
 using System.Data;
 
+using System;
 namespace Veldazo
 {
 	/// <summary>
@@ -15,5 +16,7 @@ namespace Veldazo
 
 		public static DataSet ConstructDataSet() { return ConstructDataSet(TableName); }
 		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
+
+		public int DefaultCashBookBankAccount { get { return GetInt("DefaultCashBookBankAccount"); } set { SetValue("DefaultCashBookBankAccount", value); } }
 	}
 }

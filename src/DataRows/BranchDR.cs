@@ -1,5 +1,6 @@
 using System.Data;
 
+using System;
 namespace Veldazo
 {
 	/// <summary>
@@ -15,5 +16,8 @@ namespace Veldazo
 
 		public static DataSet ConstructDataSet() { return ConstructDataSet(TableName); }
 		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
+
+		public int BranchManager { get { return GetInt("BranchManager"); } set { SetValue("BranchManager", value); } }
+		public int SalesOrderPostingBranch { get { return GetInt("SalesOrderPostingBranch"); } set { SetValue("SalesOrderPostingBranch", value); } }
 	}
 }

@@ -1,5 +1,8 @@
 using System.Data;
 
+using System;
+
+using System;
 namespace Veldazo
 {
 	/// <summary>
@@ -15,5 +18,22 @@ namespace Veldazo
 
 		public static DataSet ConstructDataSet() { return ConstructDataSet(TableName); }
 		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
+
+		public int CashBookStatement { get { return GetInt("CashBookStatement"); } }
+		public DateTime PresentedDate { get { return GetDateTime("PresentedDate"); } }
+
+		public decimal Amount { get { return GetDecimal("Amount"); } set { SetValue("Amount", value); } }
+		public int CashBookBankAccount { get { return GetInt("CashBookBankAccount"); } set { SetValue("CashBookBankAccount", value); } }
+		public string Code { get { return GetString("Code"); } set { SetValue("Code", value); } }
+		public int EnteredByStaff { get { return GetInt("EnteredByStaff"); } set { SetValue("EnteredByStaff", value); } }
+		public DateTime EnteredDateTime { get { return GetDateTime("EnteredDateTime"); } set { SetValue("EnteredDateTime", value); } }
+		public string Particulars { get { return GetString("Particulars"); } set { SetValue("Particulars", value); } }
+		public string Reference { get { return GetString("Reference"); } set { SetValue("Reference", value); } }
+		public DateTime TransactionDate { get { return GetDateTime("TransactionDate"); } set { SetValue("TransactionDate", value); } }
+
+		/// <summary>The statement transaction has no columns beyond the database's.</summary>
+		public static void AddNonDBColumnsToTable(DataTable table)
+		{
+		}
 	}
 }

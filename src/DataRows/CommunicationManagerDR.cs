@@ -15,5 +15,10 @@ namespace Veldazo
 
 		public static DataSet ConstructDataSet() { return ConstructDataSet(TableName); }
 		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
+
+		public int MemoType { get { return GetInt("MemoType"); } }
+
+		public int OutboundCommunicationType { get { return GetInt("OutboundCommunicationType"); } }
+		public string TempDirectoryPath { get { return GetString("TempDirectoryPath"); } }
 	}
 }

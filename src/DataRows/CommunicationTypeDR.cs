@@ -15,5 +15,9 @@ namespace Veldazo
 
 		public static DataSet ConstructDataSet() { return ConstructDataSet(TableName); }
 		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
+
+		public int UpdateSecurityRole { get { return GetInt("UpdateSecurityRole"); } }
+
+		public string StoragePath { get { return GetString("StoragePath"); } }
 	}
 }

@@ -15,5 +15,8 @@ namespace Veldazo
 
 		public static DataSet ConstructDataSet() { return ConstructDataSet(TableName); }
 		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
+
+		public string Name { get { return GetString("Name"); } }
+		public string StockCodeSuffix { get { return GetString("StockCodeSuffix"); } }
 	}
 }

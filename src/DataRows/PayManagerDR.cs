@@ -15,5 +15,9 @@ namespace Veldazo
 
 		public static DataSet ConstructDataSet() { return ConstructDataSet(TableName); }
 		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
+
+		public int PayDetailFullMaintenanceSecurityRole { get { return GetInt("PayDetailFullMaintenanceSecurityRole"); } }
+		public int PayDetailLevelOneItemMaintenanceSecurityRole { get { return GetInt("PayDetailLevelOneItemMaintenanceSecurityRole"); } }
+		public int PayDetailLevelTwoItemMaintenanceSecurityRole { get { return GetInt("PayDetailLevelTwoItemMaintenanceSecurityRole"); } }
 	}
 }

@@ -1,5 +1,6 @@
 using System.Data;
 
+using System;
 namespace Veldazo
 {
 	/// <summary>
@@ -25,5 +26,17 @@ namespace Veldazo
 			return dataSet;
 		}
 		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
+
+		public static void AddNonDBColumnsToTable(DataTable table)
+		{
+			AddColumnToTable(table, "PayableAccountDescription", typeof(string));
+		}
+
+		public int Branch { get { return GetInt("Branch"); } set { SetValue("Branch", value); } }
+		public DateTime InvoiceDate { get { return GetDateTime("InvoiceDate"); } set { SetValue("InvoiceDate", value); } }
+		public int PayableAccount { get { return GetInt("PayableAccount"); } set { SetValue("PayableAccount", value); } }
+		public string PurchaseOrderDetails { get { return GetString("PurchaseOrderDetails"); } set { SetValue("PurchaseOrderDetails", value); } }
+		public decimal RoundingAmount { get { return GetDecimal("RoundingAmount"); } set { SetValue("RoundingAmount", value); } }
+		public string SupplierInvoiceNo { get { return GetString("SupplierInvoiceNo"); } set { SetValue("SupplierInvoiceNo", value); } }
 	}
 }

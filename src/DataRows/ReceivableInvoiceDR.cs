@@ -1,5 +1,6 @@
 using System.Data;
 
+using System;
 namespace Veldazo
 {
 	/// <summary>
@@ -15,5 +16,10 @@ namespace Veldazo
 
 		public static DataSet ConstructDataSet() { return ConstructDataSet(TableName); }
 		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
+
+		public int AccountTransaction { get { return GetInt("AccountTransaction"); } set { SetValue("AccountTransaction", value); } }
+
+		public int BillToReceivableAccount { get { return GetInt("BillToReceivableAccount"); } }
+		public int ReceivableAccount { get { return GetInt("ReceivableAccount"); } }
 	}
 }

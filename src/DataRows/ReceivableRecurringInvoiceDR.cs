@@ -1,5 +1,7 @@
 using System.Data;
 
+using System;
+
 namespace Veldazo
 {
 	/// <summary>
@@ -15,5 +17,9 @@ namespace Veldazo
 
 		public static DataSet ConstructDataSet() { return ConstructDataSet(TableName); }
 		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
+
+		public string Reference { get { return GetString("Reference"); } set { SetValue("Reference", value); } }
+		public int ReceivableAccount { get { return GetInt("ReceivableAccount"); } set { SetValue("ReceivableAccount", value); } }
+		public enumFrequency Frequency { get { return (enumFrequency)GetInt("Frequency"); } set { SetValue("Frequency", value); } }
 	}
 }

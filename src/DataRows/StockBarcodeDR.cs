@@ -15,5 +15,8 @@ namespace Veldazo
 
 		public static DataSet ConstructDataSet() { return ConstructDataSet(TableName); }
 		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
+
+		public string Code { get { return GetString("Code"); } set { SetValue("Code", value); } }
+		public decimal Quantity { get { return GetDecimal("Quantity"); } set { SetValue("Quantity", value); } }
 	}
 }

@@ -15,5 +15,7 @@ namespace Veldazo
 
 		public static DataSet ConstructDataSet() { return ConstructDataSet(TableName); }
 		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
+
+		public bool NewLabelRequired { get { return GetBool("NewLabelRequired"); } set { SetValue("NewLabelRequired", value); } }
 	}
 }

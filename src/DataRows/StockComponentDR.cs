@@ -1,5 +1,6 @@
 using System.Data;
 
+using System;
 namespace Veldazo
 {
 	/// <summary>
@@ -15,5 +16,8 @@ namespace Veldazo
 
 		public static DataSet ConstructDataSet() { return ConstructDataSet(TableName); }
 		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
+
+		public int Component { get { return GetInt("Component"); } set { SetValue("Component", value); } }
+		public decimal Quantity { get { return GetDecimal("Quantity"); } set { SetValue("Quantity", value); } }
 	}
 }

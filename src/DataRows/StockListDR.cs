@@ -24,5 +24,9 @@ namespace Veldazo
 			return dataSet;
 		}
 		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
+
+		public bool Active { get { return GetBool("Active"); } set { SetValue("Active", value); } }
+		public string Code { get { return GetString("Code"); } set { SetValue("Code", value); } }
+		public string Description { get { return GetString("Description"); } set { SetValue("Description", value); } }
 	}
 }

@@ -1,5 +1,6 @@
 using System.Data;
 
+using System;
 namespace Veldazo
 {
 	/// <summary>
@@ -15,5 +16,19 @@ namespace Veldazo
 
 		public static DataSet ConstructDataSet() { return ConstructDataSet(TableName); }
 		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
+
+		public int BinLocationMaintenanceSecurityRole { get { return GetInt("BinLocationMaintenanceSecurityRole"); } }
+		public int MaintenanceSecurityRole { get { return GetInt("MaintenanceSecurityRole"); } }
+		public int ReportSecurityRole { get { return GetInt("ReportSecurityRole"); } }
+		public int StockAdjustmentQuantitySecurityRole { get { return GetInt("StockAdjustmentQuantitySecurityRole"); } }
+		public int StockBranchClearanceSecurityRole { get { return GetInt("StockBranchClearanceSecurityRole"); } }
+		public int StockManagementReportSecurityRole { get { return GetInt("StockManagementReportSecurityRole"); } }
+
+		public bool StripStockCodeNpfSuffix { get { return GetBool("StripStockCodeNpfSuffix"); } }
+
+		public int FreightInwardsChargeStock { get { return GetInt("FreightInwardsChargeStock"); } set { SetValue("FreightInwardsChargeStock", value); } }
+		public int FreightRecoveredStock { get { return GetInt("FreightRecoveredStock"); } set { SetValue("FreightRecoveredStock", value); } }
+
+		public int StockMarginSummaryReportSecurityRole { get { return GetInt("StockMarginSummaryReportSecurityRole"); } }
 	}
 }

@@ -1,6 +1,11 @@
 using System;
 using System.Data;
 
+using System.Collections.Generic;
+
+using System.Configuration;
+using System.IO;
+
 namespace Veldazo
 {
 	/// <summary>
@@ -84,6 +89,75 @@ namespace Veldazo
 		{
 			if (!IsUserAdmin)
 				throw new Exception(UserDescription + " is not an administrator");
+		}
+
+
+
+		/// <summary>
+		/// Opens the national price file's database (setting NationalStockDatabase, relative to the
+		/// program's folder) as NationalStockFactory, unless it is open already.
+		/// </summary>
+		public void LoginNationalStock()
+		{
+			if (NationalStockFactory != null)
+				return;
+			string path = ConfigurationManager.AppSettings["NationalStockDatabase"];
+			if (string.IsNullOrEmpty(path))
+				throw new Exception("No national price file database is set (setting NationalStockDatabase)");
+			NationalStockFactory = OpenNationalStockDatabase(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, path));
+		}
+
+		/// <summary>A factory over the national price file at that path, made from Database/nationalstock.sql when missing.</summary>
+		public static ServiceFactory OpenNationalStockDatabase(string path)
+		{
+			return new ServiceFactory(DataAccess.OpenDatabase(path, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "nationalstock.sql"), null));
+		}
+
+		/// <summary>Clients whose stock carries a standard cost the price file keeps up to date.</summary>
+		public bool IsDalderoVeldazoClient
+		{
+			get { return HelperObject.ObjectToBool(Factory.DataAccess.ExecuteScalar("SELECT IsDalderoVeldazoClient FROM DatabaseManager")); }
+		}
+
+		/// <summary>Clients whose new stock takes the price file's buy price and Powerbase code.</summary>
+		public bool IsPowerbaseVeldazoClient
+		{
+			get { return HelperObject.ObjectToBool(Factory.DataAccess.ExecuteScalar("SELECT IsPowerbaseVeldazoClient FROM DatabaseManager")); }
+		}
+
+		public bool IsAdvertisingSystemActive
+		{
+			get { return DatabaseManagerDR.IsAdvertisingSystemActive; }
+		}
+
+		public int PriceDecimalPlaces { get { return 4; } }
+		public int QuantityDecimalPlaces { get { return 4; } }
+
+		public ReceivableManagerDR ReceivableManagerDR
+		{
+			get { return Factory.GetReceivableService().GetReceivableManagerDR(); }
+		}
+
+		/// <summary>True when the user holds one of the roles; the description of the first role held is given back.</summary>
+		public bool DoesUserContainSecurityRole(List<int> securityRoleOids, out string matchedSecurityRole)
+		{
+			foreach (int role in securityRoleOids)
+			{
+				if (DoesUserContainSecurityRole(role))
+				{
+					matchedSecurityRole = HelperObject.ObjectToString(Factory.DataAccess.ExecuteScalar("SELECT Description FROM SecurityRole WHERE Oid = @Oid", "@Oid", role));
+					return true;
+				}
+			}
+			matchedSecurityRole = null;
+			return false;
+		}
+
+		/// <summary>Throws unless the user holds at least one of the roles.</summary>
+		public void CheckUserContainsSecurityRole(List<int> securityRoleOids)
+		{
+			if (!securityRoleOids.Exists(DoesUserContainSecurityRole))
+				throw new Exception(UserDescription + " does not have any of the security roles needed here");
 		}
 	}
 }

@@ -1,7 +1,0 @@
-namespace Veldazo
-{
-	public partial class CommunicationManagerDR
-	{
-		public int MemoType { get { return GetInt("MemoType"); } }
-	}
-}

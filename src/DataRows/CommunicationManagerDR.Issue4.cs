@@ -1,8 +1,0 @@
-namespace Veldazo
-{
-	public partial class CommunicationManagerDR
-	{
-		public int OutboundCommunicationType { get { return GetInt("OutboundCommunicationType"); } }
-		public string TempDirectoryPath { get { return GetString("TempDirectoryPath"); } }
-	}
-}

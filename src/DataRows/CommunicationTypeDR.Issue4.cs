@@ -1,7 +1,0 @@
-namespace Veldazo
-{
-	public partial class CommunicationTypeDR
-	{
-		public string StoragePath { get { return GetString("StoragePath"); } }
-	}
-}

@@ -1,9 +1,0 @@
-namespace Veldazo
-{
-	public partial class CompanyDR
-	{
-		public string Code { get { return GetString("Code"); } set { SetValue("Code", value); } }
-		public string Description { get { return GetString("Description"); } set { SetValue("Description", value); } }
-		public bool Active { get { return GetBool("Active"); } set { SetValue("Active", value); } }
-	}
-}

@@ -1,7 +1,0 @@
-namespace Veldazo
-{
-	public partial class DatabaseManagerDR
-	{
-		public int DatabaseMaintenanceSecurityRole { get { return GetInt("DatabaseMaintenanceSecurityRole"); } }
-	}
-}

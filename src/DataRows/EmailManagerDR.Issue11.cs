@@ -1,7 +1,0 @@
-namespace Veldazo
-{
-	public partial class EmailManagerDR
-	{
-		public string DefaultEmailSenderName { get { return GetString("DefaultEmailSenderName"); } }
-	}
-}

@@ -1,7 +1,0 @@
-namespace Veldazo
-{
-	public partial class EntityDR
-	{
-		public string Description { get { return GetString("Description"); } set { SetValue("Description", value); } }
-	}
-}

@@ -1,8 +1,0 @@
-namespace Veldazo
-{
-	public partial class NationalStockGroupDR
-	{
-		public string Code { get { return GetString("Code"); } }
-		public string Description { get { return GetString("Description"); } }
-	}
-}

@@ -1,7 +1,0 @@
-namespace Veldazo
-{
-	public partial class StockBranchBinLocationDR
-	{
-		public bool NewLabelRequired { get { return GetBool("NewLabelRequired"); } set { SetValue("NewLabelRequired", value); } }
-	}
-}

@@ -1,9 +1,0 @@
-using System.Data;
-
-namespace Veldazo
-{
-	public partial class StockManagerDR
-	{
-		public int StockMarginSummaryReportSecurityRole { get { return GetInt("StockMarginSummaryReportSecurityRole"); } }
-	}
-}
