@@ -388,7 +388,7 @@ namespace Veldazo.Tests
 		[Fact]
 		public void ForeignCurrencyCostsInLocalCurrency()
 		{
-			TestDatabase.Execute("INSERT INTO CurrencyExchangeRate (Currency, RateDate, ExchangeRate) VALUES (2, @Date, 0.5)", "@Date", DateTime.Today.AddDays(-3));
+			TestDatabase.Execute("INSERT INTO CurrencyExchangeRate (Currency, [Date], Rate) VALUES (2, @Date, 0.5)", "@Date", DateTime.Today.AddDays(-3));
 			Assert.Equal(0.5m, ClientApplicationManager.Instance.Factory.GetCommonService().GetCurrencyExchangeRate(2, DateTime.Today));
 			Assert.Equal(1m, ClientApplicationManager.Instance.Factory.GetCommonService().GetCurrencyExchangeRate(0, DateTime.Today));
 			Assert.Throws<Exception>(() => ClientApplicationManager.Instance.Factory.GetCommonService().GetCurrencyExchangeRate(2, DateTime.Today.AddDays(-10)));

@@ -318,7 +318,7 @@ namespace Veldazo.Tests
 		{
 			int kit = AddStock("KIT", "Kit", 30m), part = AddStock("PART", "Part", 10m);
 			TestDatabase.Execute("INSERT INTO Currency (Oid, Code) VALUES (2, 'USD')");
-			TestDatabase.Execute("INSERT INTO CurrencyExchangeRate (Currency, [Date], Rate, RateDate, ExchangeRate) VALUES (2, @Date, 0.5, @Date, 0.5)", "@Date", DateTime.Today);
+			TestDatabase.Execute("INSERT INTO CurrencyExchangeRate (Currency, [Date], Rate) VALUES (2, @Date, 0.5)", "@Date", DateTime.Today);
 			TestDatabase.Execute("INSERT INTO Entity (Oid, Code) VALUES (1, 'ACME')");
 			TestDatabase.Execute("INSERT INTO Account (Oid, Code, MainEntity, Currency) VALUES (1, 'ACME', 1, 2)");
 			TestDatabase.Execute("UPDATE Stock SET IsKit = 1 WHERE Oid = @Oid", "@Oid", kit);

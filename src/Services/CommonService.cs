@@ -660,7 +660,7 @@ namespace Veldazo
 		{
 			if (currencyOid == 0 || currencyOid == GetDatabaseManagerDR().DefaultCurrency)
 				return 1m;
-			DataTable rates = dataAccess.GetDataTable("SELECT ExchangeRate FROM CurrencyExchangeRate WHERE Currency = @Currency AND RateDate <= @Date ORDER BY RateDate DESC",
+			DataTable rates = dataAccess.GetDataTable("SELECT Rate FROM CurrencyExchangeRate WHERE Currency = @Currency AND [Date] <= @Date ORDER BY [Date] DESC",
 				"@Currency", currencyOid, "@Date", date.Date.AddDays(1).AddSeconds(-1));
 			decimal rate = rates.Rows.Count == 0 ? 0 : HelperObject.ObjectToDecimal(rates.Rows[0][0]);
 			if (rate <= 0)
