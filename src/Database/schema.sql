@@ -513,7 +513,7 @@ CREATE TABLE Truck (
 	VinOrSerialNo VARCHAR(100)
 );
 
--- Issue 3: Stock
+-- Stock
 
 CREATE TABLE StockManager (
 	Oid INTEGER PRIMARY KEY,
@@ -836,9 +836,8 @@ CREATE TABLE DeliveryNoteLine (
 	TaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
 	IncludingTaxAmount DECIMAL(18,2) NOT NULL DEFAULT 0
 );
--- End of issue 3
 
--- Issue 4: National price file
+-- National price file
 
 CREATE TABLE CommunicationType (
 	Oid INTEGER PRIMARY KEY,
@@ -888,9 +887,8 @@ CREATE TABLE CommunicationAttachment (
 	Communication INT NOT NULL,
 	PathFilename VARCHAR(255) NOT NULL
 );
--- End of issue 4
 
--- Issue 5: Customer accounts and quotes
+-- Customer accounts and quotes
 
 CREATE TABLE ReceivableAccount (
 	Oid INTEGER PRIMARY KEY,
@@ -1308,9 +1306,8 @@ CREATE TABLE Region (
 	Description VARCHAR(100),
 	Active BIT NOT NULL DEFAULT 1
 );
--- End of issue 5
 
--- Issue 6: Sales orders
+-- Sales orders
 CREATE TABLE AccountTypeGroup (
 	Oid INTEGER PRIMARY KEY,
 	DefaultCashBookBankAccount INT,
@@ -1403,9 +1400,8 @@ CREATE TABLE ReceivableAccountType (
 	Code VARCHAR(255),
 	Description VARCHAR(255)
 );
--- End of issue 6
 
--- Issue 7: Purchase orders
+-- Purchase orders
 
 CREATE TABLE GeneralLedgerAccount (
 	Oid INTEGER PRIMARY KEY,
@@ -1421,9 +1417,8 @@ CREATE TABLE Rebate (
 	RebatePercent DECIMAL(18,4) NOT NULL DEFAULT 0
 );
 
--- End of issue 7
 
--- Issue 8: Payables
+-- Payables
 CREATE TABLE AccountTransactionType (
 	Oid INTEGER PRIMARY KEY,
 	Code VARCHAR(20) NOT NULL,
@@ -1531,9 +1526,8 @@ CREATE TABLE CashBookStatementTransactionAnalysis (
 	GeneralLedgerJournal INT,
 	Posted BIT NOT NULL DEFAULT 0
 );
--- End of issue 8
 
--- Issue 9: Receivable invoices and reports
+-- Receivable invoices and reports
 
 CREATE TABLE DirectDebit (
 	Oid INTEGER PRIMARY KEY,
@@ -1570,9 +1564,8 @@ CREATE TABLE TradingChain (
 	Description VARCHAR(100)
 );
 
--- End of issue 9
 
--- Issue 10: Contacts
+-- Contacts
 
 CREATE TABLE FollowUp (
 	Oid INTEGER PRIMARY KEY,
@@ -1607,9 +1600,8 @@ CREATE TABLE Person (
 	Entity INT,
 	Active BIT NOT NULL DEFAULT 1
 );
--- End of issue 10
 
--- Issue 11: Accounts, cash book, payroll, administration
+-- Accounts, cash book, payroll and administration
 
 CREATE TABLE AccountPointSecondaryTransaction (
 	Oid INTEGER PRIMARY KEY,
@@ -1707,4 +1699,3 @@ CREATE TABLE LLPrinter (
 	Description VARCHAR(100),
 	Active BIT NOT NULL DEFAULT 1
 );
--- End of issue 11

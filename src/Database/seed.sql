@@ -11,7 +11,7 @@ INSERT INTO DatabaseManager (Oid, Name, IsTransportSystemActive) VALUES (1, 'Mai
 INSERT INTO TransportManager (Oid, MaintenanceSecurityRole) VALUES (1, 1);
 INSERT INTO GeneralLedgerManager (Oid, FinancialEndOfYearDate) VALUES (1, '2026-03-31 00:00:00');
 
--- Issue 3: Stock
+-- Stock
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (300, 'STOCKMAINTENANCE', 'Stock Maintenance');
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (301, 'STOCKREPORTS', 'Stock Reports');
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (302, 'STOCKADJUSTQUANTITY', 'Stock Adjustment Quantity');
@@ -21,15 +21,13 @@ INSERT INTO SecurityRole (Oid, Code, Description) VALUES (305, 'STOCKMANAGEMENTR
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (306, 'DATABASEMAINTENANCE', 'Database Maintenance');
 INSERT INTO StockManager (Oid, MaintenanceSecurityRole, ReportSecurityRole, StockAdjustmentQuantitySecurityRole, StockBranchClearanceSecurityRole, BinLocationMaintenanceSecurityRole, StockManagementReportSecurityRole, StripStockCodeNpfSuffix, StockMarginSummaryReportSecurityRole) VALUES (1, 300, 301, 302, 303, 304, 305, 0, 907);
 UPDATE DatabaseManager SET DatabaseMaintenanceSecurityRole = 306;
--- End of issue 3
 
--- Issue 4: National price file
+-- National price file
 UPDATE DatabaseManager SET IsDalderoVeldazoClient = 1, IsPowerbaseVeldazoClient = 1;
 INSERT INTO CommunicationType (Oid, Code, Description, StoragePath) VALUES (4, 'OUTBOUND', 'Outbound', '');
 INSERT INTO CommunicationManager (Oid, OutboundCommunicationType, TempDirectoryPath, MemoType) VALUES (1, 4, '', 1);
--- End of issue 4
 
--- Issue 5: Customer accounts and quotes
+-- Customer accounts and quotes
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (500, 'CONTRACTMAINTENANCE', 'Receivable Contract Maintenance');
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (501, 'CONTRACTVIEW', 'Receivable Contract View');
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (502, 'POINTSMAINTENANCE', 'Points Maintenance');
@@ -47,9 +45,8 @@ UPDATE DatabaseManager SET DefaultCompany = 1, DirectDebitSecurityRole = 510, Ba
 INSERT INTO Tax (Oid, Code, Description, TaxRate1) VALUES (1, 'GST', 'Goods and Services Tax 15%', 15);
 INSERT INTO AccountType (Oid, Code, Description, DefaultTax) VALUES (1, 'TRADE', 'Trade Customer', 1);
 INSERT INTO EmailManager (Oid, SMTPHost, SMTPPort, DefaultEmailAddress, DefaultEmailSenderName, IncomingEmailCommunicationType, POP3Host, POP3Port) VALUES (1, 'localhost', 25, 'admin@localhost', 'Main Company', 2, 'localhost', 110);
--- End of issue 5
 
--- Issue 6: Sales orders
+-- Sales orders
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (600, 'SALESORDERPRICE', 'Sales Order Price And Discount');
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (601, 'SALESORDERCOST', 'Sales Order Cost Price');
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (602, 'SALESORDERMARGIN', 'Sales Order Margin Approval');
@@ -61,15 +58,13 @@ INSERT INTO PayableManager (Oid, AutoApproveBestContractForQuantity, AllowOutOfB
 INSERT INTO AccountTypeGroup (Oid, Code, Description) VALUES (1, 'TRADE', 'Trade');
 UPDATE AccountType SET AccountTypeGroup = 1 WHERE Oid = 1;
 INSERT INTO ReceivableAccountType (Oid, Code, Description) VALUES (1, 'TRADE', 'Trade');
--- End of issue 6
 
--- Issue 7: Purchase orders
+-- Purchase orders
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (700, 'PURCHASEORDERMANAGE', 'Manage Purchase Orders');
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (701, 'PURCHASEORDERDELETE', 'Delete Purchase Orders');
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (702, 'PAYABLEINVOICEAPPROVE', 'Approve Supplier Invoices');
--- End of issue 7
 
--- Issue 8: Payables
+-- Payables
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (800, 'PAYABLEMANAGEPAYMENT', 'Payables Manage Payments');
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (801, 'PAYABLECONTRACTMAINTENANCE', 'Payables Contract Maintenance');
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (802, 'PAYABLEVIEW', 'Payables View');
@@ -88,9 +83,8 @@ INSERT INTO GeneralLedgerAccount (Oid, Code, Description) VALUES (82, '2000', 'T
 INSERT INTO GeneralLedgerAccount (Oid, Code, Description) VALUES (83, '6000', 'General expenses');
 INSERT INTO AccountType (Oid, Code, Description, AccountTypeGroup, DefaultTax, DefaultCashPaymentAccountTransactionType, ControlGeneralLedgerAccount) VALUES (20, 'SUPPLIER', 'Trade suppliers', 2, 81, 11, 82);
 INSERT INTO CashBookBankAccount (Oid, Code, Description, GeneralLedgerAccount) VALUES (81, 'CHEQUE', 'Cheque account', 81);
--- End of issue 8
 
--- Issue 9: Receivable invoices and reports
+-- Receivable invoices and reports
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (900, 'VIEWINVOICEBROWSE', 'View Invoice Browse');
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (901, 'PRINTSENDINVOICE', 'Print Send Invoice');
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (902, 'OVERDUEMANAGEMENT', 'Overdue Management');
@@ -103,21 +97,18 @@ INSERT INTO SecurityRole (Oid, Code, Description) VALUES (908, 'INTERCOMPANYCHAR
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (909, 'BACKOFFICEADMINISTRATOR', 'Back Office Administrator');
 INSERT INTO AccountType (Oid, Code, Description, AccountTypeGroup) VALUES (900, 'DEBTORS', 'Debtors', 1);
 UPDATE DatabaseManager SET BackOfficeAdministratorSecurityRole = 909, DefaultBranch = 1;
--- End of issue 9
 
--- Issue 10: Contacts
+-- Contacts
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (1000, 'COMMUNICATIONUPDATE', 'Communication Update');
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (1001, 'DATABASEMAINTENANCE', 'Database Maintenance');
 INSERT INTO CommunicationType (Oid, Code, Description, UpdateSecurityRole) VALUES (1, 'MEMO', 'Memo', 1000);
 INSERT INTO CommunicationType (Oid, Code, Description, UpdateSecurityRole, TransportMethod) VALUES (2, 'EMAIL', 'Email', 1000, 300);
 INSERT INTO CommunicationType (Oid, Code, Description, UpdateSecurityRole) VALUES (3, 'LETTER', 'Letter', 1000);
 UPDATE DatabaseManager SET DatabaseMaintenanceSecurityRole = 1001;
--- End of issue 10
 
--- Issue 11: Accounts, cash book, payroll, administration
+-- Accounts, cash book, payroll and administration
 UPDATE DatabaseManager SET QuantityDecimalPlaces = 2, PriceDecimalPlaces = 2;
 INSERT INTO PayManager (Oid) VALUES (1);
--- End of issue 11
 
 -- ADMIN holds every security role.
 INSERT INTO UserSecurityRole ([User], SecurityRole) SELECT 1, Oid FROM SecurityRole;

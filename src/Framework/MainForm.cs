@@ -23,7 +23,7 @@ namespace Veldazo
 			WindowState = FormWindowState.Maximized;
 
 			AddMenuItem("&Transport", "&Trucks", delegate { return new TruckBrowse(); });
-			// Issue 3
+			// Stock
 			AddMenuItem("&Stock", "&Stock Items", delegate { return new StockBrowse(); });
 			AddMenuItem("&Stock", "Stock &Lists", delegate { return new StockListBrowse(); });
 			AddMenuItem("&Stock", "&Duplicate or Invalid Barcodes", delegate { return new StockDuplicateCodesDisplayForm(); });
@@ -35,10 +35,10 @@ namespace Veldazo
 			AddMenuItem("&Stock", "&Bin Location Labels", delegate { return new StockBinLocationLabelReportEdit(); });
 			AddMenuItem("&Stock", "Stock Listing &Report", delegate { return new StockListingReportEdit(); });
 			AddMenuItem("&Stock", "Stock &Management Report", delegate { return new StockManagementReportEdit(); });
-			// Issue 4
+			// National price file
 			AddMenuItem("&Stock", "&Update from National Price File", delegate { ClientApplicationManager.Instance.LoginNationalStock(); return new UpdateFromNationalStockForm(); });
 			AddMenuItem("&Stock", "&Link Items to National Price File", delegate { ClientApplicationManager.Instance.LoginNationalStock(); return new LinkItemsToVeldazoV7Form(); });
-			// Issue 5
+			// Customer accounts and quotes
 			AddMenuItem("&Sales", "&New Sales Quote", delegate { return new SalesQuoteEdit { DataSet = ClientApplicationManager.Instance.Factory.GetReceivableService().GetNewSalesQuoteDataSet() }; });
 			AddMenuItem("&Sales", "Sales &Quote...", delegate
 			{
@@ -52,11 +52,11 @@ namespace Veldazo
 			});
 			AddMenuItem("&Receivables", "&Accounts", delegate { return new ReceivableAccountBrowse(); });
 			AddMenuItem("&Receivables", "&Recurring Invoices", delegate { return new ReceivableRecurringInvoiceBrowse(); });
-			// Issue 6
+			// Sales orders
 			AddMenuItem("&Sales", "Sales &Orders", delegate { return new SalesOrderBrowse(); });
 			AddMenuItem("&Sales", "Sales Order &Margins", delegate { return new SalesOrderMarginBrowse(); });
 			AddMenuItem("&Sales", "&Transport Sales Orders", delegate { return new TransportSalesOrderBrowse(); });
-			// Issue 7
+			// Purchase orders
 			AddMenuItem("&Payables", "&New Purchase Order", delegate { return new PurchaseOrderEdit { DataSet = ClientApplicationManager.Instance.Factory.GetPayableService().GetNewPurchaseOrderDataSet() }; });
 			AddMenuItem("&Payables", "&Purchase Order...", delegate
 			{
@@ -69,7 +69,7 @@ namespace Veldazo
 				return pickList;
 			});
 			AddMenuItem("&Payables", "&Approve Supplier Invoice", delegate { return new PayableApproveSupplierInvoiceEdit(); });
-			// Issue 8
+			// Payables
 			AddMenuItem("&Payables", "&Manage Payments", delegate { return new PayableManagePaymentsForm(); });
 			AddMenuItem("&Payables", "New &Sundry Invoice", delegate { return new PayableInvoiceNewSundryInvoice(); });
 			AddMenuItem("&Payables", "Match Supplier &Statement", delegate { return new PayableAutoAllocateSupplierTransactionsForm(); });
@@ -78,7 +78,7 @@ namespace Veldazo
 			AddMenuItem("&Payables", "Load &Contracts File", delegate { return new PayableContractLoadFileForm(); });
 			AddMenuItem("&Payables", "Import &Bank Accounts", delegate { return new PayableImportBankAccountForm(); });
 			AddMenuItem("&Reports", "&Delivery Note Analysis", delegate { return new PayableDeliveryNoteAnalysisEdit(); });
-			// Issue 9
+			// Receivable invoices and reports
 			AddMenuItem("&Receivables", "&Invoices", delegate { return new ReceivableInvoiceBrowse(); });
 			AddMenuItem("&Receivables", "&Overdue Management", delegate { return new ReceivableOverdueManagementBrowse(); });
 			AddMenuItem("&Receivables", "&Statements", delegate { return new ReceivableStatementCreateForm(); });
@@ -91,11 +91,11 @@ namespace Veldazo
 			AddMenuItem("&Reports", "Invoiced &Packing Slip Analysis", delegate { return new InvoicedPackingSlipAnalysisReportEdit(); });
 			AddMenuItem("&Reports", "Packing &Slip Analysis", delegate { return new PackingSlipAnalysisReportEdit(); });
 			AddMenuItem("&Reports", "&Margin Summary", delegate { return new MarginSummaryReportEdit(); });
-			// Issue 10
+			// Contacts
 			AddMenuItem("&Contacts", "&Calendar", delegate { return new CalendarForm(); });
 			AddMenuItem("&Contacts", "C&ommunications", delegate { return new CommunicationBrowse(); });
 			AddMenuItem("&Administration", "Consolidate &Persons", delegate { return new PersonConsolidateForm(); });
-			// Issue 11
+			// Accounts, cash book, payroll and administration
 			AddMenuItem("&Administration", "&Database Settings", delegate { DatabaseManagerEdit form = new DatabaseManagerEdit(); form.MdiParent = this; form.Show(); return form; });
 			AddMenuItem("&Administration", "&Email Settings", delegate { EmailManagerEdit form = new EmailManagerEdit(); form.MdiParent = this; form.Show(); return form; });
 			AddMenuItem("&Administration", "&General Ledger Settings", delegate { GeneralLedgerManagerEdit form = new GeneralLedgerManagerEdit(); form.MdiParent = this; form.Show(); return form; });
