@@ -69,22 +69,7 @@ namespace Veldazo.Report
 			this.xrLabel_ReportTitle.LocationFloat = new PointFloat(0F, 0F);
 			this.xrLabel_ReportTitle.SizeF = new SizeF(800F, 25F);
 			this.PageHeader.Controls.Add(this.xrLabel_ReportTitle);
-			float left = 0F;
-			for (int i = 0; i < columns.GetLength(0); i++)
-			{
-				float width = int.Parse(columns[i, 2]) * 8F;
-				XRLabel heading = new XRLabel();
-				heading.Text = columns[i, 1];
-				heading.LocationFloat = new PointFloat(left, 30F);
-				heading.SizeF = new SizeF(width, 18F);
-				this.PageHeader.Controls.Add(heading);
-				XRLabel field = new XRLabel();
-				field.DataBindings.Add(new XRBinding("Text", null, columns[i, 0], columns[i, 3]));
-				field.LocationFloat = new PointFloat(left, 0F);
-				field.SizeF = new SizeF(width, 18F);
-				this.Detail.Controls.Add(field);
-				left += width;
-			}
+			TableReportLayout.AddColumns(this.PageHeader, this.Detail, columns);
 			this.PageHeader.HeightF = 50F;
 			this.Detail.HeightF = 18F;
 			this.Bands.AddRange(new Band[] { this.PageHeader, this.Detail });

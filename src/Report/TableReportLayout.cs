@@ -43,6 +43,30 @@ namespace Veldazo.Report
 			report.DataSource = table;
 		}
 
+		/// <summary>
+		/// A heading in the page header and a bound label in the detail band for each column, side by
+		/// side; each entry is the column, its heading, its width in characters and its format (or null).
+		/// </summary>
+		public static void AddColumns(PageHeaderBand header, DetailBand detail, string[,] columns)
+		{
+			float left = 0F;
+			for (int i = 0; i < columns.GetLength(0); i++)
+			{
+				float width = int.Parse(columns[i, 2]) * 8F;
+				XRLabel heading = new XRLabel();
+				heading.Text = columns[i, 1];
+				heading.LocationFloat = new DevExpress.Utils.PointFloat(left, 30F);
+				heading.SizeF = new System.Drawing.SizeF(width, 18F);
+				header.Controls.Add(heading);
+				XRLabel field = new XRLabel();
+				field.DataBindings.Add(new XRBinding("Text", null, columns[i, 0], columns[i, 3]));
+				field.LocationFloat = new DevExpress.Utils.PointFloat(left, 0F);
+				field.SizeF = new System.Drawing.SizeF(width, 18F);
+				detail.Controls.Add(field);
+				left += width;
+			}
+		}
+
 		/// <summary>The report's document, as a file's bytes.</summary>
 		public static byte[] GetBytes(XtraReport report)
 		{
