@@ -37,7 +37,8 @@ namespace Veldazo.Tests
 			TestDatabase.Execute("INSERT INTO Stock (Oid, Code, Description, StockControl, SellingPrice) VALUES (13, 'BOLT', 'Bolt', @Standard, 60)", "@Standard", (int)enumStockControl.Standard);
 			TestDatabase.Execute("UPDATE ReceivableManager SET InterCompanyNonStockItem = 12");
 			TestDatabase.Execute("INSERT INTO Account (Oid, Code, Description, AccountType) VALUES (20, 'THEM-S', 'Sister supplier', 900)");
-			TestDatabase.Execute("INSERT INTO Account (Oid, Code, Description, AccountType, Branch) VALUES (21, 'CUST', 'Customer', 900, 1)");
+			TestDatabase.Execute("INSERT INTO Entity (Oid, Code, Description) VALUES (21, 'CUST', 'Customer')");
+			TestDatabase.Execute("INSERT INTO Account (Oid, Code, Description, AccountType, Branch, MainEntity) VALUES (21, 'CUST', 'Customer', 900, 1, 21)");
 			TestDatabase.Execute("INSERT INTO ReceivableAccount (Oid) VALUES (21)");
 			TestDatabase.Execute("INSERT INTO SalesOrder (Oid, Code, ReceivableAccount, Branch) VALUES (30, 'SO30', 21, 1)");
 		}

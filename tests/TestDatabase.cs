@@ -5,12 +5,14 @@ namespace Veldazo.Tests
 {
 	/// <summary>
 	/// Starts the program as Program.Main does, on a new database made from schema.sql and seed.sql,
-	/// with ADMIN signed in.
+	/// with ADMIN signed in, no window of an earlier test left open.
 	/// </summary>
 	public static class TestDatabase
 	{
 		public static ClientApplicationManager Start()
 		{
+			foreach (System.Windows.Forms.Form form in System.Linq.Enumerable.ToList(System.Linq.Enumerable.Cast<System.Windows.Forms.Form>(System.Windows.Forms.Application.OpenForms)))
+				form.Dispose();
 			string path = Path.Combine(Path.GetTempPath(), "enterprise-test-" + Guid.NewGuid().ToString("N") + ".db");
 			return Program.Start(path, "ADMIN");
 		}
