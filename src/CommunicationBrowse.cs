@@ -903,6 +903,7 @@ namespace Veldazo
 					sql = sql + " WHERE C.Oid=-1";
 					CommonService service=ClientApplicationManager.Instance.Factory.GetCommonService();
 					dataTable = service.GetDataTableFromSql(sql);
+					dataTable.Columns.Add("WarningMessage", typeof(string));
 					dataGridView_Communication.DataSource = dataTable;
 					this.DataTable = dataTable;
 				}

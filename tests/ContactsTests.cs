@@ -140,6 +140,25 @@ namespace Veldazo.Tests
 			Assert.Equal(1, Count("SELECT COUNT(*) FROM Communication"));
 		}
 
+		/// <summary>I2: a communication added from the browse shows in its grid and, being no staff member's, in a search.</summary>
+		[Fact]
+		public void CommunicationAddedFromTheBrowseIsListed()
+		{
+			CommunicationBrowse browse = new CommunicationBrowse();
+			browse.Show();
+			browse.HandleAdd();
+			CommunicationEdit edit = OpenForm<CommunicationEdit>();
+			edit.DataSet.Tables["Communication"].Rows[0]["Description"] = "Delivery confirmed";
+			Assert.True(edit.HandleAccept());
+			DataGridViewBase grid = TestDatabase.Field<DataGridViewBase>(browse, "dataGridView_Communication");
+			Assert.Equal("Delivery confirmed", Assert.Single(((DataTable)grid.DataSource).Rows.Cast<DataRow>())["Description"]);
+			Assert.Equal("", browse.StatusStripText ?? "");
+
+			TestDatabase.Field<UpperCaseEdit>(browse, "upperCaseEdit_Keywords").Text = "DELIVERY";
+			browse.HandleSearch();
+			Assert.Single(((DataTable)grid.DataSource).Rows.Cast<DataRow>());
+		}
+
 		[Fact]
 		public void TransportEmailsUnsentCommunicationsToTheSmtpServer()
 		{
@@ -236,6 +255,7 @@ namespace Veldazo.Tests
 			TestDatabase.Execute("INSERT INTO ContactPoint (Code, Person) VALUES ('PHONE', 2), ('EMAIL', 2), ('FAX', 1)");
 			PersonConsolidateForm form = new PersonConsolidateForm();
 			form.Show();
+			Assert.True(form.ClientRectangle.Contains(TestDatabase.Field<System.Windows.Forms.Button>(form, "button_Accept").Bounds), "Accept is out of view");
 			TestDatabase.Field<PersonLookup>(form, "personLookup_Delete").IntValue = 2;
 			TestDatabase.Field<PersonLookup>(form, "personLookup_Consolidate").IntValue = 1;
 			Assert.False(form.HandleAccept());

@@ -40,6 +40,7 @@ namespace Veldazo
 			communicationDR.CommunicationType = managerDR.MemoType;
 			communicationDR.Active = true;
 			communicationDR.EnteredDateTime = DateTime.Now;
+			communicationDR.Row["Staff"] = DBNull.Value;
 			if (entityDataSet != null)
 			{
 				DataRow entity = entityDataSet.Tables[0].Rows[0];

@@ -176,7 +176,7 @@ namespace Veldazo
 			{
 				DataSet dataSet = ClientApplicationManager.Instance.Factory.GetCommonService().SetCommunicationDataSet(DataSet);
 				if (AcceptHandler != null)
-					AcceptHandler(dataSet);
+					AcceptHandler(dataSet.Tables["Communication"].Rows[0]);
 				return true;
 			}
 			catch (Exception ex)

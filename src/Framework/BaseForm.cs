@@ -140,6 +140,14 @@ namespace Veldazo
 					control.Anchor = control.Left >= ClientSize.Width / 2 ? AnchorStyles.Bottom | AnchorStyles.Right : AnchorStyles.Bottom | AnchorStyles.Left;
 			}
 			base.OnLoad(e);
+			// A designer that made the form smaller without placing the buttons: the bottom row moves into view.
+			int dy = ClientSize.Height - statusStrip.Height - 4 - button_Cancel.Bottom;
+			if (dy < 0)
+			{
+				int dx = Math.Min(0, ClientSize.Width - 16 - button_Cancel.Right);
+				foreach (Control control in baseButtons)
+					control.Location = new Point(control.Left + dx, control.Top + dy);
+			}
 			if (MaximiseHeight && Parent != null)
 			{
 				Top = 0;
