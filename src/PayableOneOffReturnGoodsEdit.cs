@@ -649,7 +649,7 @@ namespace Veldazo
                     {
                         try
                         {
-                            decimal.Parse(e.FormattedValue as string);
+                            decimal.Parse(e.FormattedValue + "");
                         }
                         catch (Exception ex)
                         {
@@ -676,7 +676,7 @@ namespace Veldazo
                         if (roundedNewQuantity > 0)
                         {
                             poLineDR.Quantity = currentQuantity;
-                            this.StatusStripText = "Quantity " + roundedNewQuantity.ToString() + " must be negative";
+                            this.StatusStripText = "Quantity " + roundedNewQuantity.ToString() + " must be negative"; e.Cancel = true;
                         }
                         else
                         {
@@ -701,7 +701,7 @@ namespace Veldazo
                         if (roundedNewPrice < -.0001M)
                         {
                             poLineDR.Price = currentPrice;
-                            this.StatusStripText = "Price " + roundedNewPrice.ToString() + " must be positive";
+                            this.StatusStripText = "Price " + roundedNewPrice.ToString() + " must be positive"; e.Cancel = true;
                         }
                         else
                         {
@@ -726,7 +726,7 @@ namespace Veldazo
                         if (roundedNewDiscount < -.001M)
                         {
                             poLineDR.DiscountPercent = currentDiscount;
-                            this.StatusStripText = "Discount Percent " + roundedNewDiscount.ToString() + " must be positive";
+                            this.StatusStripText = "Discount Percent " + roundedNewDiscount.ToString() + " must be positive"; e.Cancel = true;
                         }
                         else
                         {

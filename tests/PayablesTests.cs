@@ -61,7 +61,13 @@ namespace Veldazo.Tests
 			List<AccountSummaryDR.AccountToPay> accounts = TestDatabase.Field<List<AccountSummaryDR.AccountToPay>>(form, "AccountListMaster");
 			DataSet saved = (DataSet)TestDatabase.Call(form, "CreateCashBookTransaction", accounts);
 			DataSet posted = (DataSet)TestDatabase.Call(form, "PostCashBookTransaction", new CashBookStatementTransactionDR(saved).Oid);
-			TestDatabase.Call(form, "CreateAndTransportRemittances", accounts);
+			TestDatabase.Execute("UPDATE CommunicationManager SET OutboundCommunicationType = 2");
+			using (SmtpSink sink = new SmtpSink())
+			{
+				TestDatabase.Execute("UPDATE EmailManager SET SMTPPort = @Port", "@Port", sink.Port);
+				TestDatabase.Call(form, "CreateAndTransportRemittances", accounts);
+				Assert.Contains("INV-A1", sink.Message());
+			}
 			TestDatabase.Call(form, "ResetApprovalDetails", accounts);
 			TestDatabase.Call(form, "AllocatePaymentTransactionsBasedOnPostingResult", accounts, posted);
 			form.Close();
@@ -75,6 +81,7 @@ namespace Veldazo.Tests
 			Assert.Equal(0m, Convert.ToDecimal(TestDatabase.Scalar("SELECT ClosingBalance FROM AccountMonth WHERE Account = 1002 ORDER BY MonthEndingDate DESC")));
 			Assert.Equal(0m, Convert.ToDecimal(TestDatabase.Scalar("SELECT ApprovedPaymentAmount FROM Account WHERE Oid = 1001")));
 			Assert.Equal(2L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM Communication WHERE Body LIKE '%INV-%'")));
+			Assert.Equal(0L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM Communication WHERE TransportDateTime IS NULL")));
 		}
 
 		private static string WriteCsv(params string[] lines)
@@ -89,7 +96,9 @@ namespace Veldazo.Tests
 		{
 			PayableManagePaymentsForm form = SearchPayments();
 			TestDatabase.Call(form, "viewTransactions");
-			Assert.Contains(Application.OpenForms.Cast<Form>(), x => x is PayableManagePaymentsViewTransactionsForm);
+			Form view = Application.OpenForms.Cast<Form>().First(x => x is PayableManagePaymentsViewTransactionsForm);
+			Assert.Equal(2, TestDatabase.Field<DataGridViewBase>(view, "dataGridViewBase1").Rows.Count);
+			Assert.NotEqual(0, TestDatabase.Field<DataGridViewBase>(view, "dataGridViewBase1").Columns.Count);
 			List<AccountSummaryDR.AccountToPay> accounts = TestDatabase.Field<List<AccountSummaryDR.AccountToPay>>(form, "AccountListMaster");
 			Report.AccountPaymentsDueReport due = new Report.AccountPaymentsDueReport();
 			due.Init(accounts);
@@ -179,6 +188,17 @@ namespace Veldazo.Tests
 			DataTable shown = (DataTable)TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase_OtherPartyTransactions").DataSource;
 			Assert.Equal("Y", shown.Select("OurReference = 'INV-A1'")[0]["Matched"]);
 			form.Close();
+		}
+
+		[Fact]
+		public void AStatementLineWithAnImpossibleDateIsListedAsAnError()
+		{
+			DataTable table = new DataTable();
+			foreach (string column in new[] { "OurReference", "YourReference", "TransactionDate", "Amount" })
+				table.Columns.Add(column);
+			table.Rows.Add("INV-A1", "P1", "31/13/2026", "-1");
+			DataSet errors = (DataSet)TestDatabase.Call(new PayableAutoAllocateSupplierTransactionsForm(), "CheckTableIsValid", table);
+			Assert.True(LLErrorDR.DataSetContainsErrors(errors));
 		}
 
 		[Fact]
@@ -415,6 +435,7 @@ namespace Veldazo.Tests
 			Assert.True(form.IsDisposed, form.StatusStripText);
 			Assert.Equal(-8m, Convert.ToDecimal(TestDatabase.Scalar("SELECT SUM(Quantity) FROM PurchaseOrderLine")));
 			Assert.Equal("CREDIT REQUEST", TestDatabase.Scalar("SELECT SupplierDeliveryNote FROM DeliveryNote"));
+			Assert.Equal(-12m, Convert.ToDecimal(TestDatabase.Scalar("SELECT SUM(ExcludingTaxAmount) FROM DeliveryNoteLine")));
 		}
 
 		[Fact]

@@ -33,6 +33,9 @@ namespace Veldazo
 			DataRow stock = stockDS.Tables["Stock"].Rows[0];
 			SetValue("Stock", HelperObject.ObjectToInt(stock["Oid"]));
 			SetValue("Description", HelperObject.ObjectToString(stock["Description"]));
+			SetValue("StockCode", HelperObject.ObjectToString(stock["Code"]));
+			SetValue("StockFullDescription", HelperObject.ObjectToString(stock["FullDescription"]));
+			SetValue("StockCodeDescriptionAndSupplierNotes", stock["Code"] + " " + stock["Description"]);
 		}
 
 		public void SetTax(TaxDR taxDR)
@@ -49,12 +52,14 @@ namespace Veldazo
 		public int Stock { get { return GetInt("Stock"); } set { SetValue("Stock", value); } }
 		public enumStockControl StockStockControl { get { return (enumStockControl)GetInt("StockStockControl"); } set { SetValue("StockStockControl", value); } }
 
-		/// <summary>An empty PurchaseOrderLine table with the database's columns and the stock's code and control.</summary>
+		/// <summary>An empty PurchaseOrderLine table with the database's columns and the stock's code, control and description.</summary>
 		public static DataTable ConstructDataTable()
 		{
 			DataTable table = DBColumnDefinitions.Clone();
 			AddColumnToTable(table, "StockCode", typeof(string));
 			AddColumnToTable(table, "StockStockControl", typeof(int));
+			AddColumnToTable(table, "StockCodeDescriptionAndSupplierNotes", typeof(string));
+			AddColumnToTable(table, "StockFullDescription", typeof(string));
 			return table;
 		}
 

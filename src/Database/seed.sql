@@ -83,6 +83,7 @@ INSERT INTO GeneralLedgerAccount (Oid, Code, Description) VALUES (82, '2000', 'T
 INSERT INTO GeneralLedgerAccount (Oid, Code, Description) VALUES (83, '6000', 'General expenses');
 INSERT INTO AccountType (Oid, Code, Description, AccountTypeGroup, DefaultTax, DefaultCashPaymentAccountTransactionType, ControlGeneralLedgerAccount) VALUES (20, 'SUPPLIER', 'Trade suppliers', 2, 81, 11, 82);
 INSERT INTO CashBookBankAccount (Oid, Code, Description, GeneralLedgerAccount) VALUES (81, 'CHEQUE', 'Cheque account', 81);
+UPDATE StockManager SET MonthEndingDate = DATEADD(DAY, -1, DATEADD(MONTH, 1, DATEADD(DAY, 1 - DATEPART(DAY, GETDATE()), GETDATE())));
 
 -- Receivable invoices and reports
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (900, 'VIEWINVOICEBROWSE', 'View Invoice Browse');

@@ -26,6 +26,7 @@ namespace Veldazo
 			this.label_Account.Location = new System.Drawing.Point(12, 9);
 			this.label_Account.Size = new System.Drawing.Size(760, 20);
 			this.label_Account.TabIndex = 0;
+			this.dataGridViewBase1.AutoGenerateColumns = true;
 			this.dataGridViewBase1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			this.dataGridViewBase1.Location = new System.Drawing.Point(12, 32);
 			this.dataGridViewBase1.Size = new System.Drawing.Size(768, 380);
@@ -58,6 +59,7 @@ namespace Veldazo
 			try
 			{
 				dataGridViewBase1.EndEdit();
+				BindingContext[transactionTable].EndCurrentEdit();
 				foreach (DataRow row in transactionTable.Select("", "", DataViewRowState.ModifiedCurrent))
 				{
 					decimal disputed = HelperObject.ObjectToDecimal(row["DisputedAmount"]), unallocated = HelperObject.ObjectToDecimal(row["UnallocatedAmount"]);

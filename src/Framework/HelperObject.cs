@@ -39,13 +39,13 @@ namespace Veldazo
 			return Convert.ToBoolean(value);
 		}
 
-		/// <summary>Text in the program's dd/mm/yyyy form is read as such whatever the machine's culture.</summary>
+		/// <summary>Text in the program's dd/mm/yyyy form is read as such whatever the machine's culture; text that is no date gives MinValue.</summary>
 		public static DateTime ObjectToDateTime(object value)
 		{
 			DateTime date;
-			if (value is string && DateTime.TryParseExact(((string)value).Trim(), new[] { "d/M/yyyy", "d/M/yy", "d/M/yyyy H:mm", "d/M/yyyy H:mm:ss" },
-				System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date))
-				return date;
+			if (value is string)
+				return DateTime.TryParseExact(((string)value).Trim(), new[] { "d/M/yyyy", "d/M/yy", "d/M/yyyy H:mm", "d/M/yyyy H:mm:ss" },
+					System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date) || DateTime.TryParse((string)value, out date) ? date : DateTime.MinValue;
 			return IsEmpty(value) ? DateTime.MinValue : Convert.ToDateTime(value);
 		}
 	}

@@ -17,8 +17,8 @@ namespace Veldazo.Report
 				throw new Exception("Account " + accountOid + " does not exist");
 			DataRow row = account.Rows[0];
 			SetColumns(ClientApplicationManager.Instance.DatabaseManagerDR.Name + " - Remittance Advice " + heading,
-				new[] { "Date", "Due", "Reference", "Description", "=Paid" },
-				new[] { "TransactionDate:dd/MM/yyyy", "DueDate:dd/MM/yyyy", "Reference", "Description", "Paid:n2" });
+				new[] { "Date", "Due", "Your Ref", "Reference", "Description", "=Paid" },
+				new[] { "TransactionDate:dd/MM/yyyy", "DueDate:dd/MM/yyyy", "YourReference", "Reference", "Description", "Paid:n2" });
 			xrLabel_SubTitle.Text = "To " + row["Code"] + " " + row["Description"] + ", paid " + paymentDate.ToString("dd/MM/yyyy") + " reference " + row["DirectCreditBankReference"]
 				+ (string.IsNullOrEmpty(HelperObject.ObjectToString(row["RemittanceAdviceNotes"])) ? "" : "\r\n" + row["RemittanceAdviceNotes"]);
 			if (isCopy)

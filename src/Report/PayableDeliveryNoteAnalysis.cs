@@ -43,7 +43,7 @@ namespace Veldazo.Report
 
 		public void Init()
 		{
-			string sql = "SELECT N.DeliveryDate, N.Reference, N.SupplierDeliveryNote, P.PurchaseOrderNo, A.Code AS SupplierCode, S.Code AS StockCode, L.Description,"
+			string sql = "SELECT N.DeliveryDate, ISNULL(N.Reference, N.Code) AS Reference, N.SupplierDeliveryNote, P.PurchaseOrderNo, A.Code AS SupplierCode, S.Code AS StockCode, L.Description,"
 				+ " L.Quantity, L.Price, L.ExcludingTaxAmount, CASE WHEN N.PayableInvoice IS NULL THEN '' ELSE 'Y' END AS Invoiced"
 				+ " FROM DeliveryNoteLine L INNER JOIN DeliveryNote N ON N.Oid = L.DeliveryNote INNER JOIN PurchaseOrder P ON P.Oid = N.PurchaseOrder"
 				+ " INNER JOIN Account A ON A.Oid = P.PayableAccount LEFT OUTER JOIN Stock S ON S.Oid = L.Stock WHERE N.DeliveryDate >= @Start AND N.DeliveryDate < @End";
@@ -58,7 +58,7 @@ namespace Veldazo.Report
 			filter(BranchOid, "N.Branch", "@Branch");
 			filter(PayableAccountOid, "P.PayableAccount", "@Account");
 			filter(OrderedByStaffOid, "P.Staff", "@OrderedBy");
-			filter(ReceivedInByStaffOid, "N.Staff", "@ReceivedBy");
+			filter(ReceivedInByStaffOid, "N.ReceivedInByStaff", "@ReceivedBy");
 			filter(StockOid, "L.Stock", "@Stock");
 			if (NotInvoiced)
 				sql += " AND N.PayableInvoice IS NULL";

@@ -239,10 +239,10 @@ namespace Veldazo
 				tax += Math.Round(amount * HelperObject.ObjectToDecimal(row["TaxPercent"]) / 100m, 2, MidpointRounding.AwayFromZero);
 			}
 			int oid = HelperObject.ObjectToInt(dataAccess.ExecuteScalar(
-				"INSERT INTO DeliveryNote (PurchaseOrder, Branch, SupplierDeliveryNote, ReceivedDateTime, ReceivedInByStaff, InternalNotes, ExchangeRate, IsGoodsReturnNote, ReturnsType, " +
-				"SupplierGoodsReturnAuthority, ReturnReason, ReturnMethod, ExcludingTaxAmount, TotalTaxAmount, IncludingTaxAmount) VALUES (@PurchaseOrder, @Branch, @SupplierDeliveryNote, @Now, @Staff, " +
+				"INSERT INTO DeliveryNote (PurchaseOrder, Branch, SupplierDeliveryNote, ReceivedDateTime, DeliveryDate, ReceivedInByStaff, InternalNotes, ExchangeRate, IsGoodsReturnNote, ReturnsType, " +
+				"SupplierGoodsReturnAuthority, ReturnReason, ReturnMethod, ExcludingTaxAmount, TotalTaxAmount, IncludingTaxAmount) VALUES (@PurchaseOrder, @Branch, @SupplierDeliveryNote, @Now, @Today, @Staff, " +
 				"@InternalNotes, @Rate, @IsReturn, @ReturnsType, @Authority, @Reason, @Method, @Excluding, @Tax, @Including); SELECT SCOPE_IDENTITY()",
-				"@PurchaseOrder", purchaseOrderDR.Oid, "@Branch", branchOid, "@SupplierDeliveryNote", supplierDeliveryNote, "@Now", DateTime.Now, "@Staff", staffOid,
+				"@PurchaseOrder", purchaseOrderDR.Oid, "@Branch", branchOid, "@SupplierDeliveryNote", supplierDeliveryNote, "@Now", DateTime.Now, "@Today", DateTime.Today, "@Staff", staffOid,
 				"@InternalNotes", internalNotes, "@Rate", exchangeRate, "@IsReturn", sign < 0, "@ReturnsType", (int)returnsType, "@Authority", supplierGoodsReturnAuthority,
 				"@Reason", returnReason, "@Method", returnMethod, "@Excluding", excluding, "@Tax", tax, "@Including", excluding + tax));
 			dataAccess.ExecuteNonQuery("UPDATE DeliveryNote SET Code = @Code WHERE Oid = @Oid", "@Code", (sign < 0 ? "GRN" : "DN") + oid, "@Oid", oid);
@@ -250,8 +250,12 @@ namespace Veldazo
 			{
 				PurchaseOrderLineDR lineDR = new PurchaseOrderLineDR(row);
 				decimal quantity = sign * HelperObject.ObjectToDecimal(row[quantityColumn]);
-				dataAccess.ExecuteNonQuery("INSERT INTO DeliveryNoteLine (DeliveryNote, PurchaseOrderLine, Stock, Quantity) VALUES (@DeliveryNote, @Line, @Stock, @Quantity)",
-					"@DeliveryNote", oid, "@Line", lineDR.Oid, "@Stock", lineDR.Stock, "@Quantity", quantity);
+				decimal lineExcluding = Math.Round(quantity * HelperMath.GetDiscountedPrice(lineDR.Price, lineDR.DiscountPercent), 2, MidpointRounding.AwayFromZero);
+				decimal lineTax = Math.Round(lineExcluding * HelperObject.ObjectToDecimal(row["TaxPercent"]) / 100m, 2, MidpointRounding.AwayFromZero);
+				dataAccess.ExecuteNonQuery("INSERT INTO DeliveryNoteLine (DeliveryNote, PurchaseOrderLine, Stock, Description, Price, DiscountPercent, Tax, Quantity, ExcludingTaxAmount, TaxAmount, IncludingTaxAmount)"
+					+ " VALUES (@DeliveryNote, @Line, @Stock, @Description, @Price, @Discount, @Tax, @Quantity, @Excluding, @TaxAmount, @Including)",
+					"@DeliveryNote", oid, "@Line", lineDR.Oid, "@Stock", lineDR.Stock, "@Description", row["Description"], "@Price", lineDR.Price, "@Discount", lineDR.DiscountPercent,
+					"@Tax", row["Tax"], "@Quantity", quantity, "@Excluding", lineExcluding, "@TaxAmount", lineTax, "@Including", lineExcluding + lineTax);
 				dataAccess.ExecuteNonQuery("UPDATE PurchaseOrderLine SET SuppliedQuantity = SuppliedQuantity + @Quantity, NotYetSuppliedQuantity = Quantity - SuppliedQuantity - @Quantity WHERE Oid = @Oid",
 					"@Quantity", quantity, "@Oid", lineDR.Oid);
 				lineDR.SuppliedQuantity += quantity;
@@ -537,8 +541,8 @@ namespace Veldazo
 				report.Print();
 			}
 			string description = "Remittance Advice " + account["Code"] + " " + paymentDate.ToString("dd/MM/yyyy");
-			return Convert.ToInt32(dataAccess.ExecuteScalar("INSERT INTO Communication (Account, Entity, CommunicationType, Staff, Description, EmailAddress, Subject, Body, TransportMethod, CreatedDateTime)"
-				+ " VALUES (@Account, @Entity, @Type, @Staff, @Description, @Email, @Description, @Body, @Method, @Now); SELECT SCOPE_IDENTITY()",
+			return Convert.ToInt32(dataAccess.ExecuteScalar("INSERT INTO Communication (Account, Entity, CommunicationType, EnteredByStaff, Description, EmailAddress, ToAddress, Subject, Body, TransportMethod, EnteredDateTime)"
+				+ " VALUES (@Account, @Entity, @Type, @Staff, @Description, @Email, @Email, @Description, @Body, @Method, @Now); SELECT SCOPE_IDENTITY()",
 				"@Account", accountOid, "@Entity", account["MainEntity"], "@Type", communicationType, "@Staff", staffOid, "@Description", description,
 				"@Email", emailAddress, "@Body", report.DocumentText, "@Method", transportMethod, "@Now", DateTime.Now));
 		}
