@@ -80,7 +80,7 @@ namespace Veldazo.Tests
 			Assert.Equal(-50m, Convert.ToDecimal(TestDatabase.Scalar("SELECT Balance FROM Account WHERE Oid = 1001")));
 			Assert.Equal(0m, Convert.ToDecimal(TestDatabase.Scalar("SELECT ClosingBalance FROM AccountMonth WHERE Account = 1002 ORDER BY MonthEndingDate DESC")));
 			Assert.Equal(0m, Convert.ToDecimal(TestDatabase.Scalar("SELECT ApprovedPaymentAmount FROM Account WHERE Oid = 1001")));
-			Assert.Equal(2L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM Communication WHERE Body LIKE '%INV-%'")));
+			Assert.Equal(2L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM Communication WHERE BodyNotes LIKE '%INV-%' AND EnteredByStaff IS NOT NULL")));
 			Assert.Equal(0L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM Communication WHERE TransportDateTime IS NULL")));
 		}
 

@@ -541,8 +541,8 @@ namespace Veldazo
 				report.Print();
 			}
 			string description = "Remittance Advice " + account["Code"] + " " + paymentDate.ToString("dd/MM/yyyy");
-			return Convert.ToInt32(dataAccess.ExecuteScalar("INSERT INTO Communication (Account, Entity, CommunicationType, EnteredByStaff, Description, EmailAddress, ToAddress, Subject, Body, TransportMethod, EnteredDateTime)"
-				+ " VALUES (@Account, @Entity, @Type, @Staff, @Description, @Email, @Email, @Description, @Body, @Method, @Now); SELECT SCOPE_IDENTITY()",
+			return Convert.ToInt32(dataAccess.ExecuteScalar("INSERT INTO Communication (Account, Entity, CommunicationType, EnteredByStaff, Description, EmailAddress, ToAddress, Subject, Body, BodyNotes, TransportMethod, EnteredDateTime)"
+				+ " VALUES (@Account, @Entity, @Type, @Staff, @Description, @Email, @Email, @Description, @Body, @Body, @Method, @Now); SELECT SCOPE_IDENTITY()",
 				"@Account", accountOid, "@Entity", account["MainEntity"], "@Type", communicationType, "@Staff", staffOid, "@Description", description,
 				"@Email", emailAddress, "@Body", report.DocumentText, "@Method", transportMethod, "@Now", DateTime.Now));
 		}
