@@ -676,7 +676,8 @@ namespace Veldazo
                         if (roundedNewQuantity > 0)
                         {
                             poLineDR.Quantity = currentQuantity;
-                            this.StatusStripText = "Quantity " + roundedNewQuantity.ToString() + " must be negative"; e.Cancel = true;
+                            this.StatusStripText = "Quantity " + roundedNewQuantity.ToString() + " must be negative";
+                            e.Cancel = true;
                         }
                         else
                         {
@@ -701,7 +702,8 @@ namespace Veldazo
                         if (roundedNewPrice < -.0001M)
                         {
                             poLineDR.Price = currentPrice;
-                            this.StatusStripText = "Price " + roundedNewPrice.ToString() + " must be positive"; e.Cancel = true;
+                            this.StatusStripText = "Price " + roundedNewPrice.ToString() + " must be positive";
+                            e.Cancel = true;
                         }
                         else
                         {
@@ -726,7 +728,8 @@ namespace Veldazo
                         if (roundedNewDiscount < -.001M)
                         {
                             poLineDR.DiscountPercent = currentDiscount;
-                            this.StatusStripText = "Discount Percent " + roundedNewDiscount.ToString() + " must be positive"; e.Cancel = true;
+                            this.StatusStripText = "Discount Percent " + roundedNewDiscount.ToString() + " must be positive";
+                            e.Cancel = true;
                         }
                         else
                         {
