@@ -71,7 +71,7 @@ INSERT INTO SecurityRole (Oid, Code, Description) VALUES (802, 'PAYABLEVIEW', 'P
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (803, 'PAYABLEREPORT', 'Payables Reports');
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (804, 'PAYABLEAPPROVEINVOICE', 'Payables Approve Supplier Invoices');
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (805, 'PAYABLEMANAGEPURCHASEORDER', 'Payables Manage Purchase Orders');
-UPDATE DatabaseManager SET DefaultCurrency = 1, IsAdvertisingSystemActive = 1;
+UPDATE DatabaseManager SET DefaultCurrency = 1;
 INSERT INTO Currency (Oid, Code, Description, ExchangeRate) VALUES (1, 'NZD', 'New Zealand Dollar', 1);
 INSERT INTO Tax (Oid, Code, Description, TaxRate1) VALUES (81, 'GST', 'Goods and Services Tax 15%', 15);
 INSERT INTO Tax (Oid, Code, Description) VALUES (82, 'EXEMPT', 'No tax');
