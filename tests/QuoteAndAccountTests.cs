@@ -47,6 +47,14 @@ namespace Veldazo.Tests
 			return HelperObject.ObjectToInt(TestDatabase.Scalar(sql, nameValuePairs));
 		}
 
+		/// <summary>The cost a line is priced on is the stock's standard cost, as the stock screen enters it.</summary>
+		[Fact]
+		public void StockCostIsTheStandardCost()
+		{
+			TestDatabase.Execute("UPDATE Stock SET StandardCostPrice = 0.7 WHERE Oid = 3");
+			Assert.Equal(0.7m, ClientApplicationManager.Instance.Factory.GetStockService().StockGetCostPriceMarginReport(3, 1));
+		}
+
 		[Fact]
 		public void FindsPriceByStockContractThenGroupContractThenAccountDiscount()
 		{
@@ -201,6 +209,7 @@ namespace Veldazo.Tests
 			DataTable lines = order.DataSet.Tables["SalesOrderLine"];
 			Assert.Equal(3, lines.Rows.Count);
 			Assert.Equal(9m, new SalesOrderLineDR(lines.Select("Stock = 1")[0]).Price);
+			Assert.Equal("BOLT", new SalesOrderLineDR(lines.Select("Stock = 1")[0]).StockCode);
 			Assert.Contains("Made sales order", HelperObject.ObjectToString(TestDatabase.Scalar("SELECT InternalNotes FROM SalesQuote WHERE Oid = @Oid", "@Oid", oid)));
 		}
 
@@ -218,6 +227,7 @@ namespace Veldazo.Tests
 			Assert.Equal(20, new PurchaseOrderDR(order.DataSet).PayableAccount);
 			Assert.Equal(3, order.DataSet.Tables["PurchaseOrderLine"].Rows.Count);
 			Assert.Equal(5m, new PurchaseOrderLineDR(order.DataSet.Tables["PurchaseOrderLine"].Rows[0]).Price);
+			Assert.Equal(1, order.DataSet.Tables["PurchaseOrderLine"].Select("StockCode = 'BOLT'").Length);
 		}
 
 		/// <summary>D12: contracts by item, once per window, need an expiry date.</summary>
@@ -343,6 +353,9 @@ namespace Veldazo.Tests
 				Close(attachment);
 				TestDatabase.Field<PercentEdit>(form, "percentEdit_RequiredMargin").DecimalValue = 50;
 				TestDatabase.Call(form, "button_SetMarginAdjustSellingPrice_Click", null, EventArgs.Empty);
+				SalesQuoteLineDR bolt = new SalesQuoteLineDR(form.DataSet.Tables["SalesQuoteLine"].Select("Stock = 1")[0]);
+				Assert.Equal(50m, bolt.Margin);
+				Assert.Equal(Math.Round(bolt.DiscountedPrice * bolt.Quantity, 2), HelperObject.ObjectToDecimal(bolt.Row["ExcludingTaxAmount"]));
 				Assert.True(form.HandleAccept(), form.StatusStripText);
 				Assert.Equal(file, TestDatabase.Scalar("SELECT PathAndFilename FROM SalesQuoteFileAttachment WHERE SalesQuote = @Oid", "@Oid", oid));
 				Assert.Equal(12m, HelperObject.ObjectToDecimal(TestDatabase.Scalar("SELECT Price FROM SalesQuoteLine WHERE SalesQuote = @Oid AND Stock = 1", "@Oid", oid)));

@@ -33,6 +33,8 @@ namespace Veldazo
 			DataRow stock = stockDS.Tables["Stock"].Rows[0];
 			SetValue("Stock", HelperObject.ObjectToInt(stock["Oid"]));
 			SetValue("Description", HelperObject.ObjectToString(stock["Description"]));
+			SetValue("StockCode", HelperObject.ObjectToString(stock["Code"]));
+			SetValue("StockCodeDescriptionAndSupplierNotes", (stock["Code"] + " " + stock["Description"] + " " + GetString("SupplierNotes")).Trim());
 		}
 
 		public void SetTax(TaxDR taxDR)

@@ -18,6 +18,7 @@ namespace Veldazo
 		public static DataSet ConstructDataSet()
 		{
 			DataSet dataSet = ConstructDataSet(TableName);
+			dataSet.Tables[0].Rows[0]["LockedByStaff"] = DBNull.Value;
 			SalesOrderLineDR.AddNonDBColumnsToTable(dataSet.Tables.Add(SalesOrderLineDR.TableName));
 			dataSet.Tables.Add(PackingSlipDR.DBColumnDefinitions.Clone());
 			return dataSet;
@@ -38,7 +39,8 @@ namespace Veldazo
 		public enumReceivableAccountInvoiceCreateTime InvoiceCreateTime { get { return (enumReceivableAccountInvoiceCreateTime)GetInt("InvoiceCreateTime"); } set { SetValue("InvoiceCreateTime", value); } }
 		public DateTime LastDeliveredDate { get { return GetDateTime("LastDeliveredDate"); } set { SetValue("LastDeliveredDate", value); } }
 		public DateTime LastInvoicedDate { get { return GetDateTime("LastInvoicedDate"); } set { SetValue("LastInvoicedDate", value); } }
-		public int LockedByStaff { get { return GetInt("LockedByStaff"); } set { SetValue("LockedByStaff", value); } }
+		/// <summary>The staff member who locked the order; 0 (unlocked) is stored as null, as the queries for unlocked orders expect.</summary>
+		public int LockedByStaff { get { return GetInt("LockedByStaff"); } set { SetValue("LockedByStaff", value == 0 ? (object)null : value); } }
 		public string OverrideBillToAddress { get { return GetString("OverrideBillToAddress"); } set { SetValue("OverrideBillToAddress", value); } }
 		public string OverrideBillToName { get { return GetString("OverrideBillToName"); } set { SetValue("OverrideBillToName", value); } }
 		public int OverrideBillToReceivableAccount { get { return GetInt("OverrideBillToReceivableAccount"); } set { SetValue("OverrideBillToReceivableAccount", value); } }

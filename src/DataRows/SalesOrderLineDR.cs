@@ -42,6 +42,7 @@ namespace Veldazo
 			DataRow stock = stockDS.Tables["Stock"].Rows[0];
 			SetValue("Stock", HelperObject.ObjectToInt(stock["Oid"]));
 			SetValue("Description", HelperObject.ObjectToString(stock["Description"]));
+			SetStockColumns();
 			if (setPrice && stock.Table.Columns.Contains("SellingPrice"))
 				Price = HelperObject.ObjectToDecimal(stock["SellingPrice"]);
 		}

@@ -49,6 +49,7 @@ namespace Veldazo
 				AddColumnToTable(lines, column, typeof(string));
 			foreach (string column in new string[] { "TaxRate", "ExcludingTaxAmount", "IncludingTaxAmount" })
 				AddColumnToTable(lines, column, typeof(decimal));
+			SalesQuoteLineDR.KeepAmountsInStep(lines);
 			dataSet.Tables.Add(lines);
 			dataSet.Tables.Add(GetColumnDefinitions("SalesQuoteFileAttachment").Clone());
 		}

@@ -69,6 +69,16 @@ namespace Veldazo
 			Margin = HelperMath.Margin(DiscountedPrice, CostPriceMarginReport);
 		}
 
+		/// <summary>A change to a line's price, discount, quantity or cost works out its discounted price, amounts and margin again, so the grid shows them at once.</summary>
+		public static void KeepAmountsInStep(DataTable lines)
+		{
+			lines.ColumnChanged += delegate(object sender, DataColumnChangeEventArgs e)
+			{
+				if (Array.IndexOf(new string[] { "Price", "DiscountPercent", "Quantity", "CostPriceMarginReport" }, e.Column.ColumnName) >= 0)
+					new SalesQuoteLineDR(e.Row).SetMargin();
+			};
+		}
+
 		/// <summary>The margin of all the lines together: (sales - costs) / sales.</summary>
 		public static decimal GetMarginFromLinesTable(DataTable lines)
 		{

@@ -91,8 +91,11 @@ namespace Veldazo
 				StatusStripText = "Save the account first";
 				return;
 			}
+			addresses.Columns["Active"].DefaultValue = true;
 			dataGridViewBase_DeliveryAddress.DataSource = addresses;
 			dataGridViewBase_DeliveryAddress.ReadOnly = false;
+			foreach (DataGridViewColumn column in dataGridViewBase_DeliveryAddress.Columns)
+				column.ReadOnly = false;
 			dataGridViewBase_DeliveryAddress.AllowUserToAddRows = true;
 			dataGridViewBase_DeliveryAddress.AllowUserToDeleteRows = true;
 			dataGridViewBase_DeliveryAddress.Focus();

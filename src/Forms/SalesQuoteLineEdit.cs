@@ -14,6 +14,7 @@ namespace Veldazo
 		public DataSet DataSet;
 		public DataRow DataRowPassed;
 		public bool EditNextRequested;
+		private string pricingReference = "";
 		private BaseCombo baseCombo_LineType;
 		private StockLookUp stockLookUp1;
 		private QuantityEdit quantityEdit1;
@@ -64,7 +65,7 @@ namespace Veldazo
 				this.Controls.Add(label);
 				this.Controls.Add(edits[i]);
 			}
-			this.stockLookUp1.ReadOnly = true;
+			this.stockLookUp1.IntValueChanged += new EventHandler(this.stockLookUp1_IntValueChanged);
 			this.button_AcceptAndNext.Location = new Point(150, 345);
 			this.button_AcceptAndNext.Size = new Size(120, 23);
 			this.button_AcceptAndNext.Text = "Accept && Next";
@@ -80,6 +81,7 @@ namespace Veldazo
 			SalesQuoteLineDR line = new SalesQuoteLineDR(DataRowPassed);
 			baseCombo_LineType.SelectedValue = line.LineType;
 			stockLookUp1.IntValue = line.Stock;
+			stockLookUp1.ReadOnly = line.Stock != 0;
 			quantityEdit1.DecimalValue = line.Quantity;
 			priceEdit_Price.DecimalValue = line.Price;
 			rateEdit_Discount.DecimalValue = line.DiscountPercent;
@@ -102,7 +104,17 @@ namespace Veldazo
 				StatusStripText = "Quantity must be entered";
 				return false;
 			}
+			if (stockLookUp1.IntValue == 0)
+			{
+				StatusStripText = "Stock must be entered";
+				return false;
+			}
 			SalesQuoteLineDR line = new SalesQuoteLineDR(DataRowPassed);
+			if (line.Stock != stockLookUp1.IntValue)
+			{
+				line.SetStock(ClientApplicationManager.Instance.Factory.GetStockService().GetStockDataSet(false, stockLookUp1.IntValue, false, false, false, false, false, false, false, false), null, null, false);
+				line.PricingReference = pricingReference;
+			}
 			line.LineType = (enumSalesQuoteLineType)HelperObject.ObjectToInt(baseCombo_LineType.SelectedValue);
 			line.Quantity = Math.Round(quantityEdit1.DecimalValue, 1);
 			line.Price = Math.Round(priceEdit_Price.DecimalValue, 3);
@@ -125,6 +137,31 @@ namespace Veldazo
 			if (CancelHandler != null)
 				CancelHandler(DataRowPassed);
 			return true;
+		}
+
+		/// <summary>A stock picked for a new line brings the account's price and discount, the cost and the preferred supplier.</summary>
+		private void stockLookUp1_IntValueChanged(object sender, EventArgs e)
+		{
+			if (stockLookUp1.ReadOnly || stockLookUp1.IntValue == 0)
+				return;
+			try
+			{
+				SalesQuoteDR quote = new SalesQuoteDR(DataSet);
+				decimal price, discount;
+				string description;
+				ClientApplicationManager.Instance.Factory.GetReceivableService().ReceivableAccountFindDiscountRateAndPrice(quote.ReceivableAccount, DateTime.Today, stockLookUp1.IntValue,
+					Math.Max(quantityEdit1.DecimalValue, 1), out price, out discount, out pricingReference, out description);
+				priceEdit_Price.DecimalValue = price;
+				rateEdit_Discount.DecimalValue = discount;
+				StockService stockService = ClientApplicationManager.Instance.Factory.GetStockService();
+				priceEdit_Cost.DecimalValue = stockService.StockGetCostPriceMarginReport(stockLookUp1.IntValue, quote.Branch);
+				priceEdit_SupplierPrice.DecimalValue = stockService.StockGetCostPrice(stockLookUp1.IntValue);
+				payableAccountLookUp_Supplier.IntValue = new StockDR(stockService.GetStockDataSet(false, stockLookUp1.IntValue, false, false, false, false, false, false, false, false)).PreferredPayableAccount;
+			}
+			catch (Exception ex)
+			{
+				StatusStripText = ex.Message;
+			}
 		}
 
 		private void button_AcceptAndNext_Click(object sender, EventArgs e)

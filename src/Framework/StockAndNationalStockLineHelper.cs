@@ -74,8 +74,9 @@ namespace Veldazo
 			if (stockOid == 0)
 			{
 				DataRow national = nationalStockDR.Row;
-				dataAccess.ExecuteNonQuery("INSERT INTO Stock (Code, Description, SellingPrice, CostPrice, UnitDescription, IsLinkedToNationalPriceFile) VALUES (@Code, @Description, @Price, @Cost, @Unit, 1)",
-					"@Code", code, "@Description", national["Description"], "@Price", HelperObject.ObjectToDecimal(national["Price"]),
+				dataAccess.ExecuteNonQuery("INSERT INTO Stock (Code, Description, DescriptionLineOne, SellingPrice, StandardCostPrice, UnitDescription, IsLinkedToNationalPriceFile, PreferredPayableAccount) " +
+					"VALUES (@Code, @Description, @Description, @Price, @Cost, @Unit, 1, (SELECT MIN(Oid) FROM PayableAccount WHERE NationalSupplier = @Supplier))",
+					"@Supplier", national.Table.Columns.Contains("NationalSupplier") ? national["NationalSupplier"] : DBNull.Value, "@Code", code, "@Description", national["Description"], "@Price", HelperObject.ObjectToDecimal(national["Price"]),
 					"@Cost", HelperObject.ObjectToDecimal(national["BuyPrice"]), "@Unit", national.Table.Columns.Contains("UnitDescription") ? national["UnitDescription"] : DBNull.Value);
 				stockOid = HelperObject.ObjectToInt(dataAccess.ExecuteScalar("SELECT Oid FROM Stock WHERE Code = @Code", "@Code", code));
 			}
@@ -105,7 +106,7 @@ namespace Veldazo
 				return;
 			if (PayableAccountOid == 0)
 				PayableAccountOid = StockDR.PreferredPayableAccount;
-			PayableAccountCostPriceContractRef = HelperObject.ObjectToDecimal(Factory.DataAccess.ExecuteScalar("SELECT CostPrice FROM Stock WHERE Oid = @Oid", "@Oid", StockOid));
+			PayableAccountCostPriceContractRef = Factory.GetStockService().StockGetCostPrice(StockOid);
 			PayableAccountDiscountPercent = 0;
 			PayableAccountSupplierContractRef = "";
 			PayableAccountCostPriceMarginReport = Factory.GetStockService().StockGetCostPriceMarginReport(StockOid, branchOid);

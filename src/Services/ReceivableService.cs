@@ -496,6 +496,7 @@ namespace Veldazo
 				column.ReadOnly = false;
 			foreach (DataRow row in lines.Rows)
 				new SalesQuoteLineDR(row).SetMargin();
+			SalesQuoteLineDR.KeepAmountsInStep(lines);
 			Fill(dataSet, "SalesQuoteFileAttachment", "SELECT * FROM SalesQuoteFileAttachment WHERE SalesQuote = @Oid", "@Oid", oid);
 			dataSet.Tables.Add(SecurityCrudDR.ConstructTable(true, null));
 			dataSet.AcceptChanges();

@@ -490,9 +490,14 @@ namespace Veldazo
 		public decimal StockGetCostPriceMarginReport(int stockOid, int branchOid)
 		{
 			object cost = dataAccess.ExecuteScalar("SELECT AverageCost FROM StockBranch WHERE Stock = @Stock AND Branch = @Branch AND AverageCost <> 0", "@Stock", stockOid, "@Branch", branchOid);
-			if (cost == null || cost is System.DBNull)
-				cost = dataAccess.ExecuteScalar("SELECT CostPrice FROM Stock WHERE Oid = @Oid", "@Oid", stockOid);
-			return HelperObject.ObjectToDecimal(cost);
+			return cost == null || cost is System.DBNull ? StockGetCostPrice(stockOid) : HelperObject.ObjectToDecimal(cost);
+		}
+
+		/// <summary>The stock's cost: negotiated, else last purchase, else standard (the cost the stock screen enters), else CostPrice.</summary>
+		public decimal StockGetCostPrice(int stockOid)
+		{
+			return HelperObject.ObjectToDecimal(dataAccess.ExecuteScalar("SELECT CASE WHEN NegotiatedCostPrice <> 0 THEN NegotiatedCostPrice WHEN LastPurchaseCostPrice <> 0 THEN LastPurchaseCostPrice " +
+				"WHEN StandardCostPrice <> 0 THEN StandardCostPrice ELSE CostPrice END FROM Stock WHERE Oid = @Oid", "@Oid", stockOid));
 		}
 
 		public decimal GetStockOnHandQuantity(int stockOid, int branchOid)
