@@ -24,6 +24,11 @@ namespace Veldazo
 				MessageBox.Show(ex.Message, "The program cannot start", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
+			// An error a screen does not catch is shown and the program goes on, as Windows Forms does by default.
+			Application.ThreadException += delegate(object sender, System.Threading.ThreadExceptionEventArgs e)
+			{
+				MessageBox.Show(e.Exception.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			};
 			Application.Run(new MainForm());
 		}
 

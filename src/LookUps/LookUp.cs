@@ -148,7 +148,7 @@ namespace Veldazo
 
 		protected override void OnLeave(EventArgs e)
 		{
-			if (!ReadOnly && textEditCode.Text != shownText)
+			if (!ReadOnly && !InHandleBrowse && textEditCode.Text != shownText)
 			{
 				try
 				{
