@@ -85,6 +85,20 @@ namespace Veldazo
 			button_Accept.BringToFront();
 		}
 
+		/// <summary>An error a handler raises while a key moves the focus is shown, as Windows Forms does; Mono would end the program.</summary>
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			try
+			{
+				return base.ProcessDialogKey(keyData);
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return true;
+			}
+		}
+
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
 			if (e.KeyCode == Keys.F10 && button_Accept.Visible && button_Accept.Enabled)
