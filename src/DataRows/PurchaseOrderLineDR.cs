@@ -35,7 +35,7 @@ namespace Veldazo
 			SetValue("Description", HelperObject.ObjectToString(stock["Description"]));
 			SetValue("StockCode", HelperObject.ObjectToString(stock["Code"]));
 			SetValue("StockFullDescription", HelperObject.ObjectToString(stock["FullDescription"]));
-			SetValue("StockCodeDescriptionAndSupplierNotes", stock["Code"] + " " + stock["Description"]);
+			SetValue("StockCodeDescriptionAndSupplierNotes", (stock["Code"] + " " + stock["Description"] + " " + GetString("SupplierNotes")).Trim());
 		}
 
 		public void SetTax(TaxDR taxDR)
