@@ -1122,6 +1122,7 @@ namespace Veldazo
           }
 
           DeleteRowFromPurchaseOrderLine(dataRow);
+          redisplayPurchaseOrderTotals();
         }
         catch (Exception ex)
         {

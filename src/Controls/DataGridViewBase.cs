@@ -67,6 +67,20 @@ namespace Veldazo
 			}
 		}
 
+		/// <summary>Mono gives validating handlers the cell's parsed value where Windows gives its text; they get the text.</summary>
+		protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
+		{
+			if (e.FormattedValue == null || e.FormattedValue is string)
+			{
+				base.OnCellValidating(e);
+				return;
+			}
+			DataGridViewCellValidatingEventArgs text = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
+				BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { e.ColumnIndex, e.RowIndex, Convert.ToString(e.FormattedValue) }, null);
+			base.OnCellValidating(text);
+			e.Cancel = text.Cancel;
+		}
+
 		protected override bool ProcessDialogKey(Keys keyData)
 		{
 			return keyData == Keys.Enter && SendEnterKeys() || base.ProcessDialogKey(keyData);

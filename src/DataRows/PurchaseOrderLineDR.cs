@@ -33,6 +33,9 @@ namespace Veldazo
 			DataRow stock = stockDS.Tables["Stock"].Rows[0];
 			SetValue("Stock", HelperObject.ObjectToInt(stock["Oid"]));
 			SetValue("Description", HelperObject.ObjectToString(stock["Description"]));
+			SetValue("StockCode", HelperObject.ObjectToString(stock["Code"]));
+			SetValue("StockStockControl", HelperObject.ObjectToInt(stock["StockControl"]));
+			SetValue("StockCodeDescriptionAndSupplierNotes", (stock["Code"] + " " + stock["Description"] + " " + SupplierNotes).Trim());
 		}
 
 		public void SetTax(TaxDR taxDR)
@@ -55,6 +58,7 @@ namespace Veldazo
 			DataTable table = DBColumnDefinitions.Clone();
 			AddColumnToTable(table, "StockCode", typeof(string));
 			AddColumnToTable(table, "StockStockControl", typeof(int));
+			AddColumnToTable(table, "StockCodeDescriptionAndSupplierNotes", typeof(string));
 			return table;
 		}
 
@@ -75,6 +79,8 @@ namespace Veldazo
 		public void SetAmounts()
 		{
 			decimal quantity = GetDecimal("Quantity");
+			SetValue("DiscountPercent", GetDecimal("DiscountPercent"));
+			SetValue("SuppliedQuantity", GetDecimal("SuppliedQuantity"));
 			decimal discountedPrice = HelperMath.GetDiscountedPrice(GetDecimal("Price"), GetDecimal("DiscountPercent"));
 			decimal excluding = Math.Round(quantity * discountedPrice, 2, MidpointRounding.AwayFromZero);
 			decimal tax = Math.Round(excluding * GetDecimal("TaxPercent") / 100m, 2, MidpointRounding.AwayFromZero);

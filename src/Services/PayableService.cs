@@ -273,6 +273,7 @@ namespace Veldazo
 				"@Quantity", quantity, "@Stock", stockOid, "@Branch", branchOid) == 0)
 				dataAccess.ExecuteNonQuery("INSERT INTO StockBranch (Stock, Branch, OnHand) VALUES (@Stock, @Branch, @Quantity)",
 					"@Stock", stockOid, "@Branch", branchOid, "@Quantity", quantity);
+			dataAccess.ExecuteNonQuery("UPDATE Stock SET OnHand = (SELECT SUM(OnHand) FROM StockBranch WHERE Stock = @Oid) WHERE Oid = @Oid", "@Oid", stockOid);
 			if (unitCost > 0)
 				dataAccess.ExecuteNonQuery("UPDATE Stock SET LastPurchaseCostPrice = @Cost WHERE Oid = @Oid", "@Cost", Math.Round(unitCost, 4), "@Oid", stockOid);
 		}
