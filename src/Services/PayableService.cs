@@ -69,6 +69,7 @@ namespace Veldazo
 			dataSet.Tables.Add(VeldazoDR.GetColumnDefinitions("PurchaseOrderLineAllocation").Clone());
 			dataSet.Tables.Add(VeldazoDR.GetColumnDefinitions("DeliveryNote").Clone());
 			dataSet.Tables.Add(SecurityCrudDR.ConstructTable(true, null));
+			dataSet.AcceptChanges();
 			return dataSet;
 		}
 
