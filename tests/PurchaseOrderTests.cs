@@ -87,6 +87,26 @@ namespace Veldazo.Tests
 			return timer;
 		}
 
+		/// <summary>Answers each message box the code shows while the timer runs with that button, keeping the boxes' captions.</summary>
+		private static System.Windows.Forms.Timer AnswerMessageBoxes(string button, List<string> captions)
+		{
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+			timer.Tick += delegate
+			{
+				foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms)
+					if (form.GetType().Name.Contains("MessageBox"))
+					{
+						captions.Add(form.Text);
+						foreach (System.Windows.Forms.Control control in form.Controls)
+							if (control.Text == button)
+								((System.Windows.Forms.Button)control).PerformClick();
+						break;
+					}
+			};
+			timer.Start();
+			return timer;
+		}
+
 		private PayableApproveSupplierInvoiceEdit OpenApproval(int purchaseOrderOid, decimal supplierTotal)
 		{
 			PayableApproveSupplierInvoiceEdit form = new PayableApproveSupplierInvoiceEdit();
@@ -161,6 +181,7 @@ namespace Veldazo.Tests
 			int oid = RaiseOrder();
 			int deliveryNoteOid = ReceiveAll(oid);
 			Assert.Equal(10m, Convert.ToDecimal(TestDatabase.Scalar("SELECT OnHand FROM StockBranch WHERE Stock = 1 AND Branch = 1")));
+			Assert.Equal(10m, Convert.ToDecimal(TestDatabase.Scalar("SELECT OnHand FROM Stock WHERE Oid = 1")));
 			Assert.Equal(0m, Convert.ToDecimal(TestDatabase.Scalar("SELECT SUM(NotYetSuppliedQuantity) FROM PurchaseOrderLine WHERE PurchaseOrder = @Oid", "@Oid", oid)));
 			DataSet deliveryNote = payableService.GetDeliveryNoteDataSet(deliveryNoteOid);
 			Assert.Equal(28.18m, Convert.ToDecimal(deliveryNote.Tables["DeliveryNote"].Rows[0]["IncludingTaxAmount"]));
@@ -383,6 +404,60 @@ namespace Veldazo.Tests
 			Assert.Equal("Delete not permitted as some details have been supplied", form.StatusStripText);
 			form.FormCloseRequestBy = BaseForm.enumFormCloseRequestedBy.ProgramMustClose;
 			form.Close();
+		}
+
+		[Fact]
+		public void ASupplierInvoiceNumberAlreadyApprovedIsWarned()
+		{
+			int oid = RaiseOrder();
+			ReceiveAll(oid);
+			PayableApproveSupplierInvoiceEdit form = OpenApproval(oid, 28.20m);
+			form.HandleAccept();
+			int second = RaiseOrder();
+			ReceiveAll(second);
+			TestDatabase.Call(form, "ClearFormDetails");
+			form.SetDetailsFromAutoMatch(second, DateTime.Today, 28.20m, "INV77");
+			TestDatabase.Call(form, "LoadAndSetInvoiceDetails");
+			TestDatabase.Field<UpperCaseEdit>(form, "upperCaseEdit_SupplierInvoiceNo").Text = "INV77";
+			List<string> captions = new List<string>();
+			using (AnswerMessageBoxes("OK", captions))
+				TestDatabase.Call(form, "upperCaseEdit_SupplierInvoiceNo_Leave", null, EventArgs.Empty);
+			Assert.Equal(new[] { "Payable Invoice already in the system (INV77)" }, captions);
+			TestDatabase.Call(form, "ClearFormDetails");
+			form.Close();
+		}
+
+		[Fact]
+		public void AnIncorrectOrderIsDeletedOnlyByStaffWithTheDeleteRole()
+		{
+			int oid = RaiseOrder();
+			PurchaseOrderEdit form = new PurchaseOrderEdit { DataSet = payableService.GetPurchaseOrderDataSet(oid) };
+			form.Show();
+			TestDatabase.Execute("DELETE FROM UserSecurityRole WHERE SecurityRole = (SELECT DeletePurchaseOrderSecurityRole FROM PayableManager)");
+			TestDatabase.Call(form, "button_IncorrectDelete_Click", null, EventArgs.Empty);
+			Assert.Contains("does not have the security role", form.StatusStripText);
+			TestDatabase.Execute("INSERT INTO UserSecurityRole ([User], SecurityRole) SELECT @User, DeletePurchaseOrderSecurityRole FROM PayableManager", "@User", ClientApplicationManager.Instance.UserOid);
+			List<string> captions = new List<string>();
+			using (AnswerMessageBoxes("Yes", captions))
+				TestDatabase.Call(form, "button_IncorrectDelete_Click", null, EventArgs.Empty);
+			Assert.True(form.IsDisposed);
+			Assert.Equal(0L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM PurchaseOrderLine WHERE PurchaseOrder = @Oid", "@Oid", oid)));
+			Assert.Null(TestDatabase.Scalar("SELECT Oid FROM PurchaseOrder WHERE Oid = @Oid", "@Oid", oid));
+		}
+
+		[Fact]
+		public void TheLinkedSalesOrderOpensFromTheOrder()
+		{
+			int oid = RaiseOrder();
+			TestDatabase.Execute("INSERT INTO ReceivableAccount (Oid) VALUES (10); INSERT INTO SalesOrder (Oid, Code, ReceivableAccount, Branch) VALUES (7, '1234', 10, 1)");
+			TestDatabase.Execute("UPDATE PurchaseOrder SET InternalNotes = 'FOR S/O 1234 urgent' WHERE Oid = @Oid", "@Oid", oid);
+			PurchaseOrderEdit form = new PurchaseOrderEdit { DataSet = payableService.GetPurchaseOrderDataSet(oid) };
+			form.Show();
+			TestDatabase.Call(form, "button_EditSalesOrder_Click", null, EventArgs.Empty);
+			SalesOrderEdit salesOrder = System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<SalesOrderEdit>(System.Windows.Forms.Application.OpenForms));
+			Assert.Equal(7, new SalesOrderDR(salesOrder.DataSet).Oid);
+			salesOrder.Dispose();
+			form.Dispose();
 		}
 
 		[Fact]
