@@ -461,6 +461,22 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
+		public void ReceivingGoodsOrderedForASalesOrderPacksThemForTheCustomer()
+		{
+			int oid = RaiseOrder();
+			TestDatabase.Execute("INSERT INTO ReceivableAccount (Oid) VALUES (10); INSERT INTO SalesOrder (Oid, Code, ReceivableAccount, Branch) VALUES (7, 'S7', 10, 1); " +
+				"INSERT INTO SalesOrderLine (Oid, SalesOrder, Stock, Tax, Quantity, Price, DiscountedPrice, NotYetSuppliedQuantity) VALUES (70, 7, 1, 1, 4, 5, 5, 4)");
+			TestDatabase.Execute("INSERT INTO PurchaseOrderLineAllocation (PurchaseOrderLine, SalesOrderLine, SalesOrderLineQuantityRequired, SalesOrder) " +
+				"SELECT Oid, 70, 4, 7 FROM PurchaseOrderLine WHERE PurchaseOrder = @Oid AND Stock = 1", "@Oid", oid);
+			List<int> packingSlips = null, invoices = null;
+			payableService.DeliveryNoteCheckMakePackingSlipsAndInvoices(ReceiveAll(oid), 1, ref packingSlips, ref invoices);
+			Assert.Single(packingSlips);
+			Assert.Equal(4m, Convert.ToDecimal(TestDatabase.Scalar("SELECT Quantity FROM PackingSlipLine WHERE PackingSlip = @Oid", "@Oid", packingSlips[0])));
+			Assert.Equal(4m, Convert.ToDecimal(TestDatabase.Scalar("SELECT SuppliedQuantity FROM SalesOrderLine WHERE Oid = 70")));
+			Assert.Equal(6m, Convert.ToDecimal(TestDatabase.Scalar("SELECT OnHand FROM StockBranch WHERE Stock = 1")));
+		}
+
+		[Fact]
 		public void ForeignCurrencyCostsInLocalCurrency()
 		{
 			TestDatabase.Execute("INSERT INTO CurrencyExchangeRate (Currency, [Date], Rate) VALUES (2, @Date, 0.5)", "@Date", DateTime.Today.AddDays(-3));

@@ -280,8 +280,8 @@ namespace Veldazo
 		}
 
 		/// <summary>
-		/// Gives the delivery note's quantities to the sales orders the purchase order lines are
-		/// allocated to. Packing slips and sales invoices are made from the sales orders.
+		/// Gives the delivery note's quantities to the receivable accounts and sales order lines the purchase
+		/// order lines are allocated to, and packs what each sales order got onto a new packing slip.
 		/// </summary>
 		public void DeliveryNoteCheckMakePackingSlipsAndInvoices(int deliveryNoteOid, int staffOid, ref List<int> packingSlipOids, ref List<int> salesInvoiceOids)
 		{
@@ -290,6 +290,7 @@ namespace Veldazo
 			if (salesInvoiceOids == null)
 				salesInvoiceOids = new List<int>();
 			DataTable lines = dataAccess.GetDataTable("SELECT PurchaseOrderLine, Quantity FROM DeliveryNoteLine WHERE DeliveryNote = @Oid AND Quantity > 0", "@Oid", deliveryNoteOid);
+			Dictionary<int, Dictionary<int, decimal>> delivered = new Dictionary<int, Dictionary<int, decimal>>();
 			foreach (DataRow line in lines.Rows)
 			{
 				decimal quantity = HelperObject.ObjectToDecimal(line["Quantity"]);
@@ -304,6 +305,35 @@ namespace Veldazo
 						"@Supplied", supplied, "@Oid", allocation["Oid"]);
 					quantity -= supplied;
 				}
+				DataTable salesOrderLines = dataAccess.GetDataTable("SELECT Oid, SalesOrder, SalesOrderLine, SalesOrderLineQuantityRequired - SalesOrderLineQuantitySupplied AS Outstanding " +
+					"FROM PurchaseOrderLineAllocation WHERE PurchaseOrderLine = @Line AND SalesOrderLine > 0 AND SalesOrderLineQuantityRequired > SalesOrderLineQuantitySupplied ORDER BY Oid", "@Line", line["PurchaseOrderLine"]);
+				foreach (DataRow allocation in salesOrderLines.Rows)
+				{
+					decimal supplied = Math.Min(quantity, HelperObject.ObjectToDecimal(allocation["Outstanding"]));
+					if (supplied <= 0)
+						break;
+					dataAccess.ExecuteNonQuery("UPDATE PurchaseOrderLineAllocation SET SalesOrderLineQuantitySupplied = SalesOrderLineQuantitySupplied + @Supplied WHERE Oid = @Oid",
+						"@Supplied", supplied, "@Oid", allocation["Oid"]);
+					int salesOrder = HelperObject.ObjectToInt(allocation["SalesOrder"]);
+					if (!delivered.ContainsKey(salesOrder))
+						delivered[salesOrder] = new Dictionary<int, decimal>();
+					int salesOrderLine = HelperObject.ObjectToInt(allocation["SalesOrderLine"]);
+					delivered[salesOrder][salesOrderLine] = supplied + (delivered[salesOrder].ContainsKey(salesOrderLine) ? delivered[salesOrder][salesOrderLine] : 0);
+					quantity -= supplied;
+				}
+			}
+			ReceivableService receivableService = factory.GetReceivableService();
+			foreach (KeyValuePair<int, Dictionary<int, decimal>> order in delivered)
+			{
+				DataSet salesOrder = receivableService.GetSalesOrderDataSet(false, order.Key);
+				foreach (DataRow row in salesOrder.Tables["SalesOrderLine"].Rows)
+				{
+					SalesOrderLineDR lineDR = new SalesOrderLineDR(row);
+					if (order.Value.ContainsKey(lineDR.Oid))
+						lineDR.DeliveredToday = order.Value[lineDR.Oid];
+				}
+				foreach (int oid in receivableService.SalesOrderCreatePackingSlipsIfRequired(salesOrder, false))
+					packingSlipOids.Add(oid);
 			}
 		}
 
