@@ -34,8 +34,9 @@ namespace Veldazo
 			SetValue("Stock", HelperObject.ObjectToInt(stock["Oid"]));
 			SetValue("Description", HelperObject.ObjectToString(stock["Description"]));
 			SetValue("StockCode", HelperObject.ObjectToString(stock["Code"]));
+			SetValue("StockStockControl", HelperObject.ObjectToInt(stock["StockControl"]));
 			SetValue("StockFullDescription", HelperObject.ObjectToString(stock["FullDescription"]));
-			SetValue("StockCodeDescriptionAndSupplierNotes", (stock["Code"] + " " + stock["Description"] + " " + GetString("SupplierNotes")).Trim());
+			SetValue("StockCodeDescriptionAndSupplierNotes", (stock["Code"] + " " + stock["Description"] + " " + SupplierNotes).Trim());
 		}
 
 		public void SetTax(TaxDR taxDR)
@@ -80,6 +81,8 @@ namespace Veldazo
 		public void SetAmounts()
 		{
 			decimal quantity = GetDecimal("Quantity");
+			SetValue("DiscountPercent", GetDecimal("DiscountPercent"));
+			SetValue("SuppliedQuantity", GetDecimal("SuppliedQuantity"));
 			decimal discountedPrice = HelperMath.GetDiscountedPrice(GetDecimal("Price"), GetDecimal("DiscountPercent"));
 			decimal excluding = Math.Round(quantity * discountedPrice, 2, MidpointRounding.AwayFromZero);
 			decimal tax = Math.Round(excluding * GetDecimal("TaxPercent") / 100m, 2, MidpointRounding.AwayFromZero);
