@@ -649,7 +649,7 @@ namespace Veldazo
                     {
                         try
                         {
-                            decimal.Parse(e.FormattedValue + "");
+                            decimal.Parse(e.FormattedValue as string);
                         }
                         catch (Exception ex)
                         {
