@@ -330,6 +330,10 @@ namespace Veldazo.Tests
 			Assert.True(purchaseOrderEdit.HandleAccept());
 			Assert.Equal(60, Convert.ToInt32(TestDatabase.Scalar("SELECT PayableAccount FROM PurchaseOrder")));
 			Assert.Equal(1m, Convert.ToDecimal(TestDatabase.Scalar("SELECT SalesOrderLineQuantityRequired FROM PurchaseOrderLineAllocation")));
+			// F23: the purchase order finds its sales order by the number in its notes.
+			int before = Application.OpenForms.OfType<SalesOrderEdit>().Count();
+			TestDatabase.Call(purchaseOrderEdit, "button_EditSalesOrder_Click", null, EventArgs.Empty);
+			Assert.Equal(before + 1, Application.OpenForms.OfType<SalesOrderEdit>().Count());
 		}
 
 		[Fact]

@@ -453,7 +453,8 @@ namespace Veldazo
 
 		public string SalesOrderGetNewCode()
 		{
-			return NextCode("SalesOrder", "S");
+			// Numeric, as purchase orders raised for a sales order find it by the number in "FOR S/O n".
+			return NextCode("SalesOrder", "");
 		}
 
 		/// <summary>The prefix and one more than the highest number among the table's codes with that prefix.</summary>
