@@ -222,7 +222,7 @@ namespace Veldazo.Tests
 		{
 			TestDatabase.Execute("INSERT INTO PurchaseOrder (Oid, PurchaseOrderNo, PayableAccount, Branch) VALUES (1, 'P1', 1002, 1)");
 			TestDatabase.Execute("INSERT INTO DeliveryNote (Oid, PurchaseOrder, Branch, DeliveryDate) VALUES (1, 1, 1, @Date)", "@Date", DateTime.Today);
-			TestDatabase.Execute("INSERT INTO DeliveryNoteLine (DeliveryNote, Description, Quantity, Price, Tax, ExcludingTaxAmount, TaxAmount, IncludingTaxAmount) VALUES (1, 'Widgets', 2, 50, 81, 100, 15, 115)");
+			TestDatabase.Execute("INSERT INTO DeliveryNoteLine (DeliveryNote, Description, Quantity, Price, Tax, ExcludingTaxAmount, TaxAmount, IncludingTaxAmount) VALUES (1, 'Widgets', 2, 50, 1, 100, 15, 115)");
 			TestDatabase.Execute("INSERT INTO AccountOtherPartyTransaction (Oid, Account, OurReference, YourReference, TransactionDate, Amount) VALUES (1, 1002, 'SINV-7', 'P1', @Date, -115)", "@Date", DateTime.Today);
 			AccountService accountService = ClientApplicationManager.Instance.Factory.GetAccountService();
 			Assert.Equal(0, accountService.MatchOtherPartyTransaction(0.05m, 1));
@@ -312,7 +312,7 @@ namespace Veldazo.Tests
 			supplier.IntValue = 1001;
 			TestDatabase.Call(form, "payableAccountLookUp1_Leave", null, EventArgs.Empty);
 			Assert.Equal(1, TestDatabase.Field<BranchLookUp>(form, "branchLookUp1").IntValue);
-			Assert.Equal(81, TestDatabase.Field<TaxLookUp>(form, "taxLookUp1").IntValue);
+			Assert.Equal(1, TestDatabase.Field<TaxLookUp>(form, "taxLookUp1").IntValue);
 			Assert.Equal(83, TestDatabase.Field<GeneralLedgerAccountLookUp>(form, "generalLedgerAccountLookUp1").IntValue);
 			TestDatabase.Field<MoneyEdit>(form, "moneyEdit_IncludingTaxAmount").DecimalValue = 230.02m;
 			foreach (string description in new[] { "Cleaning", "Mistake", "Repairs" })

@@ -73,15 +73,14 @@ INSERT INTO SecurityRole (Oid, Code, Description) VALUES (804, 'PAYABLEAPPROVEIN
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (805, 'PAYABLEMANAGEPURCHASEORDER', 'Payables Manage Purchase Orders');
 UPDATE DatabaseManager SET DefaultCurrency = 1;
 INSERT INTO Currency (Oid, Code, Description, ExchangeRate) VALUES (1, 'NZD', 'New Zealand Dollar', 1);
-INSERT INTO Tax (Oid, Code, Description, TaxRate1) VALUES (81, 'GST', 'Goods and Services Tax 15%', 15);
 INSERT INTO Tax (Oid, Code, Description) VALUES (82, 'EXEMPT', 'No tax');
 INSERT INTO AccountTypeGroup (Oid, Code, Description) VALUES (2, 'PAYABLE', 'Payable accounts');
-INSERT INTO AccountTransactionType (Oid, Code, Description, Tax) VALUES (10, 'PINV', 'Supplier invoice', 81);
+INSERT INTO AccountTransactionType (Oid, Code, Description, Tax) VALUES (10, 'PINV', 'Supplier invoice', 1);
 INSERT INTO AccountTransactionType (Oid, Code, Description, Tax) VALUES (11, 'PPAY', 'Supplier payment', 82);
 INSERT INTO GeneralLedgerAccount (Oid, Code, Description) VALUES (81, '1000', 'Bank');
 INSERT INTO GeneralLedgerAccount (Oid, Code, Description) VALUES (82, '2000', 'Trade creditors');
 INSERT INTO GeneralLedgerAccount (Oid, Code, Description) VALUES (83, '6000', 'General expenses');
-INSERT INTO AccountType (Oid, Code, Description, AccountTypeGroup, DefaultTax, DefaultCashPaymentAccountTransactionType, ControlGeneralLedgerAccount) VALUES (20, 'SUPPLIER', 'Trade suppliers', 2, 81, 11, 82);
+INSERT INTO AccountType (Oid, Code, Description, AccountTypeGroup, DefaultTax, DefaultCashPaymentAccountTransactionType, ControlGeneralLedgerAccount) VALUES (20, 'SUPPLIER', 'Trade suppliers', 2, 1, 11, 82);
 INSERT INTO CashBookBankAccount (Oid, Code, Description, GeneralLedgerAccount) VALUES (81, 'CHEQUE', 'Cheque account', 81);
 UPDATE StockManager SET MonthEndingDate = DATEADD(DAY, -1, DATEADD(MONTH, 1, DATEADD(DAY, 1 - DATEPART(DAY, GETDATE()), GETDATE())));
 
