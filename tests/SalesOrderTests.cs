@@ -269,7 +269,7 @@ namespace Veldazo.Tests
 			Assert.Equal(1, orderDR.LockedByStaff);
 			Assert.Contains("already locked by Administrator", Assert.ThrowsAny<Exception>(() => form.ConvertToLockedOrder(1)).Message);
 			form.ConvertToUnLockedOrder(1);
-			Assert.Equal(0, orderDR.LockedByStaff);
+			Assert.Equal(DBNull.Value, orderDR.Row["LockedByStaff"]);
 		}
 
 		[Fact]
@@ -338,6 +338,9 @@ namespace Veldazo.Tests
 			SalesOrderEdit form = OrderWithThreeLines();
 			TestDatabase.Call(form, "button_PrintPickList_Click_1", form, EventArgs.Empty);
 			Assert.True(Convert.ToInt32(TestDatabase.Scalar("SELECT COUNT(*) FROM SalesOrder")) == 1, form.StatusStripText);
+			string pickList = NewestPrint("SalesOrderPickListReport");
+			Assert.Contains("S1 ", pickList);
+			Assert.Contains("S3 ", pickList);
 		}
 
 		[Fact]
@@ -465,6 +468,7 @@ namespace Veldazo.Tests
 			Assert.Equal((int)enumSalesOrderInvoiceStatus.CompletelyInvoiced, status("InvoiceStatus"));
 			Assert.Equal((int)enumSalesOrderStatus.Complete, status("Status"));
 			Assert.Equal(9m, Convert.ToDecimal(TestDatabase.Scalar("SELECT OnHand FROM StockBranch WHERE Stock = 3")));
+			Assert.Equal(8m, Convert.ToDecimal(TestDatabase.Scalar("SELECT OnHand FROM StockBranch WHERE Stock = 1")));
 		}
 
 		[Fact]

@@ -17,6 +17,7 @@ namespace Veldazo
 	public class DataGridViewBase : DataGridView
 	{
 		private static readonly MethodInfo onKeyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+		private static readonly FieldInfo validatingValue = typeof(DataGridViewCellValidatingEventArgs).GetField("formattedValue", BindingFlags.NonPublic | BindingFlags.Instance);
 		private string keysToSendWhenEnterPressed = "{F10}";
 
 		public DataGridViewBase()
@@ -65,6 +66,14 @@ namespace Veldazo
 				DataSource = null;
 				DataSource = sender;
 			}
+		}
+
+		/// <summary>Mono hands CellValidating the parsed value; handlers get the typed text, as on .NET.</summary>
+		protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
+		{
+			if (!(e.FormattedValue is string) && validatingValue != null && e.RowIndex >= 0 && e.ColumnIndex >= 0)
+				validatingValue.SetValue(e, Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue);
+			base.OnCellValidating(e);
 		}
 
 		protected override bool ProcessDialogKey(Keys keyData)

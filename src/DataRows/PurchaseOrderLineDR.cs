@@ -33,12 +33,15 @@ namespace Veldazo
 			DataRow stock = stockDS.Tables["Stock"].Rows[0];
 			SetValue("Stock", HelperObject.ObjectToInt(stock["Oid"]));
 			SetValue("Description", HelperObject.ObjectToString(stock["Description"]));
+			SetValue("StockCode", HelperObject.ObjectToString(stock["Code"]));
+			SetValue("StockStockControl", HelperObject.ObjectToInt(stock["StockControl"]));
 		}
 
+		/// <summary>No tax (null) for a line without a supplier yet.</summary>
 		public void SetTax(TaxDR taxDR)
 		{
-			SetValue("Tax", taxDR.Oid);
-			SetValue("TaxPercent", taxDR.CombinedTaxPercent);
+			SetValue("Tax", taxDR == null ? 0 : taxDR.Oid);
+			SetValue("TaxPercent", taxDR == null ? 0 : taxDR.CombinedTaxPercent);
 			SetAmounts();
 		}
 

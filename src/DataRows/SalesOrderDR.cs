@@ -38,7 +38,7 @@ namespace Veldazo
 		public enumReceivableAccountInvoiceCreateTime InvoiceCreateTime { get { return (enumReceivableAccountInvoiceCreateTime)GetInt("InvoiceCreateTime"); } set { SetValue("InvoiceCreateTime", value); } }
 		public DateTime LastDeliveredDate { get { return GetDateTime("LastDeliveredDate"); } set { SetValue("LastDeliveredDate", value); } }
 		public DateTime LastInvoicedDate { get { return GetDateTime("LastInvoicedDate"); } set { SetValue("LastInvoicedDate", value); } }
-		public int LockedByStaff { get { return GetInt("LockedByStaff"); } set { SetValue("LockedByStaff", value); } }
+		public int LockedByStaff { get { return GetInt("LockedByStaff"); } set { SetValue("LockedByStaff", value == 0 ? null : (object)value); } }
 		public string OverrideBillToAddress { get { return GetString("OverrideBillToAddress"); } set { SetValue("OverrideBillToAddress", value); } }
 		public string OverrideBillToName { get { return GetString("OverrideBillToName"); } set { SetValue("OverrideBillToName", value); } }
 		public int OverrideBillToReceivableAccount { get { return GetInt("OverrideBillToReceivableAccount"); } set { SetValue("OverrideBillToReceivableAccount", value); } }
@@ -85,7 +85,7 @@ namespace Veldazo
 			return false;
 		}
 
-		/// <summary>The order's margin percent over its lines' sell and cost amounts; freight lines left out when asked.</summary>
+		/// <summary>Works out each line's amounts and margin, then the order's margin percent over them; freight lines left out when asked.</summary>
 		public static void SetMargin(DataSet dataSet, bool ignoreFreight)
 		{
 			decimal sell = 0, cost = 0;
@@ -94,6 +94,7 @@ namespace Veldazo
 				if (row.RowState == DataRowState.Deleted)
 					continue;
 				SalesOrderLineDR lineDR = new SalesOrderLineDR(row);
+				lineDR.SetMargin();
 				if (ignoreFreight && lineDR.StockIsFreightItem)
 					continue;
 				sell += lineDR.ExcludingTaxAmount;

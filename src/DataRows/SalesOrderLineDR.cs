@@ -42,6 +42,7 @@ namespace Veldazo
 			DataRow stock = stockDS.Tables["Stock"].Rows[0];
 			SetValue("Stock", HelperObject.ObjectToInt(stock["Oid"]));
 			SetValue("Description", HelperObject.ObjectToString(stock["Description"]));
+			SetStockColumns();
 			if (setPrice && stock.Table.Columns.Contains("SellingPrice"))
 				Price = HelperObject.ObjectToDecimal(stock["SellingPrice"]);
 		}
@@ -54,10 +55,8 @@ namespace Veldazo
 
 		public void SetMargin()
 		{
-			decimal discountedPrice = Math.Round(HelperMath.GetDiscountedPrice(Price, DiscountPercent), 4);
-			SetValue("DiscountedPrice", discountedPrice);
-			SetValue("ExcludingTaxAmount", Math.Round(discountedPrice * Quantity, 2));
-			SetValue("Margin", HelperMath.Margin(discountedPrice, CostPriceMarginReport));
+			SetAmounts();
+			SetValue("Margin", HelperMath.Margin(DiscountedPrice, CostPriceMarginReport));
 		}
 
 		public decimal Margin { get { return GetDecimal("Margin"); } set { SetValue("Margin", value); } }

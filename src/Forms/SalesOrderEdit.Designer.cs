@@ -962,6 +962,7 @@ namespace Veldazo
 			//
 			// colTotal
 			//
+			this.colTotal.DefaultCellStyle = Veldazo.MoneyEdit.GetDataGridViewCellStyle;
 			this.colTotal.DataPropertyName = "ExcludingTaxAmount";
 			this.colTotal.HeaderText = "Total";
 			this.colTotal.Name = "colTotal";
@@ -970,6 +971,7 @@ namespace Veldazo
 			//
 			// colTotalInc
 			//
+			this.colTotalInc.DefaultCellStyle = Veldazo.MoneyEdit.GetDataGridViewCellStyle;
 			this.colTotalInc.DataPropertyName = "IncludingTaxAmount";
 			this.colTotalInc.HeaderText = "Total Inc";
 			this.colTotalInc.Name = "colTotalInc";

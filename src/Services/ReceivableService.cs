@@ -639,8 +639,16 @@ namespace Veldazo
 			Fill(dataSet, "PackingSlip", "SELECT * FROM PackingSlip WHERE SalesOrder = @Oid ORDER BY PackingSlipNo", "@Oid", oid);
 			SalesOrderDR.AddNonDBColumnsToTable(dataSet.Tables["SalesOrder"]);
 			SalesOrderLineDR.AddNonDBColumnsToTable(dataSet.Tables["SalesOrderLine"]);
+			VeldazoDR.AddColumnToTable(dataSet.Tables["SalesOrderLine"], "WarningMessageString", typeof(string));
 			foreach (DataRow row in dataSet.Tables["SalesOrderLine"].Rows)
-				new SalesOrderLineDR(row).SetStockColumns();
+			{
+				SalesOrderLineDR lineDR = new SalesOrderLineDR(row);
+				lineDR.SetStockColumns();
+				lineDR.SetMargin();
+				// The editors flag these lines and work out their amounts on opening; done here too, opening changes nothing.
+				if (lineDR.NotYetSuppliedQuantity != 0)
+					row["WarningMessageString"] = "Supply required";
+			}
 			dataSet.Tables.Add(SecurityCrudDR.ConstructTable(true, null));
 			dataSet.AcceptChanges();
 			return dataSet;
@@ -744,6 +752,7 @@ namespace Veldazo
 					if (row.RowState != DataRowState.Deleted && HelperObject.ObjectToInt(row["SalesOrder"]) != orderDR.Oid)
 						row["SalesOrder"] = orderDR.Oid;
 				dataAccess.SaveTable(lines, "SalesOrderLine");
+				StoreNotYetPackedToday(lines);
 				dataAccess.Commit();
 			}
 			catch
@@ -829,6 +838,7 @@ namespace Veldazo
 						stockService.AddToStockOnHand(lineDR.Stock, postingBranch, -quantity);
 				}
 				dataAccess.SaveTable(lines, "SalesOrderLine");
+				StoreNotYetPackedToday(lines);
 				dataAccess.Commit();
 				packingSlipOids.Add(packingSlipOid);
 			}
@@ -844,6 +854,14 @@ namespace Veldazo
 			dataSet.Tables["PackingSlip"].Merge(saved.Tables["PackingSlip"]);
 			dataSet.AcceptChanges();
 			return packingSlipOids;
+		}
+
+		/// <summary>A line keeps what it packed today in memory; the database holds only what is still to pack.</summary>
+		private void StoreNotYetPackedToday(DataTable lines)
+		{
+			foreach (DataRow row in lines.Rows)
+				if (row.RowState != DataRowState.Deleted && lines.Columns.Contains("PackedToday") && HelperObject.ObjectToDecimal(row["PackedToday"]) != 0)
+					dataAccess.ExecuteNonQuery("UPDATE SalesOrderLine SET DeliveredToday = @D WHERE Oid = @Oid", "@D", new SalesOrderLineDR(row).NotYetPackedToday, "@Oid", row["Oid"]);
 		}
 
 		/// <summary>The order's packing, invoice and overall statuses and delivery and invoice dates, from its lines and slips.</summary>

@@ -489,9 +489,9 @@ namespace Veldazo
 		/// <summary>The cost the margin is worked on: the branch's average cost when it has one, else the stock's cost price.</summary>
 		public decimal StockGetCostPriceMarginReport(int stockOid, int branchOid)
 		{
-			object cost = dataAccess.ExecuteScalar("SELECT AverageCost FROM StockBranch WHERE Stock = @Stock AND Branch = @Branch AND AverageCost <> 0", "@Stock", stockOid, "@Branch", branchOid);
+			object cost = dataAccess.ExecuteScalar("SELECT CurrentAverageCost FROM StockBranch WHERE Stock = @Stock AND Branch = @Branch AND CurrentAverageCost <> 0", "@Stock", stockOid, "@Branch", branchOid);
 			if (cost == null || cost is System.DBNull)
-				cost = dataAccess.ExecuteScalar("SELECT CostPrice FROM Stock WHERE Oid = @Oid", "@Oid", stockOid);
+				cost = dataAccess.ExecuteScalar("SELECT CASE WHEN CostPrice <> 0 THEN CostPrice ELSE StandardCostPrice END FROM Stock WHERE Oid = @Oid", "@Oid", stockOid);
 			return HelperObject.ObjectToDecimal(cost);
 		}
 
