@@ -298,6 +298,23 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
+		public void E10_ACashSaleMayBePaidPartlyByASecondaryMethod()
+		{
+			TestDatabase.Execute("UPDATE ReceivableAccount SET CashSaleAccount = 1");
+			SalesOrderEdit form = OrderWithThreeLines();
+			TestDatabase.Field<BaseCombo>(form, "baseCombo_CashSalePaymentMethod").SelectedValue = enumPaymentMethod.Cash;
+			TestDatabase.Call(form, "baseCombo_CashSalePaymentMethod_SelectedIndexChanged", form, EventArgs.Empty);
+			TestDatabase.Field<BaseCombo>(form, "baseCombo_CashSaleSecondaryPaymentMethod").SelectedValue = enumSecondaryPaymentMethod.Credit;
+			TestDatabase.Field<MoneyEdit>(form, "moneyEdit_SecondaryPaymentAmount").DecimalValue = 42m;
+			TestDatabase.Call(form, "moneyEdit_SecondaryPaymentAmount_Leave", form, EventArgs.Empty);
+			TestDatabase.Field<MoneyEdit>(form, "moneyEdit_AmountTendered").DecimalValue = 50m;
+			TestDatabase.Call(form, "moneyEdit_AmountTendered_Leave", form, EventArgs.Empty);
+			TestDatabase.Call(form, "button_SavePrintInvoiceRecordReceipt_Click_1", form, EventArgs.Empty);
+			Assert.True(form.IsDisposed, form.StatusStripText);
+			Assert.Equal(42m, Convert.ToDecimal(TestDatabase.Scalar("SELECT Amount FROM CashBookTillReceipt WHERE PaymentMethod = @M", "@M", (int)enumPaymentMethod.Credit)));
+		}
+
+		[Fact]
 		public void E11_CopyMakesANewOrderWithTheLinesNotSupplied()
 		{
 			int order = SaveOrder();

@@ -3,5 +3,8 @@ namespace Veldazo
 	public enum enumSecondaryPaymentMethod
 	{
 		NotApplicable = 0,
+		Cash = enumPaymentMethod.Cash,
+		Cheque = enumPaymentMethod.Cheque,
+		Credit = enumPaymentMethod.Credit,
 	}
 }
