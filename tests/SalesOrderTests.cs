@@ -442,6 +442,16 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
+		public void E4_ALineSetNotDeliveredReturnsItsStock()
+		{
+			SalesOrderEdit form = EditFromBrowse(SaveOrder());
+			TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase_Lines").SetRowVisibleInDataGridView(form.DataSet.Tables["SalesOrderLine"].Select("Stock = 1")[0]);
+			TestDatabase.Call(form, "HandleSetNotDeliveredSalesOrderLine");
+			Assert.True(form.HandleAccept(), form.StatusStripText);
+			Assert.Equal(10m, Convert.ToDecimal(TestDatabase.Scalar("SELECT OnHand FROM StockBranch WHERE Stock = 1")));
+		}
+
+		[Fact]
 		public void E4_LineEditChangesQuantityAndPriceAndRecalculatesTheLine()
 		{
 			SalesOrderEdit form = OrderWithThreeLines();

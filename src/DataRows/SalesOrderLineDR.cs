@@ -72,8 +72,8 @@ namespace Veldazo
 		public int Tax { get { return GetInt("Tax"); } set { SetValue("Tax", value); } }
 
 		public string StockCode { get { return GetString("StockCode"); } set { SetValue("StockCode", value); } }
-		/// <summary>Delivered today and not yet on a packing slip.</summary>
-		public decimal NotYetPackedToday { get { return Math.Max(0, DeliveredToday - GetDecimal("PackedToday")); } }
+		/// <summary>Delivered today (negative when returned) and not yet on a packing slip.</summary>
+		public decimal NotYetPackedToday { get { return DeliveredToday - GetDecimal("PackedToday"); } }
 		public bool StockIsFreightItem { get { return GetBool("StockIsFreightItem"); } set { SetValue("StockIsFreightItem", value); } }
 
 		/// <summary>Adds the line's display and stock columns that the database table lacks.</summary>
