@@ -269,7 +269,7 @@ namespace Veldazo.Tests
 			Assert.Equal(1, orderDR.LockedByStaff);
 			Assert.Contains("already locked by Administrator", Assert.ThrowsAny<Exception>(() => form.ConvertToLockedOrder(1)).Message);
 			form.ConvertToUnLockedOrder(1);
-			Assert.Equal(0, orderDR.LockedByStaff);
+			Assert.Equal(DBNull.Value, orderDR.Row["LockedByStaff"]);
 		}
 
 		[Fact]
@@ -295,6 +295,23 @@ namespace Veldazo.Tests
 			Assert.True(form.IsDisposed, form.StatusStripText);
 			Assert.Equal(92m, Convert.ToDecimal(TestDatabase.Scalar("SELECT Amount FROM CashBookTillReceipt")));
 			Assert.Equal(0m, Convert.ToDecimal(TestDatabase.Scalar("SELECT Balance FROM Account WHERE Oid = 50")));
+		}
+
+		[Fact]
+		public void E10_ACashSaleMayBePaidPartlyByASecondaryMethod()
+		{
+			TestDatabase.Execute("UPDATE ReceivableAccount SET CashSaleAccount = 1");
+			SalesOrderEdit form = OrderWithThreeLines();
+			TestDatabase.Field<BaseCombo>(form, "baseCombo_CashSalePaymentMethod").SelectedValue = enumPaymentMethod.Cash;
+			TestDatabase.Call(form, "baseCombo_CashSalePaymentMethod_SelectedIndexChanged", form, EventArgs.Empty);
+			TestDatabase.Field<BaseCombo>(form, "baseCombo_CashSaleSecondaryPaymentMethod").SelectedValue = enumSecondaryPaymentMethod.Credit;
+			TestDatabase.Field<MoneyEdit>(form, "moneyEdit_SecondaryPaymentAmount").DecimalValue = 42m;
+			TestDatabase.Call(form, "moneyEdit_SecondaryPaymentAmount_Leave", form, EventArgs.Empty);
+			TestDatabase.Field<MoneyEdit>(form, "moneyEdit_AmountTendered").DecimalValue = 50m;
+			TestDatabase.Call(form, "moneyEdit_AmountTendered_Leave", form, EventArgs.Empty);
+			TestDatabase.Call(form, "button_SavePrintInvoiceRecordReceipt_Click_1", form, EventArgs.Empty);
+			Assert.True(form.IsDisposed, form.StatusStripText);
+			Assert.Equal(42m, Convert.ToDecimal(TestDatabase.Scalar("SELECT Amount FROM CashBookTillReceipt WHERE PaymentMethod = @M", "@M", (int)enumPaymentMethod.Credit)));
 		}
 
 		[Fact]
@@ -342,6 +359,9 @@ namespace Veldazo.Tests
 			SalesOrderEdit form = OrderWithThreeLines();
 			TestDatabase.Call(form, "button_PrintPickList_Click_1", form, EventArgs.Empty);
 			Assert.True(Convert.ToInt32(TestDatabase.Scalar("SELECT COUNT(*) FROM SalesOrder")) == 1, form.StatusStripText);
+			string pickList = NewestPrint("SalesOrderPickListReport");
+			Assert.Contains("S1 ", pickList);
+			Assert.Contains("S3 ", pickList);
 		}
 
 		[Fact]
@@ -426,6 +446,16 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
+		public void E4_ALineSetNotDeliveredReturnsItsStock()
+		{
+			SalesOrderEdit form = EditFromBrowse(SaveOrder());
+			TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase_Lines").SetRowVisibleInDataGridView(form.DataSet.Tables["SalesOrderLine"].Select("Stock = 1")[0]);
+			TestDatabase.Call(form, "HandleSetNotDeliveredSalesOrderLine");
+			Assert.True(form.HandleAccept(), form.StatusStripText);
+			Assert.Equal(10m, Convert.ToDecimal(TestDatabase.Scalar("SELECT OnHand FROM StockBranch WHERE Stock = 1")));
+		}
+
+		[Fact]
 		public void E4_LineEditChangesQuantityAndPriceAndRecalculatesTheLine()
 		{
 			SalesOrderEdit form = OrderWithThreeLines();
@@ -469,6 +499,7 @@ namespace Veldazo.Tests
 			Assert.Equal((int)enumSalesOrderInvoiceStatus.CompletelyInvoiced, status("InvoiceStatus"));
 			Assert.Equal((int)enumSalesOrderStatus.Complete, status("Status"));
 			Assert.Equal(9m, Convert.ToDecimal(TestDatabase.Scalar("SELECT OnHand FROM StockBranch WHERE Stock = 3")));
+			Assert.Equal(8m, Convert.ToDecimal(TestDatabase.Scalar("SELECT OnHand FROM StockBranch WHERE Stock = 1")));
 		}
 
 		[Fact]

@@ -39,10 +39,11 @@ namespace Veldazo
 			SetValue("StockCodeDescriptionAndSupplierNotes", (stock["Code"] + " " + stock["Description"] + " " + SupplierNotes).Trim());
 		}
 
+		/// <summary>No tax (null) for a line without a supplier yet.</summary>
 		public void SetTax(TaxDR taxDR)
 		{
-			SetValue("Tax", taxDR.Oid);
-			SetValue("TaxPercent", taxDR.CombinedTaxPercent);
+			SetValue("Tax", taxDR == null ? 0 : taxDR.Oid);
+			SetValue("TaxPercent", taxDR == null ? 0 : taxDR.CombinedTaxPercent);
 			SetAmounts();
 		}
 

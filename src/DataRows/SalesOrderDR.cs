@@ -87,7 +87,7 @@ namespace Veldazo
 			return false;
 		}
 
-		/// <summary>The order's margin percent over its lines' sell and cost amounts; freight lines left out when asked.</summary>
+		/// <summary>Works out each line's amounts and margin, then the order's margin percent over them; freight lines left out when asked.</summary>
 		public static void SetMargin(DataSet dataSet, bool ignoreFreight)
 		{
 			decimal sell = 0, cost = 0;
@@ -96,6 +96,7 @@ namespace Veldazo
 				if (row.RowState == DataRowState.Deleted)
 					continue;
 				SalesOrderLineDR lineDR = new SalesOrderLineDR(row);
+				lineDR.SetMargin();
 				if (ignoreFreight && lineDR.StockIsFreightItem)
 					continue;
 				sell += lineDR.ExcludingTaxAmount;
