@@ -13,6 +13,9 @@ namespace Veldazo.Tests
 		{
 			foreach (System.Windows.Forms.Form form in System.Linq.Enumerable.ToList(System.Linq.Enumerable.Cast<System.Windows.Forms.Form>(System.Windows.Forms.Application.OpenForms)))
 				form.Dispose();
+			// Mono's GDI+ frees fonts on the finalizer thread; they go now, while no window draws, not all at the end.
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
 			string path = Path.Combine(Path.GetTempPath(), "enterprise-test-" + Guid.NewGuid().ToString("N") + ".db");
 			return Program.Start(path, "ADMIN");
 		}
