@@ -464,7 +464,7 @@ namespace Veldazo.Tests
 		public void ReceivingGoodsOrderedForASalesOrderPacksThemForTheCustomer()
 		{
 			int oid = RaiseOrder();
-			TestDatabase.Execute("INSERT INTO ReceivableAccount (Oid) VALUES (10); INSERT INTO SalesOrder (Oid, Code, ReceivableAccount, Branch) VALUES (7, 'S7', 10, 1); " +
+			TestDatabase.Execute("INSERT INTO ReceivableAccount (Oid) VALUES (10); INSERT INTO SalesOrder (Oid, Code, ReceivableAccount, Branch, InvoiceCreateTime) VALUES (7, 'S7', 10, 1, 2); " +
 				"INSERT INTO SalesOrderLine (Oid, SalesOrder, Stock, Tax, Quantity, Price, DiscountedPrice, NotYetSuppliedQuantity) VALUES (70, 7, 1, 1, 4, 5, 5, 4)");
 			TestDatabase.Execute("INSERT INTO PurchaseOrderLineAllocation (PurchaseOrderLine, SalesOrderLine, SalesOrderLineQuantityRequired, SalesOrder) " +
 				"SELECT Oid, 70, 4, 7 FROM PurchaseOrderLine WHERE PurchaseOrder = @Oid AND Stock = 1", "@Oid", oid);
@@ -474,6 +474,7 @@ namespace Veldazo.Tests
 			Assert.Equal(4m, Convert.ToDecimal(TestDatabase.Scalar("SELECT Quantity FROM PackingSlipLine WHERE PackingSlip = @Oid", "@Oid", packingSlips[0])));
 			Assert.Equal(4m, Convert.ToDecimal(TestDatabase.Scalar("SELECT SuppliedQuantity FROM SalesOrderLine WHERE Oid = 70")));
 			Assert.Equal(6m, Convert.ToDecimal(TestDatabase.Scalar("SELECT OnHand FROM StockBranch WHERE Stock = 1")));
+			Assert.Equal(Assert.Single(invoices), Convert.ToInt32(TestDatabase.Scalar("SELECT ReceivableInvoice FROM PackingSlip WHERE Oid = @Oid", "@Oid", packingSlips[0])));
 		}
 
 		[Fact]

@@ -285,7 +285,8 @@ namespace Veldazo
 
 		/// <summary>
 		/// Gives the delivery note's quantities to the receivable accounts and sales order lines the purchase
-		/// order lines are allocated to, and packs what each sales order got onto a new packing slip.
+		/// order lines are allocated to, packs what each sales order got onto a new packing slip, and invoices
+		/// the orders invoiced on each transaction.
 		/// </summary>
 		public void DeliveryNoteCheckMakePackingSlipsAndInvoices(int deliveryNoteOid, int staffOid, ref List<int> packingSlipOids, ref List<int> salesInvoiceOids)
 		{
@@ -338,6 +339,10 @@ namespace Veldazo
 				}
 				foreach (int oid in receivableService.SalesOrderCreatePackingSlipsIfRequired(salesOrder, false))
 					packingSlipOids.Add(oid);
+				// As the order screen does after packing, an order invoiced on each transaction is invoiced now.
+				if (new SalesOrderDR(salesOrder).InvoiceCreateTime == enumReceivableAccountInvoiceCreateTime.OnSimpleTransaction)
+					foreach (int oid in receivableService.SalesOrderInvoiceOutstandingPackingSlips(order.Key, null, 0, DateTime.Today))
+						salesInvoiceOids.Add(oid);
 			}
 		}
 
