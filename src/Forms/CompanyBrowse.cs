@@ -82,12 +82,7 @@ namespace Veldazo
 			List<object> pairs = new List<object> { "@Code", upperCaseEdit_Code.Text.Trim() + "%" };
 			if (switchEdit_Active.Checked)
 				sql += " AND Active = 1";
-			string keywords = upperCaseEdit_Keywords.Text.Trim();
-			for (int i = 0; keywords.Length > 0 && i < HelperString.FieldCount(keywords, ' '); i++)
-			{
-				sql += " AND Code + ' ' + Description LIKE @Word" + i;
-				pairs.AddRange(new object[] { "@Word" + i, "%" + HelperString.Field(keywords, i, ' ') + "%" });
-			}
+			sql += DataAccess.KeywordConditions("Code + ' ' + Description", upperCaseEdit_Keywords.Text, pairs);
 			dataGridViewBase1.DataSource = ClientApplicationManager.Instance.Factory.DataAccess.GetDataTable(sql + " ORDER BY Code", pairs.ToArray());
 			StatusStripText = "Count: " + dataGridViewBase1.Rows.Count;
 		}

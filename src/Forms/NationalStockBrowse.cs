@@ -110,13 +110,8 @@ namespace Veldazo
 					sql += " AND (NationalStock.Code LIKE @Code OR NationalStock.StandardisedCode LIKE @Code OR NationalStock.ReplacementAlternateCode LIKE @Code)";
 					parameters.AddRange(new object[] { "@Code", code + "%" });
 				}
-				string keywords = upperCaseEdit_Keywords.Text.Trim();
-				for (int i = 0; keywords.Length > 0 && i < HelperString.FieldCount(keywords, ' '); i++)
-				{
-					sql += " AND ISNULL(NationalStock.Code, '') + ' ' + ISNULL(NationalStock.StandardisedCode, '') + ' ' + ISNULL(NationalStock.Brand, '') + ' ' "
-						+ "+ ISNULL(NationalStock.Description, '') + ' ' + ISNULL(NationalStock.ManufactureMarking, '') LIKE @Word" + i;
-					parameters.AddRange(new object[] { "@Word" + i, "%" + HelperString.Field(keywords, i, ' ') + "%" });
-				}
+				sql += DataAccess.KeywordConditions("ISNULL(NationalStock.Code, '') + ' ' + ISNULL(NationalStock.StandardisedCode, '') + ' ' + ISNULL(NationalStock.Brand, '') + ' ' "
+					+ "+ ISNULL(NationalStock.Description, '') + ' ' + ISNULL(NationalStock.ManufactureMarking, '')", upperCaseEdit_Keywords.Text, parameters);
 				if (parameters.Count == 0)
 				{
 					upperCaseEdit_Code.Focus();

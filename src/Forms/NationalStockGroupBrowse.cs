@@ -92,13 +92,7 @@ namespace Veldazo
 				string sql = "SELECT G.*, C.Code AS NationalStockCategoryCode FROM NationalStockGroup G "
 					+ "LEFT OUTER JOIN NationalStockCategory C ON C.Oid = G.NationalStockCategory WHERE G.Code LIKE @Code";
 				List<object> parameters = new List<object> { "@Code", upperCaseEdit_Code.Text.Trim() + "%" };
-				string keywords = upperCaseEdit_Keywords.Text.Trim();
-				for (int i = 0; keywords.Length > 0 && i < HelperString.FieldCount(keywords, ' '); i++)
-				{
-					sql += " AND G.Code + ' ' + ISNULL(G.Description, '') LIKE @Word" + i;
-					parameters.Add("@Word" + i);
-					parameters.Add("%" + HelperString.Field(keywords, i, ' ') + "%");
-				}
+				sql += DataAccess.KeywordConditions("G.Code + ' ' + ISNULL(G.Description, '')", upperCaseEdit_Keywords.Text, parameters);
 				DataTable table = ClientApplicationManager.Instance.NationalStockFactory.DataAccess.GetDataTable(sql + " ORDER BY G.Code", parameters.ToArray());
 				dataGridViewBase1.DataSource = table;
 				StatusStripText = "Count: " + table.Rows.Count;

@@ -159,6 +159,19 @@ namespace Veldazo
 			return newOids;
 		}
 
+		/// <summary>" AND expression LIKE @WordN" for each word of the keywords, each word's value added to the parameters.</summary>
+		public static string KeywordConditions(string expression, string keywords, List<object> parameters)
+		{
+			string sql = "";
+			keywords = keywords.Trim();
+			for (int i = 0; keywords.Length > 0 && i < HelperString.FieldCount(keywords, ' '); i++)
+			{
+				sql += " AND " + expression + " LIKE @Word" + i;
+				parameters.AddRange(new object[] { "@Word" + i, "%" + HelperString.Field(keywords, i, ' ') + "%" });
+			}
+			return sql;
+		}
+
 		/// <summary>Replaces the unsaved Oids (zero or below) in a child table's column with the Oids SaveTable gave.</summary>
 		public static void CarryNewOids(DataTable childTable, string columnName, IDictionary<int, int> newOids)
 		{
