@@ -189,17 +189,13 @@ namespace Veldazo
 		public override bool HandleCancel()
 		{
 			bindingSource1.EndEdit();
-			string details = HelperDataSet.GetMemberChangedDetails(DataSet);
-			if (!string.IsNullOrEmpty(details))
-			{
-				DialogResult answer = MessageBox.Show(details + "\r\n\r\nSave Changes?", "WARNING : Changes not saved", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-				if (answer == DialogResult.Yes)
-					return HandleAccept();
-				if (answer == DialogResult.Cancel)
-					return false;
-				if (CancelHandler != null)
-					CancelHandler(DataSet);
-			}
+			DialogResult answer = AskToSaveChanges(HelperDataSet.GetMemberChangedDetails(DataSet));
+			if (answer == DialogResult.Yes)
+				return HandleAccept();
+			if (answer == DialogResult.Cancel)
+				return false;
+			if (answer == DialogResult.No && CancelHandler != null)
+				CancelHandler(DataSet);
 			return true;
 		}
 	}

@@ -116,15 +116,11 @@ namespace Veldazo
 		{
 			bindingSource1.EndEdit();
 			bindingSource2.EndEdit();
-			string details = HelperDataSet.GetMemberChangedDetails(DataSet);
-			if (!string.IsNullOrEmpty(details))
-			{
-				DialogResult result = MessageBox.Show(details + "\r\n\r\nSave Changes?", "WARNING : Changes not saved", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
-				if (result == DialogResult.Yes)
-					return HandleAccept();
-				if (result == DialogResult.Cancel)
-					return false;
-			}
+			DialogResult result = AskToSaveChanges(HelperDataSet.GetMemberChangedDetails(DataSet));
+			if (result == DialogResult.Yes)
+				return HandleAccept();
+			if (result == DialogResult.Cancel)
+				return false;
 			return base.HandleCancel();
 		}
 	}

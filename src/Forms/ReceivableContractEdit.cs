@@ -106,15 +106,11 @@ namespace Veldazo
 		public override bool HandleCancel()
 		{
 			bindingSource1.EndEdit();
-			string changes = DataSet.Tables[0].Rows[0].RowState == DataRowState.Added ? "" : HelperDataSet.GetMemberChangedDetails(DataSet);
-			if (!string.IsNullOrEmpty(changes))
-			{
-				DialogResult result = MessageBox.Show(changes + "\r\n\r\nSave Changes?", "WARNING : Changes not saved", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation);
-				if (result == DialogResult.Yes)
-					return HandleAccept();
-				if (result == DialogResult.Cancel)
-					return false;
-			}
+			DialogResult result = AskToSaveChanges(DataSet.Tables[0].Rows[0].RowState == DataRowState.Added ? "" : HelperDataSet.GetMemberChangedDetails(DataSet));
+			if (result == DialogResult.Yes)
+				return HandleAccept();
+			if (result == DialogResult.Cancel)
+				return false;
 			return base.HandleCancel();
 		}
 	}

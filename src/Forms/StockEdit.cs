@@ -562,15 +562,11 @@ namespace Veldazo
 		public override bool HandleCancel()
 		{
 			bindingSource1.EndEdit();
-			string details = HelperDataSet.GetMemberChangedDetails(DataSet);
-			if (!string.IsNullOrEmpty(details))
-			{
-				DialogResult result = MessageBox.Show(details + "\r\n\r\nSave Changes?", "WARNING : Changes not saved", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-				if (result == DialogResult.Yes)
-					return HandleAccept();
-				if (result == DialogResult.Cancel)
-					return false;
-			}
+			DialogResult result = AskToSaveChanges(HelperDataSet.GetMemberChangedDetails(DataSet));
+			if (result == DialogResult.Yes)
+				return HandleAccept();
+			if (result == DialogResult.Cancel)
+				return false;
 			if (CancelHandler != null)
 				CancelHandler(null);
 			return true;

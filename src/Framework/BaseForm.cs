@@ -126,6 +126,17 @@ namespace Veldazo
 			return true;
 		}
 
+		/// <summary>
+		/// Lists the unsaved changes and asks whether to save them: the answer, or None when there are no
+		/// changes. A Cancel handler saves on Yes and stays open on Cancel.
+		/// </summary>
+		protected DialogResult AskToSaveChanges(string details)
+		{
+			if (string.IsNullOrEmpty(details))
+				return DialogResult.None;
+			return MessageBox.Show(details + "\r\n\r\nSave Changes?", "WARNING : Changes not saved", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
+		}
+
 		/// <summary>Runs HandleAccept and closes the form when it succeeds.</summary>
 		protected void AcceptAndClose()
 		{
