@@ -48,18 +48,11 @@ namespace Veldazo.Report
 				+ " FROM DeliveryNoteLine L INNER JOIN DeliveryNote N ON N.Oid = L.DeliveryNote INNER JOIN PurchaseOrder P ON P.Oid = N.PurchaseOrder"
 				+ " INNER JOIN Account A ON A.Oid = P.PayableAccount LEFT OUTER JOIN Stock S ON S.Oid = L.Stock WHERE N.DeliveryDate >= @Start AND N.DeliveryDate < @End";
 			List<object> values = new List<object> { "@Start", StartDate.Date, "@End", EndDate == DateTime.MinValue || EndDate.Date == DateTime.MaxValue.Date ? DateTime.MaxValue : EndDate.Date.AddDays(1) };
-			Action<int, string, string> filter = delegate(int oid, string column, string name)
-			{
-				if (oid == 0)
-					return;
-				sql += " AND " + column + " = " + name;
-				values.AddRange(new object[] { name, oid });
-			};
-			filter(BranchOid, "N.Branch", "@Branch");
-			filter(PayableAccountOid, "P.PayableAccount", "@Account");
-			filter(OrderedByStaffOid, "P.Staff", "@OrderedBy");
-			filter(ReceivedInByStaffOid, "N.ReceivedInByStaff", "@ReceivedBy");
-			filter(StockOid, "L.Stock", "@Stock");
+			sql += TableReportLayout.Filter(BranchOid, "N.Branch = @Branch", "@Branch", values);
+			sql += TableReportLayout.Filter(PayableAccountOid, "P.PayableAccount = @Account", "@Account", values);
+			sql += TableReportLayout.Filter(OrderedByStaffOid, "P.Staff = @OrderedBy", "@OrderedBy", values);
+			sql += TableReportLayout.Filter(ReceivedInByStaffOid, "N.ReceivedInByStaff = @ReceivedBy", "@ReceivedBy", values);
+			sql += TableReportLayout.Filter(StockOid, "L.Stock = @Stock", "@Stock", values);
 			if (NotInvoiced)
 				sql += " AND N.PayableInvoice IS NULL";
 			if (flow_Inwards != flow_Returned)

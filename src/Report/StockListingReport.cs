@@ -85,25 +85,25 @@ namespace Veldazo.Report
 		{
 			List<object> parameters = new List<object>();
 			string where = "S.Oid IS NOT NULL";
-			where += Filter(StockCategoryOid, "SG.StockCategory = @StockCategory", "@StockCategory", parameters);
-			where += Filter(StockGroupOid, "(S.StockGroup = @StockGroup OR S.SecondaryStockGroup = @StockGroup)", "@StockGroup", parameters);
-			where += Filter(DiscountGroupOid, "(COALESCE(S.OverrideDiscountGroup, SG.OverrideDiscountGroup, SC.DiscountGroup) = @DiscountGroup OR S.SecondaryDiscountGroup = @DiscountGroup)", "@DiscountGroup", parameters);
-			where += Filter(PayableAccountOid, "S.PreferredPayableAccount = @PayableAccount", "@PayableAccount", parameters);
-			where += Filter(LastSellingPriceChangeDate, "(S.LastSellingPriceChangeDate IS NULL OR S.LastSellingPriceChangeDate < @LastSellingPriceChange)", "@LastSellingPriceChange", parameters);
-			where += Filter(LastPowerbaseChangeDate, "(S.LastSignificantChangeDateTime IS NULL OR S.LastSignificantChangeDateTime < @LastPowerbaseChange)", "@LastPowerbaseChange", parameters);
-			where += Filter(LastPowerbaseUpdateDate, "LEN(S.PowerbaseCode) > 0 AND (S.LastPriceFeedCheckedDateTime IS NULL OR S.LastPriceFeedCheckedDateTime < @LastPowerbaseUpdate)", "@LastPowerbaseUpdate", parameters);
+			where += TableReportLayout.Filter(StockCategoryOid, "SG.StockCategory = @StockCategory", "@StockCategory", parameters);
+			where += TableReportLayout.Filter(StockGroupOid, "(S.StockGroup = @StockGroup OR S.SecondaryStockGroup = @StockGroup)", "@StockGroup", parameters);
+			where += TableReportLayout.Filter(DiscountGroupOid, "(COALESCE(S.OverrideDiscountGroup, SG.OverrideDiscountGroup, SC.DiscountGroup) = @DiscountGroup OR S.SecondaryDiscountGroup = @DiscountGroup)", "@DiscountGroup", parameters);
+			where += TableReportLayout.Filter(PayableAccountOid, "S.PreferredPayableAccount = @PayableAccount", "@PayableAccount", parameters);
+			where += TableReportLayout.Filter(LastSellingPriceChangeDate, "(S.LastSellingPriceChangeDate IS NULL OR S.LastSellingPriceChangeDate < @LastSellingPriceChange)", "@LastSellingPriceChange", parameters);
+			where += TableReportLayout.Filter(LastPowerbaseChangeDate, "(S.LastSignificantChangeDateTime IS NULL OR S.LastSignificantChangeDateTime < @LastPowerbaseChange)", "@LastPowerbaseChange", parameters);
+			where += TableReportLayout.Filter(LastPowerbaseUpdateDate, "LEN(S.PowerbaseCode) > 0 AND (S.LastPriceFeedCheckedDateTime IS NULL OR S.LastPriceFeedCheckedDateTime < @LastPowerbaseUpdate)", "@LastPowerbaseUpdate", parameters);
 			if (StockLifeCycleSelection == enumStockLifeCycleSelection.MatureOrAbove)
-				where += Filter((int)enumStockLifeCycle.Mature, "S.LifeCycle <= @LifeCycle", "@LifeCycle", parameters);
+				where += TableReportLayout.Filter((int)enumStockLifeCycle.Mature, "S.LifeCycle <= @LifeCycle", "@LifeCycle", parameters);
 			else if (StockLifeCycleSelection == enumStockLifeCycleSelection.ActivePost)
-				where += Filter((int)enumStockLifeCycle.Post, "S.LifeCycle <= @LifeCycle", "@LifeCycle", parameters);
+				where += TableReportLayout.Filter((int)enumStockLifeCycle.Post, "S.LifeCycle <= @LifeCycle", "@LifeCycle", parameters);
 			else if (StockLifeCycleSelection != enumStockLifeCycleSelection.All)
-				where += Filter((int)StockLifeCycleSelection, "S.LifeCycle = @LifeCycle", "@LifeCycle", parameters, true);
+				where += TableReportLayout.Filter((int)StockLifeCycleSelection, "S.LifeCycle = @LifeCycle", "@LifeCycle", parameters, true);
 			if (StockPolicySelection != enumStockPolicySelection.All)
-				where += Filter((int)StockPolicySelection, "S.StockPolicy = @StockPolicy", "@StockPolicy", parameters, true);
+				where += TableReportLayout.Filter((int)StockPolicySelection, "S.StockPolicy = @StockPolicy", "@StockPolicy", parameters, true);
 			if (StockPurchaseControlSelection != enumStockPurchaseControlSelection.All)
-				where += Filter((int)StockPurchaseControlSelection, "S.PurchaseControl = @PurchaseControl", "@PurchaseControl", parameters, true);
+				where += TableReportLayout.Filter((int)StockPurchaseControlSelection, "S.PurchaseControl = @PurchaseControl", "@PurchaseControl", parameters, true);
 			if (Obsolete)
-				where += Filter((int)enumStockLifeCycle.Obsolete, "S.LifeCycle = @Obsolete", "@Obsolete", parameters);
+				where += TableReportLayout.Filter((int)enumStockLifeCycle.Obsolete, "S.LifeCycle = @Obsolete", "@Obsolete", parameters);
 			if (NoPowerbaseCode)
 				where += " AND ISNULL(S.PowerbaseCode, '') = ''";
 			if (NoNPFlink)
@@ -122,8 +122,8 @@ namespace Veldazo.Report
 				where += " AND S.Oid NOT IN (SELECT Component FROM StockComponent)";
 			if (NoOnHand)
 				where += " AND S.OnHand = 0";
-			where += Filter(EndInitialAvailabilityDate, "(S.InitialAvailabilityDate IS NULL OR S.InitialAvailabilityDate <= @EndInitialAvailability)", "@EndInitialAvailability", parameters);
-			where += Filter(InactiveSinceMonth, "(S.InitialAvailabilityDate IS NULL OR S.InitialAvailabilityDate <= @InactiveSince) AND S.OnHand = 0"
+			where += TableReportLayout.Filter(EndInitialAvailabilityDate, "(S.InitialAvailabilityDate IS NULL OR S.InitialAvailabilityDate <= @EndInitialAvailability)", "@EndInitialAvailability", parameters);
+			where += TableReportLayout.Filter(InactiveSinceMonth, "(S.InitialAvailabilityDate IS NULL OR S.InitialAvailabilityDate <= @InactiveSince) AND S.OnHand = 0"
 				+ " AND (S.LastSoldDate IS NULL OR S.LastSoldDate <= @InactiveSince) AND (S.LastPurchasedDate IS NULL OR S.LastPurchasedDate <= @InactiveSince)"
 				+ " AND S.Oid NOT IN (SELECT SB.Stock FROM StockBranch SB INNER JOIN StockBranchMonth SBM ON SBM.StockBranch = SB.Oid WHERE SBM.GLMonthEndDate > @InactiveSince)",
 				"@InactiveSince", parameters);
@@ -139,16 +139,6 @@ namespace Veldazo.Report
 			DataSource = table;
 			xrLabel_ReportTitle.Text = ClientApplicationManager.Instance.DatabaseManagerDR.Name + " - Stock Listing (" + table.Rows.Count + " items)";
 			CreateDocument();
-		}
-
-		/// <summary>" AND condition" with its value as a parameter, or "" when the value is not set (0, or no date).</summary>
-		private static string Filter(object value, string condition, string name, List<object> parameters, bool zeroIsSet = false)
-		{
-			if ((value is int && (int)value == 0 && !zeroIsSet) || (value is DateTime && (DateTime)value == DateTime.MinValue))
-				return "";
-			parameters.Add(name);
-			parameters.Add(value);
-			return " AND " + condition;
 		}
 
 		protected override void Dispose(bool disposing)

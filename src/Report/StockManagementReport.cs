@@ -82,23 +82,23 @@ namespace Veldazo.Report
 			List<object> parameters = new List<object> { "@SalesFrom", DateTime.Today.AddMonths(-6) };
 			string where = "SB.Oid IS NOT NULL";
 			if (!StockAtAllBranches)
-				where += Filter(BranchOid, "SB.Branch = @Branch", "@Branch", parameters);
-			where += Filter(StockCategoryOid, "SG.StockCategory = @StockCategory", "@StockCategory", parameters);
-			where += Filter(StockGroupOid, "S.StockGroup = @StockGroup", "@StockGroup", parameters);
-			where += Filter(StockOid, "S.Oid = @Stock", "@Stock", parameters);
-			where += Filter(DiscountGroupOid, "COALESCE(S.OverrideDiscountGroup, SG.OverrideDiscountGroup, SC.DiscountGroup) = @DiscountGroup", "@DiscountGroup", parameters);
-			where += Filter(PayableAccountOid, "S.PreferredPayableAccount = @PayableAccount", "@PayableAccount", parameters);
-			where += Filter(StartBinLocationOid, "BL.Code >= (SELECT Code FROM BinLocation WHERE Oid = @StartBin)", "@StartBin", parameters);
-			where += Filter(EndBinLocationOid, "BL.Code <= (SELECT Code FROM BinLocation WHERE Oid = @EndBin)", "@EndBin", parameters);
-			where += Filter(LastSoldDate, "(S.LastSoldDate IS NULL OR S.LastSoldDate < @LastSold)", "@LastSold", parameters);
+				where += TableReportLayout.Filter(BranchOid, "SB.Branch = @Branch", "@Branch", parameters);
+			where += TableReportLayout.Filter(StockCategoryOid, "SG.StockCategory = @StockCategory", "@StockCategory", parameters);
+			where += TableReportLayout.Filter(StockGroupOid, "S.StockGroup = @StockGroup", "@StockGroup", parameters);
+			where += TableReportLayout.Filter(StockOid, "S.Oid = @Stock", "@Stock", parameters);
+			where += TableReportLayout.Filter(DiscountGroupOid, "COALESCE(S.OverrideDiscountGroup, SG.OverrideDiscountGroup, SC.DiscountGroup) = @DiscountGroup", "@DiscountGroup", parameters);
+			where += TableReportLayout.Filter(PayableAccountOid, "S.PreferredPayableAccount = @PayableAccount", "@PayableAccount", parameters);
+			where += TableReportLayout.Filter(StartBinLocationOid, "BL.Code >= (SELECT Code FROM BinLocation WHERE Oid = @StartBin)", "@StartBin", parameters);
+			where += TableReportLayout.Filter(EndBinLocationOid, "BL.Code <= (SELECT Code FROM BinLocation WHERE Oid = @EndBin)", "@EndBin", parameters);
+			where += TableReportLayout.Filter(LastSoldDate, "(S.LastSoldDate IS NULL OR S.LastSoldDate < @LastSold)", "@LastSold", parameters);
 			if (StockLifeCycleSelection == enumStockLifeCycleSelection.MatureOrAbove)
-				where += Filter((int)enumStockLifeCycle.Mature, "S.LifeCycle <= @LifeCycle", "@LifeCycle", parameters);
+				where += TableReportLayout.Filter((int)enumStockLifeCycle.Mature, "S.LifeCycle <= @LifeCycle", "@LifeCycle", parameters);
 			else if (StockLifeCycleSelection == enumStockLifeCycleSelection.ActivePost)
-				where += Filter((int)enumStockLifeCycle.Post, "S.LifeCycle <= @LifeCycle", "@LifeCycle", parameters);
+				where += TableReportLayout.Filter((int)enumStockLifeCycle.Post, "S.LifeCycle <= @LifeCycle", "@LifeCycle", parameters);
 			else if (StockLifeCycleSelection != enumStockLifeCycleSelection.All)
-				where += Filter((int)StockLifeCycleSelection, "S.LifeCycle = @LifeCycle", "@LifeCycle", parameters, true);
+				where += TableReportLayout.Filter((int)StockLifeCycleSelection, "S.LifeCycle = @LifeCycle", "@LifeCycle", parameters, true);
 			if (StockPolicySelection != enumStockPolicySelection.All)
-				where += Filter((int)StockPolicySelection, "S.StockPolicy = @StockPolicy", "@StockPolicy", parameters, true);
+				where += TableReportLayout.Filter((int)StockPolicySelection, "S.StockPolicy = @StockPolicy", "@StockPolicy", parameters, true);
 			if (OnOrderOnly)
 				where += " AND SB.OnOrder > 0";
 			if (StockHasBinLocation || StartBinLocationOid != 0 || EndBinLocationOid != 0)
@@ -127,16 +127,6 @@ namespace Veldazo.Report
 			DataSource = table.DefaultView.ToTable();
 			xrLabel_ReportTitle.Text = ClientApplicationManager.Instance.DatabaseManagerDR.Name + " - Stock Management (" + table.Rows.Count + " lines)";
 			CreateDocument();
-		}
-
-		/// <summary>" AND condition" with its value as a parameter, or "" when the value is not set (0, or no date).</summary>
-		private static string Filter(object value, string condition, string name, List<object> parameters, bool zeroIsSet = false)
-		{
-			if ((value is int && (int)value == 0 && !zeroIsSet) || (value is DateTime && (DateTime)value == DateTime.MinValue))
-				return "";
-			parameters.Add(name);
-			parameters.Add(value);
-			return " AND " + condition;
 		}
 
 		protected override void Dispose(bool disposing)

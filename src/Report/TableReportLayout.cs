@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using DevExpress.XtraReports.UI;
@@ -65,6 +67,16 @@ namespace Veldazo.Report
 				detail.Controls.Add(field);
 				left += width;
 			}
+		}
+
+		/// <summary>" AND condition" with the value as the named parameter, or "" when the value is unset (0, unless zero is set, or no date).</summary>
+		public static string Filter(object value, string condition, string name, List<object> parameters, bool zeroIsSet = false)
+		{
+			if ((value is int && (int)value == 0 && !zeroIsSet) || (value is DateTime && (DateTime)value == DateTime.MinValue))
+				return "";
+			parameters.Add(name);
+			parameters.Add(value);
+			return " AND " + condition;
 		}
 
 		/// <summary>The report's document, as a file's bytes.</summary>
