@@ -96,6 +96,15 @@ namespace Veldazo
 			dataSet.Tables.Add(table);
 		}
 
+		/// <summary>Fills the table of that name with its row of that Oid; a row that is gone is an error naming the description.</summary>
+		public DataTable FillRow(DataSet dataSet, string tableName, int oid, string description)
+		{
+			FillTable(dataSet, tableName, "SELECT * FROM [" + tableName + "] WHERE Oid = @Oid", "@Oid", oid);
+			if (dataSet.Tables[tableName].Rows.Count == 0)
+				throw new Exception(description + " " + oid + " no longer exists");
+			return dataSet.Tables[tableName];
+		}
+
 		public int ExecuteNonQuery(string sql, params object[] nameValuePairs)
 		{
 			using (DbCommand command = CreateCommand(sql, nameValuePairs))

@@ -107,9 +107,7 @@ namespace Veldazo
 		{
 			DataSet dataSet = oid == 0 ? AccountDR.ConstructDataSet() : new DataSet();
 			if (oid != 0)
-				dataAccess.FillTable(dataSet, "Account", "SELECT * FROM Account WHERE Oid = @Oid", "@Oid", oid);
-			if (dataSet.Tables["Account"].Rows.Count == 0)
-				throw new Exception("Account " + oid + " no longer exists");
+				dataAccess.FillRow(dataSet, "Account", oid, "Account");
 			int accountType = HelperObject.ObjectToInt(dataSet.Tables["Account"].Rows[0]["AccountType"]);
 			dataAccess.FillTable(dataSet, "AccountType", "SELECT * FROM AccountType WHERE Oid = @Oid", "@Oid", accountType);
 			dataAccess.FillTable(dataSet, "AccountTypeGroup", "SELECT G.* FROM AccountTypeGroup G INNER JOIN AccountType T ON T.AccountTypeGroup = G.Oid WHERE T.Oid = @Oid", "@Oid", accountType);

@@ -21,9 +21,7 @@ namespace Veldazo
 		public DataSet GetCashBookStatementTransactionDataSet(int oid)
 		{
 			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, CashBookStatementTransactionDR.TableName, "SELECT * FROM CashBookStatementTransaction WHERE Oid = @Oid", "@Oid", oid);
-			if (dataSet.Tables[0].Rows.Count == 0)
-				throw new Exception("Cash book statement transaction " + oid + " no longer exists");
+			dataAccess.FillRow(dataSet, CashBookStatementTransactionDR.TableName, oid, "Cash book statement transaction");
 			dataAccess.FillTable(dataSet, CashBookStatementTransactionAnalysisDR.TableName, "SELECT CBA.*, COALESCE(A.Code + ' ' + A.Description, G.Code + ' ' + G.Description) AS AccountDescription "
 				+ "FROM CashBookStatementTransactionAnalysis CBA LEFT OUTER JOIN Account A ON A.Oid = CBA.Account LEFT OUTER JOIN GeneralLedgerAccount G ON G.Oid = CBA.GeneralLedgerAccount "
 				+ "WHERE CBA.CashBookStatementTransaction = @Oid ORDER BY CBA.Oid", "@Oid", oid);

@@ -53,9 +53,7 @@ namespace Veldazo
 		public DataSet GetFollowUpDataSet(int oid)
 		{
 			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, FollowUpDR.TableName, "SELECT * FROM FollowUp WHERE Oid = @Oid", "@Oid", oid);
-			if (dataSet.Tables[0].Rows.Count == 0)
-				throw new Exception("Follow up " + oid + " no longer exists");
+			dataAccess.FillRow(dataSet, FollowUpDR.TableName, oid, "Follow up");
 			int role = HelperObject.ObjectToInt(dataAccess.ExecuteScalar("SELECT FollowUpSecurityRole FROM DatabaseManager"));
 			dataSet.Tables.Add(SecurityCrudDR.ConstructTable(ClientApplicationManager.Instance.DoesUserContainSecurityRole(role), "The follow up security role is needed to change follow ups"));
 			return dataSet;
@@ -80,9 +78,7 @@ namespace Veldazo
 		public DataSet GetCompanyDataSet(bool includeSecurityCrud, int oid)
 		{
 			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, CompanyDR.TableName, "SELECT * FROM Company WHERE Oid = @Oid", "@Oid", oid);
-			if (dataSet.Tables[0].Rows.Count == 0)
-				throw new Exception("Company " + oid + " no longer exists");
+			dataAccess.FillRow(dataSet, CompanyDR.TableName, oid, "Company");
 			if (includeSecurityCrud)
 				dataSet.Tables.Add(SecurityCrudDR.ConstructTable(ClientApplicationManager.Instance.IsUserAdmin, "Only administrators may change companies"));
 			return dataSet;
@@ -336,9 +332,7 @@ namespace Veldazo
 		public DataSet GetCollateralTypeDataSet(int oid)
 		{
 			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, CollateralTypeDR.TableName, "SELECT * FROM CollateralType WHERE Oid = @Oid", "@Oid", oid);
-			if (dataSet.Tables[0].Rows.Count == 0)
-				throw new Exception("Collateral type " + oid + " no longer exists");
+			dataAccess.FillRow(dataSet, CollateralTypeDR.TableName, oid, "Collateral type");
 			dataSet.Tables.Add(GetCollateralTypeNewCrudTable());
 			return dataSet;
 		}
@@ -468,9 +462,7 @@ namespace Veldazo
 		public DataSet GetCommunicationTypeDataSet(int oid)
 		{
 			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, "CommunicationType", "SELECT * FROM CommunicationType WHERE Oid = @Oid", "@Oid", oid);
-			if (dataSet.Tables["CommunicationType"].Rows.Count == 0)
-				throw new Exception("Communication type " + oid + " no longer exists");
+			dataAccess.FillRow(dataSet, "CommunicationType", oid, "Communication type");
 			return dataSet;
 		}
 
@@ -478,9 +470,7 @@ namespace Veldazo
 		public DataSet GetCommunicationDataSet(bool forUpdate, int oid)
 		{
 			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, "Communication", "SELECT * FROM Communication WHERE Oid = @Oid", "@Oid", oid);
-			if (dataSet.Tables["Communication"].Rows.Count == 0)
-				throw new Exception("Communication " + oid + " no longer exists");
+			dataAccess.FillRow(dataSet, "Communication", oid, "Communication");
 			dataAccess.FillTable(dataSet, "CommunicationAttachment", "SELECT * FROM CommunicationAttachment WHERE Communication = @Oid", "@Oid", oid);
 			return dataSet;
 		}
@@ -541,9 +531,7 @@ namespace Veldazo
 		public DataSet GetTaxDataSet(bool forEdit, int oid)
 		{
 			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, "Tax", "SELECT * FROM Tax WHERE Oid = @Oid", "@Oid", oid);
-			if (dataSet.Tables["Tax"].Rows.Count == 0)
-				throw new Exception("Tax " + oid + " no longer exists");
+			dataAccess.FillRow(dataSet, "Tax", oid, "Tax");
 			return dataSet;
 		}
 
@@ -551,9 +539,7 @@ namespace Veldazo
 		public DataSet GetEntityDataSet(bool forEdit, int oid, bool includeContactPoints, bool a, bool b, bool c, bool d, bool e, bool f, bool g)
 		{
 			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, "Entity", "SELECT * FROM Entity WHERE Oid = @Oid", "@Oid", oid);
-			if (dataSet.Tables["Entity"].Rows.Count == 0)
-				throw new Exception("Entity " + oid + " no longer exists");
+			dataAccess.FillRow(dataSet, "Entity", oid, "Entity");
 			dataAccess.FillTable(dataSet, "ContactPoint", "SELECT * FROM ContactPoint WHERE Entity = @Oid", "@Oid", oid);
 			return dataSet;
 		}
@@ -587,9 +573,7 @@ namespace Veldazo
 		public DataSet GetAuditDataSet(int oid)
 		{
 			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, "Audit", "SELECT * FROM Audit WHERE Oid = @Oid", "@Oid", oid);
-			if (dataSet.Tables["Audit"].Rows.Count == 0)
-				throw new Exception("Audit " + oid + " no longer exists");
+			dataAccess.FillRow(dataSet, "Audit", oid, "Audit");
 			dataAccess.FillTable(dataSet, "AuditLine", "SELECT * FROM AuditLine WHERE Audit = @Oid ORDER BY Oid", "@Oid", oid);
 			return dataSet;
 		}
@@ -604,9 +588,7 @@ namespace Veldazo
 		public DataSet GetStaffDataSet(bool withCrud, int oid, bool b1, bool b2, bool b3)
 		{
 			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, "Staff", "SELECT * FROM Staff WHERE Oid = @Oid", "@Oid", oid);
-			if (dataSet.Tables["Staff"].Rows.Count == 0)
-				throw new Exception("Staff member " + oid + " no longer exists");
+			dataAccess.FillRow(dataSet, "Staff", oid, "Staff member");
 			if (b1)
 				dataAccess.FillTable(dataSet, "PayStandard", "SELECT * FROM PayStandard WHERE Staff = @Oid", "@Oid", oid);
 			return dataSet;

@@ -104,9 +104,7 @@ namespace Veldazo
 		public DataSet GetPurchaseOrderDataSet(int oid)
 		{
 			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, "PurchaseOrder", "SELECT * FROM PurchaseOrder WHERE Oid = @Oid", "@Oid", oid);
-			if (dataSet.Tables["PurchaseOrder"].Rows.Count == 0)
-				throw new Exception("Purchase order " + oid + " no longer exists");
+			dataAccess.FillRow(dataSet, "PurchaseOrder", oid, "Purchase order");
 			dataAccess.FillTable(dataSet, "PurchaseOrderLine", "SELECT POL.*, S.Code AS StockCode, S.StockControl AS StockStockControl, S.Code + ' ' + ISNULL(S.Description, '') + ' ' + ISNULL(POL.SupplierNotes, '') AS StockCodeDescriptionAndSupplierNotes FROM PurchaseOrderLine POL LEFT OUTER JOIN Stock S ON S.Oid = POL.Stock WHERE POL.PurchaseOrder = @Oid ORDER BY POL.SortOrder", "@Oid", oid);
 			dataAccess.FillTable(dataSet, "DeliveryNote", "SELECT DN.*, B.Code AS BranchCode, S.Description AS StaffDescription FROM DeliveryNote DN LEFT OUTER JOIN Branch B ON B.Oid = DN.Branch LEFT OUTER JOIN Staff S ON S.Oid = DN.ReceivedInByStaff WHERE DN.PurchaseOrder = @Oid ORDER BY DN.Oid", "@Oid", oid);
 			dataAccess.FillTable(dataSet, "PurchaseOrderLineAllocation", "SELECT POLA.* FROM PurchaseOrderLineAllocation POLA INNER JOIN PurchaseOrderLine POL ON POL.Oid = POLA.PurchaseOrderLine WHERE POL.PurchaseOrder = @Oid", "@Oid", oid);

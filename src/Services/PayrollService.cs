@@ -27,9 +27,7 @@ namespace Veldazo
 		public DataSet GetPayItemDataSet(int oid)
 		{
 			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, PayItemDR.TableName, "SELECT * FROM PayItem WHERE Oid = @Oid", "@Oid", oid);
-			if (dataSet.Tables[0].Rows.Count == 0)
-				throw new Exception("Pay item " + oid + " no longer exists");
+			dataAccess.FillRow(dataSet, PayItemDR.TableName, oid, "Pay item");
 			return dataSet;
 		}
 	}

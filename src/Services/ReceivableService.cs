@@ -27,9 +27,7 @@ namespace Veldazo
 		public DataSet GetDiscountGroupDataSet(int oid)
 		{
 			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, "DiscountGroup", "SELECT * FROM DiscountGroup WHERE Oid = @Oid", "@Oid", oid);
-			if (dataSet.Tables["DiscountGroup"].Rows.Count == 0)
-				throw new Exception("Discount group " + oid + " no longer exists");
+			dataAccess.FillRow(dataSet, "DiscountGroup", oid, "Discount group");
 			return dataSet;
 		}
 
@@ -113,8 +111,7 @@ namespace Veldazo
 		public DataSet GetReceivableAccountDataSet(bool forEdit, int oid, bool includeTransactions, bool includeSecurity)
 		{
 			DataSet dataSet = new DataSet();
-			if (Fill(dataSet, "Account", "SELECT * FROM Account WHERE Oid = @Oid", "@Oid", oid).Rows.Count == 0)
-				throw new Exception("Receivable account " + oid + " no longer exists");
+			dataAccess.FillRow(dataSet, "Account", oid, "Receivable account");
 			if (Fill(dataSet, "ReceivableAccount", "SELECT * FROM ReceivableAccount WHERE Oid = @Oid", "@Oid", oid).Rows.Count == 0)
 				throw new Exception("Account " + oid + " is not a receivable account");
 			Fill(dataSet, "ReceivableAccountDeliveryAddress", "SELECT * FROM ReceivableAccountDeliveryAddress WHERE ReceivableAccount = @Oid", "@Oid", oid);
@@ -264,8 +261,7 @@ namespace Veldazo
 		public DataSet GetReceivableRecurringInvoiceDataSet(int oid)
 		{
 			DataSet dataSet = new DataSet();
-			if (Fill(dataSet, "ReceivableRecurringInvoice", "SELECT * FROM ReceivableRecurringInvoice WHERE Oid = @Oid", "@Oid", oid).Rows.Count == 0)
-				throw new Exception("Recurring invoice " + oid + " no longer exists");
+			dataAccess.FillRow(dataSet, "ReceivableRecurringInvoice", oid, "Recurring invoice");
 			dataSet.Tables.Add(GetReceivableRecurringInvoiceNewCrudTable());
 			return dataSet;
 		}
@@ -294,8 +290,7 @@ namespace Veldazo
 		public DataSet GetReceivableContractDataSet(int oid)
 		{
 			DataSet dataSet = new DataSet();
-			if (Fill(dataSet, "ReceivableContract", "SELECT * FROM ReceivableContract WHERE Oid = @Oid", "@Oid", oid).Rows.Count == 0)
-				throw new Exception("Receivable contract " + oid + " no longer exists");
+			dataAccess.FillRow(dataSet, "ReceivableContract", oid, "Receivable contract");
 			return dataSet;
 		}
 
@@ -487,8 +482,7 @@ namespace Veldazo
 		public DataSet GetSalesQuoteDataSet(int oid)
 		{
 			DataSet dataSet = new DataSet();
-			if (Fill(dataSet, "SalesQuote", "SELECT * FROM SalesQuote WHERE Oid = @Oid", "@Oid", oid).Rows.Count == 0)
-				throw new Exception("Sales quote " + oid + " no longer exists");
+			dataAccess.FillRow(dataSet, "SalesQuote", oid, "Sales quote");
 			DataTable lines = Fill(dataSet, "SalesQuoteLine", "SELECT SalesQuoteLine.*, Stock.Code AS StockCode, " +
 				"Stock.Description + ' ' + ISNULL(SalesQuoteLine.ClientNotes, '') AS StockCodeDescriptionAndClientNotes, ISNULL(Tax.TaxRate1, 0) AS TaxRate, SalesQuoteLine.Price AS ExcludingTaxAmount, SalesQuoteLine.Price AS IncludingTaxAmount " +
 				"FROM SalesQuoteLine LEFT OUTER JOIN Stock ON Stock.Oid = SalesQuoteLine.Stock LEFT OUTER JOIN Tax ON Tax.Oid = SalesQuoteLine.Tax " +
@@ -635,8 +629,7 @@ namespace Veldazo
 		public DataSet GetSalesOrderDataSet(bool forEdit, int oid)
 		{
 			DataSet dataSet = new DataSet();
-			if (Fill(dataSet, "SalesOrder", "SELECT * FROM SalesOrder WHERE Oid = @Oid", "@Oid", oid).Rows.Count == 0)
-				throw new Exception("Sales order " + oid + " no longer exists");
+			dataAccess.FillRow(dataSet, "SalesOrder", oid, "Sales order");
 			Fill(dataSet, "SalesOrderLine", "SELECT * FROM SalesOrderLine WHERE SalesOrder = @Oid ORDER BY SortOrder", "@Oid", oid);
 			Fill(dataSet, "PackingSlip", "SELECT * FROM PackingSlip WHERE SalesOrder = @Oid ORDER BY PackingSlipNo", "@Oid", oid);
 			SalesOrderDR.AddNonDBColumnsToTable(dataSet.Tables["SalesOrder"]);
@@ -889,9 +882,7 @@ namespace Veldazo
 		public DataSet GetPackingSlipDataSet(int packingSlipOid)
 		{
 			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, "PackingSlip", "SELECT * FROM PackingSlip WHERE Oid = @Oid", "@Oid", packingSlipOid);
-			if (dataSet.Tables["PackingSlip"].Rows.Count == 0)
-				throw new Exception("Packing slip " + packingSlipOid + " no longer exists");
+			dataAccess.FillRow(dataSet, "PackingSlip", packingSlipOid, "Packing slip");
 			dataAccess.FillTable(dataSet, "PackingSlipLine", "SELECT PL.*, S.Code AS StockCode, S.Description AS StockDescription FROM PackingSlipLine PL LEFT OUTER JOIN Stock S ON S.Oid = PL.Stock WHERE PL.PackingSlip = @Oid", "@Oid", packingSlipOid);
 			return dataSet;
 		}

@@ -44,9 +44,7 @@ namespace Veldazo
 			bool includeStockAdjustment, bool includeStockBarcode)
 		{
 			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, "Stock", "SELECT * FROM Stock WHERE Oid = @Oid", "@Oid", oid);
-			if (dataSet.Tables["Stock"].Rows.Count == 0)
-				throw new Exception("Stock item " + oid + " no longer exists");
+			dataAccess.FillRow(dataSet, "Stock", oid, "Stock item");
 			dataAccess.FillTable(dataSet, "Rebate", "SELECT * FROM Rebate WHERE Stock = @Oid", "@Oid", oid);
 			if (includeSecurityCrud)
 				dataSet.Tables.Add(GetStockNewCrudTable());
@@ -198,9 +196,7 @@ namespace Veldazo
 		public DataSet GetStockListDataSet(int oid)
 		{
 			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, "StockList", "SELECT * FROM StockList WHERE Oid = @Oid", "@Oid", oid);
-			if (dataSet.Tables["StockList"].Rows.Count == 0)
-				throw new Exception("Stock list " + oid + " no longer exists");
+			dataAccess.FillRow(dataSet, "StockList", oid, "Stock list");
 			dataAccess.FillTable(dataSet, "StockListItem", "SELECT SLI.*, S.Code AS StockCode, S.Description AS StockFullDescription FROM StockListItem SLI "
 				+ "INNER JOIN Stock S ON S.Oid = SLI.Stock WHERE SLI.StockList = @Oid ORDER BY SLI.Oid", "@Oid", oid);
 			return dataSet;
@@ -357,9 +353,7 @@ namespace Veldazo
 		public DataSet GetStockBranchBinLocationDataSet(int oid)
 		{
 			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, "StockBranchBinLocation", "SELECT * FROM StockBranchBinLocation WHERE Oid = @Oid", "@Oid", oid);
-			if (dataSet.Tables[0].Rows.Count == 0)
-				throw new Exception("Stock bin location " + oid + " no longer exists");
+			dataAccess.FillRow(dataSet, "StockBranchBinLocation", oid, "Stock bin location");
 			return dataSet;
 		}
 
@@ -422,9 +416,7 @@ namespace Veldazo
 		public DataSet GetStockGroupDataSet(bool forUpdate, int oid)
 		{
 			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, "StockGroup", "SELECT * FROM StockGroup WHERE Oid = @Oid", "@Oid", oid);
-			if (dataSet.Tables["StockGroup"].Rows.Count == 0)
-				throw new Exception("Stock group " + oid + " no longer exists");
+			dataAccess.FillRow(dataSet, "StockGroup", oid, "Stock group");
 			return dataSet;
 		}
 

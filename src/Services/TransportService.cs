@@ -36,9 +36,7 @@ namespace Veldazo
 		public DataSet GetTruckDataSet(int oid)
 		{
 			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, "Truck", "SELECT * FROM Truck WHERE Oid = @Oid", "@Oid", oid);
-			if (dataSet.Tables["Truck"].Rows.Count == 0)
-				throw new Exception("Truck " + oid + " no longer exists");
+			dataAccess.FillRow(dataSet, "Truck", oid, "Truck");
 			dataSet.Tables.Add(GetTruckNewCrudTable());
 			return dataSet;
 		}
