@@ -117,6 +117,18 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
+		public void TransactionTypeAddedFromTheBrowseIsSaved()
+		{
+			AccountTransactionTypeBrowse browse = new AccountTransactionTypeBrowse();
+			browse.Show();
+			browse.HandleAdd();
+			AccountTransactionTypeEdit edit = Application.OpenForms.OfType<AccountTransactionTypeEdit>().Last();
+			edit.DataSet.Tables[0].Rows[0]["Code"] = "XFER";
+			Assert.True(edit.HandleAccept(), edit.StatusStripText);
+			Assert.Equal(1, Count("SELECT COUNT(*) FROM AccountTransactionType WHERE Code = 'XFER' AND Active = 1"));
+		}
+
+		[Fact]
 		public void PointTransactionsSetTheAccountsBalancesAndTheReports()
 		{
 			AccountPointTransactionEdit edit = new AccountPointTransactionEdit { DataSet = AccountPointTransactionDR.ConstructDataSet() };

@@ -109,7 +109,7 @@ namespace Veldazo
 			bindingSource1.EndEdit();
 			try
 			{
-				DataSet saved = ClientApplicationManager.Instance.Factory.GetCommonService().SetCompanyDataSet(DataSet);
+				DataSet saved = ClientApplicationManager.Instance.Factory.GetAccountService().SetAccountTransactionTypeDataSet(DataSet);
 				if (AcceptHandler != null)
 					AcceptHandler(saved);
 				return true;
