@@ -73,7 +73,7 @@ namespace DevExpress.XtraReports.UI
 					List<object> groupRows = rows.GetRange(starts[j], end - starts[j]);
 					foreach (GroupFooterBand footer in level.Bands.OfType<GroupFooterBand>().Where(f => f.Level == headers[j].Level))
 					{
-						Emit(level, footer, groupRows.Last(), groupRows);
+						Emit(footer, groupRows.Last(), groupRows);
 					}
 				}
 			};
@@ -96,12 +96,12 @@ namespace DevExpress.XtraReports.UI
 					{
 						end++;
 					}
-					Emit(level, headers[j], rows[i], rows.GetRange(i, end - i));
+					Emit(headers[j], rows[i], rows.GetRange(i, end - i));
 				}
 				List<object> detailScope = headers.Count == 0 ? rows : rows.GetRange(starts[headers.Count - 1], i + 1 - starts[headers.Count - 1]);
 				foreach (DetailBand detail in level.Bands.OfType<DetailBand>())
 				{
-					Emit(level, detail, rows[i], detailScope);
+					Emit(detail, rows[i], detailScope);
 				}
 				foreach (DetailReportBand detailReport in level.Bands.OfType<DetailReportBand>().Where(d => d.Visible).OrderBy(d => d.Level))
 				{
@@ -123,14 +123,14 @@ namespace DevExpress.XtraReports.UI
 		{
 			foreach (T band in level.Bands.OfType<T>())
 			{
-				Emit(level, band, current, rows);
+				Emit(band, current, rows);
 			}
 		}
 
 		/// <summary>Writes one band: a text line per distinct top, each control at the column of its left edge.</summary>
-		private void Emit(XtraReportBase level, Band band, object current, List<object> rows)
+		private void Emit(Band band, object current, List<object> rows)
 		{
-			row = level.CurrentRow = current;
+			row = current;
 			scope = rows;
 			items.Clear();
 			band.Collect(this, 0, 0);

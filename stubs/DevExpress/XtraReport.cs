@@ -33,14 +33,6 @@ namespace DevExpress.XtraReports.UI
 			PreviewForm().Show();
 		}
 
-		public void ShowPreviewDialog()
-		{
-			using (Form form = PreviewForm())
-			{
-				form.ShowDialog();
-			}
-		}
-
 		/// <summary>Writes the text to a new .txt file in the folder of the PrintFolder setting (else the temp folder).</summary>
 		public void Print()
 		{

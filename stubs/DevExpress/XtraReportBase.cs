@@ -3,15 +3,8 @@ namespace DevExpress.XtraReports.UI
 {
 	public class XtraReportBase : Band
 	{
-		internal object CurrentRow;
-
 		public object DataSource { get; set; }
 		public string DataMember { get; set; }
 		public XRCollection<Band> Bands { get; } = new XRCollection<Band>();
-
-		public object GetCurrentColumnValue(string fieldName)
-		{
-			return ReportRenderer.GetValue(CurrentRow, fieldName);
-		}
 	}
 }
