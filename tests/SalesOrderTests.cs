@@ -592,6 +592,7 @@ namespace Veldazo.Tests
 		{
 			SalesOrderEdit form = OrderWithThreeLines();
 			Assert.Equal(3, form.DataSet.Tables["SalesOrderLine"].Rows.Count);
+			form.DataSet.Tables["SalesOrder"].Rows[0]["Truck"] = 7;
 			Assert.True(form.HandleAccept(), form.StatusStripText);
 
 			int order = Convert.ToInt32(TestDatabase.Scalar("SELECT Oid FROM SalesOrder"));
@@ -602,6 +603,8 @@ namespace Veldazo.Tests
 			Assert.Equal(1, Convert.ToInt32(TestDatabase.Scalar("SELECT COUNT(*) FROM PackingSlip WHERE SalesOrder = @O AND Printed = 1", "@O", order)));
 			// 2 x 10 + 3 x 20 = 80 excluding tax, 92 with 15% tax.
 			Assert.Equal(92m, Convert.ToDecimal(TestDatabase.Scalar("SELECT TotalIncludingTax FROM ReceivableInvoice WHERE SalesOrder = @O", "@O", order)));
+			// The truck analysis (A3) reads the order's truck from its invoice lines.
+			Assert.Equal(2L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM ReceivableInvoiceLine WHERE Truck = 7")));
 			Assert.Equal((long)enumSalesOrderPackingSlipStatus.PartiallyDelivered, Convert.ToInt64(TestDatabase.Scalar("SELECT PackingSlipStatus FROM SalesOrder")));
 		}
 

@@ -167,7 +167,7 @@ namespace Veldazo
 			base.OnLoad(e);
 			// A designer that made the form smaller without placing the buttons: the bottom row moves into view.
 			int dy = ClientSize.Height - statusStrip.Height - 4 - button_Cancel.Bottom;
-			if (dy < 0)
+			if (button_Cancel.Bottom > ClientSize.Height)
 			{
 				int dx = Math.Min(0, ClientSize.Width - 16 - button_Cancel.Right);
 				foreach (Control control in baseButtons)

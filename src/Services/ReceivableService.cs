@@ -958,11 +958,11 @@ namespace Veldazo
 					{
 						decimal lineTax = HelperObject.ObjectToDecimal(line["TaxAmount1"]) + HelperObject.ObjectToDecimal(line["TaxAmount2"]) + HelperObject.ObjectToDecimal(line["TaxAmount3"]);
 						decimal lineExcluding = HelperObject.ObjectToDecimal(line["ExcludingTaxAmount"]);
-						dataAccess.ExecuteNonQuery("INSERT INTO ReceivableInvoiceLine (ReceivableInvoice, Stock, Description, Unit, Quantity, Price, DiscountPercent, DiscountedPrice, ExcludingTaxAmount, PackingSlipLine, SalesOrderLine, Tax, TaxAmount, IncludingTaxAmount) " +
-							"VALUES (@I, @St, @De, @U, @Q, @P, @Dp, @Dpr, @E, @Pl, @Sl, @T, @Ta, @Inc)",
+						dataAccess.ExecuteNonQuery("INSERT INTO ReceivableInvoiceLine (ReceivableInvoice, Stock, Description, Unit, Quantity, Price, DiscountPercent, DiscountedPrice, ExcludingTaxAmount, PackingSlipLine, SalesOrderLine, Tax, TaxAmount, IncludingTaxAmount, Truck) " +
+							"VALUES (@I, @St, @De, @U, @Q, @P, @Dp, @Dpr, @E, @Pl, @Sl, @T, @Ta, @Inc, @Tr)",
 							"@I", invoiceOid, "@St", line["Stock"], "@De", HelperObject.ObjectToString(line["Code"]) + " " + HelperObject.ObjectToString(line["StockDescription"]), "@U", line["UnitDescription"],
 							"@Q", line["Quantity"], "@P", line["Price"], "@Dp", line["DiscountPercent"], "@Dpr", line["DiscountedPrice"], "@E", lineExcluding,
-							"@Pl", line["Oid"], "@Sl", line["SalesOrderLine"], "@T", line["Tax"], "@Ta", lineTax, "@Inc", lineExcluding + lineTax);
+							"@Pl", line["Oid"], "@Sl", line["SalesOrderLine"], "@T", line["Tax"], "@Ta", lineTax, "@Inc", lineExcluding + lineTax, "@Tr", orderDR.Row["Truck"]);
 						excluding += lineExcluding;
 						int taxOid = HelperObject.ObjectToInt(line["Tax"]);
 						excludingByTax[taxOid] = (excludingByTax.ContainsKey(taxOid) ? excludingByTax[taxOid] : 0) + lineExcluding;
