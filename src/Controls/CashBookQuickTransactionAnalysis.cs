@@ -104,7 +104,7 @@ namespace Veldazo
 
 		public string AccountDescription
 		{
-			get { return lookUpAccount.IntValue == 0 ? "" : lookUpAccount.Text; }
+			get { return lookUpAccount.IntValue != 0 ? lookUpAccount.Text : lookUpGeneralLedgerAccount.IntValue != 0 ? lookUpGeneralLedgerAccount.Text : ""; }
 		}
 
 		public int AccountTransactionType
