@@ -131,7 +131,7 @@ namespace Veldazo.Tests
 			Assert.Equal(10.5m, StockValue(inside, "SellingPrice"));
 			Assert.Equal(6m, StockValue(inside, "StandardCostPrice"));
 			Assert.Equal("Pipe elbow 20mm", StockValue(inside, "DescriptionLineOne"));
-			Assert.Equal("AC-PIPE", TestDatabase.Scalar("SELECT G.Code FROM Stock S INNER JOIN StockGroup G ON G.Oid = S.StockGroup WHERE S.Oid = @Oid", "@Oid", inside));
+			Assert.Equal("AC-PIPE", TestDatabase.Scalar("SELECT G.Code FROM Stock S INNER JOIN StockGroup G ON G.Oid = S.StockGroup WHERE S.Oid = @Oid AND G.Active = 1", "@Oid", inside));
 			Assert.Equal("9400000000011", TestDatabase.Scalar("SELECT Code FROM StockBarcode WHERE Stock = @Oid", "@Oid", inside));
 			Assert.Equal(20m, StockValue(outside, "SellingPrice"));
 			Assert.Equal(0L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM PayableStock WHERE Stock = @Oid", "@Oid", stale)));
@@ -140,6 +140,8 @@ namespace Veldazo.Tests
 			DataRow communication = ClientApplicationManager.Instance.Factory.DataAccess.GetDataTable("SELECT * FROM Communication").Rows[0];
 			Assert.Equal((int)enumCommunicationTransportMethod.Offline, Convert.ToInt32(communication["TransportMethod"]));
 			Assert.False(communication["TransportDateTime"] is DBNull);
+			// From the staff member, not about one: the communication browse lists it.
+			Assert.True(communication["Staff"] is DBNull);
 			string csv = Directory.GetFiles(folder, "NPF-Update-*.csv").Single();
 			Assert.Contains(File.ReadAllLines(csv), line => line.Contains("P200:AC") && line.Contains("Selling Price TOO HIGH"));
 			Assert.Single(Directory.GetFiles(folder, "NPF-Update-*-Log.txt"));

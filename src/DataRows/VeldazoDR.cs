@@ -74,7 +74,7 @@ namespace Veldazo
 
 		/// <summary>
 		/// A DataSet holding one table of that name with one new row: Oid -1, the columns' zero
-		/// values for the not-null kinds, changes accepted so that only the user's edits count.
+		/// values for the not-null kinds (Active true, as the tables default it), changes accepted so that only the user's edits count.
 		/// </summary>
 		public static DataSet ConstructDataSet(string tableName)
 		{
@@ -85,7 +85,7 @@ namespace Veldazo
 			foreach (DataColumn column in table.Columns)
 			{
 				if (column.DataType == typeof(bool))
-					row[column] = false;
+					row[column] = column.ColumnName == "Active";
 				else if (column.DataType == typeof(int) || column.DataType == typeof(decimal))
 					row[column] = Convert.ChangeType(0, column.DataType);
 			}

@@ -510,8 +510,8 @@ namespace Veldazo
 			dataAccess.BeginTransaction();
 			try
 			{
-				int oid = Convert.ToInt32(dataAccess.ExecuteScalar("INSERT INTO Communication (CommunicationType, Staff, EnteredByStaff, EnteredDateTime, "
-					+ "Entity, Description, BodyNotes, Transported, Active) VALUES (@Type, @Staff, @Staff, @Now, @Entity, @Description, @Body, @Transported, 1); "
+				int oid = Convert.ToInt32(dataAccess.ExecuteScalar("INSERT INTO Communication (CommunicationType, EnteredByStaff, EnteredDateTime, "
+					+ "Entity, Description, BodyNotes, Transported, Active) VALUES (@Type, @Staff, @Now, @Entity, @Description, @Body, @Transported, 1); "
 					+ "SELECT SCOPE_IDENTITY()", "@Type", communicationTypeOid, "@Staff", staffOid, "@Now", DateTime.Now,
 					"@Entity", entityOid == 0 ? null : (object)entityOid, "@Description", description, "@Body", bodyNotes, "@Transported", transported));
 				if (accountOid != 0)
