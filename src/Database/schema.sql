@@ -314,7 +314,6 @@ CREATE TABLE Stock (
 	StockCategory INT,
 	DiscountGroup INT,
 	CodeAndFullDescription VARCHAR(300),
-	IsLinkedToNationalPriceFile BIT NOT NULL DEFAULT 0,
 	SellingNote VARCHAR(255),
 	IsFreightItem BIT NOT NULL DEFAULT 0,
 	FullDescription VARCHAR(255),

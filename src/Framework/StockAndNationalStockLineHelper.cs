@@ -74,7 +74,7 @@ namespace Veldazo
 			if (stockOid == 0)
 			{
 				DataRow national = nationalStockDR.Row;
-				dataAccess.ExecuteNonQuery("INSERT INTO Stock (Code, Description, DescriptionLineOne, SellingPrice, StandardCostPrice, UnitDescription, IsLinkedToNationalPriceFile, PreferredPayableAccount) " +
+				dataAccess.ExecuteNonQuery("INSERT INTO Stock (Code, Description, DescriptionLineOne, SellingPrice, StandardCostPrice, UnitDescription, IsLinkedToNationalStockFile, PreferredPayableAccount) " +
 					"VALUES (@Code, @Description, @Description, @Price, @Cost, @Unit, 1, (SELECT MIN(Oid) FROM PayableAccount WHERE NationalSupplier = @Supplier))",
 					"@Supplier", national.Table.Columns.Contains("NationalSupplier") ? national["NationalSupplier"] : DBNull.Value, "@Code", code, "@Description", national["Description"], "@Price", HelperObject.ObjectToDecimal(national["Price"]),
 					"@Cost", HelperObject.ObjectToDecimal(national["BuyPrice"]), "@Unit", national.Table.Columns.Contains("UnitDescription") ? national["UnitDescription"] : DBNull.Value);
