@@ -198,6 +198,27 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
+		public void InvoicedOrderIsDueAStatementAndItsDebtAgesByMonthAtMonthEnd()
+		{
+			TestDatabase.Execute("UPDATE Account SET StatementNextDate = NULL WHERE Oid = 11");
+			TestDatabase.Execute("INSERT INTO SalesOrder (Oid, Code, ReceivableAccount, ClientOrderNo) VALUES (5, 'S5', 11, 'PO9')");
+			TestDatabase.Execute("INSERT INTO SalesOrderLine (Oid, SalesOrder, Stock, Quantity, Price, CostPriceMarginReport) VALUES (5, 5, 10, 1, 10, 6)");
+			TestDatabase.Execute("INSERT INTO PackingSlip (Oid, SalesOrder, PackingSlipNo) VALUES (5, 5, 1)");
+			TestDatabase.Execute("INSERT INTO PackingSlipLine (PackingSlip, SalesOrderLine, Stock, Quantity, Price, DiscountedPrice, ExcludingTaxAmount) VALUES (5, 5, 10, 1, 10, 10, 10)");
+			new ReceivableService(ClientApplicationManager.Instance.Factory).SalesOrderInvoiceOutstandingPackingSlips(5, "", 0, lastMonthEnd.AddDays(-1));
+			Assert.Equal(lastMonthEnd.Date, Convert.ToDateTime(TestDatabase.Scalar("SELECT StatementNextDate FROM Account WHERE Oid = 11")));
+			Assert.Equal(1, Convert.ToInt32(TestDatabase.Scalar("SELECT StatementTransactionCountSinceLastStatement FROM Account WHERE Oid = 11")));
+			Assert.Equal("PO9 RINV", TestDatabase.Scalar("SELECT T.YourReference || ' ' || Y.Code FROM AccountTransaction T INNER JOIN AccountTransactionType Y ON Y.Oid = T.AccountTransactionType WHERE T.Account = 11"));
+			Assert.Equal(6m, HelperObject.ObjectToDecimal(TestDatabase.Scalar("SELECT CostPrice FROM ReceivableInvoiceLine WHERE Stock = 10 AND ReceivableInvoice > 101")));
+			TestDatabase.Execute("UPDATE AccountTransaction SET UnallocatedAmount = Amount WHERE Account = 11");
+			TestDatabase.Execute("INSERT INTO AccountTransaction (Account, TransactionDate, Amount, UnallocatedAmount) VALUES (11, @Old, 20, 20), (11, @Date, -5, -5)",
+				"@Old", lastMonthEnd.AddMonths(-2), "@Date", lastMonthEnd);
+			new AccountService(ClientApplicationManager.Instance.Factory).CreateStatementForAccount(11, lastMonthEnd, true, false);
+			DataRow account = ClientApplicationManager.Instance.Factory.DataAccess.GetDataTable("SELECT * FROM Account WHERE Oid = 11").Rows[0];
+			Assert.Equal(new[] { 67.5m, 0, 20, 0, -5 }, new[] { "MonthThis", "Month1", "Month2", "Month3", "Unallocated" }.Select(c => HelperObject.ObjectToDecimal(account[c])));
+		}
+
+		[Fact]
 		public void H11_AccountsWithTransactionsButNoStatementAreListed()
 		{
 			string shown = null;

@@ -321,8 +321,7 @@ CREATE TABLE Stock (
 	IsNonDiminishing BIT NOT NULL DEFAULT 0,
 	StockPurchaseControl INT,
 	Tax INT,
-	PurchasesGeneralLedgerAccount INT,
-	StandardCost DECIMAL(18,4) NOT NULL DEFAULT 0
+	PurchasesGeneralLedgerAccount INT
 );
 
 CREATE TABLE ReceivableInvoice (

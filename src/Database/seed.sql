@@ -77,6 +77,7 @@ INSERT INTO Tax (Oid, Code, Description) VALUES (82, 'EXEMPT', 'No tax');
 INSERT INTO AccountTypeGroup (Oid, Code, Description) VALUES (2, 'PAYABLE', 'Payable accounts');
 INSERT INTO AccountTransactionType (Oid, Code, Description, Tax) VALUES (10, 'PINV', 'Supplier invoice', 1);
 INSERT INTO AccountTransactionType (Oid, Code, Description, Tax) VALUES (11, 'PPAY', 'Supplier payment', 82);
+INSERT INTO AccountTransactionType (Oid, Code, Description, Tax) VALUES (12, 'RINV', 'Customer invoice', 1);
 INSERT INTO GeneralLedgerAccount (Oid, Code, Description) VALUES (81, '1000', 'Bank');
 INSERT INTO GeneralLedgerAccount (Oid, Code, Description) VALUES (82, '2000', 'Trade creditors');
 INSERT INTO GeneralLedgerAccount (Oid, Code, Description) VALUES (83, '6000', 'General expenses');

@@ -31,7 +31,7 @@ namespace Veldazo.Report
 
 		public void Init()
 		{
-			string cost = IncludePowerbaseCost ? "S.StandardCost" : "S.LastPurchaseCostPrice";
+			string cost = IncludePowerbaseCost ? "S.StandardCostPrice" : "S.LastPurchaseCostPrice";
 			Filter(PreferredPayableAccountOid, "S.PreferredPayableAccount = @p");
 			Filter(IsLinkedToNationalStockFile, "S.IsLinkedToNationalStockFile = 1");
 			Filter(IsNotLinkedToNationalStockFile, "S.IsLinkedToNationalStockFile = 0");

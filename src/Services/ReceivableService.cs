@@ -954,15 +954,15 @@ namespace Veldazo
 				foreach (DataRow slip in slips.Rows)
 				{
 					int slipOid = HelperObject.ObjectToInt(slip["Oid"]);
-					foreach (DataRow line in dataAccess.GetDataTable("SELECT PL.*, S.Code, S.Description AS StockDescription, S.UnitDescription FROM PackingSlipLine PL LEFT OUTER JOIN Stock S ON S.Oid = PL.Stock WHERE PL.PackingSlip = @Oid", "@Oid", slipOid).Rows)
+					foreach (DataRow line in dataAccess.GetDataTable("SELECT PL.*, S.Code, S.Description AS StockDescription, S.UnitDescription, SOL.CostPriceMarginReport FROM PackingSlipLine PL LEFT OUTER JOIN Stock S ON S.Oid = PL.Stock LEFT OUTER JOIN SalesOrderLine SOL ON SOL.Oid = PL.SalesOrderLine WHERE PL.PackingSlip = @Oid", "@Oid", slipOid).Rows)
 					{
 						decimal lineTax = HelperObject.ObjectToDecimal(line["TaxAmount1"]) + HelperObject.ObjectToDecimal(line["TaxAmount2"]) + HelperObject.ObjectToDecimal(line["TaxAmount3"]);
 						decimal lineExcluding = HelperObject.ObjectToDecimal(line["ExcludingTaxAmount"]);
-						dataAccess.ExecuteNonQuery("INSERT INTO ReceivableInvoiceLine (ReceivableInvoice, Stock, Description, Unit, Quantity, Price, DiscountPercent, DiscountedPrice, ExcludingTaxAmount, PackingSlipLine, SalesOrderLine, Tax, TaxAmount, IncludingTaxAmount) " +
-							"VALUES (@I, @St, @De, @U, @Q, @P, @Dp, @Dpr, @E, @Pl, @Sl, @T, @Ta, @Inc)",
+						dataAccess.ExecuteNonQuery("INSERT INTO ReceivableInvoiceLine (ReceivableInvoice, Stock, Description, Unit, Quantity, Price, DiscountPercent, DiscountedPrice, ExcludingTaxAmount, PackingSlipLine, SalesOrderLine, Tax, TaxAmount, IncludingTaxAmount, CostPrice) " +
+							"VALUES (@I, @St, @De, @U, @Q, @P, @Dp, @Dpr, @E, @Pl, @Sl, @T, @Ta, @Inc, @C)",
 							"@I", invoiceOid, "@St", line["Stock"], "@De", HelperObject.ObjectToString(line["Code"]) + " " + HelperObject.ObjectToString(line["StockDescription"]), "@U", line["UnitDescription"],
 							"@Q", line["Quantity"], "@P", line["Price"], "@Dp", line["DiscountPercent"], "@Dpr", line["DiscountedPrice"], "@E", lineExcluding,
-							"@Pl", line["Oid"], "@Sl", line["SalesOrderLine"], "@T", line["Tax"], "@Ta", lineTax, "@Inc", lineExcluding + lineTax);
+							"@Pl", line["Oid"], "@Sl", line["SalesOrderLine"], "@T", line["Tax"], "@Ta", lineTax, "@Inc", lineExcluding + lineTax, "@C", HelperObject.ObjectToDecimal(line["CostPriceMarginReport"]));
 						excluding += lineExcluding;
 						int taxOid = HelperObject.ObjectToInt(line["Tax"]);
 						excludingByTax[taxOid] = (excludingByTax.ContainsKey(taxOid) ? excludingByTax[taxOid] : 0) + lineExcluding;
@@ -981,12 +981,13 @@ namespace Veldazo
 					tax += tax1 + tax2 + tax3;
 				}
 				decimal including = excluding + tax + rounding;
-				dataAccess.ExecuteNonQuery("INSERT INTO AccountTransaction (Account, TransactionDate, Reference, OurReference, Amount, UnallocatedAmount, TaxAmount) VALUES (@A, @D, @R, @R, @Amt, @Amt, @Tx)",
-					"@A", billTo, "@D", invoiceDate, "@R", "INV" + invoiceOid, "@Amt", including, "@Tx", tax);
+				dataAccess.ExecuteNonQuery("INSERT INTO AccountTransaction (Account, AccountTransactionType, TransactionDate, Reference, OurReference, YourReference, Amount, UnallocatedAmount, TaxAmount) VALUES (@A, (SELECT Oid FROM AccountTransactionType WHERE Code = 'RINV'), @D, @R, @R, @Y, @Amt, @Amt, @Tx)",
+					"@A", billTo, "@D", invoiceDate, "@R", "INV" + invoiceOid, "@Y", orderDR.ClientOrderNo, "@Amt", including, "@Tx", tax);
 				int transactionOid = HelperObject.ObjectToInt(dataAccess.ExecuteScalar("SELECT MAX(Oid) FROM AccountTransaction"));
 				dataAccess.ExecuteNonQuery("UPDATE ReceivableInvoice SET Code = @C, AccountTransaction = @T, TotalExcludingTax = @E, TaxAmount = @Tx, TotalIncludingTax = @Inc, Amount = @Inc, PackingSlipNos = @Nos WHERE Oid = @Oid",
 					"@C", "INV" + invoiceOid, "@T", transactionOid, "@E", excluding, "@Tx", tax, "@Inc", including, "@Nos", packingSlipNos, "@Oid", invoiceOid);
-				dataAccess.ExecuteNonQuery("UPDATE Account SET Balance = Balance + @Amt WHERE Oid = @A", "@Amt", including, "@A", billTo);
+				dataAccess.ExecuteNonQuery("UPDATE Account SET Balance = Balance + @Amt, StatementTransactionCountSinceLastStatement = StatementTransactionCountSinceLastStatement + 1, StatementNextDate = ISNULL(StatementNextDate, @End) WHERE Oid = @A",
+					"@Amt", including, "@End", HelperDate.GetMonthEndDate(invoiceDate).Date, "@A", billTo);
 				dataAccess.Commit();
 				invoiceOids.Add(invoiceOid);
 			}
