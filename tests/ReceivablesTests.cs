@@ -208,7 +208,7 @@ namespace Veldazo.Tests
 			new ReceivableService(ClientApplicationManager.Instance.Factory).SalesOrderInvoiceOutstandingPackingSlips(5, "", 0, lastMonthEnd.AddDays(-1));
 			Assert.Equal(lastMonthEnd.Date, Convert.ToDateTime(TestDatabase.Scalar("SELECT StatementNextDate FROM Account WHERE Oid = 11")));
 			Assert.Equal(1, Convert.ToInt32(TestDatabase.Scalar("SELECT StatementTransactionCountSinceLastStatement FROM Account WHERE Oid = 11")));
-			Assert.Equal("PO9 RINV", TestDatabase.Scalar("SELECT T.YourReference || ' ' || Y.Code FROM AccountTransaction T INNER JOIN AccountTransactionType Y ON Y.Oid = T.AccountTransactionType WHERE T.Account = 11"));
+			Assert.Equal("S5-1 PO9 RINV", TestDatabase.Scalar("SELECT T.OurReference || ' ' || T.YourReference || ' ' || Y.Code FROM AccountTransaction T INNER JOIN AccountTransactionType Y ON Y.Oid = T.AccountTransactionType WHERE T.Account = 11"));
 			Assert.Equal(6m, HelperObject.ObjectToDecimal(TestDatabase.Scalar("SELECT CostPrice FROM ReceivableInvoiceLine WHERE Stock = 10 AND ReceivableInvoice > 101")));
 			TestDatabase.Execute("UPDATE AccountTransaction SET UnallocatedAmount = Amount WHERE Account = 11");
 			TestDatabase.Execute("INSERT INTO AccountTransaction (Account, TransactionDate, Amount, UnallocatedAmount) VALUES (11, @Old, 20, 20), (11, @Date, -5, -5)",
