@@ -122,7 +122,14 @@ namespace Veldazo.Tests
 			TestDatabase.Field<ReceivableAccountLookUp>(browse, "receivableAccountLookUp_BillTo").IntValue = 0;
 			browse.HandleClear();
 			Assert.Equal(1, grid.Rows.Count);
-			browse.button_PrintSendAll.PerformClick();
+			TestDatabase.Execute("INSERT INTO ContactPoint (Oid, Entity, Type, DeliveryAddress) VALUES (301, 11, @Type, 'beta@localhost')", "@Type", (int)enumContactPointType.ReceivablesEmail);
+			TestDatabase.Execute("UPDATE ReceivableAccount SET InvoiceContactPoint = 301 WHERE Oid = 11");
+			using (SmtpSink sink = new SmtpSink())
+			{
+				TestDatabase.Execute("UPDATE EmailManager SET SMTPPort = @Port", "@Port", sink.Port);
+				browse.button_PrintSendAll.PerformClick();
+				Assert.Contains("INV-101", sink.Message());
+			}
 			Assert.Equal(0L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM ReceivableInvoice WHERE InvoiceDeliveredDateTime IS NULL")));
 		}
 
@@ -215,7 +222,7 @@ namespace Veldazo.Tests
 				"@Old", lastMonthEnd.AddMonths(-2), "@Date", lastMonthEnd);
 			new AccountService(ClientApplicationManager.Instance.Factory).CreateStatementForAccount(11, lastMonthEnd, true, false);
 			DataRow account = ClientApplicationManager.Instance.Factory.DataAccess.GetDataTable("SELECT * FROM Account WHERE Oid = 11").Rows[0];
-			Assert.Equal(new[] { 67.5m, 0, 20, 0, -5 }, new[] { "MonthThis", "Month1", "Month2", "Month3", "Unallocated" }.Select(c => HelperObject.ObjectToDecimal(account[c])));
+			Assert.Equal(new[] { 67.5m, 0, 20, 0, -5, 82.5m }, new[] { "MonthThis", "Month1", "Month2", "Month3", "Unallocated", "BalanceCurrent" }.Select(c => HelperObject.ObjectToDecimal(account[c])));
 		}
 
 		[Fact]

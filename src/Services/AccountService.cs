@@ -359,12 +359,13 @@ namespace Veldazo
 				if (setNextStatementDate)
 					dataAccess.ExecuteNonQuery("UPDATE Account SET StatementNextDate = @Next, StatementTransactionCountSinceLastStatement = 0 WHERE Oid = @Account",
 						"@Next", HelperDate.GetMonthEndDate(closing.AddDays(1)).Date, "@Account", accountOid);
-				// Ages the debits still owed by the month they fell in (Month6 takes all older) and holds unallocated credits apart.
+				// Keeps the closing balance, so a balance still owed is statemented next month, and ages the debits still owed
+				// by the month they fell in (Month6 takes all older), holding unallocated credits apart.
 				string aged = "SELECT ISNULL(SUM(UnallocatedAmount), 0) FROM AccountTransaction WHERE Account = @Account AND TransactionDate < @End AND UnallocatedAmount ";
-				string sql = "UPDATE Account SET Unallocated = (" + aged + "< 0)";
+				string sql = "UPDATE Account SET BalanceCurrent = @Closing, Unallocated = (" + aged + "< 0)";
 				for (int i = 0; i <= 6; i++)
 					sql += ", " + (i == 0 ? "MonthThis" : "Month" + i) + " = (" + aged + "> 0" + (i > 0 ? " AND TransactionDate < @M" + (i - 1) : "") + (i < 6 ? " AND TransactionDate >= @M" + i : "") + ")";
-				List<object> values = new List<object> { "@Account", accountOid, "@End", closing.AddDays(1) };
+				List<object> values = new List<object> { "@Account", accountOid, "@End", closing.AddDays(1), "@Closing", closingBalance };
 				for (int i = 0; i < 6; i++)
 					values.AddRange(new object[] { "@M" + i, opening.AddMonths(-i) });
 				dataAccess.ExecuteNonQuery(sql + " WHERE Oid = @Account", values.ToArray());

@@ -111,9 +111,10 @@ namespace Veldazo
 		public DataSet GetReceivableAccountDataSet(bool forEdit, int oid, bool includeTransactions, bool includeSecurity)
 		{
 			DataSet dataSet = new DataSet();
-			dataAccess.FillRow(dataSet, "Account", oid, "Receivable account");
+			// ReceivableAccount comes first: callers read Tables[0] as the receivable account.
 			if (Fill(dataSet, "ReceivableAccount", "SELECT * FROM ReceivableAccount WHERE Oid = @Oid", "@Oid", oid).Rows.Count == 0)
 				throw new Exception("Account " + oid + " is not a receivable account");
+			dataAccess.FillRow(dataSet, "Account", oid, "Receivable account");
 			Fill(dataSet, "ReceivableAccountDeliveryAddress", "SELECT * FROM ReceivableAccountDeliveryAddress WHERE ReceivableAccount = @Oid", "@Oid", oid);
 			int accountType = HelperObject.ObjectToInt(dataSet.Tables["Account"].Rows[0]["AccountType"]);
 			Fill(dataSet, "ReceivableAccountType", "SELECT * FROM AccountType WHERE Oid = @Oid", "@Oid", accountType);
