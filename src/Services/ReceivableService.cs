@@ -982,8 +982,8 @@ namespace Veldazo
 					tax += tax1 + tax2 + tax3;
 				}
 				decimal including = excluding + tax + rounding;
-				dataAccess.ExecuteNonQuery("INSERT INTO AccountTransaction (Account, AccountTransactionType, TransactionDate, Reference, OurReference, YourReference, Amount, UnallocatedAmount, TaxAmount) VALUES (@A, (SELECT Oid FROM AccountTransactionType WHERE Code = 'RINV'), @D, @R, @Nos, @Y, @Amt, @Amt, @Tx)",
-					"@A", billTo, "@D", invoiceDate, "@R", "INV" + invoiceOid, "@Nos", packingSlipNos, "@Y", orderDR.ClientOrderNo, "@Amt", including, "@Tx", tax);
+				dataAccess.ExecuteNonQuery("INSERT INTO AccountTransaction (Account, AccountTransactionType, TransactionDate, Reference, OurReference, YourReference, Amount, UnallocatedAmount, TaxAmount) VALUES (@A, (SELECT Oid FROM AccountTransactionType WHERE Code = @Type), @D, @R, @Nos, @Y, @Amt, @Amt, @Tx)",
+					"@A", billTo, "@Type", "RINV", "@D", invoiceDate, "@R", "INV" + invoiceOid, "@Nos", packingSlipNos, "@Y", orderDR.ClientOrderNo, "@Amt", including, "@Tx", tax);
 				int transactionOid = HelperObject.ObjectToInt(dataAccess.ExecuteScalar("SELECT MAX(Oid) FROM AccountTransaction"));
 				dataAccess.ExecuteNonQuery("UPDATE ReceivableInvoice SET Code = @C, AccountTransaction = @T, TotalExcludingTax = @E, TaxAmount = @Tx, TotalIncludingTax = @Inc, Amount = @Inc, PackingSlipNos = @Nos WHERE Oid = @Oid",
 					"@C", "INV" + invoiceOid, "@T", transactionOid, "@E", excluding, "@Tx", tax, "@Inc", including, "@Nos", packingSlipNos, "@Oid", invoiceOid);
