@@ -122,7 +122,14 @@ namespace Veldazo.Tests
 			TestDatabase.Field<ReceivableAccountLookUp>(browse, "receivableAccountLookUp_BillTo").IntValue = 0;
 			browse.HandleClear();
 			Assert.Equal(1, grid.Rows.Count);
-			browse.button_PrintSendAll.PerformClick();
+			TestDatabase.Execute("INSERT INTO ContactPoint (Oid, Entity, Type, DeliveryAddress) VALUES (301, 11, @Type, 'beta@localhost')", "@Type", (int)enumContactPointType.ReceivablesEmail);
+			TestDatabase.Execute("UPDATE ReceivableAccount SET InvoiceContactPoint = 301 WHERE Oid = 11");
+			using (SmtpSink sink = new SmtpSink())
+			{
+				TestDatabase.Execute("UPDATE EmailManager SET SMTPPort = @Port", "@Port", sink.Port);
+				browse.button_PrintSendAll.PerformClick();
+				Assert.Contains("INV-101", sink.Message());
+			}
 			Assert.Equal(0L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM ReceivableInvoice WHERE InvoiceDeliveredDateTime IS NULL")));
 		}
 
@@ -195,6 +202,27 @@ namespace Veldazo.Tests
 			Assert.Equal(69.75m, debit["Amount"]);
 			Assert.Equal(HelperDate.GetMonthEndDate(DateTime.Today), Convert.ToDateTime(TestDatabase.Scalar("SELECT StatementNextDate FROM Account WHERE Oid = 11")));
 			Assert.Equal(0, new AccountService(ClientApplicationManager.Instance.Factory).CreateStatementForAccount(11, lastMonthEnd, true, false));
+		}
+
+		[Fact]
+		public void InvoicedOrderIsDueAStatementAndItsDebtAgesByMonthAtMonthEnd()
+		{
+			TestDatabase.Execute("UPDATE Account SET StatementNextDate = NULL WHERE Oid = 11");
+			TestDatabase.Execute("INSERT INTO SalesOrder (Oid, Code, ReceivableAccount, ClientOrderNo) VALUES (5, 'S5', 11, 'PO9')");
+			TestDatabase.Execute("INSERT INTO SalesOrderLine (Oid, SalesOrder, Stock, Quantity, Price, CostPriceMarginReport) VALUES (5, 5, 10, 1, 10, 6)");
+			TestDatabase.Execute("INSERT INTO PackingSlip (Oid, SalesOrder, PackingSlipNo) VALUES (5, 5, 1)");
+			TestDatabase.Execute("INSERT INTO PackingSlipLine (PackingSlip, SalesOrderLine, Stock, Quantity, Price, DiscountedPrice, ExcludingTaxAmount) VALUES (5, 5, 10, 1, 10, 10, 10)");
+			new ReceivableService(ClientApplicationManager.Instance.Factory).SalesOrderInvoiceOutstandingPackingSlips(5, "", 0, lastMonthEnd.AddDays(-1));
+			Assert.Equal(lastMonthEnd.Date, Convert.ToDateTime(TestDatabase.Scalar("SELECT StatementNextDate FROM Account WHERE Oid = 11")));
+			Assert.Equal(1, Convert.ToInt32(TestDatabase.Scalar("SELECT StatementTransactionCountSinceLastStatement FROM Account WHERE Oid = 11")));
+			Assert.Equal("S5-1 PO9 RINV", TestDatabase.Scalar("SELECT T.OurReference || ' ' || T.YourReference || ' ' || Y.Code FROM AccountTransaction T INNER JOIN AccountTransactionType Y ON Y.Oid = T.AccountTransactionType WHERE T.Account = 11"));
+			Assert.Equal(6m, HelperObject.ObjectToDecimal(TestDatabase.Scalar("SELECT CostPrice FROM ReceivableInvoiceLine WHERE Stock = 10 AND ReceivableInvoice > 101")));
+			TestDatabase.Execute("UPDATE AccountTransaction SET UnallocatedAmount = Amount WHERE Account = 11");
+			TestDatabase.Execute("INSERT INTO AccountTransaction (Account, TransactionDate, Amount, UnallocatedAmount) VALUES (11, @Old, 20, 20), (11, @Date, -5, -5)",
+				"@Old", lastMonthEnd.AddMonths(-2), "@Date", lastMonthEnd);
+			new AccountService(ClientApplicationManager.Instance.Factory).CreateStatementForAccount(11, lastMonthEnd, true, false);
+			DataRow account = ClientApplicationManager.Instance.Factory.DataAccess.GetDataTable("SELECT * FROM Account WHERE Oid = 11").Rows[0];
+			Assert.Equal(new[] { 67.5m, 0, 20, 0, -5, 82.5m }, new[] { "MonthThis", "Month1", "Month2", "Month3", "Unallocated", "BalanceCurrent" }.Select(c => HelperObject.ObjectToDecimal(account[c])));
 		}
 
 		[Fact]
