@@ -539,11 +539,22 @@ namespace Veldazo
 			base.Show();
 		}
 
+		/// <summary>A cell typed into the grid stays in its row's edit until the current edit ends; the grid's blank new row stays out.</summary>
+		private static void EndCurrentRowEdit(DataGridView grid)
+		{
+			grid.EndEdit();
+			CurrencyManager rows = (CurrencyManager)grid.BindingContext[grid.DataSource];
+			DataRowView current = rows.Count > 0 ? rows.Current as DataRowView : null;
+			if (current != null && !(current.IsNew && HelperObject.ObjectToString(current["Code"]).Trim().Length == 0))
+				rows.EndCurrentEdit();
+		}
+
 		public override bool HandleAccept()
 		{
 			bindingSource1.EndEdit();
-			dataGridViewBase_Barcodes.EndEdit();
-			dataGridViewBase_Branches.EndEdit();
+			EndCurrentRowEdit(dataGridViewBase_Barcodes);
+			if (DataSet.Tables.Contains("StockBranch"))
+				EndCurrentRowEdit(dataGridViewBase_Branches);
 			try
 			{
 				DataSet saved = sService.SetStockDataSet(DataSet);
