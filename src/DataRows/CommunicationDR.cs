@@ -38,7 +38,6 @@ namespace Veldazo
 			AddColumnToTable(table, "OwnedByStaffDescription", typeof(string));
 			CommunicationDR communicationDR = new CommunicationDR(table);
 			communicationDR.CommunicationType = managerDR.MemoType;
-			communicationDR.Active = true;
 			communicationDR.EnteredDateTime = DateTime.Now;
 			communicationDR.Row["Staff"] = DBNull.Value;
 			if (entityDataSet != null)

@@ -16,14 +16,7 @@ namespace Veldazo
 		public StockDR(DataSet dataSet) : base(dataSet, TableName) { }
 		public StockDR(DataTable table) : base(table) { }
 
-		/// <summary>A new active item.</summary>
-		public static DataSet ConstructDataSet()
-		{
-			DataSet dataSet = ConstructDataSet(TableName);
-			dataSet.Tables[TableName].Rows[0]["Active"] = true;
-			dataSet.AcceptChanges();
-			return dataSet;
-		}
+		public static DataSet ConstructDataSet() { return ConstructDataSet(TableName); }
 		public static DataTable DBColumnDefinitions { get { return GetColumnDefinitions(TableName); } }
 
 		public string Code { get { return GetString("Code"); } set { SetValue("Code", value); } }

@@ -131,7 +131,6 @@ namespace Veldazo
 		public override void HandleAdd()
 		{
 			DataSet dataSet = AccountTransactionTypeDR.ConstructDataSet();
-			dataSet.Tables[0].Rows[0]["Active"] = true;
 			OpenEdit(dataSet);
 		}
 

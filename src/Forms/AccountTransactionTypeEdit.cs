@@ -91,7 +91,6 @@ namespace Veldazo
 			if (DataSet.Tables[AccountTransactionTypeDR.TableName].Rows.Count == 0)
 			{
 				DataSet = AccountTransactionTypeDR.ConstructDataSet();
-				DataSet.Tables[0].Rows[0]["Active"] = true;
 			}
 			bindingSource1.DataSource = DataSet.Tables[AccountTransactionTypeDR.TableName];
 			AccountTransactionTypeDR typeDR = new AccountTransactionTypeDR(DataSet);

@@ -118,7 +118,6 @@ namespace Veldazo
 		public override void HandleAdd()
 		{
 			DataSet dataSet = CompanyDR.ConstructDataSet();
-			new CompanyDR(dataSet).Active = true;
 			OpenEdit(dataSet);
 		}
 

@@ -95,7 +95,6 @@ namespace Veldazo
 		{
 			DataSet dataSet = AccountDR.ConstructDataSet();
 			AccountDR accountDR = new AccountDR(dataSet);
-			accountDR.Row["Active"] = true;
 			accountDR.Row["Branch"] = ClientApplicationManager.Instance.StaffBranchOid;
 			accountDR.Company = ClientApplicationManager.Instance.DatabaseManagerDR.DefaultCompany;
 			DataSet receivable = ReceivableAccountDR.ConstructDataSet();
