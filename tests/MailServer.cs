@@ -20,11 +20,18 @@ namespace Veldazo.Tests
 			listener.Start();
 			thread = new Thread(delegate()
 			{
-				using (TcpClient client = listener.AcceptTcpClient())
-				using (NetworkStream stream = client.GetStream())
-				using (StreamReader reader = new StreamReader(stream, Encoding.ASCII))
-				using (StreamWriter writer = new StreamWriter(stream, Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true })
-					conversation(reader, writer);
+				try
+				{
+					using (TcpClient client = listener.AcceptTcpClient())
+					using (NetworkStream stream = client.GetStream())
+					using (StreamReader reader = new StreamReader(stream, Encoding.ASCII))
+					using (StreamWriter writer = new StreamWriter(stream, Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true })
+						conversation(reader, writer);
+				}
+				catch (Exception)
+				{
+					// the listener was stopped before a session ended
+				}
 			}) { IsBackground = true };
 			thread.Start();
 		}

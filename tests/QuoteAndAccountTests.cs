@@ -165,7 +165,7 @@ namespace Veldazo.Tests
 					}
 				}
 				listener.Stop();
-			});
+			}) { IsBackground = true };
 			sink.Start();
 			return sink;
 		}

@@ -109,8 +109,9 @@ namespace Veldazo.Tests
 							}
 						}
 				}
-				catch (System.Net.Sockets.SocketException)
+				catch (Exception)
 				{
+					// the listener was stopped when the test ended
 				}
 			}
 

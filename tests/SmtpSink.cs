@@ -17,7 +17,11 @@ namespace Veldazo.Tests
 		public SmtpSink()
 		{
 			listener.Start();
-			thread = new Thread(Serve) { IsBackground = true };
+			thread = new Thread(delegate()
+			{
+				try { Serve(); }
+				catch (Exception) { } // the listener was stopped before a session ended
+			}) { IsBackground = true };
 			thread.Start();
 		}
 
