@@ -137,18 +137,14 @@ namespace Veldazo
 		public DataSet GetAccountTypeDataSet(int accountTypeOid)
 		{
 			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, "AccountType", "SELECT * FROM AccountType WHERE Oid = @Oid", "@Oid", accountTypeOid);
-			if (dataSet.Tables["AccountType"].Rows.Count == 0)
-				throw new Exception("Account type " + accountTypeOid + " does not exist");
+			dataAccess.FillRow(dataSet, "AccountType", accountTypeOid, "Account type");
 			return dataSet;
 		}
 
 		public DataSet GetAccountTransactionTypeDataSet(int accountTransactionTypeOid)
 		{
 			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, "AccountTransactionType", "SELECT * FROM AccountTransactionType WHERE Oid = @Oid", "@Oid", accountTransactionTypeOid);
-			if (dataSet.Tables["AccountTransactionType"].Rows.Count == 0)
-				throw new Exception("Account transaction type " + accountTransactionTypeOid + " does not exist");
+			dataAccess.FillRow(dataSet, "AccountTransactionType", accountTransactionTypeOid, "Account transaction type");
 			return dataSet;
 		}
 

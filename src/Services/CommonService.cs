@@ -403,9 +403,7 @@ namespace Veldazo
 		public DataSet GetUserDataSet(bool includeSecurityCrud, int oid)
 		{
 			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, "User", "SELECT * FROM [User] WHERE Oid = @Oid", "@Oid", oid);
-			if (dataSet.Tables["User"].Rows.Count == 0)
-				throw new Exception("User " + oid + " no longer exists");
+			dataAccess.FillRow(dataSet, "User", oid, "User");
 			if (includeSecurityCrud)
 				dataSet.Tables.Add(SecurityCrudDR.ConstructTable(ClientApplicationManager.Instance.IsUserAdmin, "Only administrators may change users"));
 			return dataSet;
@@ -653,9 +651,7 @@ namespace Veldazo
 		public DataSet GetBinLocationDataSet(int binLocationOid)
 		{
 			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, "BinLocation", "SELECT * FROM BinLocation WHERE Oid = @Oid", "@Oid", binLocationOid);
-			if (dataSet.Tables["BinLocation"].Rows.Count == 0)
-				throw new Exception("Bin location " + binLocationOid + " does not exist");
+			dataAccess.FillRow(dataSet, "BinLocation", binLocationOid, "Bin location");
 			return dataSet;
 		}
 
