@@ -76,8 +76,8 @@ namespace Veldazo
 		private void SetAmounts()
 		{
 			decimal discountedPrice = HelperMath.GetDiscountedPrice(Price, DiscountPercent);
-			decimal excluding = Math.Round(Quantity * discountedPrice, 2, MidpointRounding.AwayFromZero);
-			decimal tax = Math.Round(excluding * GetDecimal("TaxPercent") / 100m, 2, MidpointRounding.AwayFromZero);
+			decimal tax;
+			decimal excluding = HelperMath.GetLineAmount(Quantity, discountedPrice, GetDecimal("TaxPercent"), out tax);
 			SetValue("DiscountedPrice", discountedPrice);
 			SetValue("ExcludingTaxAmount", excluding);
 			SetValue("TaxAmount", tax);

@@ -85,8 +85,8 @@ namespace Veldazo
 			SetValue("DiscountPercent", GetDecimal("DiscountPercent"));
 			SetValue("SuppliedQuantity", GetDecimal("SuppliedQuantity"));
 			decimal discountedPrice = HelperMath.GetDiscountedPrice(GetDecimal("Price"), GetDecimal("DiscountPercent"));
-			decimal excluding = Math.Round(quantity * discountedPrice, 2, MidpointRounding.AwayFromZero);
-			decimal tax = Math.Round(excluding * GetDecimal("TaxPercent") / 100m, 2, MidpointRounding.AwayFromZero);
+			decimal tax;
+			decimal excluding = HelperMath.GetLineAmount(quantity, discountedPrice, GetDecimal("TaxPercent"), out tax);
 			SetValue("DiscountedPrice", discountedPrice);
 			SetValue("ExcludingTaxAmount", excluding);
 			SetValue("TaxAmount", tax);

@@ -13,6 +13,14 @@ namespace Veldazo
 			return price * (100m - discountPercent) / 100m;
 		}
 
+		/// <summary>A line's amount excluding tax (the quantity at the discounted price, to the cent), with its tax at that percent.</summary>
+		public static decimal GetLineAmount(decimal quantity, decimal discountedPrice, decimal taxPercent, out decimal taxAmount)
+		{
+			decimal excluding = Math.Round(quantity * discountedPrice, 2, MidpointRounding.AwayFromZero);
+			taxAmount = Math.Round(excluding * taxPercent / 100m, 2, MidpointRounding.AwayFromZero);
+			return excluding;
+		}
+
 		/// <summary>The margin on the selling price: (price - cost) / price; zero for a zero price.</summary>
 		public static decimal Margin(decimal price, decimal cost)
 		{

@@ -233,9 +233,10 @@ namespace Veldazo
 			foreach (DataRow row in lines)
 			{
 				PurchaseOrderLineDR lineDR = new PurchaseOrderLineDR(row);
-				decimal amount = Math.Round(sign * HelperObject.ObjectToDecimal(row[quantityColumn]) * HelperMath.GetDiscountedPrice(lineDR.Price, lineDR.DiscountPercent), 2, MidpointRounding.AwayFromZero);
-				excluding += amount;
-				tax += Math.Round(amount * HelperObject.ObjectToDecimal(row["TaxPercent"]) / 100m, 2, MidpointRounding.AwayFromZero);
+				decimal lineTax;
+				excluding += HelperMath.GetLineAmount(sign * HelperObject.ObjectToDecimal(row[quantityColumn]), HelperMath.GetDiscountedPrice(lineDR.Price, lineDR.DiscountPercent),
+					HelperObject.ObjectToDecimal(row["TaxPercent"]), out lineTax);
+				tax += lineTax;
 			}
 			int oid = HelperObject.ObjectToInt(dataAccess.ExecuteScalar(
 				"INSERT INTO DeliveryNote (PurchaseOrder, Branch, SupplierDeliveryNote, ReceivedDateTime, DeliveryDate, ReceivedInByStaff, InternalNotes, ExchangeRate, IsGoodsReturnNote, ReturnsType, " +
@@ -249,8 +250,8 @@ namespace Veldazo
 			{
 				PurchaseOrderLineDR lineDR = new PurchaseOrderLineDR(row);
 				decimal quantity = sign * HelperObject.ObjectToDecimal(row[quantityColumn]);
-				decimal lineExcluding = Math.Round(quantity * HelperMath.GetDiscountedPrice(lineDR.Price, lineDR.DiscountPercent), 2, MidpointRounding.AwayFromZero);
-				decimal lineTax = Math.Round(lineExcluding * HelperObject.ObjectToDecimal(row["TaxPercent"]) / 100m, 2, MidpointRounding.AwayFromZero);
+				decimal lineTax;
+				decimal lineExcluding = HelperMath.GetLineAmount(quantity, HelperMath.GetDiscountedPrice(lineDR.Price, lineDR.DiscountPercent), HelperObject.ObjectToDecimal(row["TaxPercent"]), out lineTax);
 				dataAccess.ExecuteNonQuery("INSERT INTO DeliveryNoteLine (DeliveryNote, PurchaseOrderLine, Stock, Description, Price, DiscountPercent, Tax, Quantity, ExcludingTaxAmount, TaxAmount, IncludingTaxAmount)"
 					+ " VALUES (@DeliveryNote, @Line, @Stock, @Description, @Price, @Discount, @Tax, @Quantity, @Excluding, @TaxAmount, @Including)",
 					"@DeliveryNote", oid, "@Line", lineDR.Oid, "@Stock", lineDR.Stock, "@Description", row["Description"], "@Price", lineDR.Price, "@Discount", lineDR.DiscountPercent,
