@@ -404,14 +404,13 @@ namespace Veldazo
 			AccountStatementReport report = new AccountStatementReport();
 			report.Init(accountStatementOid, includeTransactions, includeAllocated, includePoints, includeInterest, false, message, false, false);
 			report.CreateDocument();
-			DataRow email = dataAccess.GetDataTable("SELECT * FROM EmailManager").Rows[0];
+			CommonService commonService = factory.GetCommonService();
 			string from = HelperObject.ObjectToString(dataAccess.ExecuteScalar("SELECT EmailAddress FROM Staff WHERE Oid = @Oid", "@Oid", staffOid));
-			using (SmtpClient client = new SmtpClient(HelperObject.ObjectToString(email["SMTPHost"]), HelperObject.ObjectToInt(email["SMTPPort"])))
-			using (MailMessage mail = new MailMessage(from.Length > 0 ? from : HelperObject.ObjectToString(email["DefaultEmailAddress"]), address))
+			using (MailMessage mail = new MailMessage(from.Length > 0 ? from : commonService.GetEmailManagerDR().DefaultEmailAddress, address))
 			{
 				mail.Subject = "Statement for account " + table.Rows[0]["Code"];
 				mail.Body = report.DocumentText;
-				client.Send(mail);
+				commonService.SendEmail(mail);
 			}
 			if (progress != null)
 				progress("Statement emailed to " + address);

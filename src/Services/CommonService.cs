@@ -162,11 +162,7 @@ namespace Veldazo
 		/// <summary>Sends an email by SMTP through the server in the email settings.</summary>
 		public void SendEmail(string fromAddress, string fromName, string toAddress, string toName, string subject, string body, string attachmentPathAndFilename, string ccAddress, string bccAddress)
 		{
-			EmailManagerDR emailManagerDR = GetEmailManagerDR();
-			if (string.IsNullOrEmpty(emailManagerDR.SMTPHost))
-				throw new Exception("The SMTP host has not been set up in the email settings");
 			using (MailMessage message = new MailMessage(new MailAddress(fromAddress, fromName), new MailAddress(toAddress, toName)))
-			using (SmtpClient client = new SmtpClient(emailManagerDR.SMTPHost, emailManagerDR.SMTPPort > 0 ? emailManagerDR.SMTPPort : 25))
 			{
 				message.Subject = subject;
 				message.Body = body;
@@ -176,6 +172,18 @@ namespace Veldazo
 					message.Bcc.Add(bccAddress);
 				if (!string.IsNullOrEmpty(attachmentPathAndFilename))
 					message.Attachments.Add(new Attachment(attachmentPathAndFilename));
+				SendEmail(message);
+			}
+		}
+
+		/// <summary>Sends the message by SMTP through the server, port, SSL and credentials of the email settings.</summary>
+		public void SendEmail(MailMessage message)
+		{
+			EmailManagerDR emailManagerDR = GetEmailManagerDR();
+			if (string.IsNullOrEmpty(emailManagerDR.SMTPHost))
+				throw new Exception("The SMTP host has not been set up in the email settings");
+			using (SmtpClient client = new SmtpClient(emailManagerDR.SMTPHost, emailManagerDR.SMTPPort > 0 ? emailManagerDR.SMTPPort : 25))
+			{
 				client.EnableSsl = emailManagerDR.SMTPEnableSSL;
 				if (!string.IsNullOrEmpty(emailManagerDR.SMTPUserName))
 					client.Credentials = new NetworkCredential(emailManagerDR.SMTPUserName, emailManagerDR.SMTPPassword);

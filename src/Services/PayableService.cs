@@ -535,16 +535,10 @@ namespace Veldazo
 			if (type == enumContactPointType.Email)
 			{
 				method = enumCommunicationTransportMethod.Email;
-				DataTable settings = dataAccess.GetDataTable("SELECT * FROM EmailManager");
-				DataRow mail = settings.Rows.Count > 0 ? settings.Rows[0] : null;
-				string host = mail == null ? "" : HelperObject.ObjectToString(mail["SMTPHost"]);
-				string from = mail == null ? "" : HelperObject.ObjectToString(mail["DefaultEmailAddress"]);
-				SmtpClient client = new SmtpClient(host.Length == 0 ? "localhost" : host, mail == null || HelperObject.ObjectToInt(mail["SMTPPort"]) == 0 ? 25 : HelperObject.ObjectToInt(mail["SMTPPort"]));
-				if (mail != null && HelperObject.ObjectToString(mail["SMTPUserName"]).Length > 0)
-					client.Credentials = new System.Net.NetworkCredential(HelperObject.ObjectToString(mail["SMTPUserName"]), HelperObject.ObjectToString(mail["SMTPPassword"]));
-				client.EnableSsl = mail != null && HelperObject.ObjectToBool(mail["SMTPEnableSSL"]);
-				using (MailMessage message = new MailMessage(from.Length == 0 ? "purchasing@localhost" : from, address, description, report.DocumentText))
-					client.Send(message);
+				CommonService commonService = factory.GetCommonService();
+				string from = commonService.GetEmailManagerDR().DefaultEmailAddress;
+				using (MailMessage message = new MailMessage(string.IsNullOrEmpty(from) ? "purchasing@localhost" : from, address, description, report.DocumentText))
+					commonService.SendEmail(message);
 			}
 			else
 				report.Print();

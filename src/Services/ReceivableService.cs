@@ -605,19 +605,14 @@ namespace Veldazo
 		/// <summary>Sends a mail from the default address through the SMTP server of the EmailManager settings.</summary>
 		internal void SendEmail(string to, string subject, string body, List<string> attachments)
 		{
-			DataTable settings = dataAccess.GetDataTable("SELECT SMTPHost, SMTPPort, DefaultEmailAddress FROM EmailManager");
-			if (settings.Rows.Count == 0 || string.IsNullOrEmpty(HelperObject.ObjectToString(settings.Rows[0]["SMTPHost"])))
-				throw new Exception("No SMTP server is set in the email settings");
-			DataRow row = settings.Rows[0];
-			int port = HelperObject.ObjectToInt(row["SMTPPort"]);
-			using (MailMessage message = new MailMessage(HelperObject.ObjectToString(row["DefaultEmailAddress"]), to, subject, body))
-			using (SmtpClient client = new SmtpClient(HelperObject.ObjectToString(row["SMTPHost"]), port == 0 ? 25 : port))
+			CommonService commonService = factory.GetCommonService();
+			using (MailMessage message = new MailMessage(commonService.GetEmailManagerDR().DefaultEmailAddress, to, subject, body))
 			{
 				if (attachments != null)
 					foreach (string file in attachments)
 						if (File.Exists(file))
 							message.Attachments.Add(new Attachment(file));
-				client.Send(message);
+				commonService.SendEmail(message);
 			}
 		}
 
