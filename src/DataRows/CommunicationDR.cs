@@ -1,7 +1,5 @@
+using System;
 using System.Data;
-
-using System;
-using System;
 
 namespace Veldazo
 {

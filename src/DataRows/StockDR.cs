@@ -1,8 +1,6 @@
+using System;
 using System.Data;
 
-using System;
-
-using System;
 namespace Veldazo
 {
 	/// <summary>

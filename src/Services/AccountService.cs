@@ -1,11 +1,8 @@
-using System.Data;
-
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
-
 using System.Net.Mail;
 using Veldazo.Report;
 

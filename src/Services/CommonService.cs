@@ -1,21 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
-
-using System.Data;
+using System.IO;
 using System.Net;
 using System.Net.Mail;
+using System.Text.RegularExpressions;
 using MailKit.Net.Pop3;
 using MimeKit;
-using Veldazo.Report;
-
-using System.IO;
-
-using System.Collections.Generic;
-using System.IO;
-using System.Net.Mail;
-
-using System.Text.RegularExpressions;
 using SqlServer;
+using Veldazo.Report;
 
 namespace Veldazo
 {

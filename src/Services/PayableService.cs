@@ -1,15 +1,12 @@
-using System.Data;
-
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Net.Mail;
 using System.Text;
 using DevExpress.XtraReports.UI;
-
-using System.Globalization;
 using Veldazo.Report;
 
 namespace Veldazo

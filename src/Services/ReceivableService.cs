@@ -1,13 +1,11 @@
-using System.Data;
-
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Net.Mail;
 using System.Text;
 
-using System.Collections;
 namespace Veldazo
 {
 	/// <summary>

@@ -1,5 +1,3 @@
-using System.Data;
-
 using System;
 using System.Data;
 using System.Net;
