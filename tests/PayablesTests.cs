@@ -62,11 +62,11 @@ namespace Veldazo.Tests
 			DataSet saved = (DataSet)TestDatabase.Call(form, "CreateCashBookTransaction", accounts);
 			DataSet posted = (DataSet)TestDatabase.Call(form, "PostCashBookTransaction", new CashBookStatementTransactionDR(saved).Oid);
 			TestDatabase.Execute("UPDATE CommunicationManager SET OutboundCommunicationType = 2");
-			using (SmtpSink sink = new SmtpSink())
+			using (MailServer sink = MailServer.Smtp())
 			{
 				TestDatabase.Execute("UPDATE EmailManager SET SMTPPort = @Port", "@Port", sink.Port);
 				TestDatabase.Call(form, "CreateAndTransportRemittances", accounts);
-				Assert.Contains("INV-A1", sink.Message());
+				Assert.Contains("INV-A1", sink.Received());
 			}
 			TestDatabase.Call(form, "ResetApprovalDetails", accounts);
 			TestDatabase.Call(form, "AllocatePaymentTransactionsBasedOnPostingResult", accounts, posted);

@@ -140,47 +140,19 @@ namespace Veldazo.Tests
 			Assert.Throws<Exception>(() => receivableService.LockSalesQuote(oid));
 		}
 
-		/// <summary>A one-message SMTP server on a free local port, named in the EmailManager settings; the text it receives goes to the builder.</summary>
-		private static System.Threading.Thread StartSmtpSink(System.Text.StringBuilder received)
-		{
-			System.Net.Sockets.TcpListener listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-			listener.Start();
-			TestDatabase.Execute("UPDATE EmailManager SET SMTPHost = '127.0.0.1', SMTPPort = @Port", "@Port", ((System.Net.IPEndPoint)listener.LocalEndpoint).Port);
-			System.Threading.Thread sink = new System.Threading.Thread(() =>
-			{
-				using (System.Net.Sockets.TcpClient client = listener.AcceptTcpClient())
-				using (StreamReader reader = new StreamReader(client.GetStream()))
-				using (StreamWriter writer = new StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
-				{
-					writer.WriteLine("220 sink");
-					bool data = false;
-					for (string line; (line = reader.ReadLine()) != null; )
-					{
-						received.AppendLine(line);
-						if (data) { if (line == ".") { data = false; writer.WriteLine("250 ok"); } continue; }
-						string command = line.Length >= 4 ? line.Substring(0, 4).ToUpper() : line;
-						if (command == "DATA") { data = true; writer.WriteLine("354 go"); }
-						else if (command == "QUIT") { writer.WriteLine("221 bye"); break; }
-						else writer.WriteLine("250 ok");
-					}
-				}
-				listener.Stop();
-			}) { IsBackground = true };
-			sink.Start();
-			return sink;
-		}
-
 		/// <summary>D7: sending by email goes to the SMTP server of the settings; the quote is marked sent.</summary>
 		[Fact]
 		public void QuoteIsSentByEmailThroughSmtpServer()
 		{
 			int oid = MakeQuote();
-			System.Text.StringBuilder received = new System.Text.StringBuilder();
-			System.Threading.Thread sink = StartSmtpSink(received);
-			receivableService.SalesQuoteSendQuote(oid, "buyer@example.com", enumCommunicationTransportMethod.Email);
-			sink.Join(5000);
-			Assert.Contains("buyer@example.com", received.ToString());
-			Assert.Contains("BOLT", received.ToString());
+			using (MailServer sink = MailServer.Smtp())
+			{
+				TestDatabase.Execute("UPDATE EmailManager SET SMTPPort = @Port", "@Port", sink.Port);
+				receivableService.SalesQuoteSendQuote(oid, "buyer@example.com", enumCommunicationTransportMethod.Email);
+				string received = sink.Received();
+				Assert.Contains("buyer@example.com", received);
+				Assert.Contains("BOLT", received);
+			}
 			Assert.Equal(1, Count("SELECT COUNT(*) FROM SalesQuote WHERE Oid = @Oid AND TransportDateTime IS NOT NULL", "@Oid", oid));
 		}
 
@@ -539,11 +511,12 @@ namespace Veldazo.Tests
 				receivableService.SalesOrderInvoiceOutstandingPackingSlips(1, "", 0, DateTime.MinValue);
 				TestDatabase.Execute("INSERT INTO ContactPoint (Oid, Entity, Type, DeliveryAddress) VALUES (7, 1, @Email, 'accounts@acme.example')", "@Email", (int)enumContactPointType.Email);
 				form.DataSet.Tables["ReceivableAccount"].Rows[0]["InvoiceContactPoint"] = 7;
-				System.Text.StringBuilder received = new System.Text.StringBuilder();
-				System.Threading.Thread sink = StartSmtpSink(received);
-				TestDatabase.Call(form, "button_TransportInvoices_Click", null, EventArgs.Empty);
-				sink.Join(5000);
-				Assert.Contains("accounts@acme.example", received.ToString());
+				using (MailServer sink = MailServer.Smtp())
+				{
+					TestDatabase.Execute("UPDATE EmailManager SET SMTPPort = @Port", "@Port", sink.Port);
+					TestDatabase.Call(form, "button_TransportInvoices_Click", null, EventArgs.Empty);
+					Assert.Contains("accounts@acme.example", sink.Received());
+				}
 				Assert.Equal(0, Count("SELECT COUNT(*) FROM ReceivableInvoice WHERE InvoiceDeliveredDateTime IS NULL"));
 			}
 			finally

@@ -124,11 +124,11 @@ namespace Veldazo.Tests
 			Assert.Equal(1, grid.Rows.Count);
 			TestDatabase.Execute("INSERT INTO ContactPoint (Oid, Entity, Type, DeliveryAddress) VALUES (301, 11, @Type, 'beta@localhost')", "@Type", (int)enumContactPointType.ReceivablesEmail);
 			TestDatabase.Execute("UPDATE ReceivableAccount SET InvoiceContactPoint = 301 WHERE Oid = 11");
-			using (SmtpSink sink = new SmtpSink())
+			using (MailServer sink = MailServer.Smtp())
 			{
 				TestDatabase.Execute("UPDATE EmailManager SET SMTPPort = @Port", "@Port", sink.Port);
 				browse.button_PrintSendAll.PerformClick();
-				Assert.Contains("INV-101", sink.Message());
+				Assert.Contains("INV-101", sink.Received());
 			}
 			Assert.Equal(0L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM ReceivableInvoice WHERE InvoiceDeliveredDateTime IS NULL")));
 		}
@@ -252,12 +252,12 @@ namespace Veldazo.Tests
 			int emailed = accountService.CreateStatementForAccount(11, lastMonthEnd, true, false);
 			TestDatabase.Execute("INSERT INTO ContactPoint (Oid, Entity, Type, DeliveryAddress) VALUES (300, 11, 300, 'beta@localhost')");
 			TestDatabase.Execute("UPDATE Account SET StatementContactPoint = 300 WHERE Oid = 11");
-			using (SmtpSink sink = new SmtpSink())
+			using (MailServer sink = MailServer.Smtp())
 			{
 				TestDatabase.Execute("UPDATE EmailManager SET SMTPPort = @Port", "@Port", sink.Port);
 				ReceivableStatementCreateForm form = Show(new ReceivableStatementCreateForm());
 				TestDatabase.Call(form, "button_Transport_Click", null, EventArgs.Empty);
-				Assert.Contains("Statement to " + lastMonthEnd.ToString("dd-MMM-yy"), sink.Message());
+				Assert.Contains("Statement to " + lastMonthEnd.ToString("dd-MMM-yy"), sink.Received());
 			}
 			Assert.Equal(0L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM AccountStatement WHERE TransportDateTime IS NULL AND Oid IN (@A, @B)", "@A", printed, "@B", emailed)));
 		}

@@ -61,66 +61,6 @@ namespace Veldazo.Tests
 		}
 
 		/// <summary>A local SMTP server that keeps the text of each mail it is sent.</summary>
-		private sealed class SmtpSink : IDisposable
-		{
-			public readonly System.Collections.Generic.List<string> Mails = new System.Collections.Generic.List<string>();
-			private readonly System.Net.Sockets.TcpListener listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-
-			public SmtpSink()
-			{
-				listener.Start();
-				TestDatabase.Execute("UPDATE EmailManager SET SMTPHost = 'localhost', SMTPPort = @P", "@P", ((System.Net.IPEndPoint)listener.LocalEndpoint).Port);
-				new System.Threading.Thread(Serve) { IsBackground = true }.Start();
-			}
-
-			private void Serve()
-			{
-				try
-				{
-					while (true)
-						using (System.Net.Sockets.TcpClient client = listener.AcceptTcpClient())
-						using (System.IO.StreamReader reader = new System.IO.StreamReader(client.GetStream()))
-						using (System.IO.StreamWriter writer = new System.IO.StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
-						{
-							writer.WriteLine("220 sink");
-							System.Text.StringBuilder mail = null;
-							for (string line = reader.ReadLine(); line != null; line = reader.ReadLine())
-							{
-								if (mail != null && line != ".")
-									mail.AppendLine(line);
-								else if (mail != null)
-								{
-									lock (Mails)
-										Mails.Add(mail.ToString());
-									mail = null;
-									writer.WriteLine("250 ok");
-								}
-								else if (line.StartsWith("DATA"))
-								{
-									mail = new System.Text.StringBuilder();
-									writer.WriteLine("354 go");
-								}
-								else
-								{
-									writer.WriteLine(line.StartsWith("QUIT") ? "221 bye" : "250 ok");
-									if (line.StartsWith("QUIT"))
-										break;
-								}
-							}
-						}
-				}
-				catch (Exception)
-				{
-					// the listener was stopped when the test ended
-				}
-			}
-
-			public void Dispose()
-			{
-				listener.Stop();
-			}
-		}
-
 		private static SalesOrderEdit NewOrderFromBrowse()
 		{
 			SalesOrderBrowse browse = new SalesOrderBrowse();
@@ -554,14 +494,20 @@ namespace Veldazo.Tests
 			TestDatabase.Call(form, "baseTabControl1_SelectedIndexChanged_1", form, EventArgs.Empty);
 			DataGridViewBase invoices = TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase_Invoices");
 			invoices.CurrentCell = invoices.Rows[0].Cells[0];
-			using (SmtpSink sink = new SmtpSink())
 			using (new MessageBoxAnswer(DialogResult.OK))
 			{
-				TestDatabase.Call(form, "button_SendConsolidatedPackingSlips_Click", form, EventArgs.Empty);
-				TestDatabase.Call(form, "button_SendInvoice_Click", form, EventArgs.Empty);
-				Assert.Equal(2, sink.Mails.Count);
-				Assert.Contains("Consolidated Packing Slip for Sales Order " + TestDatabase.Scalar("SELECT Code FROM SalesOrder"), sink.Mails[0]);
-				Assert.Contains("Subject: Invoice", sink.Mails[1]);
+				using (MailServer sink = MailServer.Smtp())
+				{
+					TestDatabase.Execute("UPDATE EmailManager SET SMTPPort = @P", "@P", sink.Port);
+					TestDatabase.Call(form, "button_SendConsolidatedPackingSlips_Click", form, EventArgs.Empty);
+					Assert.Contains("Consolidated Packing Slip for Sales Order " + TestDatabase.Scalar("SELECT Code FROM SalesOrder"), sink.Received());
+				}
+				using (MailServer sink = MailServer.Smtp())
+				{
+					TestDatabase.Execute("UPDATE EmailManager SET SMTPPort = @P", "@P", sink.Port);
+					TestDatabase.Call(form, "button_SendInvoice_Click", form, EventArgs.Empty);
+					Assert.Contains("Subject: Invoice", sink.Received());
+				}
 			}
 		}
 
