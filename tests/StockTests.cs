@@ -98,6 +98,34 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
+		public void B1_StockLookUpPicksThroughStockBrowseInLookupModeAndEscapeKeepsTheItem()
+		{
+			int first = AddStock("WID1", "Blue widget", 1m), second = AddStock("WID2", "Red widget", 1m);
+			BaseForm host = new BaseForm();
+			StockLookUp lookUp = new StockLookUp();
+			host.Controls.Add(lookUp);
+			host.Show();
+			lookUp.IntValue = first;
+			lookUp.Text = "RED";
+			lookUp.HandleLeaveWhenTextChanged();
+			StockBrowse browse = Application.OpenForms.OfType<StockBrowse>().Single();
+			Assert.True(browse.InLookup);
+			Assert.Equal("RED", browse.upperCaseEdit_Keywords.Text);
+			browse.HandleSearch();
+			Assert.True(browse.HandleAccept(), browse.StatusStripText);
+			Assert.Equal(second, lookUp.IntValue);
+			Assert.False(lookUp.InHandleBrowse);
+
+			lookUp.Text = "BLUE";
+			lookUp.HandleBrowse();
+			Application.OpenForms.OfType<StockBrowse>().Last().HandleCancel();
+			Assert.Equal(second, lookUp.IntValue);
+			Assert.Equal("WID2 Red widget", lookUp.Text);
+			Assert.False(lookUp.InHandleBrowse);
+			host.Close();
+		}
+
+		[Fact]
 		public void B2_B3_AddAndEditThroughTheBrowseRefreshTheGrid()
 		{
 			StockBrowse browse = new StockBrowse();

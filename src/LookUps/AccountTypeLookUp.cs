@@ -5,5 +5,12 @@ namespace Veldazo
 		public AccountTypeLookUp() : base("AccountType", "Code")
 		{
 		}
+
+		protected override BaseBrowseForm NewBrowse(string text)
+		{
+			AccountTypeBrowse browse = new AccountTypeBrowse();
+			browse.upperCaseEdit_Keywords.Text = text;
+			return browse;
+		}
 	}
 }

@@ -192,22 +192,34 @@ namespace Veldazo
 			HandleBrowse();
 		}
 
-		/// <summary>Opens the pick-list of the table's rows, filtered by the text typed.</summary>
+		/// <summary>The program's own browse of the rows, its filter set to the text typed; null for the pick-list.</summary>
+		protected virtual BaseBrowseForm NewBrowse(string text)
+		{
+			return null;
+		}
+
+		/// <summary>Opens the lookup's browse in lookup mode, or the pick-list of the table's rows, filtered by the text typed.</summary>
 		public virtual void HandleBrowse()
 		{
 			InHandleBrowse = true;
 			Focus();
-			LookUpPickListForm pickList = new LookUpPickListForm(this, textEditCode.Text == shownText ? "" : textEditCode.Text.Trim());
-			pickList.Text = "Pick " + TableName;
-			pickList.AcceptHandler = new Callback(PickListAcceptCallback);
-			pickList.CancelHandler = new Callback(BrowseCancelCallback);
+			string text = textEditCode.Text == shownText ? "" : textEditCode.Text.Trim();
+			BaseBrowseForm browse = NewBrowse(text);
+			if (browse == null)
+			{
+				browse = new LookUpPickListForm(this, text);
+				browse.Text = "Pick " + TableName;
+			}
+			browse.InLookup = true;
+			browse.AcceptHandler = new Callback(BrowseAcceptCallback);
+			browse.CancelHandler = new Callback(BrowseCancelCallback);
 			Form parent = ParentForm;
 			if (parent != null && parent.Modal)
-				pickList.ShowDialog(parent);
+				browse.ShowDialog(parent);
 			else
 			{
-				pickList.MdiParent = parent == null ? null : parent.MdiParent;
-				pickList.Show();
+				browse.MdiParent = parent == null ? null : parent.MdiParent;
+				browse.Show();
 			}
 		}
 
@@ -221,14 +233,14 @@ namespace Veldazo
 			IntValue = 0;
 		}
 
-		private void PickListAcceptCallback(object callbackObject)
+		private void BrowseAcceptCallback(object callbackObject)
 		{
 			InHandleBrowse = false;
 			if (IsDisposed)
 				return;
 			try
 			{
-				IntValue = (int)callbackObject;
+				IntValue = callbackObject is VeldazoDR ? ((VeldazoDR)callbackObject).Oid : (int)callbackObject;
 				ChechAndCallHandleSearchThisControlInABrowseWindow();
 				Focus();
 			}

@@ -10,6 +10,13 @@ namespace Veldazo
 		{
 		}
 
+		protected override BaseBrowseForm NewBrowse(string text)
+		{
+			ReceivableAccountBrowse browse = new ReceivableAccountBrowse();
+			browse.generalTextEdit_Keywords.Text = text;
+			return browse;
+		}
+
 		protected override string Filter
 		{
 			get { return "Oid IN (SELECT Oid FROM ReceivableAccount)"; }

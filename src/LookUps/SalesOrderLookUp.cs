@@ -5,5 +5,12 @@ namespace Veldazo
 		public SalesOrderLookUp() : base("SalesOrder", "Code", "ClientOrderNo")
 		{
 		}
+
+		protected override BaseBrowseForm NewBrowse(string text)
+		{
+			SalesOrderBrowse browse = new SalesOrderBrowse();
+			browse.upperCaseEdit_Keywords.Text = text;
+			return browse;
+		}
 	}
 }

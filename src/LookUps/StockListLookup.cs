@@ -5,5 +5,12 @@ namespace Veldazo
 		public StockListLookup() : base("StockList", "Code")
 		{
 		}
+
+		protected override BaseBrowseForm NewBrowse(string text)
+		{
+			StockListBrowse browse = new StockListBrowse();
+			browse.upperCaseEditKeywords.Text = text;
+			return browse;
+		}
 	}
 }

@@ -11,6 +11,13 @@ namespace Veldazo
 		{
 		}
 
+		protected override BaseBrowseForm NewBrowse(string text)
+		{
+			StockBrowse browse = new StockBrowse();
+			browse.upperCaseEdit_Keywords.Text = text;
+			return browse;
+		}
+
 		/// <summary>The picked stock item's code, "" for none.</summary>
 		public string Code
 		{
