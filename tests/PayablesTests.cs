@@ -358,7 +358,7 @@ namespace Veldazo.Tests
 		{
 			TestDatabase.Execute("INSERT INTO Stock (Oid, Code, Description, FullDescription, StandardCostPrice, PreferredPayableAccount) VALUES (1, 'BOLT', 'Bolt', 'Bolt 10mm', 2, 1001), (2, 'NUT', 'Nut', 'Nut 10mm', 1, 1001)");
 			TestDatabase.Execute("INSERT INTO StockBranch (Oid, Stock, Branch, OnHand, ShouldOrderQuantity, OnOrderQuantity) VALUES (1, 1, 1, 3, 20, 5), (2, 2, 1, 50, 0, 0)");
-			TestDatabase.Execute("INSERT INTO StockBranchMonth (StockBranch, GLMonthEndDate, SalesQuantity) VALUES (1, @Month, 12)", "@Month", HelperDate.GetMonthEndDate(DateTime.Today).Date);
+			TestDatabase.Execute("INSERT INTO StockBranchMonth (StockBranch, GLMonthEndDate, SoldQuantity) VALUES (1, @Month, -12)", "@Month", HelperDate.GetMonthEndDate(DateTime.Today).Date);
 		}
 
 		[Fact]

@@ -547,6 +547,8 @@ namespace Veldazo.Tests
 			Assert.Equal(8m, Convert.ToDecimal(TestDatabase.Scalar("SELECT OnHand FROM StockBranch WHERE Stock = 1")));
 			Assert.Equal(7m, Convert.ToDecimal(TestDatabase.Scalar("SELECT OnHand FROM StockBranch WHERE Stock = 2")));
 			Assert.Equal(10m, Convert.ToDecimal(TestDatabase.Scalar("SELECT OnHand FROM StockBranch WHERE Stock = 3")));
+			// The sale is kept, negative, in the month's sales history that the purchase order panel and stock reports read.
+			Assert.Equal(-2m, Convert.ToDecimal(TestDatabase.Scalar("SELECT SoldQuantity FROM StockBranchMonth M INNER JOIN StockBranch SB ON SB.Oid = M.StockBranch WHERE SB.Stock = 1 AND M.GLMonthEndDate = @M", "@M", HelperDate.GetMonthEndDate(DateTime.Today))));
 			Assert.Equal(1, Convert.ToInt32(TestDatabase.Scalar("SELECT COUNT(*) FROM PackingSlip WHERE SalesOrder = @O AND Printed = 1", "@O", order)));
 			// 2 x 10 + 3 x 20 = 80 excluding tax, 92 with 15% tax.
 			Assert.Equal(92m, Convert.ToDecimal(TestDatabase.Scalar("SELECT TotalIncludingTax FROM ReceivableInvoice WHERE SalesOrder = @O", "@O", order)));

@@ -589,7 +589,6 @@ CREATE TABLE StockBranchMonth (
 	GLMonthEndDate DATETIME,
 	ChangedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
 	SoldQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-	SalesQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
 	TransferOutTransitQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
 	TransferOutConfirmedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0
 );

@@ -106,7 +106,7 @@ namespace Veldazo.Report
 			DataTable table = ClientApplicationManager.Instance.Factory.DataAccess.GetDataTable(
 				"SELECT B.Code AS Branch, MIN(BL.Code) AS BinLocation, S.Code, S.Description, SB.OnHand, SB.OnOrder, SB.ReorderLevel, "
 				+ "SB.OnHand * SB.CurrentAverageCost AS Value, "
-				+ "(SELECT SUM(SoldQuantity) FROM StockBranchMonth WHERE StockBranch = SB.Oid AND GLMonthEndDate >= @SalesFrom) AS Sales6Months "
+				+ "(SELECT -SUM(SoldQuantity) FROM StockBranchMonth WHERE StockBranch = SB.Oid AND GLMonthEndDate >= @SalesFrom) AS Sales6Months "
 				+ "FROM StockBranch SB INNER JOIN Stock S ON S.Oid = SB.Stock INNER JOIN Branch B ON B.Oid = SB.Branch "
 				+ "LEFT JOIN StockGroup SG ON SG.Oid = S.StockGroup LEFT JOIN StockCategory SC ON SC.Oid = SG.StockCategory "
 				+ "LEFT JOIN StockBranchBinLocation SBBL ON SBBL.StockBranch = SB.Oid LEFT JOIN BinLocation BL ON BL.Oid = SBBL.BinLocation "

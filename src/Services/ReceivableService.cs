@@ -778,8 +778,8 @@ namespace Veldazo
 
 		/// <summary>
 		/// Packs what each line delivered today and has not packed yet onto one new packing slip: lines and
-		/// amounts, the lines' supplied quantities, stock on hand at the order's posting branch. The lines keep
-		/// their quantity delivered today for the form's printing. Returns the new slips' Oids.
+		/// amounts, the lines' supplied quantities, stock on hand and the month's sold quantity at the order's posting
+		/// branch. The lines keep their quantity delivered today for the form's printing. Returns the new slips' Oids.
 		/// </summary>
 		public ArrayList SalesOrderCreatePackingSlipsIfRequired(DataSet dataSet, bool cashSale)
 		{
@@ -823,7 +823,10 @@ namespace Veldazo
 					lineDR.Row["PackedToday"] = lineDR.DeliveredToday;
 					lineDR.NotYetSuppliedQuantity = lineDR.Quantity - lineDR.SuppliedQuantity;
 					if (lineDR.StockStockControl != enumStockControl.NotControlled && !lineDR.StockIsNonDiminishing)
+					{
 						stockService.AddToStockOnHand(lineDR.Stock, postingBranch, -quantity);
+						stockService.AddToStockSold(lineDR.Stock, postingBranch, -quantity);
+					}
 				}
 				dataAccess.SaveTable(lines, "SalesOrderLine");
 				StoreNotYetPackedToday(lines);

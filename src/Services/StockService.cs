@@ -502,6 +502,16 @@ namespace Veldazo
 				dataAccess.ExecuteNonQuery("INSERT INTO StockBranch (Stock, Branch, OnHand) VALUES (@S, @B, @Q)", "@S", stockOid, "@B", branchOid, "@Q", quantity);
 		}
 
+		/// <summary>Adds the quantity (sales negative) to SoldQuantity of the stock branch's row for the current month end, made when missing.</summary>
+		public void AddToStockSold(int stockOid, int branchOid, decimal quantity)
+		{
+			object stockBranch = GetStockBranchRow(stockOid, branchOid)["Oid"];
+			DateTime month = HelperDate.GetMonthEndDate(DateTime.Today);
+			if (dataAccess.ExecuteNonQuery("UPDATE StockBranchMonth SET SoldQuantity = SoldQuantity + @Q WHERE Oid = (SELECT MIN(Oid) FROM StockBranchMonth WHERE StockBranch = @SB AND GLMonthEndDate = @M)",
+				"@Q", quantity, "@SB", stockBranch, "@M", month) == 0)
+				dataAccess.ExecuteNonQuery("INSERT INTO StockBranchMonth (StockBranch, GLMonthEndDate, SoldQuantity) VALUES (@SB, @M, @Q)", "@SB", stockBranch, "@M", month, "@Q", quantity);
+		}
+
 		/// <summary>Records that non-stocked goods must be returned, with the communication that asked for them.</summary>
 		public void RecordNonStockReturn(string reference, string subject, string body, int communicationOid, int salesOrderOid)
 		{
@@ -521,7 +531,7 @@ namespace Veldazo
 		public DataSet GetStockBranchDataSet(int stockBranchOid)
 		{
 			DataSet dataSet = new DataSet();
-			dataAccess.FillTable(dataSet, "StockBranch", "SELECT StockBranch.*, (SELECT ISNULL(SUM(M.SalesQuantity), 0) FROM StockBranchMonth M"
+			dataAccess.FillTable(dataSet, "StockBranch", "SELECT StockBranch.*, (SELECT -ISNULL(SUM(M.SoldQuantity), 0) FROM StockBranchMonth M"
 				+ " WHERE M.StockBranch = StockBranch.Oid AND M.GLMonthEndDate > @From AND M.GLMonthEndDate <= @To) AS Last3MonthSales FROM StockBranch WHERE Oid = @Oid",
 				"@Oid", stockBranchOid, "@From", HelperDate.GetMonthEndDate(DateTime.Today.AddMonths(-3)), "@To", HelperDate.GetMonthEndDate(DateTime.Today));
 			if (dataSet.Tables["StockBranch"].Rows.Count == 0)
