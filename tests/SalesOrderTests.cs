@@ -558,6 +558,30 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
+		public void E7_AReturnOfGoodsFromASupplierDeliveryIsShownMailedAndRecorded()
+		{
+			int order = SaveOrder();
+			TestDatabase.Execute("INSERT INTO PurchaseOrder (Oid, PurchaseOrderNo, Branch) VALUES (9, 'P9', 1); INSERT INTO PurchaseOrderLine (Oid, PurchaseOrder, Stock, Quantity) VALUES (90, 9, 3, 1)");
+			TestDatabase.Execute("INSERT INTO PurchaseOrderLineAllocation (PurchaseOrderLine, SalesOrder, SalesOrderLine, SalesOrderLineQuantityRequired) SELECT 90, @O, Oid, 1 FROM SalesOrderLine WHERE Stock = 3", "@O", order);
+			TestDatabase.Execute("INSERT INTO DeliveryNote (Oid, PurchaseOrder, SupplierDeliveryNote, ReceivedDateTime) VALUES (99, 9, 'DN1', @Now); INSERT INTO DeliveryNoteLine (DeliveryNote, PurchaseOrderLine, Quantity) VALUES (99, 90, 1)", "@Now", DateTime.Now);
+			System.Collections.Generic.List<int> slips = null, invoices = null;
+			ClientApplicationManager.Instance.Factory.GetPayableService().DeliveryNoteCheckMakePackingSlipsAndInvoices(99, 1, ref slips, ref invoices);
+			TestDatabase.Execute("INSERT INTO ContactPoint (Oid, Entity, Type, DeliveryAddress) VALUES (70, 50, @T, 'staff@localhost'); UPDATE Staff SET EmailContactPoint = 70", "@T", (int)enumContactPointType.Email);
+			SalesOrderEdit form = EditFromBrowse(order);
+			TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase_Lines").SetRowVisibleInDataGridView(form.DataSet.Tables["SalesOrderLine"].Select("Stock = 3")[0]);
+			TestDatabase.Call(form, "HandleSetNotDeliveredSalesOrderLine");
+			using (MessageBoxAnswer answer = new MessageBoxAnswer(DialogResult.OK))
+			using (MailServer sink = MailServer.Smtp())
+			{
+				TestDatabase.Execute("UPDATE EmailManager SET SMTPPort = @P", "@P", sink.Port);
+				Assert.True(form.HandleAccept(), form.StatusStripText);
+				Assert.Contains(answer.Messages, m => m.Contains("[P9 D/N DN1]"));
+				Assert.Contains("Non Stocked Returns On Packing Slip", sink.Received());
+			}
+			Assert.Equal(1, Convert.ToInt32(TestDatabase.Scalar("SELECT COUNT(*) FROM NonStockReturn WHERE SalesOrder = @O", "@O", order)));
+		}
+
+		[Fact]
 		public void E7_AnOrderOverTheCreditLimitIsStoppedWhenTheUserDeclines()
 		{
 			TestDatabase.Execute("UPDATE Account SET CreditLimit = 50 WHERE Oid = 50");

@@ -619,6 +619,11 @@ namespace Veldazo
 			string toAddress = HelperObject.ObjectToString(row["ToAddress"]);
 			if (string.IsNullOrEmpty(toAddress))
 				throw new Exception("The communication has no email address to send to");
+			if (string.IsNullOrEmpty(fromAddress))
+			{
+				fromAddress = GetEmailManagerDR().DefaultEmailAddress;
+				fromDescription = GetEmailManagerDR().DefaultEmailSenderName;
+			}
 			SendEmail(fromAddress, fromDescription, toAddress, "", HelperObject.ObjectToString(row["Subject"]), HelperObject.ObjectToString(row["Body"]),
 				HelperObject.ObjectToString(row["AttachmentPath"]), null, null);
 		}

@@ -281,7 +281,7 @@ namespace Veldazo
 
 		/// <summary>
 		/// Gives the delivery note's quantities to the receivable accounts and sales order lines the purchase
-		/// order lines are allocated to, packs what each sales order got onto a new packing slip, and invoices
+		/// order lines are allocated to, packs what each sales order got onto a new packing slip that records the delivery note, and invoices
 		/// the orders invoiced on each transaction.
 		/// </summary>
 		public void DeliveryNoteCheckMakePackingSlipsAndInvoices(int deliveryNoteOid, int staffOid, ref List<int> packingSlipOids, ref List<int> salesInvoiceOids)
@@ -334,7 +334,10 @@ namespace Veldazo
 						lineDR.DeliveredToday = order.Value[lineDR.Oid];
 				}
 				foreach (int oid in receivableService.SalesOrderCreatePackingSlipsIfRequired(salesOrder, false))
+				{
 					packingSlipOids.Add(oid);
+					dataAccess.ExecuteNonQuery("UPDATE PackingSlip SET DeliveryNote = @DeliveryNote WHERE Oid = @Oid", "@DeliveryNote", deliveryNoteOid, "@Oid", oid);
+				}
 				// As the order screen does after packing, an order invoiced on each transaction is invoiced now.
 				if (new SalesOrderDR(salesOrder).InvoiceCreateTime == enumReceivableAccountInvoiceCreateTime.OnSimpleTransaction)
 					foreach (int oid in receivableService.SalesOrderInvoiceOutstandingPackingSlips(order.Key, null, 0, DateTime.Today))
