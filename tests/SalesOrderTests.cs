@@ -134,8 +134,13 @@ namespace Veldazo.Tests
 		[Fact]
 		public void E23_TransportSalesOrderBrowseFindsTheAccountsOrders()
 		{
-			SaveOrder();
+			SalesOrderEdit form = EditFromBrowse(SaveOrder());
+			TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase_Lines").SetRowVisibleInDataGridView(form.DataSet.Tables["SalesOrderLine"].Select("Stock = 1")[0]);
+			TestDatabase.Call(form, "HandleSetNotDeliveredSalesOrderLine");
+			Assert.True(form.HandleAccept(), form.StatusStripText);
+			// The slip that takes the goods back is a credit, which "With Credits" finds.
 			TransportSalesOrderBrowse browse = new TransportSalesOrderBrowse();
+			TestDatabase.Field<SwitchEdit>(browse, "switchEdit_WithCredits").Checked = true;
 			DataGridViewBase grid = SearchByAccount(browse);
 			Assert.True(1 == grid.Rows.Count, browse.StatusStripText);
 		}

@@ -779,7 +779,8 @@ namespace Veldazo
 		/// <summary>
 		/// Packs what each line delivered today and has not packed yet onto one new packing slip: lines and
 		/// amounts, the lines' supplied quantities, stock on hand and the month's sold quantity at the order's posting
-		/// branch. The lines keep their quantity delivered today for the form's printing. Returns the new slips' Oids.
+		/// branch; a slip returning goods is a credit. The lines keep their quantity delivered today for the form's
+		/// printing. Returns the new slips' Oids.
 		/// </summary>
 		public ArrayList SalesOrderCreatePackingSlipsIfRequired(DataSet dataSet, bool cashSale)
 		{
@@ -819,6 +820,8 @@ namespace Veldazo
 					dataAccess.ExecuteNonQuery("INSERT INTO PackingSlipLine (PackingSlip, SalesOrderLine, Stock, Quantity, Price, DiscountPercent, DiscountedPrice, ExcludingTaxAmount, Tax, TaxAmount1, TaxAmount2, TaxAmount3) " +
 						"VALUES (@P, @L, @S, @Q, @Pr, @D, @Dp, @E, @T, @T1, @T2, @T3)", "@P", packingSlipOid, "@L", lineDR.Oid, "@S", lineDR.Stock, "@Q", quantity,
 						"@Pr", lineDR.Price, "@D", lineDR.DiscountPercent, "@Dp", lineDR.DiscountedPrice, "@E", excluding, "@T", lineDR.Tax, "@T1", tax1, "@T2", tax2, "@T3", tax3);
+					if (quantity < 0)
+						dataAccess.ExecuteNonQuery("UPDATE PackingSlip SET IsCredit = 1 WHERE Oid = @Oid", "@Oid", packingSlipOid);
 					lineDR.SuppliedQuantity += quantity;
 					lineDR.Row["PackedToday"] = lineDR.DeliveredToday;
 					lineDR.NotYetSuppliedQuantity = lineDR.Quantity - lineDR.SuppliedQuantity;
