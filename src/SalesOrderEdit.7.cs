@@ -436,6 +436,7 @@ namespace Veldazo
 				// the saved lines.
 				DataSet purchaseOrderDS = pService.GetPurchaseOrderDataSet(purchaseOrderOid);
 				CheckAndAddFreightLines(purchaseOrderDS);
+				pService.SetPurchaseOrderDataSet(purchaseOrderDS);
 			}
 		} // AddLinesToExistingPurchaseOrders
 

@@ -273,18 +273,25 @@ namespace Veldazo.Tests
 			Assert.Equal(0m, Convert.ToDecimal(TestDatabase.Scalar("SELECT SUM(SuppliedQuantity) FROM SalesOrderLine WHERE SalesOrder <> @O", "@O", order)));
 		}
 
-		[Fact]
-		public void E16_OrderGoodsRaisesAPurchaseOrderForTheLineToFollow()
+		/// <summary>An order of three lines from stock whose supplier is account 60, on its Order Goods tab; returns the proposed lines' grid.</summary>
+		private static DataGridViewBase OrderGoods(out SalesOrderEdit form)
 		{
 			TestDatabase.Execute("INSERT INTO Entity (Oid, Code, Description) VALUES (60, 'SUPP', 'Supplier Ltd')");
 			TestDatabase.Execute("INSERT INTO Account (Oid, Code, Description, MainEntity, AccountType, Tax) VALUES (60, 'SUPP', 'Trade', 60, 1, 1)");
 			TestDatabase.Execute("INSERT INTO PayableAccount (Oid) VALUES (60)");
 			TestDatabase.Execute("UPDATE Stock SET PreferredPayableAccount = 60");
-			SalesOrderEdit form = OrderWithThreeLines();
+			form = OrderWithThreeLines();
 			TabControl tabs = TestDatabase.Field<TabControl>(form, "tabControl1");
 			tabs.SelectedTab = TestDatabase.Field<TabPage>(form, "tabPage_OrderGoods");
 			TestDatabase.Call(form, "baseTabControl1_SelectedIndexChanged_1", form, EventArgs.Empty);
-			DataTable toOrder = (DataTable)TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase_ToOrder").DataSource;
+			return TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase_ToOrder");
+		}
+
+		[Fact]
+		public void E16_OrderGoodsRaisesAPurchaseOrderForTheLineToFollow()
+		{
+			SalesOrderEdit form;
+			DataTable toOrder = (DataTable)OrderGoods(out form).DataSource;
 			Assert.Equal(1, toOrder.Rows.Count);
 			Assert.Equal(60, toOrder.Rows[0]["ProposedSupplierAccountOid"]);
 			toOrder.Rows[0]["Reviewed"] = true;
@@ -297,6 +304,27 @@ namespace Veldazo.Tests
 			int before = Application.OpenForms.OfType<SalesOrderEdit>().Count();
 			TestDatabase.Call(purchaseOrderEdit, "button_EditSalesOrder_Click", null, EventArgs.Empty);
 			Assert.Equal(before + 1, Application.OpenForms.OfType<SalesOrderEdit>().Count());
+		}
+
+		[Fact]
+		public void E16_AProposedLineGoesOnThePurchaseOrderInProgressPickedForIt()
+		{
+			TestDatabase.Execute("INSERT INTO PurchaseOrder (Oid, PurchaseOrderNo, PayableAccount, Branch) VALUES (9, 'P9', 60, 1)");
+			SalesOrderEdit form;
+			DataGridViewBase grid = OrderGoods(out form);
+			TestDatabase.Execute("INSERT INTO Stock (Oid, Code, Description) VALUES (8, 'FRT', 'Freight'); UPDATE StockManager SET FreightInwardsChargeStock = 8; UPDATE PayableAccount SET FreightValue = 5, MinimumValueFreightFree = 100");
+			grid.CurrentCell = grid.Rows[0].Cells[2];
+			using (new MessageBoxAnswer(DialogResult.OK))
+				TestDatabase.Call(form, "dataGridViewBase_ToOrder_DoubleClick", form, EventArgs.Empty);
+			SalesOrderPurchaseLineEdit edit = Application.OpenForms.OfType<SalesOrderPurchaseLineEdit>().Single();
+			TestDatabase.Field<PurchaseOrderLookUp>(edit, "purchaseOrderLookUp_AddTo").IntValue = 9;
+			Assert.True(edit.HandleAccept(), edit.StatusStripText);
+			TestDatabase.Call(form, "button_CreatePurchaseOrders_Click", form, EventArgs.Empty);
+			Assert.Empty(Application.OpenForms.OfType<PurchaseOrderEdit>());
+			Assert.Equal(1, Convert.ToInt32(TestDatabase.Scalar("SELECT COUNT(*) FROM PurchaseOrder")));
+			Assert.Equal(1m, Convert.ToDecimal(TestDatabase.Scalar("SELECT A.SalesOrderLineQuantityRequired FROM PurchaseOrderLineAllocation A INNER JOIN PurchaseOrderLine L ON L.Oid = A.PurchaseOrderLine WHERE L.PurchaseOrder = 9 AND L.Stock = 3")));
+			// The order is below the supplier's free-freight value, so its freight line is added too.
+			Assert.Equal(5m, Convert.ToDecimal(TestDatabase.Scalar("SELECT Price FROM PurchaseOrderLine WHERE PurchaseOrder = 9 AND Stock = 8")));
 		}
 
 		[Fact]
