@@ -485,6 +485,7 @@ namespace Veldazo.Tests
 			int slow = AddStock("SLOW", "Slow seller", 1m), fast = AddStock("FAST", "Fast seller", 1m);
 			TestDatabase.Execute("INSERT INTO StockBranch (Oid, Stock, Branch, OnHand, OnOrder, CurrentAverageCost) VALUES (1, @Oid, 1, 60, 0, 2)", "@Oid", slow);
 			TestDatabase.Execute("INSERT INTO StockBranch (Oid, Stock, Branch, OnHand, OnOrder, CurrentAverageCost) VALUES (2, @Oid, 1, 10, 2, 2)", "@Oid", fast);
+			TestDatabase.Execute("INSERT INTO StockBranch (Oid, Stock, Branch, OnHand, OnOrder, CurrentAverageCost) VALUES (3, @Oid, 1, -5, 0, 2)", "@Oid", AddStock("NEG", "Oversold", 1m));
 			TestDatabase.Execute("INSERT INTO StockBranchMonth (StockBranch, GLMonthEndDate, SoldQuantity) VALUES (1, @Date, -12)", "@Date", DateTime.Today);
 			TestDatabase.Execute("INSERT INTO StockBranchMonth (StockBranch, GLMonthEndDate, SoldQuantity) VALUES (2, @Date, -36)", "@Date", DateTime.Today);
 			StockManagementReport report = new StockManagementReport { BranchOid = 1, OverStockMonths = 6 };
@@ -496,6 +497,8 @@ namespace Veldazo.Tests
 			report.Init();
 			Assert.Equal(2m, ((DataTable)report.DataSource).Rows.Cast<DataRow>().Single(r => (string)r["Code"] == "FAST")["MonthsOfCover"]);
 			Assert.Contains("FAST", report.DocumentText);
+			// With no value entered, negative stock (value below zero) is listed too.
+			Assert.Contains("NEG", report.DocumentText);
 
 			StockManagementReportEdit form = new StockManagementReportEdit();
 			form.Show();

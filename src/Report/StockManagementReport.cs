@@ -119,7 +119,7 @@ namespace Veldazo.Report
 				decimal cover = monthlySales > 0 ? Math.Round(stock / monthlySales, 1) : stock > 0 ? 999 : 0;
 				row["MonthsOfCover"] = cover;
 				bool months = OverStockMonths == 0 && UnderStockMonths == 0 || OverStockMonths != 0 && cover > OverStockMonths || UnderStockMonths != 0 && cover < UnderStockMonths;
-				if (!months || HelperObject.ObjectToDecimal(row["Value"]) < OverStockValue)
+				if (!months || OverStockValue != 0 && HelperObject.ObjectToDecimal(row["Value"]) < OverStockValue)
 					table.Rows.Remove(row);
 			}
 			table.DefaultView.Sort = ReportOrder == enumReportOrder.BinLocation ? "BinLocation, Code" : ReportOrder == enumReportOrder.MonthsOfCover ? "MonthsOfCover DESC, Code"
