@@ -134,8 +134,13 @@ namespace Veldazo.Tests
 		[Fact]
 		public void E23_TransportSalesOrderBrowseFindsTheAccountsOrders()
 		{
-			SaveOrder();
+			SalesOrderEdit form = EditFromBrowse(SaveOrder());
+			TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase_Lines").SetRowVisibleInDataGridView(form.DataSet.Tables["SalesOrderLine"].Select("Stock = 1")[0]);
+			TestDatabase.Call(form, "HandleSetNotDeliveredSalesOrderLine");
+			Assert.True(form.HandleAccept(), form.StatusStripText);
+			// The slip that takes the goods back is a credit, which "With Credits" finds.
 			TransportSalesOrderBrowse browse = new TransportSalesOrderBrowse();
+			TestDatabase.Field<SwitchEdit>(browse, "switchEdit_WithCredits").Checked = true;
 			DataGridViewBase grid = SearchByAccount(browse);
 			Assert.True(1 == grid.Rows.Count, browse.StatusStripText);
 		}
@@ -268,18 +273,25 @@ namespace Veldazo.Tests
 			Assert.Equal(0m, Convert.ToDecimal(TestDatabase.Scalar("SELECT SUM(SuppliedQuantity) FROM SalesOrderLine WHERE SalesOrder <> @O", "@O", order)));
 		}
 
-		[Fact]
-		public void E16_OrderGoodsRaisesAPurchaseOrderForTheLineToFollow()
+		/// <summary>An order of three lines from stock whose supplier is account 60, on its Order Goods tab; returns the proposed lines' grid.</summary>
+		private static DataGridViewBase OrderGoods(out SalesOrderEdit form)
 		{
 			TestDatabase.Execute("INSERT INTO Entity (Oid, Code, Description) VALUES (60, 'SUPP', 'Supplier Ltd')");
 			TestDatabase.Execute("INSERT INTO Account (Oid, Code, Description, MainEntity, AccountType, Tax) VALUES (60, 'SUPP', 'Trade', 60, 1, 1)");
 			TestDatabase.Execute("INSERT INTO PayableAccount (Oid) VALUES (60)");
 			TestDatabase.Execute("UPDATE Stock SET PreferredPayableAccount = 60");
-			SalesOrderEdit form = OrderWithThreeLines();
+			form = OrderWithThreeLines();
 			TabControl tabs = TestDatabase.Field<TabControl>(form, "tabControl1");
 			tabs.SelectedTab = TestDatabase.Field<TabPage>(form, "tabPage_OrderGoods");
 			TestDatabase.Call(form, "baseTabControl1_SelectedIndexChanged_1", form, EventArgs.Empty);
-			DataTable toOrder = (DataTable)TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase_ToOrder").DataSource;
+			return TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase_ToOrder");
+		}
+
+		[Fact]
+		public void E16_OrderGoodsRaisesAPurchaseOrderForTheLineToFollow()
+		{
+			SalesOrderEdit form;
+			DataTable toOrder = (DataTable)OrderGoods(out form).DataSource;
 			Assert.Equal(1, toOrder.Rows.Count);
 			Assert.Equal(60, toOrder.Rows[0]["ProposedSupplierAccountOid"]);
 			toOrder.Rows[0]["Reviewed"] = true;
@@ -292,6 +304,27 @@ namespace Veldazo.Tests
 			int before = Application.OpenForms.OfType<SalesOrderEdit>().Count();
 			TestDatabase.Call(purchaseOrderEdit, "button_EditSalesOrder_Click", null, EventArgs.Empty);
 			Assert.Equal(before + 1, Application.OpenForms.OfType<SalesOrderEdit>().Count());
+		}
+
+		[Fact]
+		public void E16_AProposedLineGoesOnThePurchaseOrderInProgressPickedForIt()
+		{
+			TestDatabase.Execute("INSERT INTO PurchaseOrder (Oid, PurchaseOrderNo, PayableAccount, Branch) VALUES (9, 'P9', 60, 1)");
+			SalesOrderEdit form;
+			DataGridViewBase grid = OrderGoods(out form);
+			TestDatabase.Execute("INSERT INTO Stock (Oid, Code, Description) VALUES (8, 'FRT', 'Freight'); UPDATE StockManager SET FreightInwardsChargeStock = 8; UPDATE PayableAccount SET FreightValue = 5, MinimumValueFreightFree = 100");
+			grid.CurrentCell = grid.Rows[0].Cells[2];
+			using (new MessageBoxAnswer(DialogResult.OK))
+				TestDatabase.Call(form, "dataGridViewBase_ToOrder_DoubleClick", form, EventArgs.Empty);
+			SalesOrderPurchaseLineEdit edit = Application.OpenForms.OfType<SalesOrderPurchaseLineEdit>().Single();
+			TestDatabase.Field<PurchaseOrderLookUp>(edit, "purchaseOrderLookUp_AddTo").IntValue = 9;
+			Assert.True(edit.HandleAccept(), edit.StatusStripText);
+			TestDatabase.Call(form, "button_CreatePurchaseOrders_Click", form, EventArgs.Empty);
+			Assert.Empty(Application.OpenForms.OfType<PurchaseOrderEdit>());
+			Assert.Equal(1, Convert.ToInt32(TestDatabase.Scalar("SELECT COUNT(*) FROM PurchaseOrder")));
+			Assert.Equal(1m, Convert.ToDecimal(TestDatabase.Scalar("SELECT A.SalesOrderLineQuantityRequired FROM PurchaseOrderLineAllocation A INNER JOIN PurchaseOrderLine L ON L.Oid = A.PurchaseOrderLine WHERE L.PurchaseOrder = 9 AND L.Stock = 3")));
+			// The order is below the supplier's free-freight value, so its freight line is added too.
+			Assert.Equal(5m, Convert.ToDecimal(TestDatabase.Scalar("SELECT Price FROM PurchaseOrderLine WHERE PurchaseOrder = 9 AND Stock = 8")));
 		}
 
 		[Fact]
@@ -547,12 +580,38 @@ namespace Veldazo.Tests
 			Assert.Equal(8m, Convert.ToDecimal(TestDatabase.Scalar("SELECT OnHand FROM StockBranch WHERE Stock = 1")));
 			Assert.Equal(7m, Convert.ToDecimal(TestDatabase.Scalar("SELECT OnHand FROM StockBranch WHERE Stock = 2")));
 			Assert.Equal(10m, Convert.ToDecimal(TestDatabase.Scalar("SELECT OnHand FROM StockBranch WHERE Stock = 3")));
+			// The sale is kept, negative, in the month's sales history that the purchase order panel and stock reports read.
+			Assert.Equal(-2m, Convert.ToDecimal(TestDatabase.Scalar("SELECT SoldQuantity FROM StockBranchMonth M INNER JOIN StockBranch SB ON SB.Oid = M.StockBranch WHERE SB.Stock = 1 AND M.GLMonthEndDate = @M", "@M", HelperDate.GetMonthEndDate(DateTime.Today))));
 			Assert.Equal(1, Convert.ToInt32(TestDatabase.Scalar("SELECT COUNT(*) FROM PackingSlip WHERE SalesOrder = @O AND Printed = 1", "@O", order)));
 			// 2 x 10 + 3 x 20 = 80 excluding tax, 92 with 15% tax.
 			Assert.Equal(92m, Convert.ToDecimal(TestDatabase.Scalar("SELECT TotalIncludingTax FROM ReceivableInvoice WHERE SalesOrder = @O", "@O", order)));
 			// The truck analysis (A3) reads the order's truck from its invoice lines.
 			Assert.Equal(2L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM ReceivableInvoiceLine WHERE Truck = 7")));
 			Assert.Equal((long)enumSalesOrderPackingSlipStatus.PartiallyDelivered, Convert.ToInt64(TestDatabase.Scalar("SELECT PackingSlipStatus FROM SalesOrder")));
+		}
+
+		[Fact]
+		public void E7_AReturnOfGoodsFromASupplierDeliveryIsShownMailedAndRecorded()
+		{
+			int order = SaveOrder();
+			TestDatabase.Execute("INSERT INTO PurchaseOrder (Oid, PurchaseOrderNo, Branch) VALUES (9, 'P9', 1); INSERT INTO PurchaseOrderLine (Oid, PurchaseOrder, Stock, Quantity) VALUES (90, 9, 3, 1)");
+			TestDatabase.Execute("INSERT INTO PurchaseOrderLineAllocation (PurchaseOrderLine, SalesOrder, SalesOrderLine, SalesOrderLineQuantityRequired) SELECT 90, @O, Oid, 1 FROM SalesOrderLine WHERE Stock = 3", "@O", order);
+			TestDatabase.Execute("INSERT INTO DeliveryNote (Oid, PurchaseOrder, SupplierDeliveryNote, ReceivedDateTime) VALUES (99, 9, 'DN1', @Now); INSERT INTO DeliveryNoteLine (DeliveryNote, PurchaseOrderLine, Quantity) VALUES (99, 90, 1)", "@Now", DateTime.Now);
+			System.Collections.Generic.List<int> slips = null, invoices = null;
+			ClientApplicationManager.Instance.Factory.GetPayableService().DeliveryNoteCheckMakePackingSlipsAndInvoices(99, 1, ref slips, ref invoices);
+			TestDatabase.Execute("INSERT INTO ContactPoint (Oid, Entity, Type, DeliveryAddress) VALUES (70, 50, @T, 'staff@localhost'); UPDATE Staff SET EmailContactPoint = 70", "@T", (int)enumContactPointType.Email);
+			SalesOrderEdit form = EditFromBrowse(order);
+			TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase_Lines").SetRowVisibleInDataGridView(form.DataSet.Tables["SalesOrderLine"].Select("Stock = 3")[0]);
+			TestDatabase.Call(form, "HandleSetNotDeliveredSalesOrderLine");
+			using (MessageBoxAnswer answer = new MessageBoxAnswer(DialogResult.OK))
+			using (MailServer sink = MailServer.Smtp())
+			{
+				TestDatabase.Execute("UPDATE EmailManager SET SMTPPort = @P", "@P", sink.Port);
+				Assert.True(form.HandleAccept(), form.StatusStripText);
+				Assert.Contains(answer.Messages, m => m.Contains("[P9 D/N DN1]"));
+				Assert.Contains("Non Stocked Returns On Packing Slip", sink.Received());
+			}
+			Assert.Equal(1, Convert.ToInt32(TestDatabase.Scalar("SELECT COUNT(*) FROM NonStockReturn WHERE SalesOrder = @O", "@O", order)));
 		}
 
 		[Fact]

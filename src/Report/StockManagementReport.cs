@@ -106,7 +106,7 @@ namespace Veldazo.Report
 			DataTable table = ClientApplicationManager.Instance.Factory.DataAccess.GetDataTable(
 				"SELECT B.Code AS Branch, MIN(BL.Code) AS BinLocation, S.Code, S.Description, SB.OnHand, SB.OnOrder, SB.ReorderLevel, "
 				+ "SB.OnHand * SB.CurrentAverageCost AS Value, "
-				+ "(SELECT SUM(SoldQuantity) FROM StockBranchMonth WHERE StockBranch = SB.Oid AND GLMonthEndDate >= @SalesFrom) AS Sales6Months "
+				+ "(SELECT -SUM(SoldQuantity) FROM StockBranchMonth WHERE StockBranch = SB.Oid AND GLMonthEndDate >= @SalesFrom) AS Sales6Months "
 				+ "FROM StockBranch SB INNER JOIN Stock S ON S.Oid = SB.Stock INNER JOIN Branch B ON B.Oid = SB.Branch "
 				+ "LEFT JOIN StockGroup SG ON SG.Oid = S.StockGroup LEFT JOIN StockCategory SC ON SC.Oid = SG.StockCategory "
 				+ "LEFT JOIN StockBranchBinLocation SBBL ON SBBL.StockBranch = SB.Oid LEFT JOIN BinLocation BL ON BL.Oid = SBBL.BinLocation "
@@ -119,7 +119,7 @@ namespace Veldazo.Report
 				decimal cover = monthlySales > 0 ? Math.Round(stock / monthlySales, 1) : stock > 0 ? 999 : 0;
 				row["MonthsOfCover"] = cover;
 				bool months = OverStockMonths == 0 && UnderStockMonths == 0 || OverStockMonths != 0 && cover > OverStockMonths || UnderStockMonths != 0 && cover < UnderStockMonths;
-				if (!months || HelperObject.ObjectToDecimal(row["Value"]) < OverStockValue)
+				if (!months || OverStockValue != 0 && HelperObject.ObjectToDecimal(row["Value"]) < OverStockValue)
 					table.Rows.Remove(row);
 			}
 			table.DefaultView.Sort = ReportOrder == enumReportOrder.BinLocation ? "BinLocation, Code" : ReportOrder == enumReportOrder.MonthsOfCover ? "MonthsOfCover DESC, Code"
