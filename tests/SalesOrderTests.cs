@@ -397,19 +397,21 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E4_LineEditChangesQuantityAndPriceAndRecalculatesTheLine()
+		public void E4_LineEditChangesStockQuantityAndPriceAndRecalculatesTheLine()
 		{
 			SalesOrderEdit form = OrderWithThreeLines();
 			DataRow row = form.DataSet.Tables["SalesOrderLine"].Rows[2];
 			SalesOrderLineEdit edit = new SalesOrderLineEdit { DataSet = form.DataSet, DataRowPassed = row };
 			edit.Show();
+			edit.stockLookUp_Stock.IntValue = 2;
 			TestDatabase.Field<QuantityEdit>(edit, "quantityEdit_Quantity").DecimalValue = 4;
 			TestDatabase.Field<PriceEdit>(edit, "priceEdit_Price").DecimalValue = 25;
 			Assert.True(edit.HandleAccept(), edit.StatusStripText);
 			SalesOrderLineDR lineDR = new SalesOrderLineDR(row);
 			Assert.Equal(100m, lineDR.ExcludingTaxAmount);
 			Assert.Equal(4m, lineDR.NotYetSuppliedQuantity);
-			Assert.Equal(28m, lineDR.Margin);
+			Assert.Equal(12m, lineDR.CostPriceMarginReport);
+			Assert.Equal(52m, lineDR.Margin);
 		}
 
 		[Fact]

@@ -56,6 +56,15 @@ namespace Veldazo
 				{
 					lineDR.Stock = stockLookUp_Stock.IntValue;
 					lineDR.SetStockColumns();
+					// A picked stock item takes its cost as the order's Add buttons give it, unless a cost was typed.
+					if (priceEdit_CostPrice.DecimalValue == lineDR.CostPriceMarginReport)
+					{
+						StockAndNationalStockLineHelper helper = new StockAndNationalStockLineHelper();
+						helper.SetBranch(new SalesOrderDR(DataSet).Branch);
+						helper.SetStock(ClientApplicationManager.Instance.Factory.GetStockService().GetStockDataSet(false, lineDR.Stock, true, false, false, false, false, false, false, false), 0);
+						helper.SetPayablePriceDetails();
+						priceEdit_CostPrice.DecimalValue = helper.PayableAccountCostPriceMarginReport;
+					}
 				}
 				lineDR.Quantity = quantityEdit_Quantity.DecimalValue;
 				lineDR.Price = priceEdit_Price.DecimalValue;
