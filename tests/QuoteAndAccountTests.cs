@@ -132,6 +132,42 @@ namespace Veldazo.Tests
 			Assert.Equal(0, Count("SELECT COUNT(*) FROM SalesQuote WHERE Oid = @Oid AND EditLockByUser = 1", "@Oid", oid));
 		}
 
+		/// <summary>D3: quick-adding stock controlled More_Than_One opens the line editor on the new line.</summary>
+		[Fact]
+		public void QuickAddOfMultiControlStockOpensTheLineEditorOnIt()
+		{
+			TestDatabase.Execute("UPDATE Stock SET StockControl = @C WHERE Oid = 3", "@C", (int)enumStockControl.More_Than_One);
+			SalesQuoteEdit form = new SalesQuoteEdit();
+			form.DataSet = receivableService.GetNewSalesQuoteDataSet();
+			form.Show();
+			DataRow edited = null;
+			Timer timer = new Timer { Interval = 100 };
+			timer.Tick += delegate
+			{
+				SalesQuoteLineEdit lineEdit = Application.OpenForms.OfType<SalesQuoteLineEdit>().FirstOrDefault();
+				if (lineEdit != null)
+				{
+					edited = lineEdit.DataRowPassed;
+					lineEdit.DialogResult = DialogResult.Cancel;
+				}
+			};
+			timer.Start();
+			try
+			{
+				TestDatabase.Field<ReceivableAccountLookUp>(form, "receivableAccountLookUp_ReceivableAccount").IntValue = 10;
+				TestDatabase.Field<BranchLookUp>(form, "branchLookUp_Branch").IntValue = 1;
+				AddLine(form, 1, 4);
+				AddLine(form, 3, 100);
+				Assert.True(edited != null, form.StatusStripText);
+				Assert.Equal(3, new SalesQuoteLineDR(edited).Stock);
+			}
+			finally
+			{
+				timer.Dispose();
+				Close(form);
+			}
+		}
+
 		[Fact]
 		public void QuoteLockedByAnotherUserIsRefused()
 		{

@@ -3,6 +3,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -189,7 +190,8 @@ namespace Veldazo
 			int column = grid.CurrentCell != null ? grid.CurrentCell.ColumnIndex : -1;
 			if (column < 0 || !grid.Columns[column].Visible)
 			{
-				DataGridViewColumn first = grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+				// Mono's Columns.GetFirstColumn finds no column here, so the first shown column is looked for.
+				DataGridViewColumn first = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
 				column = first == null ? -1 : first.Index;
 			}
 			if (column < 0)
