@@ -311,8 +311,6 @@ namespace Veldazo.Tests
 		public void AdditionalAndQuickInvoicesAreSavedAndAddToStockCost()
 		{
 			TestDatabase.Execute("INSERT INTO GeneralLedgerAccount (Oid, Code, Description) VALUES (1, '400', 'Purchases')");
-			TestDatabase.Execute("DELETE FROM Tax WHERE Oid = 2; INSERT INTO Tax (Oid, Code, Description) VALUES (2, 'NOGST', 'No GST')");
-			TestDatabase.Execute("UPDATE PayableManager SET QuickInvoiceFreightInwardsGeneralLedgerAccount = 1, QuickInvoiceGSTGeneralLedgerAccount = 1, QuickInvoiceCustomsGSTGeneralLedgerAccount = 1, QuickInvoiceNoGSTTax = 2");
 			int oid = RaiseOrder();
 			ReceiveAll(oid);
 			PayableApproveSupplierInvoiceEdit form = OpenApproval(oid, 28.18m);

@@ -81,6 +81,8 @@ INSERT INTO AccountTransactionType (Oid, Code, Description, Tax) VALUES (12, 'RI
 INSERT INTO GeneralLedgerAccount (Oid, Code, Description) VALUES (81, '1000', 'Bank');
 INSERT INTO GeneralLedgerAccount (Oid, Code, Description) VALUES (82, '2000', 'Trade creditors');
 INSERT INTO GeneralLedgerAccount (Oid, Code, Description) VALUES (83, '6000', 'General expenses');
+INSERT INTO GeneralLedgerAccount (Oid, Code, Description) VALUES (84, '2100', 'GST paid');
+UPDATE PayableManager SET QuickInvoiceFreightInwardsGeneralLedgerAccount = 83, QuickInvoiceCustomsGSTGeneralLedgerAccount = 84, QuickInvoiceGSTGeneralLedgerAccount = 84, QuickInvoiceNoGSTTax = 82;
 INSERT INTO AccountType (Oid, Code, Description, AccountTypeGroup, DefaultTax, DefaultCashPaymentAccountTransactionType, ControlGeneralLedgerAccount) VALUES (20, 'SUPPLIER', 'Trade suppliers', 2, 1, 11, 82);
 INSERT INTO CashBookBankAccount (Oid, Code, Description, GeneralLedgerAccount) VALUES (81, 'CHEQUE', 'Cheque account', 81);
 UPDATE StockManager SET MonthEndingDate = DATEADD(DAY, -1, DATEADD(MONTH, 1, DATEADD(DAY, 1 - DATEPART(DAY, GETDATE()), GETDATE())));
