@@ -191,14 +191,16 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void AStatementLineWithAnImpossibleDateIsListedAsAnError()
+		public void AStatementLineWithAnImpossibleDateOrAmountIsListedAsAnError()
 		{
 			DataTable table = new DataTable();
 			foreach (string column in new[] { "OurReference", "YourReference", "TransactionDate", "Amount" })
 				table.Columns.Add(column);
 			table.Rows.Add("INV-A1", "P1", "31/13/2026", "-1");
+			table.Rows.Add("INV-A2", "P2", DateTime.Today.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture), "abc");
 			DataSet errors = (DataSet)TestDatabase.Call(new PayableAutoAllocateSupplierTransactionsForm(), "CheckTableIsValid", table);
 			Assert.True(LLErrorDR.DataSetContainsErrors(errors));
+			Assert.Contains(errors.Tables["LLErrorLine"].Rows.Cast<DataRow>(), x => x["Message"].ToString().StartsWith("Line 3 Amount  abc is not a Number"));
 		}
 
 		[Fact]

@@ -17,8 +17,12 @@ namespace Veldazo
 			return IsEmpty(value) ? 0 : Convert.ToInt32(value is Enum ? (object)(int)value : value);
 		}
 
+		/// <summary>Text that is no number reads as zero.</summary>
 		public static decimal ObjectToDecimal(object value)
 		{
+			decimal number;
+			if (value is string)
+				return decimal.TryParse((string)value, out number) ? number : 0m;
 			return IsEmpty(value) ? 0m : Convert.ToDecimal(value);
 		}
 
