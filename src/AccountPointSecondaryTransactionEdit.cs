@@ -17,6 +17,7 @@ namespace Veldazo
         public AccountPointSecondaryTransactionEdit()
         {
             InitializeComponent();
+            baseCombo_PostingType.InitialiseComboUsingEnum(typeof(enumAccountPointTransactionType), enumAccountPointTransactionType.Adjustment);
         }
         #endregion
 

@@ -147,6 +147,7 @@ namespace Veldazo.Tests
 			row["Amount"] = 40m;
 			row["Reference"] = "BONUS";
 			secondary.Show();
+			Assert.Equal("Adjustment", TestDatabase.Field<BaseCombo>(secondary, "baseCombo_PostingType").Text);
 			Assert.True(secondary.HandleAccept());
 			Assert.Equal(40m, TestDatabase.Scalar("SELECT PointSecondaryBalance FROM Account WHERE Oid = 2"));
 
