@@ -177,6 +177,7 @@ namespace Veldazo.Tests
 				Assert.Contains("Body text", message);
 			}
 			Assert.NotEqual(DBNull.Value, TestDatabase.Scalar("SELECT TransportDateTime FROM Communication WHERE Oid = @Oid", "@Oid", oid));
+			Assert.Equal(1, Convert.ToInt32(TestDatabase.Scalar("SELECT Transported FROM Communication WHERE Oid = @Oid", "@Oid", oid)));
 		}
 
 		[Fact]

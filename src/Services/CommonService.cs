@@ -149,7 +149,7 @@ namespace Veldazo
 			}
 			else
 				PrintCommunication(oid);
-			dataAccess.ExecuteNonQuery("UPDATE Communication SET TransportDateTime = @Now WHERE Oid = @Oid", "@Now", DateTime.Now, "@Oid", oid);
+			dataAccess.ExecuteNonQuery("UPDATE Communication SET TransportDateTime = @Now, Transported = 1 WHERE Oid = @Oid", "@Now", DateTime.Now, "@Oid", oid);
 		}
 
 		/// <summary>Sends an email by SMTP through the server in the email settings.</summary>
