@@ -223,6 +223,13 @@ namespace Veldazo.Tests
 			Assert.Throws<System.Reflection.TargetInvocationException>(() => TestDatabase.Call(edit, "AddAnalysisLine", 1, DateTime.Today, 1, 1, 0, 0, 0, 0, 0, 5m, "", "", 0, ""));
 			Assert.True(edit.HandleAccept());
 			Assert.Equal(2, Count("SELECT COUNT(*) FROM CashBookStatementTransactionAnalysis A INNER JOIN CashBookStatementTransaction T ON T.Oid = A.CashBookStatementTransaction WHERE T.Amount = 230"));
+			MainForm main = new MainForm();
+			main.Show();
+			((ToolStripMenuItem)main.MainMenuStrip.Items["&Accounts"]).DropDownItems.Cast<ToolStripItem>().Single(x => x.Text == "Cash Book Statement Transaction...").PerformClick();
+			Assert.True(Application.OpenForms.OfType<LookUpPickListForm>().Single().HandleAccept());
+			CashBookStatementTransactionEdit opened = Application.OpenForms.OfType<CashBookStatementTransactionEdit>().Last();
+			Assert.Equal(230m, TestDatabase.Field<DataSet>(opened, "DataSet").Tables["CashBookStatementTransaction"].Rows[0]["Amount"]);
+			main.Dispose();
 		}
 
 		[Fact]

@@ -109,6 +109,17 @@ namespace Veldazo
 			AddMenuItem("&Accounts", "New Point Secondary Transaction", delegate { AccountPointSecondaryTransactionEdit form = new AccountPointSecondaryTransactionEdit { DataSet = AccountPointSecondaryTransactionDR.ConstructDataSet(), MdiParent = this }; form.Show(); return form; });
 			AddMenuItem("&Accounts", "&Collateral Types", delegate { return new CollateralTypeBrowse(); });
 			AddMenuItem("&Accounts", "New Cash &Book Statement Transaction", delegate { CashBookStatementTransactionEdit form = new CashBookStatementTransactionEdit { MdiParent = this }; form.Init(0); form.Show(); return form; });
+			AddMenuItem("&Accounts", "Cash Book Statement Transaction...", delegate
+			{
+				LookUpPickListForm pickList = new LookUpPickListForm(new CashBookStatementTransactionLookUp(), "") { Text = "Pick Cash Book Statement Transaction" };
+				pickList.AcceptHandler = delegate(object oid)
+				{
+					CashBookStatementTransactionEdit form = new CashBookStatementTransactionEdit { MdiParent = this };
+					form.Init((int)oid);
+					form.Show();
+				};
+				return pickList;
+			});
 			AddMenuItem("&Payroll", "New Pay Detail &Line", delegate { return new PayDetailLineEdit { PayDetailDS = PayDetailDR.ConstructDataSet(ClientApplicationManager.Instance.StaffOid), DataRowPassed = PayDetailLineDR.ConstructDataSet().Tables[0].Rows[0] }; });
 			AddMenuItem("&Payroll", "Import Pay &Standards", delegate { return new PayImportStandardForm(); });
 			AddMenuItem("&Administration", "Consolidate Account &Interest Profiles", delegate { return new AccountInterestProfileConsolidateForm(); });

@@ -1,0 +1,9 @@
+namespace Veldazo
+{
+	public class CashBookStatementTransactionLookUp : LookUp
+	{
+		public CashBookStatementTransactionLookUp() : base("CashBookStatementTransaction", "Reference", "Particulars")
+		{
+		}
+	}
+}
