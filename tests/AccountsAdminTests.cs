@@ -279,7 +279,7 @@ namespace Veldazo.Tests
 			ClientApplicationManager.Instance.Factory.GetGeneralLedgerService().MakeStandardSecurityRoles();
 			int role = Count("SELECT UserMaintenanceSecurityRole FROM DatabaseManager");
 			Assert.Equal("USERMAINTENANCE", TestDatabase.Scalar("SELECT Code FROM SecurityRole WHERE Oid = @Oid", "@Oid", role));
-			Assert.Equal(1001, Count("SELECT DatabaseMaintenanceSecurityRole FROM DatabaseManager"));
+			Assert.Equal(306, Count("SELECT DatabaseMaintenanceSecurityRole FROM DatabaseManager"));
 			Assert.Equal(1, Count("SELECT COUNT(*) FROM SecurityRole WHERE Code = 'GLJOURNAL'"));
 			Assert.True(ClientApplicationManager.Instance.DoesUserContainSecurityRole(role));
 		}

@@ -268,7 +268,9 @@ namespace Veldazo.Tests
 		[Fact]
 		public void PersonConsolidateNeedsTheMaintenanceRole()
 		{
-			TestDatabase.Execute("DELETE FROM UserSecurityRole WHERE SecurityRole = 1001");
+			TestDatabase.Execute("DELETE FROM UserSecurityRole WHERE SecurityRole <> 306");
+			new PersonConsolidateForm().Dispose();
+			TestDatabase.Execute("DELETE FROM UserSecurityRole WHERE SecurityRole = 306");
 			Assert.Throws<Exception>(() => new PersonConsolidateForm());
 		}
 

@@ -103,11 +103,9 @@ UPDATE DatabaseManager SET BackOfficeAdministratorSecurityRole = 909, DefaultBra
 
 -- Contacts
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (1000, 'COMMUNICATIONUPDATE', 'Communication Update');
-INSERT INTO SecurityRole (Oid, Code, Description) VALUES (1001, 'DATABASEMAINTENANCE', 'Database Maintenance');
 INSERT INTO CommunicationType (Oid, Code, Description, UpdateSecurityRole) VALUES (1, 'MEMO', 'Memo', 1000);
 INSERT INTO CommunicationType (Oid, Code, Description, UpdateSecurityRole, TransportMethod) VALUES (2, 'EMAIL', 'Email', 1000, 300);
 INSERT INTO CommunicationType (Oid, Code, Description, UpdateSecurityRole) VALUES (3, 'LETTER', 'Letter', 1000);
-UPDATE DatabaseManager SET DatabaseMaintenanceSecurityRole = 1001;
 
 -- Accounts, cash book, payroll and administration
 UPDATE DatabaseManager SET QuantityDecimalPlaces = 2, PriceDecimalPlaces = 2;
