@@ -147,6 +147,7 @@ namespace Veldazo.Tests
 			row["Amount"] = 40m;
 			row["Reference"] = "BONUS";
 			secondary.Show();
+			Assert.Equal("Adjustment", TestDatabase.Field<BaseCombo>(secondary, "baseCombo_PostingType").Text);
 			Assert.True(secondary.HandleAccept());
 			Assert.Equal(40m, TestDatabase.Scalar("SELECT PointSecondaryBalance FROM Account WHERE Oid = 2"));
 
@@ -222,6 +223,13 @@ namespace Veldazo.Tests
 			Assert.Throws<System.Reflection.TargetInvocationException>(() => TestDatabase.Call(edit, "AddAnalysisLine", 1, DateTime.Today, 1, 1, 0, 0, 0, 0, 0, 5m, "", "", 0, ""));
 			Assert.True(edit.HandleAccept());
 			Assert.Equal(2, Count("SELECT COUNT(*) FROM CashBookStatementTransactionAnalysis A INNER JOIN CashBookStatementTransaction T ON T.Oid = A.CashBookStatementTransaction WHERE T.Amount = 230"));
+			MainForm main = new MainForm();
+			main.Show();
+			((ToolStripMenuItem)main.MainMenuStrip.Items["&Accounts"]).DropDownItems.Cast<ToolStripItem>().Single(x => x.Text == "Cash Book Statement Transaction...").PerformClick();
+			Assert.True(Application.OpenForms.OfType<LookUpPickListForm>().Single().HandleAccept());
+			CashBookStatementTransactionEdit opened = Application.OpenForms.OfType<CashBookStatementTransactionEdit>().Last();
+			Assert.Equal(230m, TestDatabase.Field<DataSet>(opened, "DataSet").Tables["CashBookStatementTransaction"].Rows[0]["Amount"]);
+			main.Dispose();
 		}
 
 		[Fact]
@@ -271,7 +279,7 @@ namespace Veldazo.Tests
 			ClientApplicationManager.Instance.Factory.GetGeneralLedgerService().MakeStandardSecurityRoles();
 			int role = Count("SELECT UserMaintenanceSecurityRole FROM DatabaseManager");
 			Assert.Equal("USERMAINTENANCE", TestDatabase.Scalar("SELECT Code FROM SecurityRole WHERE Oid = @Oid", "@Oid", role));
-			Assert.Equal(1001, Count("SELECT DatabaseMaintenanceSecurityRole FROM DatabaseManager"));
+			Assert.Equal(306, Count("SELECT DatabaseMaintenanceSecurityRole FROM DatabaseManager"));
 			Assert.Equal(1, Count("SELECT COUNT(*) FROM SecurityRole WHERE Code = 'GLJOURNAL'"));
 			Assert.True(ClientApplicationManager.Instance.DoesUserContainSecurityRole(role));
 		}

@@ -177,6 +177,7 @@ namespace Veldazo.Tests
 				Assert.Contains("Body text", message);
 			}
 			Assert.NotEqual(DBNull.Value, TestDatabase.Scalar("SELECT TransportDateTime FROM Communication WHERE Oid = @Oid", "@Oid", oid));
+			Assert.Equal(1, Convert.ToInt32(TestDatabase.Scalar("SELECT Transported FROM Communication WHERE Oid = @Oid", "@Oid", oid)));
 		}
 
 		[Fact]
@@ -267,7 +268,9 @@ namespace Veldazo.Tests
 		[Fact]
 		public void PersonConsolidateNeedsTheMaintenanceRole()
 		{
-			TestDatabase.Execute("DELETE FROM UserSecurityRole WHERE SecurityRole = 1001");
+			TestDatabase.Execute("DELETE FROM UserSecurityRole WHERE SecurityRole <> 306");
+			new PersonConsolidateForm().Dispose();
+			TestDatabase.Execute("DELETE FROM UserSecurityRole WHERE SecurityRole = 306");
 			Assert.Throws<Exception>(() => new PersonConsolidateForm());
 		}
 

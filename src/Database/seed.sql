@@ -81,6 +81,8 @@ INSERT INTO AccountTransactionType (Oid, Code, Description, Tax) VALUES (12, 'RI
 INSERT INTO GeneralLedgerAccount (Oid, Code, Description) VALUES (81, '1000', 'Bank');
 INSERT INTO GeneralLedgerAccount (Oid, Code, Description) VALUES (82, '2000', 'Trade creditors');
 INSERT INTO GeneralLedgerAccount (Oid, Code, Description) VALUES (83, '6000', 'General expenses');
+INSERT INTO GeneralLedgerAccount (Oid, Code, Description) VALUES (84, '2100', 'GST paid');
+UPDATE PayableManager SET QuickInvoiceFreightInwardsGeneralLedgerAccount = 83, QuickInvoiceCustomsGSTGeneralLedgerAccount = 84, QuickInvoiceGSTGeneralLedgerAccount = 84, QuickInvoiceNoGSTTax = 82;
 INSERT INTO AccountType (Oid, Code, Description, AccountTypeGroup, DefaultTax, DefaultCashPaymentAccountTransactionType, ControlGeneralLedgerAccount) VALUES (20, 'SUPPLIER', 'Trade suppliers', 2, 1, 11, 82);
 INSERT INTO CashBookBankAccount (Oid, Code, Description, GeneralLedgerAccount) VALUES (81, 'CHEQUE', 'Cheque account', 81);
 UPDATE StockManager SET MonthEndingDate = DATEADD(DAY, -1, DATEADD(MONTH, 1, DATEADD(DAY, 1 - DATEPART(DAY, GETDATE()), GETDATE())));
@@ -101,11 +103,9 @@ UPDATE DatabaseManager SET BackOfficeAdministratorSecurityRole = 909, DefaultBra
 
 -- Contacts
 INSERT INTO SecurityRole (Oid, Code, Description) VALUES (1000, 'COMMUNICATIONUPDATE', 'Communication Update');
-INSERT INTO SecurityRole (Oid, Code, Description) VALUES (1001, 'DATABASEMAINTENANCE', 'Database Maintenance');
 INSERT INTO CommunicationType (Oid, Code, Description, UpdateSecurityRole) VALUES (1, 'MEMO', 'Memo', 1000);
 INSERT INTO CommunicationType (Oid, Code, Description, UpdateSecurityRole, TransportMethod) VALUES (2, 'EMAIL', 'Email', 1000, 300);
 INSERT INTO CommunicationType (Oid, Code, Description, UpdateSecurityRole) VALUES (3, 'LETTER', 'Letter', 1000);
-UPDATE DatabaseManager SET DatabaseMaintenanceSecurityRole = 1001;
 
 -- Accounts, cash book, payroll and administration
 UPDATE DatabaseManager SET QuantityDecimalPlaces = 2, PriceDecimalPlaces = 2;
