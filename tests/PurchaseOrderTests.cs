@@ -140,6 +140,7 @@ namespace Veldazo.Tests
 			string body = (string)TestDatabase.Scalar("SELECT BodyNotes FROM Communication WHERE Account = 10");
 			Assert.Contains("PURCHASE ORDER", body);
 			Assert.Contains("BOLT", body);
+			Assert.Equal(1, Convert.ToInt32(TestDatabase.Scalar("SELECT Transported FROM Communication WHERE Account = 10")));
 		}
 
 		[Fact]

@@ -542,8 +542,8 @@ namespace Veldazo
 			}
 			else
 				report.Print();
-			dataAccess.ExecuteNonQuery("INSERT INTO Communication (Account, ContactPoint, Description, BodyNotes, TransportMethod, TransportDateTime, EnteredByStaff, EnteredDateTime, Active) " +
-				"VALUES (@Account, @ContactPoint, @Description, @Body, @Method, @Now, @Staff, @Now, 1)", "@Account", accountOid, "@ContactPoint", contactPointOid,
+			dataAccess.ExecuteNonQuery("INSERT INTO Communication (Account, ContactPoint, Description, BodyNotes, TransportMethod, TransportDateTime, Transported, EnteredByStaff, EnteredDateTime, Active) " +
+				"VALUES (@Account, @ContactPoint, @Description, @Body, @Method, @Now, 1, @Staff, @Now, 1)", "@Account", accountOid, "@ContactPoint", contactPointOid,
 				"@Description", description, "@Body", report.DocumentText, "@Method", (int)method, "@Now", DateTime.Now,
 				"@Staff", ClientApplicationManager.Instance == null ? 0 : ClientApplicationManager.Instance.StaffOid);
 		}
