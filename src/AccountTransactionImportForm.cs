@@ -151,8 +151,8 @@ namespace Veldazo
                 PostTransactions(table);
                 baseListBox1.DisplayProgressInListBox("POSTING COMPLETE");
                 running = false;
-                // Set only after every row has posted without an exception. A failure partway
-                // leaves it false.
+                // Also set by PostTransactions once any row has posted, so a failure partway
+                // leaves it true.
                 alreadyPosted = true;
             }
             catch (Exception error)
@@ -225,6 +225,9 @@ namespace Veldazo
                                      taxAmount,
                                      taxCode,
                                      taxPercent);
+
+                // Set as soon as a row is posted, so a failure on a later row still blocks a second batch.
+                alreadyPosted = true;
             }
         }
 
