@@ -741,7 +741,7 @@ namespace Veldazo
 				filter+=" AND C.Entity =  " + entityLookup1.IntValue;
 				doingSearch=true;
 			}
-            if(this.switchEdit_SuppressStaffSpecificCommunications.Checked)
+            if(this.switchEdit_SuppressStaffSpecificCommunications.Checked && this.staffLookup_Staff.IntValue <= 0)
             {
                 filter += " AND C.Staff is null";    
             }
@@ -1076,10 +1076,8 @@ namespace Veldazo
 						if (commDR.TransportMethod==enumCommunicationTransportMethod.Email || commDR.TransportMethod==enumCommunicationTransportMethod.Print)	{
                             this.StatusStripText = "Processing " + count + " of " + DataTable.Rows.Count + " :: Printing or Emailing Communication";
 							commonService.PrintOrEmailCommunication(commDR.Oid);
-							// Sets the time on the grid row wrapper, while the save below writes
-							// ds. That dataset is loaded separately, so the new time reaches it
-							// only if the wrapper and ds share data.
-							commDR.TransportDateTime=DateTime.Now;
+							// Sets the time on the loaded dataset ds, which the save below writes.
+							new CommunicationDR(ds).TransportDateTime=DateTime.Now;
 							changed=true;
 						}
 					}

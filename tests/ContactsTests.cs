@@ -138,6 +138,13 @@ namespace Veldazo.Tests
 
 			browse.HandleDelete();
 			Assert.Equal(1, Count("SELECT COUNT(*) FROM Communication"));
+
+			// A staff member's own communications are listed when that staff member is chosen.
+			TestDatabase.Execute("UPDATE Communication SET Staff = 1");
+			TestDatabase.Field<SwitchEdit>(browse, "switchEdit_NotTransported").Checked = false;
+			TestDatabase.Field<StaffLookup>(browse, "staffLookup_Staff").IntValue = 1;
+			browse.HandleSearch();
+			Assert.Single(((DataTable)grid.DataSource).Rows);
 		}
 
 		/// <summary>I2: a communication added from the browse shows in its grid and, being no staff member's, in a search.</summary>
