@@ -163,12 +163,14 @@ namespace Veldazo
             try
             {
                 // First accept changes
-                this.HandleAccept();
+                if (!this.HandleAccept())
+                {
+                    return;
+                }
 
                 // Now make the roles and save then when closed
                 CommonService commonService = ClientApplicationManager.Instance.Factory.GetCommonService();
-                // HandleAccept's result is ignored, so the roles are made even when the save above
-                // failed.
+                // The roles are made only once the save above has succeeded.
                 commonService.MakeStandardSecurityRoles();
                 // ProgramMustClose makes Close skip the unsaved-changes prompt in HandleCancel,
                 // since the role assignments are saved by the service.
