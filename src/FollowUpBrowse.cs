@@ -339,6 +339,8 @@ namespace Veldazo
                 browseDR.Row["Description"] = selectDR.Row["Description"];
                 browseDR.EnteredDateTime = selectDR.EnteredDateTime;
                 browseDR.Row["OverrideFollowUpStaffString"] = selectDR.Row["OverrideFollowUpStaffString"];
+                browseDR.Row["EnteredByStaffString"] = selectDR.Row["EnteredByStaffString"];
+                browseDR.Row["Instigator"] = selectDR.Row["Instigator"];
                 browseDR.FollowUpDate = selectDR.FollowUpDate;
                 browseDR.OverrideFollowUpStaff = selectDR.OverrideFollowUpStaff;
             }
