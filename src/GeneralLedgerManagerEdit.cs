@@ -171,7 +171,8 @@ namespace Veldazo
 			{
 				// Saves the current edits first, then creates the standard roles on the server.
 				// The form then closes so it must be reopened to show the new data.
-				this.HandleAccept();
+				if (!this.HandleAccept())
+					return;
 
 				GeneralLedgerService service = ClientApplicationManager.Instance.Factory.GetGeneralLedgerService();
 
