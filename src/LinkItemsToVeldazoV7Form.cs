@@ -778,6 +778,8 @@ namespace Veldazo
 			} 
 			catch (Exception ex)
 			{
+				if (NationalStockItemTable != null)
+					NationalStockItemTable.Rows.Clear();
 				StatusStripText = ex.Message ;
 			}
 		}
