@@ -97,7 +97,7 @@ using System.Windows.Forms;
 
 
 				// Each row is saved on its own. If posting throws partway, rows already saved stay
-				// saved, and alreadyPosted stays false.
+				// saved, and alreadyPosted, set as each row is saved, stops a second post.
 				this.PostTransactions(table);
                 this.baseListBox1.DisplayProgressInListBox("POSTING COMPLETE");
                 this.running = false;
@@ -205,6 +205,7 @@ using System.Windows.Forms;
                         // This saves the whole staff DataSet, including the new PayStandard row
                         // and any staff-level rate changes.
                         CommonService.SetStaffDataSet(dataSet);
+                        this.alreadyPosted = true;
 					}
 				}
 			}
