@@ -621,7 +621,8 @@ namespace Veldazo
                 // A single outstanding delivery note is moved straight into invoice lines, saving
                 // the user a selection step. Any failure is ignored, because the user can still
                 // select the note by hand.
-                if (this.dataGridViewBase_DeliveryNotes.RowCount == 1)
+                if (this.dataGridViewBase_DeliveryNotes.RowCount == 1
+                    && this.dataGridViewBase_InvoiceLines.DataSource == null)
                 {
                     this.TransferSelectedDeliveryNotesIntoInvoiceLines();
                     this.SetVariance();
@@ -1368,8 +1369,7 @@ namespace Veldazo
                     {
                         PayableInvoiceLineDR payableInvoiceLine = new PayableInvoiceLineDR(row);
                         // Lines with no delivery note, such as added freight or manual lines, are
-                        // left out of this list. They are therefore never copied into any of the
-                        // split invoices.
+                        // left out of this list. They are copied into the first split invoice.
                         if (payableInvoiceLine.DeliveryNote > 0 &&
                             !deliveryNoteOidsToUse.Contains(payableInvoiceLine.DeliveryNote))
                             deliveryNoteOidsToUse.Add(payableInvoiceLine.DeliveryNote);
@@ -1381,7 +1381,8 @@ namespace Veldazo
                         // the header values set by populateInvoiceHeaderDetails, including the
                         // rounding amount.
                         DataSet clonedDataSet = dataSet.Copy();
-                        DataRow[] payableInvoiceLinesToMove = dataSet.Tables["PayableInvoiceLine"].Select(" DeliveryNote = " + deliveryNoteOidToUse);
+                        DataRow[] payableInvoiceLinesToMove = dataSet.Tables["PayableInvoiceLine"].Select(" DeliveryNote = " + deliveryNoteOidToUse
+                            + (deliveryNoteOidToUse == deliveryNoteOidsToUse[0] ? " OR ISNULL(DeliveryNote, 0) <= 0" : ""));
                         DataTable clonedPayableInvoiceLineDT = clonedDataSet.Tables["PayableInvoiceLine"];
 
                         ArrayList clonedSelectedDeliveryNoteDataRows = (ArrayList)SelectedDeliveryNoteDataRows.Clone();
@@ -1412,7 +1413,7 @@ namespace Veldazo
                         PurchaseOrderDR loopPurchaseOrderDR = new PurchaseOrderDR(localDataSet1);
 
                         // The copied lines are cleared and only this delivery note's lines are
-                        // imported, so each invoice holds just its own lines.
+                        // imported, plus lines with no delivery note on the first invoice.
                         clonedPayableInvoiceLineDT.Clear();
                         foreach (System.Data.DataRow row in payableInvoiceLinesToMove)
                         {

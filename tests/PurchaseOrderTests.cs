@@ -361,6 +361,23 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
+		public void AFreightLineIsKeptWhenEachDeliveryNoteIsInvoicedAlone()
+		{
+			TestDatabase.Execute("INSERT INTO Stock (Oid, Code, Description, StockControl, PurchaseControl) VALUES (4, 'FREIGHT', 'Freight inwards', @NonStock, @Normal)",
+				"@NonStock", (int)enumStockControl.NonStock, "@Normal", (int)enumStockPurchaseControl.Normal);
+			TestDatabase.Execute("UPDATE StockManager SET FreightInwardsChargeStock = 4; UPDATE PayableAccount SET CreateOneInvoicePerDeliveryNote = 1");
+			int oid = RaiseOrder();
+			ReceiveAll(oid);
+			PayableApproveSupplierInvoiceEdit form = OpenApproval(oid, 33.93m);
+			TestDatabase.Field<MoneyEdit>(form, "moneyEdit_FreightToAdd").DecimalValue = 5m;
+			TestDatabase.Call(form, "button_AddFreight_Click", null, EventArgs.Empty);
+			form.HandleAccept();
+			Assert.Equal("", form.StatusStripText ?? "");
+			Assert.Equal(1L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM PayableInvoiceLine WHERE Stock = 4")));
+			form.Close();
+		}
+
+		[Fact]
 		public void FullyInvoicedOrderOpensReadOnly()
 		{
 			int oid = RaiseOrder();
