@@ -205,10 +205,14 @@ namespace Veldazo
         {
             try
             {
-                // Every exit path resets running, including validation failures thrown after it is
-                // set.
+                // Every exit path after running is set resets it, including validation failures
+                // thrown after it is set.
                 if (running == true)
-                    throw new Exception("Already processing input file");
+                {
+                    this.StatusStripText = "Already processing input file";
+                    baseListBox1.DisplayProgressInListBox("Already processing input file");
+                    return false;
+                }
                 running = true;
                 baseListBox1.ClearContents();
                 string pathName = pathFilenameEdit1.Text;
