@@ -567,7 +567,7 @@ namespace Veldazo
                 // AccountListMaster is rebuilt on each search and is the grid's data source. Other
                 // handlers index it by grid row, which assumes the grid has not been re-sorted
                 // away from the list order.
-                AccountListMaster = new List<AccountSummaryDR.AccountToPay>(accountDataTable.Rows.Count);
+                List<AccountSummaryDR.AccountToPay> accountList = new List<AccountSummaryDR.AccountToPay>(accountDataTable.Rows.Count);
                 StatusStripText = "Checking accounts";
                 int counter = 0;
                 foreach(DataRow dataRow in accountDataTable.Rows)
@@ -614,9 +614,10 @@ namespace Veldazo
                         AccountTypeDR accountTypeDR = new AccountTypeDR (accountTypeDataSet);
                         AccountSummaryDR.AccountToPay accountToPay = new AccountSummaryDR.AccountToPay();
                         accountToPay.SetDetails(accountSummaryDataSet, accountDR, accountTypeDR, entityDR);
-                        AccountListMaster.Add(accountToPay);
+                        accountList.Add(accountToPay);
                     }
                 }
+                AccountListMaster = accountList;
                 StatusStripText = "Found " + AccountListMaster.Count + " accounts to pay";
                 dataGridViewBase1.DataSource = AccountListMaster;
                 redisplayTotals();
