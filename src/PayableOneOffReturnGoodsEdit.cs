@@ -194,7 +194,7 @@ namespace Veldazo
             if (masterStockDR.PurchaseControl == enumStockPurchaseControl.SaleOrderOnlyPurchase)
             {
                 this.stockLookUp1.Focus();
-                Exception ex = new Exception("This item can only be ordered from a Sales Order");
+                throw new Exception("This item can only be ordered from a Sales Order");
             }
 
             if (quantity <= 0)
