@@ -764,7 +764,7 @@ COUNT(RIL.Oid) AS [Sample],
 SUM(RIL.Quantity) As Quantity 
 FROM ReceivableInvoiceLine RIL
 INNER JOIN ReceivableInvoice RI ON RIL.ReceivableInvoice = RI.OID
-INNER JOIN AccountTransaction AT ON RI.AccountTransaction = AT.OID AND AT.TransactionDate >='{1}'
+INNER JOIN AccountTransaction AT ON RI.AccountTransaction = AT.OID AND AT.TransactionDate >='{1}' AND AT.TransactionDate < DATEADD(Day, 1, '{0}')
 GROUP BY RIL.Stock,RI.Branch,DATEDIFF(Month, AT.TransactionDate,DATEADD(Month, DATEDIFF(Month, 0, '{0}'),0))
 ) DIRECT
 FULL OUTER JOIN
@@ -777,7 +777,7 @@ COUNT(RIL.Oid) AS [Sample],
 SUM(RIL.Quantity*SC.Quantity) As Quantity
 FROM ReceivableInvoiceLine RIL
 INNER JOIN ReceivableInvoice RI ON RIL.ReceivableInvoice = RI.OID
-INNER JOIN AccountTransaction AT ON RI.AccountTransaction = AT.OID AND AT.TransactionDate >='{1}'
+INNER JOIN AccountTransaction AT ON RI.AccountTransaction = AT.OID AND AT.TransactionDate >='{1}' AND AT.TransactionDate < DATEADD(Day, 1, '{0}')
 INNER JOIN StockComponent SC ON SC.Stock = RIL.Stock
 GROUP BY SC.Component,RI.Branch,DATEDIFF(Month, AT.TransactionDate,DATEADD(Month, DATEDIFF(Month, 0, '{0}'),0))
 ) VIAKITS ON DIRECT.Period = VIAKITS.Period AND DIRECT.Branch = VIAKITS.Branch AND DIRECT.Stock = VIAKITS.Stock
@@ -844,9 +844,8 @@ SELECT TOP 1 * FROM StockManager SM WHERE SM.MonthEndingDate IS NOT NULL ORDER B
 
 
 
-			// The supplier filter is always applied here, even when it is 0, unlike the screen
-			// load, which skips it when no supplier is chosen.
-			string whereClause		= "\r\nWHERE S.PreferredPayableAccount = " + payableOid;
+			// The supplier filter is skipped when no supplier is chosen, as in the screen load.
+			string whereClause		= "\r\nWHERE (" + payableOid + " = 0 OR S.PreferredPayableAccount = " + payableOid + ")";
 
 			if(switchEdit_AllBranches.Checked == false)
 			{
