@@ -606,7 +606,7 @@ namespace Veldazo
                 while (selectedDataRowArrayList.Count > 0)
                 {
                     // Each pass takes the first remaining invoice and gathers every remaining
-                    // invoice with the same receivable account into one batch. The loop ends when
+                    // invoice with the same bill-to account into one batch. The loop ends when
                     // the list is empty.
                     ReceivableInvoiceDR firstReceivableInvoiceDR = selectedDataRowArrayList[0] as ReceivableInvoiceDR;
                     List<int> invoiceOidList = new List<int>();
@@ -618,7 +618,7 @@ namespace Veldazo
                     {
                         rows--;
                         ReceivableInvoiceDR currentInvoiceDR = selectedDataRowArrayList[rows] as ReceivableInvoiceDR;
-                        if (currentInvoiceDR.ReceivableAccount == firstReceivableInvoiceDR.ReceivableAccount)
+                        if (currentInvoiceDR.BillToReceivableAccount == firstReceivableInvoiceDR.BillToReceivableAccount)
                         {
                             invoiceOidList.Add(currentInvoiceDR.Oid);
                             selectedDataRowArrayList.Remove(currentInvoiceDR);

@@ -124,11 +124,17 @@ namespace Veldazo.Tests
 			Assert.Equal(1, grid.Rows.Count);
 			TestDatabase.Execute("INSERT INTO ContactPoint (Oid, Entity, Type, DeliveryAddress) VALUES (301, 11, @Type, 'beta@localhost')", "@Type", (int)enumContactPointType.ReceivablesEmail);
 			TestDatabase.Execute("UPDATE ReceivableAccount SET InvoiceContactPoint = 301 WHERE Oid = 11");
+			// Sold to BETA but billed to ACME, which has no contact point: it is printed, not mailed to BETA.
+			AddInvoice(102, 11, "INV-102", "PO3", 11.5m, 1.5m, 10, 1, 10, 6, lastMonthEnd.AddDays(-1));
+			TestDatabase.Execute("UPDATE ReceivableInvoice SET BillToReceivableAccount = 10 WHERE Oid = 102");
+			browse.HandleSearch();
 			using (MailServer sink = MailServer.Smtp())
 			{
 				TestDatabase.Execute("UPDATE EmailManager SET SMTPPort = @Port", "@Port", sink.Port);
 				browse.button_PrintSendAll.PerformClick();
-				Assert.Contains("INV-101", sink.Received());
+				string mail = sink.Received();
+				Assert.Contains("INV-101", mail);
+				Assert.DoesNotContain("INV-102", mail);
 			}
 			Assert.Equal(0L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM ReceivableInvoice WHERE InvoiceDeliveredDateTime IS NULL")));
 		}
