@@ -73,7 +73,7 @@ namespace Veldazo
 							{
 								// Stock items that are neither misc stock nor non-diminishing go
 								// back into stock, so they are left out.
-								if (!(soLineDR.StockStockControl == enumStockControl.StockItem && soLineDR.StockIsMiscStock == false && soLineDR.StockIsNonDiminishing == true))
+								if (!(soLineDR.StockStockControl == enumStockControl.StockItem && soLineDR.StockIsMiscStock == false && soLineDR.StockIsNonDiminishing == false))
 								{
 									// Exclude Freight Inwards Charge
 									StockManagerDR smDR = sService.GetStockManagerDR();
@@ -213,14 +213,6 @@ ORDER BY DN.ReceivedDateTime DESC", soLineDR.Oid));
 							toFollowAmount = toFollowAmount * (quantityToFollow / soLineDR.Quantity);
 						toFollowThisOrderExcludingTax += toFollowAmount;
 					}
-					// On an existing order, the account-wide not-yet-supplied figure already
-					// includes this order. The running to-follow total is taken off so it is not
-					// added twice. The window title marks a new order, for which no subtraction is
-					// made.
-					if (!this.Text.Contains(" NEW Sales Order ") && notYetSuppliedAmountExcludingTax > 0.0M && toFollowThisOrderExcludingTax > 0.0M && notYetSuppliedAmountExcludingTax >= toFollowThisOrderExcludingTax)
-					{
-						notYetSuppliedAmountExcludingTax -= toFollowThisOrderExcludingTax;
-					}
 					// Lines delivered today count at their full excluding-tax amount.
 					if (soLineDR.DeliveredToday > 0.0M)
 					{
@@ -229,6 +221,15 @@ ORDER BY DN.ReceivedDateTime DESC", soLineDR.Oid));
 				}
 			}
 			
+			// On an existing order, the account-wide not-yet-supplied figure already
+			// includes this order. This order's to-follow total is taken off so it is not
+			// added twice. The window title marks a new order, for which no subtraction is
+			// made.
+			if (!this.Text.Contains(" NEW Sales Order ") && notYetSuppliedAmountExcludingTax > 0.0M && toFollowThisOrderExcludingTax > 0.0M && notYetSuppliedAmountExcludingTax >= toFollowThisOrderExcludingTax)
+			{
+				notYetSuppliedAmountExcludingTax -= toFollowThisOrderExcludingTax;
+			}
+
 			// The balance includes tax, while the pending figures exclude tax, as the message
 			// states.
 			if (acDR.Balance + suppliedNotYetInvoicedAmount + notYetSuppliedAmountExcludingTax + suppliedThisOrderExcludingTax + toFollowThisOrderExcludingTax> acDR.CreditLimit)

@@ -595,6 +595,8 @@ namespace Veldazo.Tests
 		[Fact]
 		public void E7_AReturnOfGoodsFromASupplierDeliveryIsShownMailedAndRecorded()
 		{
+			// A non-diminishing item does not go back into stock, so its return is a non-stock return.
+			TestDatabase.Execute("UPDATE Stock SET IsNonDiminishing = 1 WHERE Oid = 3");
 			int order = SaveOrder();
 			TestDatabase.Execute("INSERT INTO PurchaseOrder (Oid, PurchaseOrderNo, Branch) VALUES (9, 'P9', 1); INSERT INTO PurchaseOrderLine (Oid, PurchaseOrder, Stock, Quantity) VALUES (90, 9, 3, 1)");
 			TestDatabase.Execute("INSERT INTO PurchaseOrderLineAllocation (PurchaseOrderLine, SalesOrder, SalesOrderLine, SalesOrderLineQuantityRequired) SELECT 90, @O, Oid, 1 FROM SalesOrderLine WHERE Stock = 3", "@O", order);
@@ -628,6 +630,32 @@ namespace Veldazo.Tests
 			}
 			Assert.Equal("Cancelled Order", form.StatusStripText);
 			Assert.Equal(0, Convert.ToInt32(TestDatabase.Scalar("SELECT COUNT(*) FROM SalesOrder")));
+		}
+
+		[Fact]
+		public void E7_AnExistingOrdersLinesToFollowAreTakenOffTheAccountsNotYetSuppliedOnce()
+		{
+			SalesOrderEdit other = NewOrderFromBrowse();
+			TestDatabase.Field<ReceivableAccountLookUp>(other, "receivableAccountLookUp_ReceivableAccount").IntValue = Account;
+			TestDatabase.Call(other, "receivableAccountLookUp_ReceivableAccount_Leave_1", other, EventArgs.Empty);
+			AddLine(other, 1, 10, false);
+			Assert.True(other.HandleAccept(), other.StatusStripText);
+			SalesOrderEdit form = NewOrderFromBrowse();
+			TestDatabase.Field<ReceivableAccountLookUp>(form, "receivableAccountLookUp_ReceivableAccount").IntValue = Account;
+			TestDatabase.Call(form, "receivableAccountLookUp_ReceivableAccount_Leave_1", form, EventArgs.Empty);
+			AddLine(form, 2, 3, false);
+			AddLine(form, 3, 1, false);
+			Assert.True(form.HandleAccept(), form.StatusStripText);
+			form.FormCloseRequestBy = BaseForm.enumFormCloseRequestedBy.ProgramMustClose;
+			form.Close();
+			int order = Convert.ToInt32(TestDatabase.Scalar("SELECT MAX(Oid) FROM SalesOrder"));
+			// 100 to follow on the other order and 90 on this one: 190 is over a limit of 150.
+			TestDatabase.Execute("UPDATE Account SET CreditLimit = 150 WHERE Oid = 50");
+			using (MessageBoxAnswer answer = new MessageBoxAnswer(DialogResult.No))
+			{
+				Assert.False(EditFromBrowse(order).HandleAccept());
+				Assert.Contains(answer.Messages, m => m.Contains("Not Yet Supplied 100.00"));
+			}
 		}
 	}
 }
