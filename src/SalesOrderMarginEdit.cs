@@ -842,6 +842,8 @@ namespace Veldazo
 					if (srdr.SomeInvoiced)
 					{
 						srdr.Price = srdr.Price;
+						e.Cancel = true;
+						this.dataGridViewBase_Lines.CancelEdit();
 						this.StatusStripText = "Some Invoiced - Price may not be changed";
 					}
 					else
@@ -869,6 +871,8 @@ namespace Veldazo
 					if (srdr.SomeInvoiced)
 					{
 						srdr.DiscountPercent = srdr.DiscountPercent;
+						e.Cancel = true;
+						this.dataGridViewBase_Lines.CancelEdit();
 						this.StatusStripText = "Some Invoiced - Discount may not be changed";
 					}
 					else

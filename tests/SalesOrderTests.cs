@@ -362,6 +362,31 @@ namespace Veldazo.Tests
 			Assert.Equal(1, Convert.ToInt32(TestDatabase.Scalar("SELECT MarginApprovedBy FROM SalesOrder")));
 		}
 
+		/// <summary>Types the text into the first line's cell of that column and presses Enter; returns the line's value then.</summary>
+		private static object TypeIntoFirstLine(Form form, string column, string text)
+		{
+			DataGridViewBase grid = TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase_Lines");
+			DataGridViewColumn gridColumn = TestDatabase.Field<DataGridViewColumn>(form, column);
+			grid.CurrentCell = grid.Rows[0].Cells[gridColumn.Index];
+			grid.BeginEdit(false);
+			grid.EditingControl.Text = text;
+			grid.EndEdit();
+			return ((DataRowView)grid.Rows[0].DataBoundItem)[gridColumn.DataPropertyName];
+		}
+
+		[Fact]
+		public void E21_APriceOrDiscountTypedOnAPartlyInvoicedLineIsNotTaken()
+		{
+			int order = SaveOrder();
+			TestDatabase.Execute("UPDATE SalesOrderLine SET SomeInvoiced = 1; UPDATE SalesOrder SET EditLockByUser = NULL");
+			SalesOrderMarginEdit form = new SalesOrderMarginEdit();
+			form.DataSet = ClientApplicationManager.Instance.Factory.GetReceivableService().GetSalesOrderDataSet(true, order);
+			form.Show();
+			Assert.Equal(10m, TypeIntoFirstLine(form, "colPrice", "99"));
+			Assert.Equal("Some Invoiced - Price may not be changed", form.StatusStripText);
+			Assert.Equal(0m, TypeIntoFirstLine(form, "colDiscountPercent", "50"));
+		}
+
 		[Fact]
 		public void E22_BoughtAndSoldFormsListTheStocksHistory()
 		{
