@@ -221,8 +221,8 @@ namespace Veldazo
             {
                 DisplayProgressInListBox((string)theRow["BinLocation"] + "\t " +
                                          (string)theRow["Stock"] + "\t " +
-                                         HelperObject.ObjectToInt(theRow["OnHand"]).ToString("N3") + "\t " +
-                                         HelperObject.ObjectToInt(theRow["Value"]).ToString("N3"));
+                                         HelperObject.ObjectToDecimal(theRow["OnHand"]).ToString("N3") + "\t " +
+                                         HelperObject.ObjectToDecimal(theRow["Value"]).ToString("N3"));
             }
             DisplayProgressInListBox("End of Report");
         }
