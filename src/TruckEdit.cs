@@ -3377,18 +3377,18 @@ namespace Veldazo
 					startDate = startDate.AddYears( 1 );
 					}
 
-				// Then steps back to the last year-end strictly before the month end, which
-				// becomes the start of the range. Continuing the example, 31-Mar-2025 steps back
-				// to 31-Mar-2024. If the month end falls exactly on a year-end, this loop steps
-				// back a full year, so the whole year just ended is shown.
+				// Then steps back to the last year-end strictly before the month end; the day
+				// after it becomes the start of the range. Continuing the example, 31-Mar-2025
+				// steps back to 31-Mar-2024. If the month end falls exactly on a year-end, this
+				// loop steps back a full year, so the whole year just ended is shown.
 				while( startDate >= endDate )
 					{
 					startDate = startDate.AddYears( -1 );
 					}
 
-				// The start is the previous year-end day itself and the queries use >= on it, so
-				// transactions dated on that day are counted in both this year and the year
-				// before.
+				// The start is the day after the previous year-end, so transactions dated on
+				// that year-end day belong only to the year before.
+				startDate = startDate.AddDays( 1 );
 				updateGridsWithInvoiceDetails( startDate, endDate );
 
 				dateMonthEndEdit1.Focus();

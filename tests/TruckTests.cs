@@ -176,7 +176,9 @@ namespace Veldazo.Tests
 			Assert.Equal(450m, TestDatabase.Field<MoneyEdit>(edit, "moneyEdit_Expenses").DecimalValue);
 			Assert.Equal(750m, TestDatabase.Field<MoneyEdit>(edit, "moneyEdit_Profit").DecimalValue);
 
-			// The financial year (seeded to end on 31 March) started on 31-Mar-2026, so October counts too.
+			// The financial year (seeded to end on 31 March) started on 1-Apr-2026, so October counts too and 31 March does not.
+			TestDatabase.Execute("INSERT INTO AccountTransaction (Oid, Account, TransactionDate) VALUES (4, 1, '2026-03-31'); INSERT INTO ReceivableInvoice (Oid, ReceivableAccount, AccountTransaction) VALUES (3, 1, 4)");
+			TestDatabase.Execute("INSERT INTO ReceivableInvoiceLine (ReceivableInvoice, Truck, Description, Quantity, Price, ExcludingTaxAmount) VALUES (3, @Truck, 'HIRE IN MARCH', 1, 50, 50)", "@Truck", oid);
 			TestDatabase.Call(edit, "button_ViewYTDTotals_Click", null, EventArgs.Empty);
 			Assert.Equal(1300m, TestDatabase.Field<MoneyEdit>(edit, "moneyEdit_Income").DecimalValue);
 
