@@ -1168,7 +1168,7 @@ where
 								// written if the switch is on and the account updates cost prices.
 								// The record is fetched again and only StandardCostPrice is set on
 								// it, so the other held changes stay unsaved.
-								if (this.switchEdit_UpdateLowerCostPrices.Checked
+								if (this.switchEdit_UpdateLowerCostPrices.Checked && ClientApplicationManager.Instance.IsDalderoVeldazoClient
 									&& payableAccountDR.NationalStockUpdateStandardCostPrice && matedOid > 0 && oldStandardCostPrice > standardCostPrice) 
 								{
 									// Re-retrieve it just to make sure we don't have a lock issue.

@@ -168,6 +168,22 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
+		public void ALowerCostIsNotWrittenForAClientWithoutStandardCostPrices()
+		{
+			TestDatabase.Execute("UPDATE DatabaseManager SET IsDalderoVeldazoClient = 0");
+			int item = AddStock("P100:AC", 12m, 7m);
+			Link(item, "P100");
+			UpdateFromNationalStockForm form = Show(new UpdateFromNationalStockForm());
+			TestDatabase.Field<PercentEdit>(form, "percentEdit_SellingPriceDownRate").DecimalValue = 0.01m;
+			TestDatabase.Field<SwitchEdit>(form, "switchEdit_UpdateLowerCostPrices").Checked = true;
+			AnswerNextDialog("Cancel");
+
+			form.HandleAccept();
+
+			Assert.Equal(7m, StockValue(item, "StandardCostPrice"));
+		}
+
+		[Fact]
 		public void C2_GroupLookUpPicksAnExactCodeInTheCategoryOrBrowses()
 		{
 			BaseForm host = new BaseForm();
