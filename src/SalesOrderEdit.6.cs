@@ -306,6 +306,8 @@ namespace Veldazo
 					if (sl.SomeInvoiced)
 					{
 						sl.Price = sl.Price;
+						e.Cancel = true;
+						this.dataGridViewBase_Lines.CancelEdit();
 						this.StatusStripText = "Some Invoiced - Price may not be changed";
 						okToSet = false;
 					}
@@ -377,6 +379,8 @@ namespace Veldazo
 					if (sl.SomeInvoiced)
 					{
 						sl.DiscountPercent = sl.DiscountPercent;
+						e.Cancel = true;
+						this.dataGridViewBase_Lines.CancelEdit();
 						this.StatusStripText = "Some Invoiced - Discount may not be changed";
 						okToSet = false;
 					}

@@ -385,6 +385,9 @@ namespace Veldazo.Tests
 			Assert.Equal(10m, TypeIntoFirstLine(form, "colPrice", "99"));
 			Assert.Equal("Some Invoiced - Price may not be changed", form.StatusStripText);
 			Assert.Equal(0m, TypeIntoFirstLine(form, "colDiscountPercent", "50"));
+			SalesOrderEdit edit = EditFromBrowse(order);
+			Assert.Equal(10m, TypeIntoFirstLine(edit, "colPrice", "99"));
+			Assert.Equal(0m, TypeIntoFirstLine(edit, "colDiscountPercent", "50"));
 		}
 
 		[Fact]
