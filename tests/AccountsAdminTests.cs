@@ -10,7 +10,7 @@ using Xunit;
 namespace Veldazo.Tests
 {
 	/// <summary>
-	/// The accounts, cash book, payroll and administration jobs (J1-J21): account and transaction
+	/// The accounts, cash book, payroll and administration jobs: account and transaction
 	/// types, the CSV imports, points, collateral types, cash book analysis, the settings screens,
 	/// security roles, the chart of accounts, mail and backup.
 	/// </summary>

@@ -11,7 +11,7 @@ using Xunit;
 namespace Veldazo.Tests
 {
 	/// <summary>
-	/// The contacts jobs (I1-I8): calendar, follow-ups, communications with mail by SMTP and POP3, the
+	/// The contacts jobs: calendar, follow-ups, communications with mail by SMTP and POP3, the
 	/// account's communication tab, person consolidation and the company lookup.
 	/// </summary>
 	public class ContactsTests : IDisposable
@@ -147,7 +147,7 @@ namespace Veldazo.Tests
 			Assert.Single(((DataTable)grid.DataSource).Rows);
 		}
 
-		/// <summary>I2: a communication added from the browse shows in its grid and, being no staff member's, in a search.</summary>
+		/// <summary>A communication added from the browse shows in its grid and, being no staff member's, in a search.</summary>
 		[Fact]
 		public void CommunicationAddedFromTheBrowseIsListed()
 		{

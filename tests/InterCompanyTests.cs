@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Veldazo.Tests
 {
-	/// <summary>Jobs H21-H24: charging our customers for what a sister company's database invoiced us.</summary>
+	/// <summary>Charging our customers for what a sister company's database invoiced us.</summary>
 	public class InterCompanyTests
 	{
 		private readonly DataAccess other;
@@ -57,7 +57,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void H21_H22_ChargesTheOtherDatabasesInvoiceAtOurPricesAndTheirs()
+		public void ChargesTheOtherDatabasesInvoiceAtOurPricesAndTheirs()
 		{
 			ChargeOurInterCompanyCustomersForm form = OpenForm();
 			Assert.Equal("US", TestDatabase.Field<UpperCaseEdit>(form, "upperCaseEdit_OtherDatabaseReceivableAccountForUs").Text);
@@ -84,7 +84,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void H22_ChargingNeedsAnAccountOrAnOrderForThatAccount()
+		public void ChargingNeedsAnAccountOrAnOrderForThatAccount()
 		{
 			ChargeOurInterCompanyCustomersForm form = OpenForm();
 			SelectFirstRow(TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase1"));
@@ -98,7 +98,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void H23_ShowsTheOtherDatabasesOrderAndPackingSlip()
+		public void ShowsTheOtherDatabasesOrderAndPackingSlip()
 		{
 			ChargeOurInterCompanyCustomersForm form = OpenForm();
 			SelectFirstRow(TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase1"));
@@ -121,7 +121,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void H24_MarksHighlightedTransactionsProcessedWithoutCharging()
+		public void MarksHighlightedTransactionsProcessedWithoutCharging()
 		{
 			ChargeOurInterCompanyCustomersForm form = OpenForm();
 			DataGridViewBase grid = TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase1");

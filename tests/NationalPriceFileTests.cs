@@ -8,7 +8,7 @@ using Xunit;
 namespace Veldazo.Tests
 {
 	/// <summary>
-	/// The national price file (NPF) jobs C1-C8 on a new database and a small NPF: supplier ACME (suffix AC,
+	/// The national price file (NPF) jobs on a new database and a small NPF: supplier ACME (suffix AC,
 	/// on payable account 10) with items P100, P200 and the obsolete V300, and supplier BOLT with B500.
 	/// </summary>
 	public class NationalPriceFileTests
@@ -114,7 +114,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void C1_UpdateAppliesPricesWithinTheLimitReportsTheRestAndMakesAnOfflineCommunication()
+		public void UpdateAppliesPricesWithinTheLimitReportsTheRestAndMakesAnOfflineCommunication()
 		{
 			int inside = AddStock("P100:AC", 10m, 6.5m);
 			int outside = AddStock("P200:AC", 20m, 15m);
@@ -184,7 +184,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void C2_GroupLookUpPicksAnExactCodeInTheCategoryOrBrowses()
+		public void GroupLookUpPicksAnExactCodeInTheCategoryOrBrowses()
 		{
 			BaseForm host = new BaseForm();
 			NationalStockCategoryLookUp category = new NationalStockCategoryLookUp();
@@ -208,7 +208,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void C3_SearchFindsCurrentItemsByCodeAndSupplier()
+		public void SearchFindsCurrentItemsByCodeAndSupplier()
 		{
 			LinkItemsToVeldazoV7Form form = Show(new LinkItemsToVeldazoV7Form());
 			form.upperCaseEdit_Code.Text = "P";
@@ -224,7 +224,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void C4_AddHighlightedItemsLinksAnExistingItemAndCreatesTheRest()
+		public void AddHighlightedItemsLinksAnExistingItemAndCreatesTheRest()
 		{
 			int existing = AddStock("P100", 9m, 5m);
 			LinkItemsToVeldazoV7Form form = Show(new LinkItemsToVeldazoV7Form());
@@ -247,7 +247,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void C5_AddFromFileAddsTheListedCodesFoundForTheSupplier()
+		public void AddFromFileAddsTheListedCodesFoundForTheSupplier()
 		{
 			string csv = Path.Combine(folder, "codes.csv");
 			File.WriteAllText(csv, "StockCode\r\nP200\r\nNOPE\r\n");
@@ -264,7 +264,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void C6_CheckAndLinkPrefersAnExistingLinkThenBarcodeThenCode()
+		public void CheckAndLinkPrefersAnExistingLinkThenBarcodeThenCode()
 		{
 			int byBarcode = AddStock("X1", 1m, 1m);
 			int byCode = AddStock("P100", 1m, 1m);
@@ -302,7 +302,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void C7_CheckAndLinkAllLinksEverySupplierOnAPayableAccount()
+		public void CheckAndLinkAllLinksEverySupplierOnAPayableAccount()
 		{
 			int p100 = AddStock("P100", 1m, 1m);
 			LinkItemsToVeldazoV7Form form = Show(new LinkItemsToVeldazoV7Form());
@@ -314,7 +314,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void C8_UnlinkSupplierTurnsItsLinksIntoPlainSupplierLinks()
+		public void UnlinkSupplierTurnsItsLinksIntoPlainSupplierLinks()
 		{
 			int item = AddStock("P100:AC", 1m, 1m);
 			Link(item, "P100");

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Veldazo.Tests
 {
-	/// <summary>The payables jobs (G1-G29): payment runs, statement matching, imports, sundry invoices and the buying screens.</summary>
+	/// <summary>The payables jobs: payment runs, statement matching, imports, sundry invoices and the buying screens.</summary>
 	public class PayablesTests
 	{
 		public PayablesTests()
@@ -42,7 +42,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void G1_SearchListsAccountsDueByTheDateAndTheTotal()
+		public void SearchListsAccountsDueByTheDateAndTheTotal()
 		{
 			PayableManagePaymentsForm form = SearchPayments();
 			List<AccountSummaryDR.AccountToPay> accounts = TestDatabase.Field<List<AccountSummaryDR.AccountToPay>>(form, "AccountListMaster");
@@ -53,7 +53,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void G8_PayListedAccountsPostsOneCashBookTransactionAllocatesAndMakesRemittances()
+		public void PayListedAccountsPostsOneCashBookTransactionAllocatesAndMakesRemittances()
 		{
 			TestDatabase.Execute("UPDATE Account SET ApprovedPaymentAmount = -115 WHERE Oid = 1001");
 			TestDatabase.Execute("UPDATE Account SET ApprovedPaymentAmount = -230 WHERE Oid = 1002");
@@ -92,7 +92,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void G3_G5_G6_ViewTransactionsAndPreviewThePaymentsDueAndRemittanceReports()
+		public void ViewTransactionsAndPreviewThePaymentsDueAndRemittanceReports()
 		{
 			PayableManagePaymentsForm form = SearchPayments();
 			TestDatabase.Call(form, "viewTransactions");
@@ -114,7 +114,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void G4_EditThePayableAccountSavesItsPaymentDetails()
+		public void EditThePayableAccountSavesItsPaymentDetails()
 		{
 			PayableAccountEdit edit = new PayableAccountEdit();
 			edit.DataSet = ClientApplicationManager.Instance.Factory.GetPayableService().GetPayableAccountDataSet(true, 1002);
@@ -126,7 +126,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void G7_UnapproveTheHighlightedAccount()
+		public void UnapproveTheHighlightedAccount()
 		{
 			TestDatabase.Execute("UPDATE Account SET ApprovedPaymentAmount = -115 WHERE Oid = 1001");
 			PayableManagePaymentsForm form = SearchPayments();
@@ -171,7 +171,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void G17_G18_G19_ImportAStatementAndMatchItsLinesWithinTheTolerance()
+		public void ImportAStatementAndMatchItsLinesWithinTheTolerance()
 		{
 			PayableAutoAllocateSupplierTransactionsForm form = new PayableAutoAllocateSupplierTransactionsForm();
 			form.Show();
@@ -204,7 +204,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void G20_DoubleClickAStatementLineOpensInvoiceApprovalForItsPurchaseOrder()
+		public void DoubleClickAStatementLineOpensInvoiceApprovalForItsPurchaseOrder()
 		{
 			TestDatabase.Execute("INSERT INTO PurchaseOrder (Oid, PurchaseOrderNo, PayableAccount, Branch) VALUES (7, 'P7', 1001, 1)");
 			TestDatabase.Execute("INSERT INTO AccountOtherPartyTransaction (Account, OurReference, YourReference, TransactionDate, Amount) VALUES (1001, 'SINV-9', 'P7', @Date, -40)", "@Date", DateTime.Today);
@@ -220,7 +220,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void G19_AStatementLineWithDeliveryNotesNotYetInvoicedIsInvoicedThenMatched()
+		public void AStatementLineWithDeliveryNotesNotYetInvoicedIsInvoicedThenMatched()
 		{
 			TestDatabase.Execute("INSERT INTO PurchaseOrder (Oid, PurchaseOrderNo, PayableAccount, Branch) VALUES (1, 'P1', 1002, 1)");
 			TestDatabase.Execute("INSERT INTO DeliveryNote (Oid, PurchaseOrder, Branch, DeliveryDate) VALUES (1, 1, 1, @Date)", "@Date", DateTime.Today);
@@ -245,7 +245,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void G21_G22_LoadContractsPerSupplierListsBadRowsAndDeleteAllEmptiesThem()
+		public void LoadContractsPerSupplierListsBadRowsAndDeleteAllEmptiesThem()
 		{
 			TestDatabase.Execute("INSERT INTO Stock (Oid, Code, Description) VALUES (1, 'BOLT', 'Bolt'), (2, 'NUT', 'Nut')");
 			PayableContractLoadFileForm form = new PayableContractLoadFileForm();
@@ -265,7 +265,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void G23_DeliveryNoteAnalysisListsTheLinesReceivedInThePeriod()
+		public void DeliveryNoteAnalysisListsTheLinesReceivedInThePeriod()
 		{
 			TestDatabase.Execute("INSERT INTO PurchaseOrder (Oid, PurchaseOrderNo, PayableAccount, Branch) VALUES (1, 'P1', 1002, 1)");
 			TestDatabase.Execute("INSERT INTO DeliveryNote (Oid, PurchaseOrder, Branch, DeliveryDate, Reference) VALUES (1, 1, 1, @Date, 'DN1')", "@Date", DateTime.Today);
@@ -283,7 +283,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void G24_ImportBankAccountsCreatesAndLinksTheDirectCreditAccount()
+		public void ImportBankAccountsCreatesAndLinksTheDirectCreditAccount()
 		{
 			TestDatabase.Execute("UPDATE Account SET DirectCreditBankAccount = NULL WHERE Oid = 1002");
 			PayableImportBankAccountForm form = new PayableImportBankAccountForm();
@@ -306,7 +306,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void G25_G26_G27_KeyASundryInvoiceWithGLCodedLinesAndSaveIt()
+		public void KeyASundryInvoiceWithGLCodedLinesAndSaveIt()
 		{
 			PayableInvoiceNewSundryInvoice form = new PayableInvoiceNewSundryInvoice();
 			form.Show();
@@ -364,7 +364,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void G13_G14_G15_ReviewShouldOrderTicksItemsAndOpensANewPurchaseOrder()
+		public void ReviewShouldOrderTicksItemsAndOpensANewPurchaseOrder()
 		{
 			AddStock();
 			PayableReviewShouldOrderForm form = new PayableReviewShouldOrderForm();
@@ -389,7 +389,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void G16_ExtractTheSalesTrendForecastAndCoverOfTheSuppliersItems()
+		public void ExtractTheSalesTrendForecastAndCoverOfTheSuppliersItems()
 		{
 			AddStock();
 			TestDatabase.Execute("UPDATE Stock SET StockPolicy = @Buy", "@Buy", (int)enumStockPolicy.Buy);
@@ -412,7 +412,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void G9_G10_G11_OneOffReturnSavesANegativeOrderAndItsGoodsReturnNote()
+		public void OneOffReturnSavesANegativeOrderAndItsGoodsReturnNote()
 		{
 			AddStock();
 			PayableOneOffReturnGoodsEdit form = new PayableOneOffReturnGoodsEdit();
@@ -441,7 +441,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void G29_PackSizesAreTheSuppliersOptions()
+		public void PackSizesAreTheSuppliersOptions()
 		{
 			DataSet stock = new DataSet();
 			DataTable table = stock.Tables.Add("PayableStock");

@@ -74,7 +74,7 @@ namespace Veldazo.Tests
 			Assert.Equal(20m, discount);
 		}
 
-		/// <summary>D1-D3, D5: a new quote for ACME with three lines priced by contract, saved with lines 10, 20, 30; the lock goes on close.</summary>
+		/// <summary>A new quote for ACME with three lines priced by contract, saved with lines 10, 20, 30; the lock goes on close.</summary>
 		private int MakeQuote()
 		{
 			SalesQuoteEdit form = new SalesQuoteEdit();
@@ -132,7 +132,7 @@ namespace Veldazo.Tests
 			Assert.Equal(0, Count("SELECT COUNT(*) FROM SalesQuote WHERE Oid = @Oid AND EditLockByUser = 1", "@Oid", oid));
 		}
 
-		/// <summary>D3: quick-adding stock controlled More_Than_One opens the line editor on the new line.</summary>
+		/// <summary>Quick-adding stock controlled More_Than_One opens the line editor on the new line.</summary>
 		[Fact]
 		public void QuickAddOfMultiControlStockOpensTheLineEditorOnIt()
 		{
@@ -176,7 +176,7 @@ namespace Veldazo.Tests
 			Assert.Throws<Exception>(() => receivableService.LockSalesQuote(oid));
 		}
 
-		/// <summary>D7: sending by email goes to the SMTP server of the settings; the quote is marked sent.</summary>
+		/// <summary>Sending by email goes to the SMTP server of the settings; the quote is marked sent.</summary>
 		[Fact]
 		public void QuoteIsSentByEmailThroughSmtpServer()
 		{
@@ -192,7 +192,7 @@ namespace Veldazo.Tests
 			Assert.Equal(1, Count("SELECT COUNT(*) FROM SalesQuote WHERE Oid = @Oid AND TransportDateTime IS NOT NULL", "@Oid", oid));
 		}
 
-		/// <summary>D8: the preview shows each line and the total; without discount the nett price is the price.</summary>
+		/// <summary>The preview shows each line and the total; without discount the nett price is the price.</summary>
 		[Fact]
 		public void QuoteReportShowsLinesAndTotal()
 		{
@@ -204,7 +204,7 @@ namespace Veldazo.Tests
 			Assert.Contains("152.00", report.DocumentText);
 		}
 
-		/// <summary>D9: the order made from the quote opens with the quote's lines and prices; the quote notes it.</summary>
+		/// <summary>The order made from the quote opens with the quote's lines and prices; the quote notes it.</summary>
 		[Fact]
 		public void QuoteMakesSalesOrder()
 		{
@@ -221,7 +221,7 @@ namespace Veldazo.Tests
 			Assert.Contains("Made sales order", HelperObject.ObjectToString(TestDatabase.Scalar("SELECT InternalNotes FROM SalesQuote WHERE Oid = @Oid", "@Oid", oid)));
 		}
 
-		/// <summary>D11: the lines with a supplier go on one purchase order per supplier.</summary>
+		/// <summary>The lines with a supplier go on one purchase order per supplier.</summary>
 		[Fact]
 		public void QuoteMakesOnePurchaseOrderPerSupplier()
 		{
@@ -238,7 +238,7 @@ namespace Veldazo.Tests
 			Assert.Equal(1, order.DataSet.Tables["PurchaseOrderLine"].Select("StockCode = 'BOLT'").Length);
 		}
 
-		/// <summary>D12: contracts by item, once per window, need an expiry date.</summary>
+		/// <summary>Contracts by item, once per window, need an expiry date.</summary>
 		[Fact]
 		public void QuoteMakesContractsPerItem()
 		{
@@ -258,7 +258,7 @@ namespace Veldazo.Tests
 			}
 		}
 
-		/// <summary>D12: contracts by group take the first line's discount off the list price per group; without the role none are made.</summary>
+		/// <summary>Contracts by group take the first line's discount off the list price per group; without the role none are made.</summary>
 		[Fact]
 		public void QuoteMakesContractsPerGroupWithTheRole()
 		{
@@ -282,7 +282,7 @@ namespace Veldazo.Tests
 			}
 		}
 
-		/// <summary>D13: resetting the selling price takes the account's contract prices again.</summary>
+		/// <summary>Resetting the selling price takes the account's contract prices again.</summary>
 		[Fact]
 		public void ResetSellingPriceUsesContracts()
 		{
@@ -294,7 +294,7 @@ namespace Veldazo.Tests
 			Assert.Equal(9m, new SalesQuoteLineDR(quote.Tables["SalesQuoteLine"].Select("Stock = 1")[0]).Price);
 		}
 
-		/// <summary>D15: the copy is a new quote with the same lines and no account.</summary>
+		/// <summary>The copy is a new quote with the same lines and no account.</summary>
 		[Fact]
 		public void QuoteIsCopiedIntoNewQuote()
 		{
@@ -314,7 +314,7 @@ namespace Veldazo.Tests
 			}
 		}
 
-		/// <summary>D4: a national price file item picked for the quote becomes a stock item and a quote line.</summary>
+		/// <summary>A national price file item picked for the quote becomes a stock item and a quote line.</summary>
 		[Fact]
 		public void NationalStockItemIsAddedAsQuoteLine()
 		{
@@ -345,7 +345,7 @@ namespace Veldazo.Tests
 			}
 		}
 
-		/// <summary>D6, D13, D14: an attachment is saved with the quote; the margin sets the prices; the email becomes a contact.</summary>
+		/// <summary>An attachment is saved with the quote; the margin sets the prices; the email becomes a contact.</summary>
 		[Fact]
 		public void QuoteAttachmentMarginAndEmailContact()
 		{
@@ -379,7 +379,7 @@ namespace Veldazo.Tests
 			}
 		}
 
-		/// <summary>D10: every quote line is appended to an existing order after its own lines.</summary>
+		/// <summary>Every quote line is appended to an existing order after its own lines.</summary>
 		[Fact]
 		public void QuoteLinesAreCopiedIntoExistingSalesOrder()
 		{
@@ -395,7 +395,7 @@ namespace Veldazo.Tests
 			Assert.Equal(oid, new SalesOrderDR(order.DataSet).SalesQuote);
 		}
 
-		/// <summary>D24: the customer stock file has the account's prices; exported contracts load into another account.</summary>
+		/// <summary>The customer stock file has the account's prices; exported contracts load into another account.</summary>
 		[Fact]
 		public void StockFileAndContractsAreExported()
 		{
@@ -420,7 +420,7 @@ namespace Veldazo.Tests
 			Assert.Equal(9m, HelperObject.ObjectToDecimal(TestDatabase.Scalar("SELECT Price FROM ReceivableContract WHERE ReceivableAccount = 11 AND ContractRef = 'C-BOLT'")));
 		}
 
-		/// <summary>D25, D27: search by code and by keywords; the summary shows the account.</summary>
+		/// <summary>Search by code and by keywords; the summary shows the account.</summary>
 		[Fact]
 		public void AccountBrowseSearchesByCodeAndKeywords()
 		{
@@ -444,7 +444,7 @@ namespace Veldazo.Tests
 			}
 		}
 
-		/// <summary>D16, D17, D26: a new account saved through the edit form gets its Account, ReceivableAccount and audit rows; delete removes it.</summary>
+		/// <summary>A new account saved through the edit form gets its Account, ReceivableAccount and audit rows; delete removes it.</summary>
 		[Fact]
 		public void AccountIsAddedThroughEditFormAndDeleted()
 		{
@@ -474,7 +474,7 @@ namespace Veldazo.Tests
 			Assert.Equal(0, Count("SELECT COUNT(*) FROM Account WHERE Oid = @Oid", "@Oid", oid));
 		}
 
-		/// <summary>D16, D18, D20, D24: the account opens, its delivery addresses are edited and saved with it; selected contracts are updated and deleted in bulk; the report lists them.</summary>
+		/// <summary>The account opens, its delivery addresses are edited and saved with it; selected contracts are updated and deleted in bulk; the report lists them.</summary>
 		[Fact]
 		public void AccountContractsAreListedUpdatedAndDeleted()
 		{
@@ -510,7 +510,7 @@ namespace Veldazo.Tests
 			}
 		}
 
-		/// <summary>D19: a contract file loads its valid rows; an unknown stock code is an error line.</summary>
+		/// <summary>A contract file loads its valid rows; an unknown stock code is an error line.</summary>
 		[Fact]
 		public void ContractCsvLoadsValidRowsAndReportsErrors()
 		{
@@ -522,7 +522,7 @@ namespace Veldazo.Tests
 			Assert.Equal(0, Count("SELECT COUNT(*) FROM ReceivableContract WHERE ContractRef = 'CSV2'"));
 		}
 
-		/// <summary>D21-D23: invoices are made for the account's delivered orders, show on the allocation tab, then are printed, or emailed to an email invoice contact, and marked sent.</summary>
+		/// <summary>Invoices are made for the account's delivered orders, show on the allocation tab, then are printed, or emailed to an email invoice contact, and marked sent.</summary>
 		[Fact]
 		public void AccountInvoicesDeliveredOrdersThenPrintsThem()
 		{
@@ -561,7 +561,7 @@ namespace Veldazo.Tests
 			}
 		}
 
-		/// <summary>D28: a recurring invoice added through its edit form is listed by the browse.</summary>
+		/// <summary>A recurring invoice added through its edit form is listed by the browse.</summary>
 		[Fact]
 		public void RecurringInvoiceIsAddedAndListed()
 		{

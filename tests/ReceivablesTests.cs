@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Veldazo.Tests
 {
-	/// <summary>Jobs H1-H24: receivable invoices, overdue management, statements, analysis reports, inter-company charging.</summary>
+	/// <summary>Receivable invoices, overdue management, statements, analysis reports, inter-company charging.</summary>
 	public class ReceivablesTests
 	{
 		private readonly DateTime lastMonthEnd = HelperDate.GetMonthEndDate(DateTime.Today.AddMonths(-1));
@@ -72,7 +72,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void H1_H2_InvoiceBrowseFindsByTwoFiltersWithTotalsAndClearTurnsNotSentOn()
+		public void InvoiceBrowseFindsByTwoFiltersWithTotalsAndClearTurnsNotSentOn()
 		{
 			ReceivableInvoiceBrowse browse = Show(new ReceivableInvoiceBrowse());
 			TestDatabase.Field<ReceivableAccountLookUp>(browse, "receivableAccountLookUp_SoldTo").IntValue = 10;
@@ -92,7 +92,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void H3_InvoiceBrowseInLookupModeReturnsTheInvoice()
+		public void InvoiceBrowseInLookupModeReturnsTheInvoice()
 		{
 			ReceivableInvoiceDR chosen = null;
 			ReceivableInvoiceBrowse browse = Show(new ReceivableInvoiceBrowse { InLookup = true, AcceptHandler = x => chosen = (ReceivableInvoiceDR)x });
@@ -104,7 +104,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void H4_H5_H6_InvoiceBrowsePreviewsPrintsAndMarksSent()
+		public void InvoiceBrowsePreviewsPrintsAndMarksSent()
 		{
 			ReceivableInvoiceBrowse browse = Show(new ReceivableInvoiceBrowse());
 			browse.HandleClear();
@@ -140,7 +140,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void H7_ContactPointFollowsTheBillToAccountAndClearsWhenSoldToChanges()
+		public void ContactPointFollowsTheBillToAccountAndClearsWhenSoldToChanges()
 		{
 			ReceivableInvoiceBrowse browse = Show(new ReceivableInvoiceBrowse());
 			ContactPointLookUp contactPoint = TestDatabase.Field<ContactPointLookUp>(browse, "contactPointLookUp1");
@@ -154,7 +154,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void H8_H9_OverdueBrowseListsByBucketAndRefreshesTheRowAfterEdit()
+		public void OverdueBrowseListsByBucketAndRefreshesTheRowAfterEdit()
 		{
 			ReceivableOverdueManagementBrowse browse = Show(new ReceivableOverdueManagementBrowse());
 			TestDatabase.Field<BaseCombo>(browse, "baseCombo_OverdueSelection").SelectedValue = enumAccountOverdueSelection.OverdueAmountWorseThan30Days;
@@ -192,7 +192,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void H10_StatementsAreCreatedWithBalancesAndADirectDebit()
+		public void StatementsAreCreatedWithBalancesAndADirectDebit()
 		{
 			TestDatabase.Execute("UPDATE Account SET StatementTransactionCountSinceLastStatement = 1");
 			TestDatabase.Execute("UPDATE Account SET DirectDebitStatementBalance = 1, DirectDebitStatementBalanceDiscount = 10 WHERE Oid = 11");
@@ -232,7 +232,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void H11_AccountsWithTransactionsButNoStatementAreListed()
+		public void AccountsWithTransactionsButNoStatementAreListed()
 		{
 			string shown = null;
 			Timer timer = new Timer { Interval = 200 };
@@ -251,7 +251,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void H12_UntransportedStatementsAreEmailedOrPrintedThenMarked()
+		public void UntransportedStatementsAreEmailedOrPrintedThenMarked()
 		{
 			AccountService accountService = new AccountService(ClientApplicationManager.Instance.Factory);
 			int printed = accountService.CreateStatementForAccount(10, lastMonthEnd, true, false);
@@ -269,7 +269,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void H13_OverdueAccountReportDropsAccountsBelowTheBucket()
+		public void OverdueAccountReportDropsAccountsBelowTheBucket()
 		{
 			ReceivableOverdueAccountReportEdit form = Show(new ReceivableOverdueAccountReportEdit());
 			TestDatabase.Field<BaseCombo>(form, "cmbOverdue").SelectedValue = enumAccountOverdueSelection.OverdueAmountWorseThan30Days;
@@ -280,7 +280,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void H14_StockConfidentialReportShowsOneAccountsItemsWithCost()
+		public void StockConfidentialReportShowsOneAccountsItemsWithCost()
 		{
 			ReceivableStockConfidentialReportEdit form = Show(new ReceivableStockConfidentialReportEdit());
 			TestDatabase.Field<ReceivableAccountLookUp>(form, "lkupReceivableAccount").IntValue = 11;
@@ -292,7 +292,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void H15_AcrossMonthReportFiltersByAccount()
+		public void AcrossMonthReportFiltersByAccount()
 		{
 			ReceivableInvoiceAnalysisAcrossMonthReportEdit form = Show(new ReceivableInvoiceAnalysisAcrossMonthReportEdit());
 			TestDatabase.Field<DateMonthEndEdit>(form, "edtMonthEndDate").DateTimeValue = lastMonthEnd;
@@ -304,7 +304,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void H16_CustomerInvoiceAnalysisFiltersByStockCodeRangeAndSummarises()
+		public void CustomerInvoiceAnalysisFiltersByStockCodeRangeAndSummarises()
 		{
 			CustomerInvoiceAnalysisReportEdit form = Show(new CustomerInvoiceAnalysisReportEdit());
 			TestDatabase.Field<StockLookUp>(form, "lkupStartStockCode").IntValue = 11;
@@ -316,7 +316,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void H17_InvoiceAnalysisFiltersByPricingReferenceAndHidesTrucksWhenTransportIsOff()
+		public void InvoiceAnalysisFiltersByPricingReferenceAndHidesTrucksWhenTransportIsOff()
 		{
 			TestDatabase.Execute("UPDATE ReceivableInvoiceLine SET PricingReference = 'CONTRACT' WHERE ReceivableInvoice = 101");
 			TestDatabase.Execute("UPDATE DatabaseManager SET IsTransportSystemActive = 0");
@@ -339,7 +339,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void H18_InvoicedPackingSlipAnalysisLeavesOutSlipsNotInvoiced()
+		public void InvoicedPackingSlipAnalysisLeavesOutSlipsNotInvoiced()
 		{
 			AddPackingSlip(1, 10, 10, 2, 100);
 			AddPackingSlip(2, 11, 11, 5, 0);
@@ -351,7 +351,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void H19_PackingSlipAnalysisFiltersReturns()
+		public void PackingSlipAnalysisFiltersReturns()
 		{
 			AddPackingSlip(1, 10, 10, 2, 0);
 			AddPackingSlip(2, 11, 11, -1, 0);
@@ -364,7 +364,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void H20_MarginSummaryFiltersByStockGroup()
+		public void MarginSummaryFiltersByStockGroup()
 		{
 			TestDatabase.Execute("INSERT INTO StockGroup (Oid, Code, Description) VALUES (2, 'NUTS', 'Nuts')");
 			MarginSummaryReportEdit form = Show(new MarginSummaryReportEdit());

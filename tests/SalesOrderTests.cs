@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Veldazo.Tests
 {
-	/// <summary>Sales orders (E1–E25): entry, saving, packing slips, invoices, cash sales, margins and the browses.</summary>
+	/// <summary>Sales orders: entry, saving, packing slips, invoices, cash sales, margins and the browses.</summary>
 	public class SalesOrderTests : IDisposable
 	{
 		private const int Account = 50;
@@ -106,14 +106,14 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E17_SalesOrderBrowseFindsTheAccountsOrdersWithTheirTotal()
+		public void SalesOrderBrowseFindsTheAccountsOrdersWithTheirTotal()
 		{
 			SaveOrder();
 			SalesOrderBrowse browse = new SalesOrderBrowse();
 			DataGridViewBase grid = SearchByAccount(browse);
 			Assert.True(1 == grid.Rows.Count, browse.StatusStripText);
 			Assert.Equal(110m, TestDatabase.Field<MoneyEdit>(browse, "moneyEdit_TotalExcludingTax").DecimalValue);
-			// E19: the order still has a line to follow, so it is outstanding for its staff member and branch.
+			// The order still has a line to follow, so it is outstanding for its staff member and branch.
 			TestDatabase.Call(browse, "button_MyOutstandingSalesOrders_Click", browse, EventArgs.Empty);
 			Assert.True(1 == grid.Rows.Count, browse.StatusStripText);
 			TestDatabase.Call(browse, "button1_Click", browse, EventArgs.Empty);
@@ -121,7 +121,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E20_SalesOrderMarginBrowseFindsOrdersAndRefusesAdd()
+		public void SalesOrderMarginBrowseFindsOrdersAndRefusesAdd()
 		{
 			SaveOrder();
 			SalesOrderMarginBrowse browse = new SalesOrderMarginBrowse();
@@ -132,7 +132,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E23_TransportSalesOrderBrowseFindsTheAccountsOrders()
+		public void TransportSalesOrderBrowseFindsTheAccountsOrders()
 		{
 			SalesOrderEdit form = EditFromBrowse(SaveOrder());
 			TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase_Lines").SetRowVisibleInDataGridView(form.DataSet.Tables["SalesOrderLine"].Select("Stock = 1")[0]);
@@ -155,7 +155,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E1_EditingLocksTheOrderAndClosingUnlocksIt()
+		public void EditingLocksTheOrderAndClosingUnlocksIt()
 		{
 			int order = SaveOrder();
 			SalesOrderEdit form = EditFromBrowse(order);
@@ -165,7 +165,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E18_AnOrderLockedByAnotherUserOpensOnlyWhenTheWarningIsAccepted()
+		public void AnOrderLockedByAnotherUserOpensOnlyWhenTheWarningIsAccepted()
 		{
 			int order = SaveOrder();
 			TestDatabase.Execute("UPDATE SalesOrder SET EditLockByUser = 1, EditLockDateTime = @Now WHERE Oid = @O", "@Now", DateTime.Now, "@O", order);
@@ -180,7 +180,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E2_AnOrderWithoutAnAccountIsNotSaved()
+		public void AnOrderWithoutAnAccountIsNotSaved()
 		{
 			SalesOrderEdit form = NewOrderFromBrowse();
 			Assert.False(form.HandleAccept());
@@ -191,7 +191,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E5_SupplyAvailableDeliversToFollowLinesFromStockOnHand()
+		public void SupplyAvailableDeliversToFollowLinesFromStockOnHand()
 		{
 			SalesOrderEdit form = OrderWithThreeLines();
 			TestDatabase.Execute("UPDATE StockBranch SET OnHand = 0 WHERE Stock = 3");
@@ -203,7 +203,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E6_HoldTogglesTheInvoiceCreateTimeAndLockRecordsTheStaff()
+		public void HoldTogglesTheInvoiceCreateTimeAndLockRecordsTheStaff()
 		{
 			SalesOrderEdit form = OrderWithThreeLines();
 			SalesOrderDR orderDR = new SalesOrderDR(form.DataSet);
@@ -219,7 +219,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E9_InvoiceAndPrintInvoicesAnOrderThatWaitsForInvoicing()
+		public void InvoiceAndPrintInvoicesAnOrderThatWaitsForInvoicing()
 		{
 			TestDatabase.Execute("UPDATE ReceivableAccount SET InvoiceCreateTime = @T", "@T", (int)enumReceivableAccountInvoiceCreateTime.Normal);
 			SalesOrderEdit form = OrderWithThreeLines();
@@ -229,7 +229,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E10_CashSaleRecordsItsInvoiceAndTillReceipt()
+		public void CashSaleRecordsItsInvoiceAndTillReceipt()
 		{
 			TestDatabase.Execute("UPDATE ReceivableAccount SET CashSaleAccount = 1");
 			SalesOrderEdit form = OrderWithThreeLines();
@@ -244,7 +244,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E10_ACashSaleMayBePaidPartlyByASecondaryMethod()
+		public void ACashSaleMayBePaidPartlyByASecondaryMethod()
 		{
 			TestDatabase.Execute("UPDATE ReceivableAccount SET CashSaleAccount = 1");
 			SalesOrderEdit form = OrderWithThreeLines();
@@ -261,7 +261,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E11_CopyMakesANewOrderWithTheLinesNotSupplied()
+		public void CopyMakesANewOrderWithTheLinesNotSupplied()
 		{
 			int order = SaveOrder();
 			SalesOrderEdit form = EditFromBrowse(order);
@@ -288,7 +288,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E16_OrderGoodsRaisesAPurchaseOrderForTheLineToFollow()
+		public void OrderGoodsRaisesAPurchaseOrderForTheLineToFollow()
 		{
 			SalesOrderEdit form;
 			DataTable toOrder = (DataTable)OrderGoods(out form).DataSource;
@@ -300,14 +300,14 @@ namespace Veldazo.Tests
 			Assert.True(purchaseOrderEdit.HandleAccept());
 			Assert.Equal(60, Convert.ToInt32(TestDatabase.Scalar("SELECT PayableAccount FROM PurchaseOrder")));
 			Assert.Equal(1m, Convert.ToDecimal(TestDatabase.Scalar("SELECT SalesOrderLineQuantityRequired FROM PurchaseOrderLineAllocation")));
-			// F23: the purchase order finds its sales order by the number in its notes.
+			// The purchase order finds its sales order by the number in its notes.
 			int before = Application.OpenForms.OfType<SalesOrderEdit>().Count();
 			TestDatabase.Call(purchaseOrderEdit, "button_EditSalesOrder_Click", null, EventArgs.Empty);
 			Assert.Equal(before + 1, Application.OpenForms.OfType<SalesOrderEdit>().Count());
 		}
 
 		[Fact]
-		public void E16_AProposedLineGoesOnThePurchaseOrderInProgressPickedForIt()
+		public void AProposedLineGoesOnThePurchaseOrderInProgressPickedForIt()
 		{
 			TestDatabase.Execute("INSERT INTO PurchaseOrder (Oid, PurchaseOrderNo, PayableAccount, Branch) VALUES (9, 'P9', 60, 1)");
 			SalesOrderEdit form;
@@ -328,7 +328,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E12_PickListPrintsTheLinesStillToSupply()
+		public void PickListPrintsTheLinesStillToSupply()
 		{
 			SalesOrderEdit form = OrderWithThreeLines();
 			TestDatabase.Call(form, "button_PrintPickList_Click_1", form, EventArgs.Empty);
@@ -339,7 +339,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E19_TakeAllOffHoldReleasesTheAccountsHeldOrders()
+		public void TakeAllOffHoldReleasesTheAccountsHeldOrders()
 		{
 			int order = SaveOrder();
 			TestDatabase.Execute("UPDATE SalesOrder SET InvoiceCreateTime = @T, EditLockByUser = NULL", "@T", (int)enumReceivableAccountInvoiceCreateTime.Hold);
@@ -350,7 +350,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E21_ConfirmMarginApprovesAndSavesTheOrder()
+		public void ConfirmMarginApprovesAndSavesTheOrder()
 		{
 			int order = SaveOrder();
 			TestDatabase.Execute("UPDATE SalesOrder SET MarginStatus = 0, EditLockByUser = NULL");
@@ -375,7 +375,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E21_APriceOrDiscountTypedOnAPartlyInvoicedLineIsNotTaken()
+		public void APriceOrDiscountTypedOnAPartlyInvoicedLineIsNotTaken()
 		{
 			int order = SaveOrder();
 			TestDatabase.Execute("UPDATE SalesOrderLine SET SomeInvoiced = 1; UPDATE SalesOrder SET EditLockByUser = NULL");
@@ -391,7 +391,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E22_BoughtAndSoldFormsListTheStocksHistory()
+		public void BoughtAndSoldFormsListTheStocksHistory()
 		{
 			SaveOrder();
 			StockLastSoldForm sold = new StockLastSoldForm(1, Account);
@@ -408,7 +408,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E8_CancelWithChangesAsksAndSavesWhenTheUserSaysYes()
+		public void CancelWithChangesAsksAndSavesWhenTheUserSaysYes()
 		{
 			SalesOrderEdit form = OrderWithThreeLines();
 			using (MessageBoxAnswer answer = new MessageBoxAnswer(DialogResult.Yes))
@@ -420,7 +420,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E13_E15_PackingSlipAndSalesOrderInvoicePrintFromTheOrder()
+		public void PackingSlipAndSalesOrderInvoicePrintFromTheOrder()
 		{
 			int order = SaveOrder();
 			SalesOrderEdit form = EditFromBrowse(order);
@@ -434,7 +434,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E14_PackingSlipEditSavesTheSlipsHeader()
+		public void PackingSlipEditSavesTheSlipsHeader()
 		{
 			SaveOrder();
 			int slip = Convert.ToInt32(TestDatabase.Scalar("SELECT Oid FROM PackingSlip"));
@@ -448,7 +448,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E4_ALineSetNotDeliveredReturnsItsStock()
+		public void ALineSetNotDeliveredReturnsItsStock()
 		{
 			SalesOrderEdit form = EditFromBrowse(SaveOrder());
 			TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase_Lines").SetRowVisibleInDataGridView(form.DataSet.Tables["SalesOrderLine"].Select("Stock = 1")[0]);
@@ -458,7 +458,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E4_LineEditChangesStockQuantityAndPriceAndRecalculatesTheLine()
+		public void LineEditChangesStockQuantityAndPriceAndRecalculatesTheLine()
 		{
 			SalesOrderEdit form = OrderWithThreeLines();
 			DataRow row = form.DataSet.Tables["SalesOrderLine"].Rows[2];
@@ -476,7 +476,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E24_E25_TransportBrowseAddsOrdersAndTakesThemOffHold()
+		public void TransportBrowseAddsOrdersAndTakesThemOffHold()
 		{
 			int order = SaveOrder();
 			TestDatabase.Execute("UPDATE DatabaseManager SET IsTransportSystemActive = 1");
@@ -523,7 +523,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E18_DeleteRemovesAnOrderWithoutPackingSlipsOnly()
+		public void DeleteRemovesAnOrderWithoutPackingSlipsOnly()
 		{
 			int packed = SaveOrder();
 			SalesOrderEdit form = NewOrderFromBrowse();
@@ -543,7 +543,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E13_E14_PackingSlipsAndInvoicesAreEmailedToTheContactPoint()
+		public void PackingSlipsAndInvoicesAreEmailedToTheContactPoint()
 		{
 			TestDatabase.Execute("INSERT INTO ContactPoint (Oid, Entity, Type, DeliveryAddress) VALUES (70, 50, @T, 'acme@localhost')", "@T", (int)enumContactPointType.Email);
 			int order = SaveOrder();
@@ -575,7 +575,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E17_E20_E23_EveryBrowseFilterRunsItsSql()
+		public void EveryBrowseFilterRunsItsSql()
 		{
 			SaveOrder();
 			foreach (BaseBrowseForm browse in new BaseBrowseForm[] { new SalesOrderBrowse(), new SalesOrderMarginBrowse(), new TransportSalesOrderBrowse() })
@@ -598,7 +598,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E7_AcceptSavesTheOrderPacksSuppliedLinesAndInvoicesThem()
+		public void AcceptSavesTheOrderPacksSuppliedLinesAndInvoicesThem()
 		{
 			SalesOrderEdit form = OrderWithThreeLines();
 			Assert.Equal(3, form.DataSet.Tables["SalesOrderLine"].Rows.Count);
@@ -615,13 +615,13 @@ namespace Veldazo.Tests
 			Assert.Equal(1, Convert.ToInt32(TestDatabase.Scalar("SELECT COUNT(*) FROM PackingSlip WHERE SalesOrder = @O AND Printed = 1", "@O", order)));
 			// 2 x 10 + 3 x 20 = 80 excluding tax, 92 with 15% tax.
 			Assert.Equal(92m, Convert.ToDecimal(TestDatabase.Scalar("SELECT TotalIncludingTax FROM ReceivableInvoice WHERE SalesOrder = @O", "@O", order)));
-			// The truck analysis (A3) reads the order's truck from its invoice lines.
+			// The truck analysis reads the order's truck from its invoice lines.
 			Assert.Equal(2L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM ReceivableInvoiceLine WHERE Truck = 7")));
 			Assert.Equal((long)enumSalesOrderPackingSlipStatus.PartiallyDelivered, Convert.ToInt64(TestDatabase.Scalar("SELECT PackingSlipStatus FROM SalesOrder")));
 		}
 
 		[Fact]
-		public void E7_AReturnOfGoodsFromASupplierDeliveryIsShownMailedAndRecorded()
+		public void AReturnOfGoodsFromASupplierDeliveryIsShownMailedAndRecorded()
 		{
 			// A non-diminishing item does not go back into stock, so its return is a non-stock return.
 			TestDatabase.Execute("UPDATE Stock SET IsNonDiminishing = 1 WHERE Oid = 3");
@@ -647,7 +647,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E7_AnOrderOverTheCreditLimitIsStoppedWhenTheUserDeclines()
+		public void AnOrderOverTheCreditLimitIsStoppedWhenTheUserDeclines()
 		{
 			TestDatabase.Execute("UPDATE Account SET CreditLimit = 50 WHERE Oid = 50");
 			SalesOrderEdit form = OrderWithThreeLines();
@@ -661,7 +661,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void E7_AnExistingOrdersLinesToFollowAreTakenOffTheAccountsNotYetSuppliedOnce()
+		public void AnExistingOrdersLinesToFollowAreTakenOffTheAccountsNotYetSuppliedOnce()
 		{
 			SalesOrderEdit other = NewOrderFromBrowse();
 			TestDatabase.Field<ReceivableAccountLookUp>(other, "receivableAccountLookUp_ReceivableAccount").IntValue = Account;

@@ -78,7 +78,7 @@ namespace Veldazo.Tests
 		private static int Count(string sql, params object[] pairs) { return Convert.ToInt32(TestDatabase.Scalar(sql, pairs)); }
 
 		[Fact]
-		public void B1_SearchUsesCodeAndGroupFiltersAndMarksMatureItems()
+		public void SearchUsesCodeAndGroupFiltersAndMarksMatureItems()
 		{
 			TestDatabase.Execute("INSERT INTO StockGroup (Oid, Code) VALUES (7, 'PAINT')");
 			AddStock("WID1", "Blue widget", 10m, (int)enumStockLifeCycle.Mature, 7);
@@ -98,7 +98,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void B1_StockLookUpPicksThroughStockBrowseInLookupModeAndEscapeKeepsTheItem()
+		public void StockLookUpPicksThroughStockBrowseInLookupModeAndEscapeKeepsTheItem()
 		{
 			int first = AddStock("WID1", "Blue widget", 1m), second = AddStock("WID2", "Red widget", 1m);
 			BaseForm host = new BaseForm();
@@ -126,7 +126,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void B2_B3_AddAndEditThroughTheBrowseRefreshTheGrid()
+		public void AddAndEditThroughTheBrowseRefreshTheGrid()
 		{
 			StockBrowse browse = new StockBrowse();
 			browse.Show();
@@ -165,7 +165,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void B4_DeleteAfterTheWarningRemovesTheItemAndItsBranchRows()
+		public void DeleteAfterTheWarningRemovesTheItemAndItsBranchRows()
 		{
 			int oid = AddStock("GONE", "To delete", 1m);
 			stockService.RecordManualAdjustment("Count", oid, 1, DateTime.Today, 1m, 3m, true, true);
@@ -181,7 +181,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void B5_SummaryShowsTheItemAsText()
+		public void SummaryShowsTheItemAsText()
 		{
 			int oid = AddStock("SUMM", "Summary item", 3m);
 			stockService.AddStockBarcode(oid, "12121212");
@@ -198,7 +198,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void B6_QuickAddBarcodeSavesTheBarcodeAndReturnsTheItem()
+		public void QuickAddBarcodeSavesTheBarcodeAndReturnsTheItem()
 		{
 			int oid = AddStock("QB", "Quick", 1m);
 			StockBrowse browse = new StockBrowse();
@@ -219,7 +219,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void B7_B8_StockListIsAddedWithItemsFoundReturnedAndDeleted()
+		public void StockListIsAddedWithItemsFoundReturnedAndDeleted()
 		{
 			int oid = AddStock("LISTED", "Listed item", 2m);
 			StockListBrowse browse = new StockListBrowse();
@@ -249,7 +249,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void B8_ItemLinesAreEditedAndDeletedBeforeSaving()
+		public void ItemLinesAreEditedAndDeletedBeforeSaving()
 		{
 			int first = AddStock("A1", "First", 1m), second = AddStock("A2", "Second", 1m);
 			DataSet dataSet = StockListDR.ConstructDataSet();
@@ -280,7 +280,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void B9_DuplicateAndInvalidBarcodesAreListedDeletedAndExported()
+		public void DuplicateAndInvalidBarcodesAreListedDeletedAndExported()
 		{
 			int first = AddStock("D1", "One", 1m), second = AddStock("D2", "Two", 1m);
 			stockService.AddStockBarcode(first, "11112222");
@@ -308,7 +308,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void B10_FileAdjustmentSetsQuantityAndCostPerRowAndLogsBadRows()
+		public void FileAdjustmentSetsQuantityAndCostPerRowAndLogsBadRows()
 		{
 			int oid = AddStock("ADJ", "Adjusted", 1m);
 			StockFileDrivenStockAdjustmentForm form = new StockFileDrivenStockAdjustmentForm();
@@ -342,7 +342,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void B11_KitExportWritesEachComponentWithItsCostInLocalCurrency()
+		public void KitExportWritesEachComponentWithItsCostInLocalCurrency()
 		{
 			int kit = AddStock("KIT", "Kit", 30m), part = AddStock("PART", "Part", 10m);
 			TestDatabase.Execute("INSERT INTO Currency (Oid, Code) VALUES (2, 'USD')");
@@ -365,7 +365,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void B12_ReorderImportShowsEveryErrorAndPostsNothingThenPostsAGoodFile()
+		public void ReorderImportShowsEveryErrorAndPostsNothingThenPostsAGoodFile()
 		{
 			int oid = AddStock("RO", "Reorder", 1m);
 			StockBranchImportReorderLevelForm form = new StockBranchImportReorderLevelForm();
@@ -389,7 +389,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void B13_NegativeStockIsShownAndAdjustedToZero()
+		public void NegativeStockIsShownAndAdjustedToZero()
 		{
 			int oid = AddStock("NEG", "Negative", 1m);
 			TestDatabase.Execute("INSERT INTO StockBranch (Oid, Stock, Branch, OnHand, CurrentAverageCost) VALUES (9, @Oid, 1, -3, 2)", "@Oid", oid);
@@ -405,7 +405,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void B13_ClearingABinCanRemoveTheStockFromItAndDeleteTheEmptyBin()
+		public void ClearingABinCanRemoveTheStockFromItAndDeleteTheEmptyBin()
 		{
 			int oid = AddStock("BIN", "In a bin", 1m);
 			TestDatabase.Execute("INSERT INTO BinLocation (Oid, Code) VALUES (4, 'A01')");
@@ -418,7 +418,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void B14_YearOldPurchaseOrdersAreDeletedExceptUnfinishedCredits()
+		public void YearOldPurchaseOrdersAreDeletedExceptUnfinishedCredits()
 		{
 			TestDatabase.Execute("INSERT INTO Account (Oid, Code) VALUES (1, 'SUPP')");
 			DateTime old = DateTime.Today.AddYears(-2);
@@ -443,7 +443,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void B15_ConsolidatingABinMovesItsStockToTheKeptBin()
+		public void ConsolidatingABinMovesItsStockToTheKeptBin()
 		{
 			TestDatabase.Execute("INSERT INTO BinLocation (Oid, Code) VALUES (1, 'A01')");
 			TestDatabase.Execute("INSERT INTO BinLocation (Oid, Code) VALUES (2, 'A02')");
@@ -461,7 +461,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void B16_LabelsListTheBranchsBinsAndClearingResetsTheNewLabelFlags()
+		public void LabelsListTheBranchsBinsAndClearingResetsTheNewLabelFlags()
 		{
 			int oid = AddStock("LBL", "Labelled", 1m);
 			TestDatabase.Execute("INSERT INTO BinLocation (Oid, Code) VALUES (1, 'A01')");
@@ -481,7 +481,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void B17_ListingReportAppliesItsFilters()
+		public void ListingReportAppliesItsFilters()
 		{
 			TestDatabase.Execute("INSERT INTO StockGroup (Oid, Code) VALUES (7, 'PAINT')");
 			AddStock("PAINT1", "Paint", 10m, 0, 7);
@@ -508,7 +508,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void B18_ManagementReportWorksOutMonthsOfCoverAndFiltersOverstock()
+		public void ManagementReportWorksOutMonthsOfCoverAndFiltersOverstock()
 		{
 			int slow = AddStock("SLOW", "Slow seller", 1m), fast = AddStock("FAST", "Fast seller", 1m);
 			TestDatabase.Execute("INSERT INTO StockBranch (Oid, Stock, Branch, OnHand, OnOrder, CurrentAverageCost) VALUES (1, @Oid, 1, 60, 0, 2)", "@Oid", slow);

@@ -7,7 +7,7 @@ using Xunit;
 namespace Veldazo.Tests
 {
 	/// <summary>
-	/// The fleet jobs (A1-A6) through the truck screens, the truck lookup, the details report and
+	/// The fleet jobs through the truck screens, the truck lookup, the details report and
 	/// TransportService, on a new database.
 	/// </summary>
 	public class TruckTests : IDisposable
@@ -73,7 +73,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void A1_BrowseSearchesByCodeKeywordsAndFilters()
+		public void BrowseSearchesByCodeKeywordsAndFilters()
 		{
 			AddTruck("TR1", "ABC123", "HINO", "YARD");
 			AddTruck("TR2", "XYZ789", "ISUZU", "DEPOT");
@@ -102,7 +102,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void A1_BrowseAddsEditsAndDeletesTrucks()
+		public void BrowseAddsEditsAndDeletesTrucks()
 		{
 			TruckBrowse browse = OpenBrowse("");
 			browse.HandleAdd();
@@ -122,7 +122,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void A2_EditSavesTheTruckAndKeepsTheChangeAfterReopening()
+		public void EditSavesTheTruckAndKeepsTheChangeAfterReopening()
 		{
 			int oid = AddTruck("TR1", "ABC123", "HINO", "YARD");
 			TruckEdit edit = OpenEdit(service.GetTruckDataSet(oid));
@@ -138,7 +138,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void A2_WithoutTheMaintenanceRoleTheEditorDoesNotOpenAndAddIsRefused()
+		public void WithoutTheMaintenanceRoleTheEditorDoesNotOpenAndAddIsRefused()
 		{
 			int oid = AddTruck("TR1", "ABC123", "HINO", "YARD");
 			TestDatabase.Execute("DELETE FROM UserSecurityRole");
@@ -151,7 +151,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void A2_SavingRefusesAnEmptyOrRepeatedFleetNumber()
+		public void SavingRefusesAnEmptyOrRepeatedFleetNumber()
 		{
 			AddTruck("TR1", "ABC123", "HINO", "YARD");
 			TruckEdit edit = OpenEdit(TruckDR.ConstructDataSet());
@@ -163,7 +163,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void A3_MonthAndYearToDateAnalysisTotalsIncomeExpensesAndProfit()
+		public void MonthAndYearToDateAnalysisTotalsIncomeExpensesAndProfit()
 		{
 			int oid = AddTruck("TR1", "ABC123", "HINO", "YARD");
 			AddInvoiceLines(oid);
@@ -188,7 +188,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void A4_KeywordSearchListsReceivableAndPayableLinesOfTheTruck()
+		public void KeywordSearchListsReceivableAndPayableLinesOfTheTruck()
 		{
 			int oid = AddTruck("TR1", "ABC123", "HINO", "YARD");
 			AddInvoiceLines(oid);
@@ -212,7 +212,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void A5_DetailsReportShowsTheTrucksValues()
+		public void DetailsReportShowsTheTrucksValues()
 		{
 			int oid = AddTruck("TR1", "ABC123", "HINO", "YARD");
 			TruckDetailsReport report = new TruckDetailsReport();
@@ -224,7 +224,7 @@ namespace Veldazo.Tests
 		}
 
 		[Fact]
-		public void A6_LookupFindsATruckByCodeThenRegistrationThenPrefix()
+		public void LookupFindsATruckByCodeThenRegistrationThenPrefix()
 		{
 			int first = AddTruck("TR1", "ABC123", "HINO", "YARD");
 			int second = AddTruck("TR22", "TR1X", "ISUZU", "DEPOT");
