@@ -84,7 +84,7 @@ namespace Veldazo
 			#region Reveal Page based on Security
 
 			//If the overdue management is read only, then do not allow changes...
-			ReceivableService receivableService =(ReceivableService)ClientApplicationManager.Instance.Factory.GetReceivableService();
+			ReceivableService receivableService =ClientApplicationManager.Instance.Factory.GetReceivableService();
 
 			ReceivableManagerDR receivableManagerDR = receivableService.GetReceivableManagerDR();
 
@@ -126,7 +126,7 @@ namespace Veldazo
 
 			#region Communications
 
-			CommonService commonService =(CommonService)ClientApplicationManager.Instance.Factory.GetCommonService();
+			CommonService commonService =ClientApplicationManager.Instance.Factory.GetCommonService();
 
 			DataSet resultsDataSet;
 			DataTable resultsDataTable;
@@ -330,7 +330,7 @@ namespace Veldazo
 		{
 			try
 			{
-				CommonService commonService  = (CommonService)ClientApplicationManager.Instance.Factory.GetCommonService();
+				CommonService commonService  = ClientApplicationManager.Instance.Factory.GetCommonService();
 
 				DataRow selectedTransactionDataRow= dataGridViewBase_FollowUps.GetHighlightedDataRowFromDataGridView();
 
@@ -361,7 +361,7 @@ namespace Veldazo
 		{
 			try
 			{
-				CommonService commonService = (CommonService)ClientApplicationManager.Instance.Factory.GetCommonService();
+				CommonService commonService = ClientApplicationManager.Instance.Factory.GetCommonService();
 
 				DataRow selectedTransactionDataRow= dataGridViewBase_FollowUps.GetHighlightedDataRowFromDataGridView();
 
@@ -414,15 +414,13 @@ namespace Veldazo
 		{
 
             CommonService commonService =
-                (CommonService)
                 ClientApplicationManager.Instance.Factory.GetCommonService();
 
             AccountService accountService =
-                (AccountService)
                 ClientApplicationManager.Instance.Factory.GetAccountService();
 
             CommunicationManagerDR communicationManagerDR =
-                (CommunicationManagerDR)commonService.GetCommunicationManagerDR();
+                commonService.GetCommunicationManagerDR();
 
             // A MemoType of 0 is treated as not configured, so no memo can be built without it.
             if (communicationManagerDR.MemoType == 0)
@@ -541,7 +539,7 @@ namespace Veldazo
 				int rowOid = GetSelectedRowOid();
 
 				CommonService commonService =
-					(CommonService)ClientApplicationManager.Instance.Factory.GetCommonService();
+					ClientApplicationManager.Instance.Factory.GetCommonService();
 
 				commonService.PrintCommunication(rowOid);
 			}
@@ -563,7 +561,7 @@ namespace Veldazo
                 int rowOid = GetSelectedRowOid();
 
                 CommonService commonService =
-                    (CommonService)ClientApplicationManager.Instance.Factory.GetCommonService();
+                    ClientApplicationManager.Instance.Factory.GetCommonService();
 
                 DataSet dataSet = commonService.GetCommunicationDataSet(false, rowOid);
 
@@ -637,7 +635,7 @@ namespace Veldazo
 				int rowOid = GetSelectedRowOid();
 
 				CommonService commonService =
-					(CommonService)ClientApplicationManager.Instance.Factory.GetCommonService();
+					ClientApplicationManager.Instance.Factory.GetCommonService();
 
 				commonService.PreviewCommunication(rowOid);
 			}

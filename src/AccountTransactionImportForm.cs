@@ -194,7 +194,7 @@ namespace Veldazo
                 AccountDR account = new AccountDR(aDataSet);
 
 
-                if ((int)tTypeDR.AllocationType == 200 && account.AutoAllocateTransactions)
+                if (tTypeDR.AllocationType == 200 && account.AutoAllocateTransactions)
                 {
                     baseListBox1.DisplayProgressInListBox("Allocating ...");
                 }

@@ -681,18 +681,18 @@ namespace Veldazo
             }
             if (this.communicationTypeLookup1.IntValue > 0)
             {
-                filter = filter + " AND C.CommunicationType = " + (string)this.communicationTypeLookup1.IntValue.ToString();
+                filter = filter + " AND C.CommunicationType = " + this.communicationTypeLookup1.IntValue.ToString();
                 doingSearch = true;
             }
 			if (this.staffLookup_Staff.IntValue > 0)
             {
-                filter = filter + " AND C.Staff = " + (string)this.staffLookup_Staff.IntValue.ToString();
+                filter = filter + " AND C.Staff = " + this.staffLookup_Staff.IntValue.ToString();
 				doingSearch=true;
             }
 			if (this.staffLookup_OwnedBy.IntValue > 0)	{
                 // Picking an owner also keeps communications with no owner, as the label for this
                 // lookup states.
-                filter = filter + " AND ( C.OwnedByStaff = " + (string)this.staffLookup_OwnedBy.IntValue.ToString() + " or C.OwnedByStaff is null ) ";
+                filter = filter + " AND ( C.OwnedByStaff = " + this.staffLookup_OwnedBy.IntValue.ToString() + " or C.OwnedByStaff is null ) ";
 				doingSearch=true;
 			}
 
@@ -1011,7 +1011,7 @@ namespace Veldazo
 
 				if (commDR == null) throw new Exception("Highlighted record not found to edit");
 
-				int oid=(int)commDR.Oid;
+				int oid=commDR.Oid;
 				CommonService commonService = ClientApplicationManager.Instance.Factory.GetCommonService();
 				DataSet dataSet = commonService.GetCommunicationDataSet(false, oid);
                 CallEditBasedOnDataSet(dataSet, MdiParent, new Callback(EditCompleteCallback), new Callback(DeleteCompleteCallback));
@@ -1028,7 +1028,7 @@ namespace Veldazo
 				CommunicationDR commDR=GetFromCurrentRow();
 
 				if (commDR == null) throw new Exception("Highlighted record not found to delete");
-                int oid = (int)commDR.Oid;
+                int oid = commDR.Oid;
                 CommonService commonService = ClientApplicationManager.Instance.Factory.GetCommonService();
                 commonService.DeleteCommunication(oid);
                 // The row is removed locally only after the service delete returns, so a failed

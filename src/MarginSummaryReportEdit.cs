@@ -296,15 +296,15 @@ namespace Veldazo
                 report.ReportOrder2 = (MarginSummaryReport.enumReportOrder2)this.baseCombo_ReportOrder2.SelectedValue;
                 // The lookups start at 0 in the designer, and whatever IntValue holds is passed
                 // through unchanged as the Oid.
-                report.PreferredPayableAccountOid = (int)this.payableAccountLookUp1.IntValue;
+                report.PreferredPayableAccountOid = this.payableAccountLookUp1.IntValue;
                 // The two price-file switches are read on their own, so the report can receive
                 // both as checked or both as unchecked.
                 report.IsLinkedToNationalStockFile = this.switchEdit_IsLinkedToNationalPriceFile.Checked;
                 report.IsNotLinkedToNationalStockFile = this.switchEdit_IsNotLinkedToNationalPriceFile.Checked;
                 report.IncludePowerbaseCost = this.switchEdit_IncludeStandardCost.Checked;
-                report.StockCategoryOid = (int)this.stockCategoryLookUp1.IntValue;
-                report.StockGroupOid = (int)this.stockGroupLookUp1.IntValue;
-                report.DiscountGroupOid = (int)this.discountGroupLookUp1.IntValue;
+                report.StockCategoryOid = this.stockCategoryLookUp1.IntValue;
+                report.StockGroupOid = this.stockGroupLookUp1.IntValue;
+                report.DiscountGroupOid = this.discountGroupLookUp1.IntValue;
                 // Init must run after every filter and order property is set, because it is the
                 // last call before the preview.
                 report.Init();

@@ -370,7 +370,7 @@ namespace Veldazo
 
             // Delivery is the preselected order, so the cast of cmbReportOrder.SelectedValue in
             // HandleAccept always has an enum value to read.
-            this.cmbReportOrder.InitialiseComboUsingEnum(typeof(Veldazo.Report.PayableDeliveryNoteAnalysis.enumReportOrder), (Veldazo.Report.PayableDeliveryNoteAnalysis.enumReportOrder)Report.PayableDeliveryNoteAnalysis.enumReportOrder.Delivery);
+            this.cmbReportOrder.InitialiseComboUsingEnum(typeof(Veldazo.Report.PayableDeliveryNoteAnalysis.enumReportOrder), Report.PayableDeliveryNoteAnalysis.enumReportOrder.Delivery);
             
             // Service calls and the role check are skipped in the designer, where the client
             // application manager is not running.

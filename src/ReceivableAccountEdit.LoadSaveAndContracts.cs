@@ -850,7 +850,7 @@ namespace Veldazo
             {
                 DataSet cpDS = cService.GetDataSetFromSql("SELECT * FROM ContactPoint WHERE Oid = " + contactPointOid);
                 ContactPointDR cpDR = new ContactPointDR(cpDS.Tables[0].Rows[0]);
-                if ((int)cpDR.Type == (int)enumContactPointType.PRT || (int)cpDR.Type == (int)enumContactPointType.PHONE)
+                if (cpDR.Type == enumContactPointType.PRT || cpDR.Type == enumContactPointType.PHONE)
                 {
                     printInvoice = true;
                 }

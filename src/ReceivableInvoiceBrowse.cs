@@ -680,7 +680,7 @@ namespace Veldazo
                 
                 ContactPointDR contactPointDR = new ContactPointDR(contactPointDataSet.Tables[0].Rows[0]);
                 // Only the two email types send by email. Any other contact point type prints.
-                if ((int)contactPointDR.Type == (int)enumContactPointType.ReceivablesEmail || (int)contactPointDR.Type == (int)enumContactPointType.InvoiceEmail)
+                if (contactPointDR.Type == enumContactPointType.ReceivablesEmail || contactPointDR.Type == enumContactPointType.InvoiceEmail)
                 {
                     shouldPrint = false;
                 }

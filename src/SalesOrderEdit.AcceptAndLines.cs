@@ -143,7 +143,7 @@ ORDER BY DN.ReceivedDateTime DESC", soLineDR.Oid));
 			// Attaches only the newest packing slip, the same one scanned above.
 			PackingSlipReport ps = new PackingSlipReport();
 			List<int> psList = new List<int>();
-			psList.Add( (int)packingSlipOid);
+			psList.Add( packingSlipOid);
 			ps.Init( psList, false, "Please return negative non-stocked items", true, false);
 			AccountService aService = ClientApplicationManager.Instance.Factory.GetAccountService();
 			System.Data.DataSet acDS = aService.GetAccountDataSet( soDR.ReceivableAccount);

@@ -68,8 +68,8 @@ namespace Veldazo
 		
 		private void button_SavePrintConsolidatePackingSlipCreateInvoice_Click_1(object sender, System.EventArgs e)
 		{
-			ReceivableService rService	= (ReceivableService)ClientApplicationManager.Instance.Factory.GetReceivableService();
-			CommonService cService	= (CommonService)ClientApplicationManager.Instance.Factory.GetCommonService();
+			ReceivableService rService	= ClientApplicationManager.Instance.Factory.GetReceivableService();
+			CommonService cService	= ClientApplicationManager.Instance.Factory.GetCommonService();
 
 			this.bindingSource_SalesOrder.EndEdit();
 			this.bindingSource_SalesOrderLines.EndEdit();
@@ -506,8 +506,8 @@ namespace Veldazo
 		private void button_SavePrintInvoiceRecordReceipt_Click_1(object sender, System.EventArgs e)
 
 		{
-			ReceivableService rService	= (ReceivableService)ClientApplicationManager.Instance.Factory.GetReceivableService();
-			CommonService cService	= (CommonService)ClientApplicationManager.Instance.Factory.GetCommonService();
+			ReceivableService rService	= ClientApplicationManager.Instance.Factory.GetReceivableService();
+			CommonService cService	= ClientApplicationManager.Instance.Factory.GetCommonService();
 
 			this.bindingSource_SalesOrder.EndEdit();
 			this.bindingSource_SalesOrderLines.EndEdit();
@@ -711,8 +711,8 @@ namespace Veldazo
 			int accountTransactionOid, enumPaymentMethod paymentMethod, string chequeBank,
 			string chequeBranch, string chequeDrawer)
 		{
-			CashBookService cbService = (CashBookService)ClientApplicationManager.Instance.Factory.GetCashBookService();
-			AccountService aService	= (AccountService)ClientApplicationManager.Instance.Factory.GetAccountService();
+			CashBookService cbService = ClientApplicationManager.Instance.Factory.GetCashBookService();
+			AccountService aService	= ClientApplicationManager.Instance.Factory.GetAccountService();
 
 			if (amount == 0)
 				return;

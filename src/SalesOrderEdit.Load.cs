@@ -814,7 +814,7 @@ namespace Veldazo
 			// on screen, not the last committed values.
 			bindingSource_SalesOrder.EndEdit();
 			bindingSource_SalesOrderLines.EndEdit();
-			AccountService aService = (AccountService)ClientApplicationManager.Instance.Factory.GetAccountService();
+			AccountService aService = ClientApplicationManager.Instance.Factory.GetAccountService();
 			SalesOrderDR salesOrderDR = new SalesOrderDR(DataSet);
 			DataSet dsAccount = aService.GetAccountDataSet(salesOrderDR.ReceivableAccount);
 			AccountDR accountDR = new AccountDR(dsAccount);

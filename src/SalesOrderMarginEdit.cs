@@ -1112,7 +1112,7 @@ namespace Veldazo
 							{
 								throw new Exception("This sales order has non stocked items with no Price.  It may not be taken off Hold until this is corrected");
 							}
-							if (HelperObject.ObjectToBool(((VeldazoDR)lndr).Row["StockIsMiscStock"]) &&
+							if (HelperObject.ObjectToBool(lndr.Row["StockIsMiscStock"]) &&
 								lndr.Price == 0 && lndr.Quantity != 0)
 							{
 								throw new Exception("This sales order has miscellaneous stock items with no Price.  It may not be taken off Hold until this is corrected");

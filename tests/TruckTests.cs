@@ -23,7 +23,7 @@ namespace Veldazo.Tests
 		public void Dispose()
 		{
 			foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
-				((Form)form).Dispose();
+				form.Dispose();
 		}
 
 		/// <summary>Saves a truck as TruckEdit does; VinOrSerialNo stays NULL.</summary>
