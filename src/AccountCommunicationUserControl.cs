@@ -60,9 +60,7 @@ namespace Veldazo
 			}
 
 			//Instantiate ContextMenuStrip for FollowUp DataGridViewBase with 3 menu items:Add, Edit & Delete Line.
-			ContextMenuStrip contextMenuStrip_addFollowUpContextMenuStrip = null;
-
-			contextMenuStrip_addFollowUpContextMenuStrip = dataGridViewBase_FollowUps.GetContextMenuStripForADataGridView();
+			ContextMenuStrip contextMenuStrip_addFollowUpContextMenuStrip = dataGridViewBase_FollowUps.GetContextMenuStripForADataGridView();
 
 			contextMenuStrip_addFollowUpContextMenuStrip.Items.Add(new ToolStripMenuItem("Add Follow Up", Image.Add, new System.EventHandler(this.HandleAddEventFollowUpLine), Keys.F8));
 			contextMenuStrip_addFollowUpContextMenuStrip.Items.Add(new ToolStripMenuItem("Edit Follow Up", Image.Edit, new System.EventHandler(this.HandleEditEventFollowUpLine), Keys.F12));

@@ -134,8 +134,7 @@ namespace Veldazo
                     throw new Exception("Only Comma separated value files (.csv) are supported");
                 }
 
-                DataTable table = null;
-                table = HelperImport.LoadTableFromCSV(filePath, "table");
+                DataTable table = HelperImport.LoadTableFromCSV(filePath, "table");
 
                 // Every row is checked before anything is posted, and a single error line aborts
                 // the whole file.

@@ -496,15 +496,13 @@ namespace Veldazo
 				Clipboard.SetText(salesOrderDR.Code);
 				
 				DataSet payableInvoiceDataSet = new DataSet();
-				DataTable payableInvoicesDataTable;
-				payableInvoicesDataTable = new DataTable();
+				DataTable payableInvoicesDataTable = new DataTable();
 				payableInvoicesDataTable.TableName="PayableInvoice";
 				VeldazoDR.AddColumnsToTable(payableInvoicesDataTable,PayableInvoiceDR.DBColumnDefinitions);
 				PayableInvoiceDR.AddNonDBColumnsToTable(payableInvoicesDataTable);
 				payableInvoiceDataSet.Tables.Add(payableInvoicesDataTable);
 
-				DataTable payableInvoiceLinesDataTable;
-				payableInvoiceLinesDataTable = new DataTable();
+				DataTable payableInvoiceLinesDataTable = new DataTable();
 				payableInvoiceLinesDataTable.TableName="PayableInvoiceLine";
 				VeldazoDR.AddColumnsToTable(payableInvoiceLinesDataTable,PayableInvoiceLineDR.DBColumnDefinitions);
 				PayableInvoiceLineDR.AddNonDBColumnsToTable(payableInvoiceLinesDataTable);

@@ -273,8 +273,7 @@ namespace Veldazo
                 // sees the form; the exception text goes to the status strip.
                 SecurityCrudDR.CheckCreatePermitted(newDataTable);
                 
-                DataSet ds;
-                ds = CollateralTypeDR.ConstructDataSet();
+                DataSet ds = CollateralTypeDR.ConstructDataSet();
                 CollateralTypeDR drNew = new CollateralTypeDR(ds);
                 drNew.Active = true;
                 drNew.Code = "NEW";

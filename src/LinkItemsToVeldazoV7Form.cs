@@ -1586,9 +1586,7 @@ GROUP BY E.Description", payableAccountDR.Oid );
 			{
 				throw new Exception("The National Supplier has been set up on more than one Payable Account");
 			}
-			PayableAccountDR payableAccountDR = new PayableAccountDR(payableAccountTable.Rows[0]);
-
-			return payableAccountDR;
+			return new PayableAccountDR(payableAccountTable.Rows[0]);
 		}
 
 		/// <summary>

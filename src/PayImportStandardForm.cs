@@ -82,10 +82,9 @@ using System.Windows.Forms;
 					throw new System.Exception("Only Comma separated value files (.csv) are supported");
 				}
 
-				DataTable table = null;
 				// The whole file is validated before anything is posted, so an unknown staff or
 				// pay item code aborts the import before any staff record changes.
-				table = HelperImport.LoadTableFromCSV(filePathAndName, "table");
+				DataTable table = HelperImport.LoadTableFromCSV(filePathAndName, "table");
 				DataSet ds = this.CheckTableIsValid(table);
 				if (LLErrorDR.DataSetContainsErrors(ds))
 				{

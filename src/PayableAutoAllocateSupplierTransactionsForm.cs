@@ -346,8 +346,7 @@ ORDER BY AccountTransaction.TransactionDate, AccountTransaction.OID";
                 }
 
 
-                DataTable table = null;
-                table = HelperImport.LoadTableFromCSV(pathFilename, "table");
+                DataTable table = HelperImport.LoadTableFromCSV(pathFilename, "table");
                 // Errors found here do not stop the import; the service load below reports its own
                 // errors, and lines it rejects are not loaded.
                 DataSet findsDataSet = CheckTableIsValid(table);

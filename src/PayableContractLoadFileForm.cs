@@ -231,8 +231,7 @@ namespace Veldazo
                 {
                     throw new Exception("Only Comma separated value files (.csv) are supported");
                 }
-                DataTable dataTable = null;
-                dataTable = HelperImport.LoadTableFromCSV(pathName, "table");
+                DataTable dataTable = HelperImport.LoadTableFromCSV(pathName, "table");
                 if (!dataTable.Columns.Contains("SupplierCode"))
                 {
                     throw new Exception("Table does not contain a 'SupplierCode' column");

@@ -396,9 +396,7 @@ namespace Veldazo
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                Veldazo.Report.PayableDeliveryNoteAnalysis report;
-
-                report = new Veldazo.Report.PayableDeliveryNoteAnalysis();
+                Veldazo.Report.PayableDeliveryNoteAnalysis report = new Veldazo.Report.PayableDeliveryNoteAnalysis();
 
                 // Every filter is copied onto the report before Init, so Init sees the full
                 // selection.

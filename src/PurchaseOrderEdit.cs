@@ -2040,8 +2040,7 @@ namespace Veldazo
         // variable's name.
         PayableService pService = ClientApplicationManager.Instance.Factory.GetPayableService();
         int purchaseOrderNo = HelperObject.ObjectToInt(DataSet.Tables["PurchaseOrder"].Rows[0]["Oid"]);
-          string poCSV = pService.GetPurchaseOrderAsCSV(purchaseOrderNo);
-        return poCSV;
+        return pService.GetPurchaseOrderAsCSV(purchaseOrderNo);
       }
 
       private void button_EditSalesOrder_Click(object sender, EventArgs e)

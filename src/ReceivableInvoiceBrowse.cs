@@ -330,9 +330,7 @@ namespace Veldazo
 
 			if (buildAndLookForData)
 			{
-				string sql;
-                
-				sql = GetBaseSelectSql(integerEdit1.IntValue);
+				string sql = GetBaseSelectSql(integerEdit1.IntValue);
 				sql = sql + whereCriteria;
                 // Rows are sorted by bill-to entity code and then by invoice Oid. This keeps each
                 // bill-to customer's invoices together in the grid and in the all-invoices run.

@@ -657,8 +657,7 @@ namespace Veldazo
         private SalesOrderDR GetFromCurrentRow()
         {
             System.Data.DataRow dr = dataGridView1.GetHighlightedDataRowFromDataGridView();
-            SalesOrderDR SalesOrderDR = new SalesOrderDR(dr);
-            return SalesOrderDR;
+            return new SalesOrderDR(dr);
         }
 
         private void EditCompleteCallback(object callbackObject)

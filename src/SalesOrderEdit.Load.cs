@@ -431,9 +431,8 @@ namespace Veldazo
 		
 		private void SetUpMenuItemsInGrids()
 		{
-			ContextMenuStrip contextMenuStrip = null;
 			// SalesOrderLines
-			contextMenuStrip = DataGridViewBase.GetContextMenuStripForADataGridView(this.dataGridViewBase_Lines);
+			ContextMenuStrip contextMenuStrip = DataGridViewBase.GetContextMenuStripForADataGridView(this.dataGridViewBase_Lines);
 			contextMenuStrip.Items.Add(new ToolStripMenuItem("Add Sales Order Line", Image.Add, new EventHandler(this.HandleAddEventSalesOrderLine), Keys.F8));
 			contextMenuStrip.Items.Add(new ToolStripMenuItem("Edit Sales Order Line", Image.Edit, new EventHandler(this.HandleEditEventSalesOrderLine), Keys.F12));
 			contextMenuStrip.Items.Add(new ToolStripMenuItem("Delete Sales Order Line", Image.Clear, new EventHandler(this.HandleDeleteEventSalesOrderLine), Keys.Shift | Keys.F9));

@@ -1041,8 +1041,7 @@ namespace Veldazo
 			{
 				ReceivableService receivableService = ClientApplicationManager.Instance.Factory.GetReceivableService();
 
-				DataSet lookupDS = receivableService.SalesQuoteResetSellingPriceAndDiscount(DataSet);
-				DataSet = lookupDS;
+				DataSet = receivableService.SalesQuoteResetSellingPriceAndDiscount(DataSet);
 				this.percentEdit_Margin.Value = SalesQuoteLineDR.GetMarginFromLinesTable(DataSet.Tables["SalesQuoteLine"]);
 				SetTotals();
 			}

@@ -835,8 +835,7 @@ HAVING SUM(CASE WHEN SOL.NotYetSuppliedQuantity > 0 THEN 1 ELSE 0 END)> 0
         {
             // get current row so that state can be passed to the record form ...
             DataRow rec = dataGridView1.GetHighlightedDataRowFromDataGridView();
-            SalesOrderDR recObj = new SalesOrderDR(rec);
-            return recObj;
+            return new SalesOrderDR(rec);
         }
 
         private void EditCompleteCallback(object callbackObject)
