@@ -887,7 +887,7 @@ namespace Veldazo
                     // stamped as transported without being sent.
                     if (communicationDR.TransportDateTime == DateTime.MinValue)
                     {
-                        if ((int)communicationDR.TransportMethod == 300)
+                        if (communicationDR.TransportMethod == enumCommunicationTransportMethod.Email)
                         {
                             try
                             {
@@ -907,7 +907,7 @@ namespace Veldazo
                                 DisplayException(new Exception (description + " created but not emailed.", f));
                             }
                         }
-                        else if ((int)communicationDR.TransportMethod == 200)
+                        else if (communicationDR.TransportMethod == enumCommunicationTransportMethod.Offline)
                         {
                             // Documents are not transported
                             markCommunicationAsTransported = true;

@@ -177,7 +177,7 @@ namespace Veldazo
                 }
             }
             enumSalesOrderStatusSelection enumSalesOrderStatusSelectionValue = (enumSalesOrderStatusSelection)baseCombo_Status.SelectedValue;
-            if ((int)enumSalesOrderStatusSelectionValue != -1)
+            if (enumSalesOrderStatusSelectionValue != enumSalesOrderStatusSelection.NoneSelected)
             {
                 if (enumSalesOrderStatusSelectionValue == enumSalesOrderStatusSelection.Outstanding)
                 {
@@ -195,7 +195,7 @@ namespace Veldazo
 
             }
             enumSalesOrderMarginStatusSelection enumSalesOrderMarginStatusSelectionValue = (enumSalesOrderMarginStatusSelection)baseCombo_MarginStatus.SelectedValue;
-            if ((int)enumSalesOrderMarginStatusSelectionValue != -1)
+            if (enumSalesOrderMarginStatusSelectionValue != enumSalesOrderMarginStatusSelection.NoneSelected)
             {
                 whereSql += "\r\n AND SO.MarginStatus = @MarginStatusSelection";
                 wordNames = HelperString.AddWithComma(wordNames, "@MarginStatusSelection int");
@@ -204,7 +204,7 @@ namespace Veldazo
 
             }
             enumSalesOrderPackingSlipStatusSelection enumSalesOrderPackingSlipStatusSelectionValue = (enumSalesOrderPackingSlipStatusSelection)baseCombo_PackingSlipStatus.SelectedValue;
-            if ((int)enumSalesOrderPackingSlipStatusSelectionValue != -1)
+            if (enumSalesOrderPackingSlipStatusSelectionValue != enumSalesOrderPackingSlipStatusSelection.NoneSelected)
             {
                 if (enumSalesOrderPackingSlipStatusSelectionValue == enumSalesOrderPackingSlipStatusSelection.NotDelivered)
                 {
@@ -222,7 +222,7 @@ namespace Veldazo
                 }
             }
             enumReceivableAccountInvoiceCreateTimeSelection enumReceivableAccountInvoiceCreateTimeSelectionValue = (enumReceivableAccountInvoiceCreateTimeSelection)baseCombo_InvoiceCreateTime.SelectedValue;
-            if ((int)enumReceivableAccountInvoiceCreateTimeSelectionValue != -1)
+            if (enumReceivableAccountInvoiceCreateTimeSelectionValue != enumReceivableAccountInvoiceCreateTimeSelection.NoneSelected)
             {
                 if (enumReceivableAccountInvoiceCreateTimeSelectionValue == enumReceivableAccountInvoiceCreateTimeSelection.Suspended)
                 {

@@ -56,12 +56,12 @@ namespace Veldazo
 			// Defaults the order to Stock. HandleAccept casts SelectedValue to enumReportOrder, so
 			// the combo must stay filled from that enum.
 			cmbOrder.InitialiseComboUsingEnum(typeof(Veldazo.Report.StockManagementReport.enumReportOrder), Veldazo.Report.StockManagementReport.enumReportOrder.Stock);
-			// The initial selection is -1 cast to the enum. HandleAccept casts SelectedValue back
+			// The initial selection is All. HandleAccept casts SelectedValue back
 			// to this enum type, so the combo must keep being filled from this type.
-			baseCombo_StockLifeCycle.InitialiseComboUsingEnum(typeof(enumStockLifeCycleSelection), (enumStockLifeCycleSelection)(-1));
-			// Same pattern as the life-cycle combo: it starts at -1 cast to the enum, and
+			baseCombo_StockLifeCycle.InitialiseComboUsingEnum(typeof(enumStockLifeCycleSelection), enumStockLifeCycleSelection.All);
+			// Same pattern as the life-cycle combo: it starts at All, and
 			// HandleAccept casts SelectedValue back to enumStockPolicySelection.
-			baseCombo_StockPolicy.InitialiseComboUsingEnum(typeof(enumStockPolicySelection), (enumStockPolicySelection)(-1));
+			baseCombo_StockPolicy.InitialiseComboUsingEnum(typeof(enumStockPolicySelection), enumStockPolicySelection.All);
             // Skips the service calls and the security check when the form is hosted by the
             // designer.
             if (!DesignMode)

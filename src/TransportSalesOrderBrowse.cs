@@ -233,7 +233,7 @@ If any non blank fields are encountered, The query is done,
             enumSalesOrderStatusSelection StatusVal = (enumSalesOrderStatusSelection)baseCombo_Status.SelectedValue;
             // The value -1 means no selection in all of these combos. AllNotOnHold does not match
             // a single stored status; it is expanded to Open OR WarningsExistOnOrder.
-            if ((int)StatusVal != -1)
+            if (StatusVal != enumSalesOrderStatusSelection.NoneSelected)
             {
                 if (StatusVal == enumSalesOrderStatusSelection.AllNotOnHold)
 
@@ -257,7 +257,7 @@ If any non blank fields are encountered, The query is done,
             }
 
             enumSalesOrderMarginStatusSelection MarginStatusVal = (enumSalesOrderMarginStatusSelection)baseCombo_MarginStatus.SelectedValue;
-            if ((int)MarginStatusVal != -1)
+            if (MarginStatusVal != enumSalesOrderMarginStatusSelection.NoneSelected)
             {
                 sqlWhereString += @"
  AND SO.MarginStatus = @MarginStatusSelection";
@@ -269,7 +269,7 @@ If any non blank fields are encountered, The query is done,
             }
 
             enumSalesOrderPackingSlipStatusSelection PackingSlipStatusVal = (enumSalesOrderPackingSlipStatusSelection)baseCombo_PackingSlipStatus.SelectedValue;
-            if ((int)PackingSlipStatusVal != -1)
+            if (PackingSlipStatusVal != enumSalesOrderPackingSlipStatusSelection.NoneSelected)
             {
                 // AreLeftToDispatch is a combined selection that matches either NoneLeftToPack or
                 // SomeLeftToPack.
@@ -295,7 +295,7 @@ If any non blank fields are encountered, The query is done,
             }
 
             enumReceivableAccountInvoiceCreateTimeSelection InvoiceCreateSelection = (enumReceivableAccountInvoiceCreateTimeSelection)baseCombo_InvoiceCreateTime.SelectedValue;
-            if ((int)InvoiceCreateSelection != -1)
+            if (InvoiceCreateSelection != enumReceivableAccountInvoiceCreateTimeSelection.NoneSelected)
             {
                 // exception for disallow all combining with single
                 if (InvoiceCreateSelection == enumReceivableAccountInvoiceCreateTimeSelection.AreAllInvoiceCreateTimeNonSingle)

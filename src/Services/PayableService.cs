@@ -565,9 +565,9 @@ namespace Veldazo
 			AccountRemittanceReport report = new AccountRemittanceReport();
 			report.Init(accountOid, paymentDate, accountTransactionDue, false, "");
 			report.CreateDocument();
-			if (transportMethod == 300 && emailAddress.Length == 0)
+			if (transportMethod == (int)enumCommunicationTransportMethod.Email && emailAddress.Length == 0)
 			{
-				transportMethod = 100;
+				transportMethod = (int)enumCommunicationTransportMethod.Print;
 				report.Print();
 			}
 			string description = "Remittance Advice " + account["Code"] + " " + paymentDate.ToString("dd/MM/yyyy");
