@@ -265,20 +265,20 @@ ORDER BY DN.ReceivedDateTime DESC", soLineDR.Oid));
 
 					// The branch is, in order: the order's branch, then the first of the user's
 					// input branches, then the user's own branch.
-					int gOid = soDR.Branch;
-					if (gOid == 0)
+					int branchOid = soDR.Branch;
+					if (branchOid == 0)
 					{
 						foreach (System.Data.DataRow drs in ClientApplicationManager.Instance.StaffInputBranchDT.Rows)
 						{
-							gOid = HelperObject.ObjectToInt( drs[0] );
+							branchOid = HelperObject.ObjectToInt( drs[0] );
 							break;
 						}
 					}
-					if (gOid == 0)
+					if (branchOid == 0)
 					{
-						gOid = ClientApplicationManager.Instance.StaffBranchOid;
+						branchOid = ClientApplicationManager.Instance.StaffBranchOid;
 					}
-					System.Data.DataSet b = cService.GetBranchDataSet( false, gOid);
+					System.Data.DataSet b = cService.GetBranchDataSet( false, branchOid);
 					BranchDR bDR = new BranchDR( b );
 					// No email is sent without a branch manager who has an email address.
 					if( bDR.BranchManager > 0)
@@ -382,8 +382,8 @@ ORDER BY DN.ReceivedDateTime DESC", soLineDR.Oid));
 					{
 						// An invoice failure is reported but does not undo the save. The form
 						// still closes, because the method returns true.
-						ArrayList roioOids =rService.SalesOrderInvoiceOutstandingPackingSlips(salesOrderDR.Oid, null, 0.0M, DateTime.Today);
-						this.PrintOrSendInvoicesIfRequired(roioOids);
+						ArrayList invoiceOids =rService.SalesOrderInvoiceOutstandingPackingSlips(salesOrderDR.Oid, null, 0.0M, DateTime.Today);
+						this.PrintOrSendInvoicesIfRequired(invoiceOids);
 					}
 					catch(Exception ex)
 					{

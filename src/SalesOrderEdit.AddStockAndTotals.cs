@@ -51,23 +51,23 @@ namespace Veldazo
                 {
                     branchOid = this.BranchDR.SalesOrderPostingBranch;
                 }
-                int intValue = this.stockLookUp_Stock.IntValue;
-                if (intValue == 0)
+                int stockOid = this.stockLookUp_Stock.IntValue;
+                if (stockOid == 0)
                 {
                     this.stockLookUp_Stock.Focus();
                     throw new Exception("Stock must be entered");
                 }
                 StockService stockService = ClientApplicationManager.Instance.Factory.GetStockService();
-                DataSet stockDataSet = stockService.GetStockDataSet(false, intValue, false, false, false, false, false, false, false, false);
+                DataSet stockDataSet = stockService.GetStockDataSet(false, stockOid, false, false, false, false, false, false, false, false);
                 if (stockDataSet == null)
                 {
                     throw new Exception("Stock not found");
                 }
                 StockDR stockDR = new StockDR(stockDataSet.Tables["Stock"].Rows[0]);
-                decimal decimalValue = this.quantityEdit_Quantity.DecimalValue;
+                decimal quantity = this.quantityEdit_Quantity.DecimalValue;
                 // Quantities are limited to plus or minus one million. Negative quantities, such
                 // as returns, are allowed.
-                if ((decimalValue > 1000000M) || (decimalValue < -1000000M))
+                if ((quantity > 1000000M) || (quantity < -1000000M))
                 {
                     this.quantityEdit_Quantity.Focus();
                     throw new Exception("Quantity must not be more than one million units");
@@ -76,10 +76,10 @@ namespace Veldazo
                 // the receivable manager turns it on.
                 if ((stockDR.StockControl == enumStockControl.Controlled) && !stockDR.IsKit && this.receivableManagerDR.SalesOrdersCheckForNegativeStock)
                 {
-                    decimal onHand = stockService.GetStockOnHandQuantity(intValue, branchOid);
+                    decimal onHand = stockService.GetStockOnHandQuantity(stockOid, branchOid);
                     // The check looks at this entry's quantity alone, not quantities already on
                     // the order for the same stock.
-                    if ((onHand - decimalValue) < 0M)
+                    if ((onHand - quantity) < 0M)
                     {
                         string sqlStatement = "select B.Oid as BranchOid, \r\n\t\t\t\t\t\t\t\tCOALESCE(B.BranchName,B.Description,'Branch') As BranchName, \r\n\t\t\t\t\t\t\t\tSB.OnHand from StockBranch SB\t\t\t\t\t\t\r\n\t\t\t\t\t\t\t\tinner join Branch B on SB.Branch = B.Oid \r\n\t\t\t\t\t\t\t\tWhere Stock = " + stockDR.Oid + " and B.oid <> " + branchOid;
                         CommonService commonService = ClientApplicationManager.Instance.Factory.GetCommonService();
@@ -110,7 +110,7 @@ namespace Veldazo
                         }
                     }
                 }
-                this.CheckAndAccumulateOrAddStockToOrder(stockDR, this.nameEdit_CopyLineClientNotes.Text, decimalValue, 0M, this.upperCaseEdit_LineOrderNo.Text, 0M, 0M, true);
+                this.CheckAndAccumulateOrAddStockToOrder(stockDR, this.nameEdit_CopyLineClientNotes.Text, quantity, 0M, this.upperCaseEdit_LineOrderNo.Text, 0M, 0M, true);
                 this.nameEdit_CopyLineClientNotes.TabStop = false;
                 // Checking for cash save runs after every supplied add because a supplied line can
                 // now count as delivered today.
@@ -590,15 +590,15 @@ namespace Veldazo
             this.lastActionTime = DateTime.Now;
             try
             {
-                decimal decimalValue = this.quantityEdit_Quantity.DecimalValue;
-                if ((decimalValue > 1000000M) || (decimalValue < -1000000M))
+                decimal quantity = this.quantityEdit_Quantity.DecimalValue;
+                if ((quantity > 1000000M) || (quantity < -1000000M))
                 {
                     this.quantityEdit_Quantity.Focus();
                     throw new Exception("Quantity must not be more than one million units");
                 }
-                int intValue = this.stockLookUp_Stock.IntValue;
+                int stockOid = this.stockLookUp_Stock.IntValue;
                 StockService stockService = ClientApplicationManager.Instance.Factory.GetStockService();
-                DataSet stockDataSet = stockService.GetStockDataSet(false, intValue, false, false, false, false, false, false, false, false);
+                DataSet stockDataSet = stockService.GetStockDataSet(false, stockOid, false, false, false, false, false, false, false, false);
                 if (stockDataSet == null)
                 {
                     throw new Exception("Stock not found");

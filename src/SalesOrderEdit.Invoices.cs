@@ -111,7 +111,7 @@ namespace Veldazo
 			{
 				// Stays zero when HandleAccept fails, and the job card is still built and
 				// previewed with that zero oid and an empty takenBy.
-				int salesOderOid = 0;
+				int salesOrderOid = 0;
 				string takenBy = string.Empty;
 
 				// The order must be accepted first so that DataSet holds the saved oid and TakenBy
@@ -126,7 +126,7 @@ namespace Veldazo
 			
 					SalesOrderDR soDR				= new SalesOrderDR(DataSet);
 
-					salesOderOid = soDR.Oid;
+					salesOrderOid = soDR.Oid;
 
 					takenBy = soDR.TakenBy;
 
@@ -137,7 +137,7 @@ namespace Veldazo
 				}
 
 				SalesOrderJobCardReport xReport = new SalesOrderJobCardReport();
-				xReport.Init( salesOderOid, takenBy);
+				xReport.Init( salesOrderOid, takenBy);
 
 				xReport.ShowPreview();
 			}

@@ -823,13 +823,13 @@ namespace Veldazo
 				return;
 			}
 			// account is stopped
-			bool blockSave = true;
+			bool allowSave = true;
 			// An Oid of 0 is set apart from other orders, while the rest of this form treats 0 or
 			// below as a new order; a new order with nothing delivered today passes only when its
 			// Oid is exactly 0.
 			if (salesOrderDR.Oid == 0)
 			{
-				blockSave = false;
+				allowSave = false;
 			}
 			DataTable dt = DataSet.Tables["SalesOrderLine"];
 			foreach(DataRow dr in dt.Rows)
@@ -842,14 +842,13 @@ namespace Veldazo
 					if (salesOrderLineDR.DeliveredToday > 0)
 					{
 						// must block the save as account is on Account Stopped and new Packing Slips are being created
-						blockSave = false;
+						allowSave = false;
 					}
 				}
 			}
-			// The exception is raised when blockSave is false, so the flag reads in the opposite
-			// sense to its name: an order with Oid 0, or any live line with DeliveredToday above
-			// zero, stops the save on a stopped account.
-			if (!blockSave)
+			// The exception is raised when allowSave is false: an order with Oid 0, or any live
+			// line with DeliveredToday above zero, stops the save on a stopped account.
+			if (!allowSave)
 			{
 				throw(new Exception("Save not permitted as account [" + accountDR.Code + "] is on Account STOPPED"));
 			}

@@ -120,7 +120,7 @@ namespace Veldazo
 			foreach(DataRow poRow in poDT.Rows)
 			{
 				PurchaseOrderLineDR poLineDR = new PurchaseOrderLineDR(poRow);
-                //EU-965	Only add to a line matching stock if no stock controlled (contract goods)
+                // Only add to a line matching stock if no stock controlled (contract goods)
 				if (passedPurchaseOrderLineDR.Stock == poLineDR.Stock && passedPurchaseOrderLineDR.StockStockControl == enumStockControl.NoStockControl)
 				{
 					decimal alreadyAwaitingQty = poLineDR.Quantity;
@@ -269,7 +269,7 @@ namespace Veldazo
 			sortOrder += 10;
 			decimal freightValue = (decimal) 0.0;
 			string contractRef = "";
-			string sortOutput = "";
+			string freightChargeNote = "";
 			if (poDR.PurchaseOrderDeliveryType == enumPurchaseOrderDeliveryType.Standard)
 			{
 				if (payableAccountDR.MinimumValueFreightFree == (decimal) 0.0)
@@ -279,7 +279,7 @@ namespace Veldazo
 				// not.
 				if (payableAccountDR.MinimumValueFreightFree <= poDR.TotalExcludingTaxAmount)
 					return;
-				sortOutput = " freight charge for order below "+payableAccountDR.MinimumValueFreightFree.ToString();
+				freightChargeNote = " freight charge for order below "+payableAccountDR.MinimumValueFreightFree.ToString();
 				freightValue = payableAccountDR.FreightValue;
 				contractRef = payableAccountDR.FreightContractReference;
 			}
@@ -289,7 +289,7 @@ namespace Veldazo
 				// charge, and is skipped when that charge is zero.
 				if (payableAccountDR.UrgentFreightValue == (decimal) 0.0)
 					return;
-				sortOutput = " freight charge "+poDR.PurchaseOrderDeliveryType.ToString();
+				freightChargeNote = " freight charge "+poDR.PurchaseOrderDeliveryType.ToString();
 				freightValue = payableAccountDR.UrgentFreightValue;
 				contractRef = payableAccountDR.UrgentFreightContractReference;
 			}
@@ -339,7 +339,7 @@ namespace Veldazo
 			freightSoLineDR.PricingReference="PA["+contractRef+"]";
 			freightSoLineDR.SalesQuoteSupplierPayableAccount = poDR.PayableAccount;
 			AccountDR payAccountDR = new AccountDR(poAccountDS); // from above
-			freightSoLineDR.InternalNotes=payAccountDR.Code+sortOutput;
+			freightSoLineDR.InternalNotes=payAccountDR.Code+freightChargeNote;
 			DataSet receiveAccountDS = accountService.GetAccountDataSet(soDR.ReceivableAccount);
 			taxDR = new TaxDR(receiveAccountDS.Tables["V7Tax"].Rows[0]);
 			freightSoLineDR.SetTax(taxDR);
@@ -381,10 +381,10 @@ namespace Veldazo
 				DataRow sRow = slineDT.Rows[i];
 				if (sRow.RowState != DataRowState.Deleted)
 				{
-					SalesOrderLineDR sLneDR = new SalesOrderLineDR(sRow);
-					if (sLneDR.Stock == stockManagerDR.FreightRecoveredStock && sLneDR.SalesQuoteSupplierPayableAccount == poDR.PayableAccount)
+					SalesOrderLineDR sLineDR = new SalesOrderLineDR(sRow);
+					if (sLineDR.Stock == stockManagerDR.FreightRecoveredStock && sLineDR.SalesQuoteSupplierPayableAccount == poDR.PayableAccount)
 					{
-						freightSoLineDR = sLneDR;
+						freightSoLineDR = sLineDR;
 						break;
 					}
 				}
@@ -410,7 +410,7 @@ namespace Veldazo
 		/// <param name="toOrderTable"></param>
 		private void AddLinesToExistingPurchaseOrders(DataTable toOrderTable)
 		{
-			List<int> listPOAccount = new List<int>();
+			List<int> listPurchaseOrderOid = new List<int>();
 			int count = toOrderTable.Rows.Count;
 			while (count > 0)
 			{
@@ -423,14 +423,14 @@ namespace Veldazo
 				if (purchaseOrderOid != 0)
 				{
 					AddLineToPurchaseOrder(salesOrderDR, passedPurchaseOrderLineDR, purchaseOrderOid);
-					if (!listPOAccount.Contains(purchaseOrderOid))
-						listPOAccount.Add(purchaseOrderOid);
+					if (!listPurchaseOrderOid.Contains(purchaseOrderOid))
+						listPurchaseOrderOid.Add(purchaseOrderOid);
 					toOrderTable.Rows.Remove(row);
 				}
 			}
 			// Freight is checked once per purchase order, after all lines are added, so the totals
 			// used for the free-freight threshold include every added line.
-			foreach(int purchaseOrderOid in listPOAccount)
+			foreach(int purchaseOrderOid in listPurchaseOrderOid)
 			{
 				// Fetched again because AddLineToPurchaseOrder saved its own copy; this copy holds
 				// the saved lines.
@@ -456,9 +456,9 @@ namespace Veldazo
 			}
 			// Each entry is a supplier account Oid, not a purchase order Oid, so one new purchase
 			// order is made per distinct supplier.
-			foreach(int purchaseOrderOid in listPOAccount)
+			foreach(int payableAccountOid in listPOAccount)
 			{
-				CreatePurchaseOrderForAccountAndEdit(purchaseOrderOid, branchOid, toOrderTable);
+				CreatePurchaseOrderForAccountAndEdit(payableAccountOid, branchOid, toOrderTable);
 			}
 		}
 

@@ -431,10 +431,10 @@ namespace Veldazo
 						{
 							DataRow purchaseOrderLineDR = purchaseOrderLineDT.NewRow();
 							purchaseOrderLineDT.Rows.Add(purchaseOrderLineDR);
-							PurchaseOrderLineDR purchaseOrderLineDS = new PurchaseOrderLineDR(purchaseOrderLineDR);
+							PurchaseOrderLineDR purchaseOrderLine = new PurchaseOrderLineDR(purchaseOrderLineDR);
 							DataSet stockDS = sService.GetStockDataSet(false, salesOrderLine.Stock, false, false, false, false, false, false, false, false);
 							StockDR stockDR = new StockDR(stockDS);
-							purchaseOrderLineDS.SupplierNotes = salesOrderLine.ClientNotes;
+							purchaseOrderLine.SupplierNotes = salesOrderLine.ClientNotes;
 							// get the preferred payable account
 							purchaseOrderLineDR["Reviewed"] = false;
 							purchaseOrderLineDR["SalesOrderLineOid"] = salesOrderLine.Oid;
@@ -454,9 +454,9 @@ namespace Veldazo
 							// as reviewed only if an override price was entered.
 							if (stockDR.IsMiscStock == true)
 							{
-								purchaseOrderLineDS.Price = salesOrderLine.SupplierOverridePrice;
-								purchaseOrderLineDS.DiscountPercent = salesOrderLine.SupplierOverrideDiscountPercent;
-								purchaseOrderLineDS.SupplierContractRef = salesOrderLine.SalesQuoteSupplierContractRef;
+								purchaseOrderLine.Price = salesOrderLine.SupplierOverridePrice;
+								purchaseOrderLine.DiscountPercent = salesOrderLine.SupplierOverrideDiscountPercent;
+								purchaseOrderLine.SupplierContractRef = salesOrderLine.SalesQuoteSupplierContractRef;
 								if (salesOrderLine.SupplierOverridePrice != 0)
 								{
 									purchaseOrderLineDR["Reviewed"] = true;
@@ -465,20 +465,20 @@ namespace Veldazo
 							// set the price
 							else if (salesOrderLine.SupplierOverridePrice != 0)
 							{
-								purchaseOrderLineDS.SupplierContractRef = salesOrderLine.SalesQuoteSupplierContractRef;
-                                purchaseOrderLineDS.Price = salesOrderLine.SupplierOverridePrice;
-								purchaseOrderLineDS.DiscountPercent = salesOrderLine.SupplierOverrideDiscountPercent;
-								purchaseOrderLineDS.Rebate = salesOrderLine.SupplierRebate;
+								purchaseOrderLine.SupplierContractRef = salesOrderLine.SalesQuoteSupplierContractRef;
+                                purchaseOrderLine.Price = salesOrderLine.SupplierOverridePrice;
+								purchaseOrderLine.DiscountPercent = salesOrderLine.SupplierOverrideDiscountPercent;
+								purchaseOrderLine.Rebate = salesOrderLine.SupplierRebate;
 								purchaseOrderLineDR["Reviewed"] = true;
 							}
 							else 
 							{
-                                purchaseOrderLineDS.SupplierContractRef = salesOrderLine.SalesQuoteSupplierContractRef;
+                                purchaseOrderLine.SupplierContractRef = salesOrderLine.SalesQuoteSupplierContractRef;
                                 // With no override price the proposal starts from the expected
                                 // best buy price, ignoring contracts, with no discount.
-                                purchaseOrderLineDS.Price = stockDR.GetExpectedBestBuyPriceExcludingContracts();
-								purchaseOrderLineDS.DiscountPercent = 0;
-								purchaseOrderLineDS.Rebate = salesOrderLine.SupplierRebate;
+                                purchaseOrderLine.Price = stockDR.GetExpectedBestBuyPriceExcludingContracts();
+								purchaseOrderLine.DiscountPercent = 0;
+								purchaseOrderLine.Rebate = salesOrderLine.SupplierRebate;
 								if (pmDR.AutoApproveBestContractForQuantity)
 								{
                                     DataSet validContractsDS = pService.GetDataSetOfValidContractsForStock(stockDR.Oid);
@@ -489,21 +489,21 @@ namespace Veldazo
 									{
 										branchOid = 0;
 									}
-                                    PayableContractDR contractDR = PayableContractDR.GetPayableContractBestStandardOrSpecificForStock(validContractsDS, stockDR, branchOid, qty, purchaseOrderLineDS.SupplierContractRef, dmDR);
+                                    PayableContractDR contractDR = PayableContractDR.GetPayableContractBestStandardOrSpecificForStock(validContractsDS, stockDR, branchOid, qty, purchaseOrderLine.SupplierContractRef, dmDR);
                                     // EXAMINE CONTRACTS
                                     if (contractDR != null)
                                     {
                                         payableAccountOid = contractDR.PayableAccount;
-                                        purchaseOrderLineDS.SupplierContractRef = contractDR.SupplierContractRef;
-                                        purchaseOrderLineDS.Price = contractDR.Price;
+                                        purchaseOrderLine.SupplierContractRef = contractDR.SupplierContractRef;
+                                        purchaseOrderLine.Price = contractDR.Price;
                                         // A contract with a zero price falls back to the stock's
                                         // selling price, so the proposed line is not priced at
                                         // nothing.
-                                        if (purchaseOrderLineDS.Price == 0)
+                                        if (purchaseOrderLine.Price == 0)
                                         {
-                                            purchaseOrderLineDS.Price = stockDR.SellingPrice;
+                                            purchaseOrderLine.Price = stockDR.SellingPrice;
                                         }
-                                        purchaseOrderLineDS.DiscountPercent = contractDR.DiscountPercent;
+                                        purchaseOrderLine.DiscountPercent = contractDR.DiscountPercent;
                                         purchaseOrderLineDR["ProposedMinimumOrderQuantity"] = contractDR.MinimumOrderQuantity;
                                         purchaseOrderLineDR["Reviewed"] = true;
                                     }
@@ -528,9 +528,9 @@ namespace Veldazo
 							{
 								purchaseOrderLineDR["ProposedSupplierAccountDescription"] = "";
 							}
-                            purchaseOrderLineDS.SetStock(stockDS, payableAccountOid);
-                            purchaseOrderLineDS.SetTax(taxDR);
-							purchaseOrderLineDS.Quantity = qty;
+                            purchaseOrderLine.SetStock(stockDS, payableAccountOid);
+                            purchaseOrderLine.SetTax(taxDR);
+							purchaseOrderLine.Quantity = qty;
 						}
 					}
 				}

@@ -445,13 +445,13 @@ namespace Veldazo
 
 				line.LineType = enumSalesQuoteLineType.Normal;
 
-				SalesQuoteLineEdit YesNoForm = new SalesQuoteLineEdit();
-				YesNoForm.DataSet = DataSet;
-				YesNoForm.DataRowPassed = lineRow;
-				YesNoForm.CancelHandler = new Callback(CancelAddCallbackSalesQuoteLine);
-				YesNoForm.AcceptHandler = new Callback(AcceptCallbackSalesQuoteLine);
-				YesNoForm.StartPosition = FormStartPosition.CenterScreen;
-				YesNoForm.ShowDialog();
+				SalesQuoteLineEdit lineEdit = new SalesQuoteLineEdit();
+				lineEdit.DataSet = DataSet;
+				lineEdit.DataRowPassed = lineRow;
+				lineEdit.CancelHandler = new Callback(CancelAddCallbackSalesQuoteLine);
+				lineEdit.AcceptHandler = new Callback(AcceptCallbackSalesQuoteLine);
+				lineEdit.StartPosition = FormStartPosition.CenterScreen;
+				lineEdit.ShowDialog();
 			}
 			catch (Exception exception)
 			{
@@ -465,17 +465,17 @@ namespace Veldazo
 			{
 				DataRow row = DataGridViewBase.GetHighlightedDataRowFromDataGridView(this.dataGridViewBase_Lines);
 
-				SalesQuoteLineEdit YesNoForm = new SalesQuoteLineEdit();
-				YesNoForm.DataSet = DataSet;
-				YesNoForm.DataRowPassed = row;
-				YesNoForm.AcceptHandler = new Callback(AcceptCallbackSalesQuoteLine);
-				YesNoForm.StartPosition = FormStartPosition.CenterScreen;
-				YesNoForm.ShowDialog();
+				SalesQuoteLineEdit lineEdit = new SalesQuoteLineEdit();
+				lineEdit.DataSet = DataSet;
+				lineEdit.DataRowPassed = row;
+				lineEdit.AcceptHandler = new Callback(AcceptCallbackSalesQuoteLine);
+				lineEdit.StartPosition = FormStartPosition.CenterScreen;
+				lineEdit.ShowDialog();
 
 				// When the editor asks for the next line, the grid moves down and this method
 				// calls itself again. Each further line adds one level of recursion until the user
 				// stops asking for the next line.
-				if (YesNoForm.EditNextRequested)
+				if (lineEdit.EditNextRequested)
 				{
 					dataGridViewBase_Lines.MoveNextRow();
 					this.HandleEditSalesQuoteLine();
@@ -560,13 +560,13 @@ namespace Veldazo
 				DataRow addRemRow = addRemTable.NewRow();
 				addRemTable.Rows.Add(addRemRow);
 
-				SalesQuoteFileAttachmentEdit YesNoForm = new SalesQuoteFileAttachmentEdit();
-				YesNoForm.DataRow = addRemRow;
-				YesNoForm.MdiParent = this.MdiParent;
+				SalesQuoteFileAttachmentEdit attachmentEdit = new SalesQuoteFileAttachmentEdit();
+				attachmentEdit.DataRow = addRemRow;
+				attachmentEdit.MdiParent = this.MdiParent;
 
-				YesNoForm.CancelHandler = new Callback(CancelAddCallbackFileAttachment);
-				YesNoForm.AcceptHandler = new Callback(AcceptCallbackFileAttachment);
-				YesNoForm.Show();
+				attachmentEdit.CancelHandler = new Callback(CancelAddCallbackFileAttachment);
+				attachmentEdit.AcceptHandler = new Callback(AcceptCallbackFileAttachment);
+				attachmentEdit.Show();
 			}
 			catch (Exception exception)
 			{
@@ -580,11 +580,11 @@ namespace Veldazo
 			{
 				DataRow dataRow = this.dataGridViewBase_FileAttachments.GetHighlightedDataRowFromDataGridView();
 
-				SalesQuoteFileAttachmentEdit YesNoForm = new SalesQuoteFileAttachmentEdit();
-				YesNoForm.DataRow = dataRow;
-				YesNoForm.MdiParent = this.MdiParent;
-				YesNoForm.AcceptHandler = new Callback(AcceptCallbackFileAttachment);
-				YesNoForm.Show();
+				SalesQuoteFileAttachmentEdit attachmentEdit = new SalesQuoteFileAttachmentEdit();
+				attachmentEdit.DataRow = dataRow;
+				attachmentEdit.MdiParent = this.MdiParent;
+				attachmentEdit.AcceptHandler = new Callback(AcceptCallbackFileAttachment);
+				attachmentEdit.Show();
 			}
 			catch (Exception exception)
 			{
@@ -850,9 +850,9 @@ namespace Veldazo
 
 				if (salesQuoteLineDR.SupplierPayableAccount == payableAccountOid)
 				{
-					DataRow purchaseOrderLineDR = purchaseOrderLineDT.NewRow();
-					purchaseOrderLineDT.Rows.Add(purchaseOrderLineDR);
-					PurchaseOrderLineDR purchaseOrderLine = new PurchaseOrderLineDR(purchaseOrderLineDR);
+					DataRow purchaseOrderLineRow = purchaseOrderLineDT.NewRow();
+					purchaseOrderLineDT.Rows.Add(purchaseOrderLineRow);
+					PurchaseOrderLineDR purchaseOrderLine = new PurchaseOrderLineDR(purchaseOrderLineRow);
 					purchaseOrderLine.SortOrder = salesQuoteLineDR.SortOrder;
 
 					purchaseOrderLine.Price = salesQuoteLineDR.SupplierOverridePrice;
@@ -1225,12 +1225,12 @@ namespace Veldazo
 				{
 					if (newQuoteLine.CostPriceMarginReport == 0 || (!newQuoteLine.PricingReference.StartsWith("RC[") && !newQuoteLine.PricingReference.StartsWith("CP[")))
 					{
-						SalesQuoteLineEdit YesNoForm = new SalesQuoteLineEdit();
-						YesNoForm.DataSet = DataSet;
-						YesNoForm.DataRowPassed = dataGridViewBase_Lines.GetHighlightedDataRowFromDataGridView();
-						YesNoForm.AcceptHandler = new Callback(LineHandleEditCompleteCallback);
-						YesNoForm.StartPosition = FormStartPosition.CenterScreen;
-						YesNoForm.ShowDialog();
+						SalesQuoteLineEdit lineEdit = new SalesQuoteLineEdit();
+						lineEdit.DataSet = DataSet;
+						lineEdit.DataRowPassed = dataGridViewBase_Lines.GetHighlightedDataRowFromDataGridView();
+						lineEdit.AcceptHandler = new Callback(LineHandleEditCompleteCallback);
+						lineEdit.StartPosition = FormStartPosition.CenterScreen;
+						lineEdit.ShowDialog();
 					}
 				}
 				this.SetTotals();

@@ -517,7 +517,7 @@ HAVING SUM(CASE WHEN SOL.NotYetSuppliedQuantity > 0 THEN 1 ELSE 0 END)> 0
 
                 DataTable = receDS.Tables[0];
 
-                decimal totalInclTax = 0;
+                decimal totalExcludingTax = 0;
                 // The status text columns are empty placeholders in the SQL and are filled here
                 // from the numeric codes. The total shown is the sum of Total over every row that
                 // has not been deleted, so a NULL total counts as whatever ObjectToDecimal returns
@@ -542,12 +542,12 @@ HAVING SUM(CASE WHEN SOL.NotYetSuppliedQuantity > 0 THEN 1 ELSE 0 END)> 0
                     }
                     if(rec.RowState != DataRowState.Deleted)
                     {
-                        totalInclTax += HelperObject.ObjectToDecimal(rec["Total"]);
+                        totalExcludingTax += HelperObject.ObjectToDecimal(rec["Total"]);
                     }
                 }
 
                 dataGridView1.DataSource = DataTable;
-                moneyEdit_TotalExcludingTax.DecimalValue = totalInclTax;
+                moneyEdit_TotalExcludingTax.DecimalValue = totalExcludingTax;
                 DisplayProgress("Count: " + dataGridView1.Rows.Count.ToString());
                 if (dataGridView1.Rows.Count > 0)
                 {
