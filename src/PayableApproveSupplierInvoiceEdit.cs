@@ -1419,11 +1419,11 @@ namespace Veldazo
                         {
                             clonedPayableInvoiceLineDT.ImportRow(row);
                         }
-                        decimal variance = 0;
+                        decimal linesIncludingTaxTotal = 0;
                         foreach (System.Data.DataRow payableInvoiceLineRow in clonedPayableInvoiceLineDT.Rows)
                         {
                             PayableInvoiceLineDR payableInvoiceLineDR = new PayableInvoiceLineDR(payableInvoiceLineRow);
-                            variance += payableInvoiceLineDR.IncludingTaxAmount;
+                            linesIncludingTaxTotal += payableInvoiceLineDR.IncludingTaxAmount;
                         }
 
                         PayableInvoiceDR loopPayableInvoiceDR = new PayableInvoiceDR(clonedDataSet);

@@ -40,7 +40,7 @@ namespace Veldazo
         /// </summary>
         private void redisplayTotals()
         {
-            decimal totalExcludingTax = 0;
+            decimal totalIncludingTax = 0;
             
             // Deleted rows are skipped because their field values can no longer be read in the
             // current version. This is the same sum as in HandleAccept, so the variance shown
@@ -50,13 +50,13 @@ namespace Veldazo
                 if (lineRow.RowState != DataRowState.Deleted)
                 {
                     PayableInvoiceLineDR payableInvoiceLineDataRow = new PayableInvoiceLineDR(lineRow);
-                    totalExcludingTax += payableInvoiceLineDataRow.IncludingTaxAmount;
+                    totalIncludingTax += payableInvoiceLineDataRow.IncludingTaxAmount;
                 }
             }
             
             // Positive means the entered total exceeds the lines. With no lines, the variance
             // equals the entered total.
-            moneyEdit_Variance.Value = moneyEdit_IncludingTaxAmount.DecimalValue - totalExcludingTax;
+            moneyEdit_Variance.Value = moneyEdit_IncludingTaxAmount.DecimalValue - totalIncludingTax;
         }
 
         /// <summary>
@@ -186,9 +186,9 @@ namespace Veldazo
         {
             if (this.payableInvoiceDS.Tables["PayableInvoiceLine"].Rows.Count > 0)
             {
-                DialogResult dialogeResult = MessageBox.Show("Changes have been made to the Invoice \r\n\r\nSave Invoice?", "WARNING : Changes not saved", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                DialogResult dialogResult = MessageBox.Show("Changes have been made to the Invoice \r\n\r\nSave Invoice?", "WARNING : Changes not saved", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 
-                if (dialogeResult == DialogResult.Yes)
+                if (dialogResult == DialogResult.Yes)
                 {
                     if (this.HandleAccept())
                     {
@@ -199,11 +199,11 @@ namespace Veldazo
                         return false;
                     }
                 }
-                else if (dialogeResult == DialogResult.Cancel)
+                else if (dialogResult == DialogResult.Cancel)
                 {
                     return false;
                 }
-                else if (dialogeResult == DialogResult.No)
+                else if (dialogResult == DialogResult.No)
                 {
                     return true;
                 }

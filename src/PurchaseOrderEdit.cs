@@ -509,13 +509,13 @@ namespace Veldazo
                     DateTime thisMonth = HelperDate.GetMonthEndDate(DateTime.Today);
                     //Turn these into end of month dates
                     DateTime lastMonth = HelperDate.GetPriorDate(thisMonth, enumFrequency.OneMonth);
-                    DateTime eleventhMonth = HelperDate.GetPriorDate(thisMonth, enumFrequency.SixMonths);
+                    DateTime sixMonthsBefore = HelperDate.GetPriorDate(thisMonth, enumFrequency.SixMonths);
                     string query = "SELECT GLMonthEndDate, SoldQuantity  ";
                     query += " FROM StockBranchMonth ";
                     query += " WHERE StockBranch = " + stockBranchDR.Oid;
                     // The date comes from HelperDate.SqlSafe. The StockBranch Oid is an int taken
                     // from a loaded row. Only these two values are concatenated into the SQL text.
-                    query += " AND GLMonthEndDate >= " + HelperDate.SqlSafe(eleventhMonth);
+                    query += " AND GLMonthEndDate >= " + HelperDate.SqlSafe(sixMonthsBefore);
                     DataSet monthDS = cService.GetDataSetFromSql(query);
                     DataTable monthDT = monthDS.Tables[0];
 
@@ -1049,9 +1049,9 @@ namespace Veldazo
           TaxDR taxDR = new TaxDR(taxDataSet);
 
           // Now add this line to the purchase order
-          DataTable purchaseOrderDT = DataSet.Tables["PurchaseOrderLine"];
+          DataTable purchaseOrderLineDT = DataSet.Tables["PurchaseOrderLine"];
           POLineDR.SetTax(taxDR);
-          purchaseOrderDT.Rows.Add(drPurchaseOrderLine);
+          purchaseOrderLineDT.Rows.Add(drPurchaseOrderLine);
 
           PurchaseOrderLineEdit f = new PurchaseOrderLineEdit();
           f.DataRowPassed = drPurchaseOrderLine;
@@ -1867,12 +1867,12 @@ namespace Veldazo
           redisplayPurchaseOrderTotals();
           decimal supplierInvoiceAmount = moneyEdit_SupplierInvoiceAmount.DecimalValue;
           PurchaseOrderDR purchaseOrderDR = new PurchaseOrderDR(DataSet);
-          decimal excludingAndIncludingTotalsAmount = moneyEdit_IncludingTotal.DecimalValue;
+          decimal includingTotalAmount = moneyEdit_IncludingTotal.DecimalValue;
           // The variance is the supplier's total minus the including-tax total shown on this form.
           // For example, an invoice of 110.02 against a form total of 110.00 gives 0.02; with a
           // permitted amount of 0.05 this passes. An invoice of 109.90 gives -0.10, which fails on
           // the lower bound.
-          decimal roundingVarianceAmount = supplierInvoiceAmount - excludingAndIncludingTotalsAmount;
+          decimal roundingVarianceAmount = supplierInvoiceAmount - includingTotalAmount;
           decimal permittedRoundingVarianceAmount = payableManagerDR.PermittedRoundingVarianceAmount;
           // Rounding must be within the permitted variance either way
           if (roundingVarianceAmount > permittedRoundingVarianceAmount || roundingVarianceAmount < -permittedRoundingVarianceAmount)
@@ -2036,19 +2036,18 @@ namespace Veldazo
       /// <returns>The purchase order csv lines</returns>
       private string ExportPurchaseOrderToCSV()
       {
-        // The Oid from the order row is what is passed to the service, despite the local
-        // variable's name.
+        // The Oid from the order row is what is passed to the service.
         PayableService pService = ClientApplicationManager.Instance.Factory.GetPayableService();
-        int purchaseOrderNo = HelperObject.ObjectToInt(DataSet.Tables["PurchaseOrder"].Rows[0]["Oid"]);
-        return pService.GetPurchaseOrderAsCSV(purchaseOrderNo);
+        int purchaseOrderOid = HelperObject.ObjectToInt(DataSet.Tables["PurchaseOrder"].Rows[0]["Oid"]);
+        return pService.GetPurchaseOrderAsCSV(purchaseOrderOid);
       }
 
       private void button_EditSalesOrder_Click(object sender, EventArgs e)
       {
         // The SalesOrder column holds the sales order Oid. When it is 0, the internal notes are
         // tried instead.
-        int receivableAccountOid = HelperObject.ObjectToInt(DataSet.Tables["PurchaseOrder"].Rows[0]["SalesOrder"]);
-        if (receivableAccountOid == 0)
+        int salesOrderOid = HelperObject.ObjectToInt(DataSet.Tables["PurchaseOrder"].Rows[0]["SalesOrder"]);
+        if (salesOrderOid == 0)
         {
           // Try to find it from the internal notes
           string internalNotes = HelperObject.ObjectToString(DataSet.Tables["PurchaseOrder"].Rows[0]["InternalNotes"]);
@@ -2081,7 +2080,7 @@ namespace Veldazo
             return;
           if (ds.Tables[0].Rows.Count != 1)
             return;
-          receivableAccountOid = HelperObject.ObjectToInt(ds.Tables[0].Rows[0]["Oid"]);
+          salesOrderOid = HelperObject.ObjectToInt(ds.Tables[0].Rows[0]["Oid"]);
           // A sales order locked by another user is not opened. The status strip names the user
           // holding the lock.
           if (HelperObject.ObjectToInt(ds.Tables[0].Rows[0]["EditLockByUser"]) != 0)
@@ -2089,11 +2088,11 @@ namespace Veldazo
             StatusStripText = "Sales Order is currently being edited by " + HelperObject.ObjectToString(ds.Tables[0].Rows[0]["Description"]);
             return;
           }
-          receivableAccountOid = HelperObject.ObjectToInt(ds.Tables[0].Rows[0]["Oid"]);
+          salesOrderOid = HelperObject.ObjectToInt(ds.Tables[0].Rows[0]["Oid"]);
         }
 
         ReceivableService service = ClientApplicationManager.Instance.Factory.GetReceivableService();
-        DataSet salesOrderDS = service.GetSalesOrderDataSet(false, receivableAccountOid);
+        DataSet salesOrderDS = service.GetSalesOrderDataSet(false, salesOrderOid);
         // The transport sales order form is used only when the transport system is active.
         // Otherwise the standard sales order form opens.
         if (!ClientApplicationManager.Instance.IsTransportSystemActive)

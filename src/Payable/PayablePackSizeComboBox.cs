@@ -42,8 +42,8 @@ namespace Veldazo.Payable
                     if (!string.IsNullOrEmpty(payableStockDR.SupplierPackSizeOptions))
                     {
                         // Options are space separated; each pack size is listed once.
-                        string[] wordsFromCSV = payableStockDR.SupplierPackSizeOptions.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                        foreach (string word in wordsFromCSV)
+                        string[] packSizes = payableStockDR.SupplierPackSizeOptions.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                        foreach (string word in packSizes)
                             if (!this.Items.Contains(word))
                                 this.Items.Add(word);
                     }
