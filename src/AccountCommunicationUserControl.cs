@@ -330,9 +330,9 @@ namespace Veldazo
 			{
 				CommonService commonService  = ClientApplicationManager.Instance.Factory.GetCommonService();
 
-				DataRow selectedTransactionDataRow= dataGridViewBase_FollowUps.GetHighlightedDataRowFromDataGridView();
+				DataRow selectedFollowUpDataRow= dataGridViewBase_FollowUps.GetHighlightedDataRowFromDataGridView();
 
-				FollowUpDR followUpDR= new FollowUpDR(selectedTransactionDataRow);
+				FollowUpDR followUpDR= new FollowUpDR(selectedFollowUpDataRow);
 				// The edit window gets a fresh copy of the follow-up from the server rather than
 				// the grid row. The grid is then updated through AcceptCallbackFollowUpLine.
 				DataSet dataSet = commonService.GetFollowUpDataSet(followUpDR.Oid);
@@ -361,9 +361,9 @@ namespace Veldazo
 			{
 				CommonService commonService = ClientApplicationManager.Instance.Factory.GetCommonService();
 
-				DataRow selectedTransactionDataRow= dataGridViewBase_FollowUps.GetHighlightedDataRowFromDataGridView();
+				DataRow selectedFollowUpDataRow= dataGridViewBase_FollowUps.GetHighlightedDataRowFromDataGridView();
 
-				FollowUpDR followUpDR= new FollowUpDR(selectedTransactionDataRow);
+				FollowUpDR followUpDR= new FollowUpDR(selectedFollowUpDataRow);
 
 				// The grid row is removed only after the server reports a successful delete. On
 				// false, the row stays and no message is shown. Delete() on a row of an unchanged
@@ -372,7 +372,7 @@ namespace Veldazo
 
 				if (success)
 				{
-					selectedTransactionDataRow.Delete();
+					selectedFollowUpDataRow.Delete();
 				}
 			}
 			catch (Exception ex)

@@ -409,10 +409,10 @@ namespace Veldazo
 					decimal priceNet = receivableInvoiceLineDR.Price;
 					decimal discountPercent=receivableInvoiceLineDR.DiscountPercent;
 					string itemDescription = receivableInvoiceLineDR.Description;
-					decimal costPricemMarginReportW = 0;
+					decimal costPriceMarginReport = 0;
 					string pricingReference = upperCaseEdit_OtherDatabaseReceivableAccountForUs.Text;
 					string pricingReferenceOverrideSalesGeneralLedgerAccount="";
-					int overrideSalesGeneralLedeesourcAccount = HelperObject.ObjectToInt(receivableInvoiceLineDataRow["StockControl"]);
+					int stockControl = HelperObject.ObjectToInt(receivableInvoiceLineDataRow["StockControl"]);
 					// The other company's stock code is looked up in our database.
 					stockDataSetW = sService.GetStockDataSet(HelperObject.ObjectToString(receivableInvoiceLineDataRow["StockCode"]));	// get for now at least - I know it has no discount
 					StockDR stockDR = new StockDR(stockDataSetW);	
@@ -423,7 +423,7 @@ namespace Veldazo
 						rService.ReceivableAccountFindDiscountRateAndPrice(salesOrderDR.ReceivableAccount,DateTime.Today,stockDR.Oid,1,out priceNet,out discountPercent,out pricingReference,out pricingReferenceOverrideSalesGeneralLedgerAccount);
 					}
 					// Cost for margin reporting is what the other company charged us per unit.
-					costPricemMarginReportW = receivableInvoiceLineDR.DiscountedPrice;	// Pontentially an error here for not nett priced
+					costPriceMarginReport = receivableInvoiceLineDR.DiscountedPrice;	// Pontentially an error here for not nett priced
 					DataRow soLineDataRow = dataSet.Tables["SalesOrderLine"].NewRow();
 					dataSet.Tables["SalesOrderLine"].Rows.Add(soLineDataRow);
 					SalesOrderLineDR soLineDR = new SalesOrderLineDR(soLineDataRow);
@@ -449,7 +449,7 @@ namespace Veldazo
 					soLineDR.SuppliedQuantity=0;
 					soLineDR.NotYetSuppliedQuantity=0;
 					soLineDR.Price=priceNet;
-					soLineDR.CostPriceMarginReport=costPricemMarginReportW;	// Pontentially an error here for not nett priced
+					soLineDR.CostPriceMarginReport=costPriceMarginReport;	// Pontentially an error here for not nett priced
 					if(!stockDR.IsMiscStock)
 					{
 						soLineDR.DiscountPercent=discountPercent;

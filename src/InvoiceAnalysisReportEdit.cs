@@ -21,8 +21,8 @@ namespace Veldazo
             // the designer without a live client application or server.
             if (!this.DesignMode)
             {
-                ReceivableService ls = ClientApplicationManager.Instance.Factory.GetReceivableService();
-                ReceivableManagerDR dr = ls.GetReceivableManagerDR();
+                ReceivableService receivableService = ClientApplicationManager.Instance.Factory.GetReceivableService();
+                ReceivableManagerDR dr = receivableService.GetReceivableManagerDR();
                 // The role check runs in the constructor, before any filter is shown; whatever it
                 // does on failure happens before the form is usable.
                 ClientApplicationManager.Instance.CheckUserContainsSecurityRole(dr.InvoiceAnalysisReportSecurityRole);

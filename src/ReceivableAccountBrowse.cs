@@ -255,9 +255,9 @@ public class ReceivableAccountBrowse : BaseBrowseForm
 		}
 		Cursor = System.Windows.Forms.Cursors.Default;
 
-		var bm3 = ClientApplicationManager.Instance.Factory.GetReceivableService();
-		var rmbm = bm3.GetReceivableManagerDR();
-		if ( ! ClientApplicationManager.Instance.DoesUserContainSecurityRole(rmbm.ViewAccountBalanceInSummarySecurityRole) && dataGridViewBase1.Columns.Contains("ColumnBalance") )
+		var receivableService = ClientApplicationManager.Instance.Factory.GetReceivableService();
+		var receivableManagerDR = receivableService.GetReceivableManagerDR();
+		if ( ! ClientApplicationManager.Instance.DoesUserContainSecurityRole(receivableManagerDR.ViewAccountBalanceInSummarySecurityRole) && dataGridViewBase1.Columns.Contains("ColumnBalance") )
 			dataGridViewBase1.Columns.Remove(ColumnBalance);
 	}
 	public override bool HandleAccept()

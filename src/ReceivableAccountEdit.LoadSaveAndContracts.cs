@@ -384,13 +384,13 @@ namespace Veldazo
 
             CommonService cService = ClientApplicationManager.Instance.Factory.GetCommonService();
 
-            string pcgSql = getReceivableContractBaseSql();
+            string sql = getReceivableContractBaseSql();
 
-            pcgSql += " WHERE ReceivableContract.OID is not null and ReceivableContract.ReceivableAccount = " + participantDR.Oid;
+            sql += " WHERE ReceivableContract.OID is not null and ReceivableContract.ReceivableAccount = " + participantDR.Oid;
 
-            pcgSql += " ORDER BY DiscountGroup.Code, StockCategory.Code, StockGroup.Code, Stock.Code";
+            sql += " ORDER BY DiscountGroup.Code, StockCategory.Code, StockGroup.Code, Stock.Code";
 
-            DataSet contractDataSet = cService.GetDataSetFromSql(pcgSql);
+            DataSet contractDataSet = cService.GetDataSetFromSql(sql);
             DataTable contractTable = setReceivableContractNonDBfield(contractDataSet);
             this.dataGridViewBase_ReceivableContracts.DataSource = contractTable;
         }
@@ -411,12 +411,12 @@ namespace Veldazo
         {
             try
             {
-                DataSet recievableContractDataSet = new DataSet();
+                DataSet receivableContractDataSet = new DataSet();
                 DataTable table = new DataTable();
                 VeldazoDR.AddColumnsToTable(table, ReceivableContractDR.DBColumnDefinitions);
                 table.TableName = "ReceivableContract";
                 table.Rows.Add(table.NewRow());
-                recievableContractDataSet.Tables.Add(table);
+                receivableContractDataSet.Tables.Add(table);
 
                 ReceivableContractGroupDR cgDR = new ReceivableContractGroupDR(this.DataSet.Tables[0].Rows[0]);
                 ReceivableContractDR rcDR = new ReceivableContractDR(table.Rows[0]);
@@ -425,7 +425,7 @@ namespace Veldazo
                 rcDR.ReceivableAccount = accountDR.Oid;
 
                 ReceivableContractEdit editForm = new ReceivableContractEdit();
-                editForm.DataSet = recievableContractDataSet;
+                editForm.DataSet = receivableContractDataSet;
                 editForm.MdiParent = this.MdiParent;
                 editForm.AcceptHandler = new Callback(ReceivableContractAddCallback);
                 editForm.Show();
@@ -519,9 +519,9 @@ namespace Veldazo
                     ) //It can be empty when the update has not modified anything.
                 {
                     int rcOid = (int)rcDataSet.Tables[0].Rows[0]["Oid"];
-                    DataTable pgcSource = dataGridViewBase_ReceivableContracts.DataSource as DataTable;
+                    DataTable contractTable = dataGridViewBase_ReceivableContracts.DataSource as DataTable;
 
-                    foreach (DataRow row in pgcSource.Rows)
+                    foreach (DataRow row in contractTable.Rows)
                     {
                         ReceivableContractDR cDR = new ReceivableContractDR(row);
                         if (cDR.Oid == rcOid)

@@ -249,12 +249,12 @@ namespace Veldazo
 			// reference or your reference.
 			if (upperCaseEdit_Reference.Text != "" && upperCaseEdit_Reference.Text != null)
 			{
-			    string localString = upperCaseEdit_Reference.Text;
+			    string reference = upperCaseEdit_Reference.Text;
 				whereCriteria = whereCriteria +
-					" AND ( AccountTransaction.OurReference like '" + HelperString.SqlSafe(localString) + "%' ";
+					" AND ( AccountTransaction.OurReference like '" + HelperString.SqlSafe(reference) + "%' ";
 
 				whereCriteria = whereCriteria +
-					" OR  AccountTransaction.YourReference like '" + HelperString.SqlSafe(localString) + "%' ) ";
+					" OR  AccountTransaction.YourReference like '" + HelperString.SqlSafe(reference) + "%' ) ";
 
 				buildAndLookForData = true;
 			}

@@ -75,8 +75,8 @@ public class ReceivableOverdueManagementBrowse : Veldazo.BaseBrowseForm
         if (!DesignMode)
         {
             //check this user has permission to access the screen
-            ReceivableService oCommonService = ClientApplicationManager.Instance.Factory.GetReceivableService();
-            ReceivableManagerDR oDR = oCommonService.GetReceivableManagerDR();
+            ReceivableService receivableService = ClientApplicationManager.Instance.Factory.GetReceivableService();
+            ReceivableManagerDR oDR = receivableService.GetReceivableManagerDR();
             ClientApplicationManager.Instance.CheckUserContainsSecurityRole(oDR.OverdueManagementSecurityRole);
         }
     }
@@ -137,7 +137,7 @@ public class ReceivableOverdueManagementBrowse : Veldazo.BaseBrowseForm
         this.Cursor = Cursors.WaitCursor;
 
         DataTable = null;
-        bool searchAtLeastOnOptionHasBeed = false;
+        bool atLeastOneSearchOptionSet = false;
         // Only accounts with a positive balance are listed. This base condition alone does not
         // count as a search option, so with no other filter set no query runs and the grid is
         // cleared.
@@ -145,56 +145,56 @@ public class ReceivableOverdueManagementBrowse : Veldazo.BaseBrowseForm
 
         if (staffLookup1.IntValue != 0)
         {
-            searchAtLeastOnOptionHasBeed = true;
+            atLeastOneSearchOptionSet = true;
             where = where + " AND ( Entity.Staff = " + staffLookup1.IntValue + " OR Account.OverdueCreditStaff = " + staffLookup1.IntValue + " ) ";
         }
 
         if (branchLookUp1.IntValue != 0)
         {
-            searchAtLeastOnOptionHasBeed = true;
+            atLeastOneSearchOptionSet = true;
             where = where + " AND  Account.Branch = " + branchLookUp1.IntValue;
         }
 
-        enumAccountOverdueSelection myCombo = (enumAccountOverdueSelection)baseCombo_OverdueSelection.SelectedValue;
-        if (myCombo != enumAccountOverdueSelection.None)
+        enumAccountOverdueSelection overdueSelection = (enumAccountOverdueSelection)baseCombo_OverdueSelection.SelectedValue;
+        if (overdueSelection != enumAccountOverdueSelection.None)
         {
 
             // Each overdue option tests the sum of the buckets, so a negative bucket can cancel a
             // positive one. For example, Month4 = 50 with Month5 = -50 and Month6, Unallocated = 0
             // fails the 60-day test.
-            if (myCombo == enumAccountOverdueSelection.AllOverduePeriods)
+            if (overdueSelection == enumAccountOverdueSelection.AllOverduePeriods)
             {
-                searchAtLeastOnOptionHasBeed = true;
+                atLeastOneSearchOptionSet = true;
                 where = where + " AND (Account.Month2 + Account.Month3 + Account.Month4 + Account.Month5 + Account.Month6 + Account.Unallocated ) > 0 ";
             }
 
-            if (myCombo == enumAccountOverdueSelection.OverdueAmountWorseThan90Days)
+            if (overdueSelection == enumAccountOverdueSelection.OverdueAmountWorseThan90Days)
             {
-                searchAtLeastOnOptionHasBeed = true;
+                atLeastOneSearchOptionSet = true;
                 where = where + " AND (Account.Month5 + Account.Month6 + Account.Unallocated ) > 0 ";
             }
 
             // This matches accounts whose oldest positive debt is in Month2. Month2 = 100 with
             // every older bucket 0 matches here but not OverdueAmountWorseThan30Days, which starts
             // at Month3.
-            if (myCombo == enumAccountOverdueSelection.Only30Days)
+            if (overdueSelection == enumAccountOverdueSelection.Only30Days)
             {
-                searchAtLeastOnOptionHasBeed = true;
+                atLeastOneSearchOptionSet = true;
                 where = where + " AND Account.Month2 > 0 AND (Account.Month3 + Account.Month4 + Account.Month5 + Account.Month6 + Account.Unallocated ) <= 0 ";
             }
 
             // This starts at Month4, one bucket later than the 30-day option and one earlier than
             // the 90-day option. Month4 = 50 with the rest 0 matches the 30- and 60-day options
             // but not the 90-day one.
-            if (myCombo == enumAccountOverdueSelection.OverdueAmountWorseThan60Days)
+            if (overdueSelection == enumAccountOverdueSelection.OverdueAmountWorseThan60Days)
             {
-                searchAtLeastOnOptionHasBeed = true;
+                atLeastOneSearchOptionSet = true;
                 where = where + " AND (Account.Month4 + Account.Month5 + Account.Month6 + Account.Unallocated ) > 0 ";
             }
 
-            if (myCombo == enumAccountOverdueSelection.OverdueAmountWorseThan30Days)
+            if (overdueSelection == enumAccountOverdueSelection.OverdueAmountWorseThan30Days)
             {
-                searchAtLeastOnOptionHasBeed = true;
+                atLeastOneSearchOptionSet = true;
                 where = where + " AND ( Account.Month3 + Account.Month4 + Account.Month5 + Account.Month6 + Account.Unallocated ) > 0 ";
             }
 
@@ -204,13 +204,13 @@ public class ReceivableOverdueManagementBrowse : Veldazo.BaseBrowseForm
         // each other and no rows come back.
         if (switchEdit_ManagedAccount.CheckState == CheckState.Checked)
         {
-            searchAtLeastOnOptionHasBeed = true;
+            atLeastOneSearchOptionSet = true;
             where = where + " AND ( OverdueNextActionDate is not null)";
         }
 
         if (switchEdit_NotManagedAccounts.CheckState == CheckState.Checked)
         {
-            searchAtLeastOnOptionHasBeed = true;
+            atLeastOneSearchOptionSet = true;
             where = where + " AND (OverdueNextActionDate is null )";
         }
 
@@ -218,7 +218,7 @@ public class ReceivableOverdueManagementBrowse : Veldazo.BaseBrowseForm
         // left out.
         if (switchEdit_ExceedCreditLimit.CheckState == CheckState.Checked)
         {
-            searchAtLeastOnOptionHasBeed = true;
+            atLeastOneSearchOptionSet = true;
             where = where + " AND (Account.Balance > Account.CreditLimit and Account.CreditLimit > 0) ";
         }
 
@@ -226,11 +226,11 @@ public class ReceivableOverdueManagementBrowse : Veldazo.BaseBrowseForm
         // next action date are excluded, because a null never compares as less than or equal.
         if (dateEdit1.DateTimeValue != DateTime.MinValue)
         {
-            searchAtLeastOnOptionHasBeed = true;
+            atLeastOneSearchOptionSet = true;
             where = where + " AND (OverdueNextActionDate <= " + HelperDate.SqlSafe(dateEdit1.DateTimeValue) + " )";
         }
 
-        if (searchAtLeastOnOptionHasBeed)
+        if (atLeastOneSearchOptionSet)
         {
             string sqlSelect = GetBaseSelectSql(0);
             sqlSelect = sqlSelect + where;
