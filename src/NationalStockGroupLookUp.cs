@@ -48,13 +48,13 @@ namespace Veldazo
 
         public override void HandleLeaveWhenTextChanged()
         {
-            string founditText=this.textEditCode.Text; 
+            string foundText=this.textEditCode.Text; 
             // Only a single-word entry is tried as an exact code match; several words go to the
             // browse window as keywords.
-            if( !string.IsNullOrEmpty(founditText)&&HelperString.FieldCount(founditText,' ')==1)
+            if( !string.IsNullOrEmpty(foundText)&&HelperString.FieldCount(foundText,' ')==1)
             {
-                founditText = HelperString.SqlSafe(founditText);
-                CommonService commmonService = ClientApplicationManager.Instance.NationalStockFactory.GetCommonService();
+                foundText = HelperString.SqlSafe(foundText);
+                CommonService commonService = ClientApplicationManager.Instance.NationalStockFactory.GetCommonService();
                 if (this.NationalStockCategoryLookUp != null)
 			    {
                     string query;
@@ -67,8 +67,8 @@ namespace Veldazo
                     {
                         query = "SELECT Oid FROM [NationalStockGroup] WHERE ";
                         query += " NationalStockCategory=" + idCategory;
-                        query += " AND Code = '" + founditText + "'";
-                        DataTable table = commmonService.GetDataTableFromSql(query);
+                        query += " AND Code = '" + foundText + "'";
+                        DataTable table = commonService.GetDataTableFromSql(query);
                         // Zero or several matching rows fall through to the browse window rather
                         // than guessing a group.
                         if (table.Rows.Count == 1)

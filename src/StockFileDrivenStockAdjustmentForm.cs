@@ -299,7 +299,7 @@ namespace Veldazo
 
                     // Now create the stock adjust
 
-                    decimal newQuanity = 0;
+                    decimal newQuantity = 0;
                     bool isNewStockQuantity = false;
                     if (columnNewStockQuantity != -1)
                     {
@@ -315,7 +315,7 @@ namespace Veldazo
                             // A negative or unparsable quantity skips the whole row, even if the
                             // cost cell on the same row is valid. For example, "-1" with a cost of
                             // "2.50" records nothing.
-                            if (!decimal.TryParse(row[columnNewStockQuantity].ToString(), out newQuanity) || newQuanity < 0)
+                            if (!decimal.TryParse(row[columnNewStockQuantity].ToString(), out newQuantity) || newQuantity < 0)
                             {
                                 this.baseListBox1.DisplayProgressInListBox("Line " + lineNumber + ": Stock Code " + stockCode + " Quantity must be 0 or a positive decimal ");
                                 continue; // ignore this not valid value
@@ -323,7 +323,7 @@ namespace Veldazo
                             isNewStockQuantity = true;
                             // The stored value is taken from HelperObject.ObjectToDecimal, not
                             // from the TryParse result.
-                            newQuanity = HelperObject.ObjectToDecimal(row[columnNewStockQuantity]);
+                            newQuantity = HelperObject.ObjectToDecimal(row[columnNewStockQuantity]);
                         }
                     }
 
@@ -367,7 +367,7 @@ namespace Veldazo
                                                         branchOid,                  // Branch
                                                         System.DateTime.Today,      // Date
                                                         newAverageCost,             // AverageCost
-                                                        newQuanity,                 // Quantity
+                                                        newQuantity,                 // Quantity
                                                         isNewAverageCost,
                                                         isNewStockQuantity);
                 }
@@ -417,17 +417,17 @@ namespace Veldazo
                 this.baseListBox1.DisplayProgressInListBox("Import Started");
                 Cursor = Cursors.WaitCursor;
 
-                string stockBranchBinLocationFile = this.edtFileName.Text;
-                if (String.IsNullOrEmpty(stockBranchBinLocationFile))
+                string stockAdjustmentFile = this.edtFileName.Text;
+                if (String.IsNullOrEmpty(stockAdjustmentFile))
                 {
                     throw new Exception("Must choose an Import Bin Location .csv File");
                 }
                 // The path is checked on the client machine before any parsing starts.
-                if (!File.Exists(stockBranchBinLocationFile))
+                if (!File.Exists(stockAdjustmentFile))
                 {
-                    throw new Exception(stockBranchBinLocationFile + " Must Be Present on Client");
+                    throw new Exception(stockAdjustmentFile + " Must Be Present on Client");
                 }
-                this.ImportStockAdjustmentFile(stockBranchBinLocationFile);
+                this.ImportStockAdjustmentFile(stockAdjustmentFile);
                 this.baseListBox1.DisplayProgressInListBox("Import Finished");
             }
             catch (Exception Ex)

@@ -585,8 +585,8 @@ namespace Veldazo {
 			//
 			if( false == this.DesignMode )
 			{
-				Veldazo.StockService PClientProxyObject = ClientApplicationManager.Instance.Factory.GetStockService();
-				Veldazo.StockManagerDR theManagerDR = PClientProxyObject.GetStockManagerDR();
+				Veldazo.StockService stockService = ClientApplicationManager.Instance.Factory.GetStockService();
+				Veldazo.StockManagerDR theManagerDR = stockService.GetStockManagerDR();
 				// Checked on construction, before the form is shown, so a user without the report
 				// role never gets to run the report.
 				ClientApplicationManager.Instance.CheckUserContainsSecurityRole( theManagerDR.ReportSecurityRole );

@@ -518,7 +518,7 @@ namespace Veldazo
 				}
 
 				// remove unused Discount groups
-				this.RemoveUnusedDiscounrGroups(progress, nationalSupplierOid);
+				this.RemoveUnusedDiscountGroups(progress, nationalSupplierOid);
 			}
 			catch (Exception ex)
 			{	
@@ -526,7 +526,7 @@ namespace Veldazo
 			}
 		}
 
-		private void RemoveUnusedDiscounrGroups(ProgressDelegate progress, int nationalSupplierOid)
+		private void RemoveUnusedDiscountGroups(ProgressDelegate progress, int nationalSupplierOid)
 		{
 			CommonService commonService = ClientApplicationManager.Instance.Factory.GetCommonService();
 			StockService stockService = ClientApplicationManager.Instance.Factory.GetStockService();
@@ -626,16 +626,16 @@ where
 			progress.Invoke("Updating Discount Group Descriptions - NPF Supplier [" + supplier.Name + "] - Started");
 
 			sqlNational = "SELECT * from NationalStockDiscountGroup WHERE Code like '" + HelperString.SqlSafe(supplier.StockCodeSuffix) + "-%'";
-			DataTable nationalStockGroupDT = nationalStockCommonService.GetDataTableFromSql(sqlNational);
-			foreach (DataRow drNationalStockGroup in nationalStockGroupDT.Rows)
+			DataTable nationalStockDiscountGroupDT = nationalStockCommonService.GetDataTableFromSql(sqlNational);
+			foreach (DataRow drNationalStockDiscountGroup in nationalStockDiscountGroupDT.Rows)
 			{
-				NationalStockDiscountGroupDR nationalStockDiscountGroup = new NationalStockDiscountGroupDR(drNationalStockGroup);
+				NationalStockDiscountGroupDR nationalStockDiscountGroup = new NationalStockDiscountGroupDR(drNationalStockDiscountGroup);
 
 				sqlNational = "SELECT OID from DiscountGroup WHERE Code = '" + HelperString.SqlSafe(nationalStockDiscountGroup.Code) + "'";
-				DataTable sqlSG = commonService.GetDataTableFromSql(sqlNational);
-				if (sqlSG.Rows.Count > 0)
+				DataTable discountGroupDT = commonService.GetDataTableFromSql(sqlNational);
+				if (discountGroupDT.Rows.Count > 0)
 				{
-					DiscountGroupDR discountGroupDR = new DiscountGroupDR(sqlSG);
+					DiscountGroupDR discountGroupDR = new DiscountGroupDR(discountGroupDT);
 					DataSet discountGroupDS = receivableService.GetDiscountGroupDataSet(discountGroupDR.Oid);
 					discountGroupDR = new DiscountGroupDR(discountGroupDS);
 					discountGroupDR.Description = nationalStockDiscountGroup.Description;
@@ -737,7 +737,7 @@ where
 					if (payableStockMatch.SupplierStockCode == nationalStock.Code)
 					{
 						// Keep record of which items were matched so these items can be removed from the list to check.
-						int matedOid = payableStockMatch.Stock;
+						int matchedOid = payableStockMatch.Stock;
 
 						// Matched items are taken off the list. Whatever is left after all
 						// national rows are read has no national match, and its supplier link is
@@ -746,7 +746,7 @@ where
 						payableStockList.Remove(payableStockMatch);
 
 						//get the stock dataset
-						DataSet stockDS = stockService.GetStockDataSet(false, matedOid, false, false, false, false, false, true, false, true);
+						DataSet stockDS = stockService.GetStockDataSet(false, matchedOid, false, false, false, false, false, true, false, true);
 						StockDR stockDR = new StockDR(stockDS);
 
 						string unitDescription = stockDR.UnitDescription;
@@ -1169,11 +1169,11 @@ where
 								// The record is fetched again and only StandardCostPrice is set on
 								// it, so the other held changes stay unsaved.
 								if (this.switchEdit_UpdateLowerCostPrices.Checked && ClientApplicationManager.Instance.IsDalderoVeldazoClient
-									&& payableAccountDR.NationalStockUpdateStandardCostPrice && matedOid > 0 && oldStandardCostPrice > standardCostPrice) 
+									&& payableAccountDR.NationalStockUpdateStandardCostPrice && matchedOid > 0 && oldStandardCostPrice > standardCostPrice) 
 								{
 									// Re-retrieve it just to make sure we don't have a lock issue.
 									
-									stockDS = stockService.GetStockDataSet(false, matedOid, false, false, false, false, false, true, false, true);
+									stockDS = stockService.GetStockDataSet(false, matchedOid, false, false, false, false, false, true, false, true);
 									stockDR = new StockDR(stockDS);
 									stockDR.StandardCostPrice = standardCostPrice;
 									stockService.SetStockDataSetNoAuditRequired(stockDS);
