@@ -926,9 +926,9 @@ namespace Veldazo
 		public override void HandleAdd()	{
 			try	{
                 CommonService service = ClientApplicationManager.Instance.Factory.GetCommonService();
-                CommunicationManagerDR commcManagerDR = service.GetCommunicationManagerDR();
+                CommunicationManagerDR communicationManagerDR = service.GetCommunicationManagerDR();
                 DataSet staffDataSet = service.GetStaffDataSet(false, ClientApplicationManager.Instance.StaffOid, false, false,false);
-				DataSet dataSet = CommunicationDR.ConstructDataSet(commcManagerDR, null, null, staffDataSet);
+				DataSet dataSet = CommunicationDR.ConstructDataSet(communicationManagerDR, null, null, staffDataSet);
 				CommunicationEdit form = new CommunicationEdit();
 				form.MdiParent = this.MdiParent;
 				form.DataSet = dataSet;

@@ -65,10 +65,10 @@ namespace Veldazo
 			bindingSource1.EndEdit();
 			try
 			{
-				CommonService SetFactory = ClientApplicationManager.Instance.Factory.GetCommonService();
+				CommonService commonService = ClientApplicationManager.Instance.Factory.GetCommonService();
 				// The saved dataset comes back from the service and replaces the local one, so
 				// later change checks compare against it.
-				DataSet = SetFactory.SetEmailManagerDataSet(DataSet);
+				DataSet = commonService.SetEmailManagerDataSet(DataSet);
 				if ( this.AcceptHandler != null )
 					AcceptHandler(DataSet);
 				return true;

@@ -23,12 +23,12 @@ namespace Veldazo
             try
             {
                 int personKeyToBeDeleted = this.personLookup_Delete.IntValue;
-                int personKeyToConsidateWith = this.personLookup_Consolidate.IntValue;
+                int personKeyToConsolidateWith = this.personLookup_Consolidate.IntValue;
 
                 CommonService CommonService = ClientApplicationManager.Instance.Factory.GetCommonService();
                 // The first key is the record removed, the second receives its linked rows; zero
                 // means no person was chosen.
-                CommonService.ConsolidateDataTableRow("Person", personKeyToBeDeleted, personKeyToConsidateWith, this.DisplayProgress);
+                CommonService.ConsolidateDataTableRow("Person", personKeyToBeDeleted, personKeyToConsolidateWith, this.DisplayProgress);
                 // Clearing the delete lookup prevents consolidating the same removed key twice.
                 this.personLookup_Delete.IntValue = 0;
                 this.personLookup_Delete.Focus();

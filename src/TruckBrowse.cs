@@ -171,8 +171,8 @@ namespace Veldazo
                     if (AcceptHandler != null)
                     {
                         DataRow row = DataGridViewBase.GetHighlightedDataRowFromDataGridView(this.dataGridViewBase1);
-                        TruckDR agent = new TruckDR(row);
-                        AcceptHandler(agent);
+                        TruckDR truckDR = new TruckDR(row);
+                        AcceptHandler(truckDR);
                     }
                 }
                 catch (Exception ex)

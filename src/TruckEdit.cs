@@ -3085,10 +3085,10 @@ namespace Veldazo
 
 				// The service returns a new DataSet; that returned set, not the edited one, is
 				// passed to AcceptHandler.
-				System.Data.DataSet tempTemDataSet = tService.SetTruckDataSet( DataSet );
+				System.Data.DataSet savedDataSet = tService.SetTruckDataSet( DataSet );
 
 				if(AcceptHandler != null)
-   					AcceptHandler ( tempTemDataSet );
+   					AcceptHandler ( savedDataSet );
 				return true;
 				}
 			catch( Exception ex )
@@ -3113,8 +3113,8 @@ namespace Veldazo
 				{
 				string message = details + "\r\n\r\nSave Changes?";
 
-				DialogResult utilYesNo = MessageBox.Show(message, "WARNING : Changes not saved", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-				if (utilYesNo == DialogResult.Yes)
+				DialogResult result = MessageBox.Show(message, "WARNING : Changes not saved", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+				if (result == DialogResult.Yes)
 					{
 					// Choosing Yes closes only if the save succeeds; a failed save keeps the form
 					// open with the error shown.
@@ -3125,13 +3125,13 @@ namespace Veldazo
 					return false;
 					}
 				// Cancel in the prompt means keep editing, so the form stays open.
-				if (utilYesNo == DialogResult.Cancel)
+				if (result == DialogResult.Cancel)
 					{
 					return false;
 					}
 				// No discards the changes. CancelHandler receives the edited DataSet and the form
 				// closes.
-				if (utilYesNo == DialogResult.No)
+				if (result == DialogResult.No)
 					{
 					if(CancelHandler != null)
 	   					CancelHandler( DataSet );
