@@ -148,17 +148,24 @@ namespace Veldazo.Tests
 			Assert.Equal(2L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM CommunicationAttachment WHERE Communication = @Oid", "@Oid", communication["Oid"])));
 		}
 
-		[Fact]
-		public void DownLimitHoldsBackACutButALowerCostStillAppliesWhenAsked()
+		/// <summary>Runs the update with a 0.01% down limit and lower costs switched on; the communication is cancelled.</summary>
+		private static UpdateFromNationalStockForm UpdateWithLowerCosts()
 		{
-			int item = AddStock("P100:AC", 12m, 7m);
-			Link(item, "P100");
 			UpdateFromNationalStockForm form = Show(new UpdateFromNationalStockForm());
 			TestDatabase.Field<PercentEdit>(form, "percentEdit_SellingPriceDownRate").DecimalValue = 0.01m;
 			TestDatabase.Field<SwitchEdit>(form, "switchEdit_UpdateLowerCostPrices").Checked = true;
 			AnswerNextDialog("Cancel");
 
 			form.HandleAccept();
+			return form;
+		}
+
+		[Fact]
+		public void DownLimitHoldsBackACutButALowerCostStillAppliesWhenAsked()
+		{
+			int item = AddStock("P100:AC", 12m, 7m);
+			Link(item, "P100");
+			UpdateFromNationalStockForm form = UpdateWithLowerCosts();
 
 			Assert.Equal(12m, StockValue(item, "SellingPrice"));
 			Assert.Equal("Old", StockValue(item, "DescriptionLineOne"));
@@ -173,12 +180,7 @@ namespace Veldazo.Tests
 			TestDatabase.Execute("UPDATE DatabaseManager SET IsDalderoVeldazoClient = 0");
 			int item = AddStock("P100:AC", 12m, 7m);
 			Link(item, "P100");
-			UpdateFromNationalStockForm form = Show(new UpdateFromNationalStockForm());
-			TestDatabase.Field<PercentEdit>(form, "percentEdit_SellingPriceDownRate").DecimalValue = 0.01m;
-			TestDatabase.Field<SwitchEdit>(form, "switchEdit_UpdateLowerCostPrices").Checked = true;
-			AnswerNextDialog("Cancel");
-
-			form.HandleAccept();
+			UpdateFromNationalStockForm form = UpdateWithLowerCosts();
 
 			Assert.Equal(7m, StockValue(item, "StandardCostPrice"));
 		}

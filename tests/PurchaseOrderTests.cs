@@ -335,12 +335,18 @@ namespace Veldazo.Tests
 			form.Close();
 		}
 
-		[Fact]
-		public void FreightLinesAndPurchaseOrderLineEditsChangeTheInvoiceLines()
+		/// <summary>Makes stock 4 the stock manager's freight inwards item.</summary>
+		private static void AddFreightStock()
 		{
 			TestDatabase.Execute("INSERT INTO Stock (Oid, Code, Description, StockControl, PurchaseControl) VALUES (4, 'FREIGHT', 'Freight inwards', @NonStock, @Normal)",
 				"@NonStock", (int)enumStockControl.NonStock, "@Normal", (int)enumStockPurchaseControl.Normal);
 			TestDatabase.Execute("UPDATE StockManager SET FreightInwardsChargeStock = 4");
+		}
+
+		[Fact]
+		public void FreightLinesAndPurchaseOrderLineEditsChangeTheInvoiceLines()
+		{
+			AddFreightStock();
 			int oid = RaiseOrder();
 			ReceiveAll(oid);
 			PayableApproveSupplierInvoiceEdit form = OpenApproval(oid, 34.00m);
@@ -363,9 +369,8 @@ namespace Veldazo.Tests
 		[Fact]
 		public void AFreightLineIsKeptWhenEachDeliveryNoteIsInvoicedAlone()
 		{
-			TestDatabase.Execute("INSERT INTO Stock (Oid, Code, Description, StockControl, PurchaseControl) VALUES (4, 'FREIGHT', 'Freight inwards', @NonStock, @Normal)",
-				"@NonStock", (int)enumStockControl.NonStock, "@Normal", (int)enumStockPurchaseControl.Normal);
-			TestDatabase.Execute("UPDATE StockManager SET FreightInwardsChargeStock = 4; UPDATE PayableAccount SET CreateOneInvoicePerDeliveryNote = 1");
+			AddFreightStock();
+			TestDatabase.Execute("UPDATE PayableAccount SET CreateOneInvoicePerDeliveryNote = 1");
 			int oid = RaiseOrder();
 			ReceiveAll(oid);
 			PayableApproveSupplierInvoiceEdit form = OpenApproval(oid, 33.93m);
@@ -396,9 +401,7 @@ namespace Veldazo.Tests
 		[Fact]
 		public void FreightLineIsAddedBelowTheFreeFreightValueAndSuppliedLinesStay()
 		{
-			TestDatabase.Execute("INSERT INTO Stock (Oid, Code, Description, StockControl, PurchaseControl) VALUES (4, 'FREIGHT', 'Freight inwards', @NonStock, @Normal)",
-				"@NonStock", (int)enumStockControl.NonStock, "@Normal", (int)enumStockPurchaseControl.Normal);
-			TestDatabase.Execute("UPDATE StockManager SET FreightInwardsChargeStock = 4");
+			AddFreightStock();
 			TestDatabase.Execute("UPDATE PayableAccount SET FreightValue = 10, FreightContractReference = 'FRT', MinimumValueFreightFree = 100");
 			int oid = RaiseOrder();
 			PurchaseOrderEdit form = new PurchaseOrderEdit();
