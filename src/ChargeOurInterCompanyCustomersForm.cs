@@ -221,6 +221,7 @@ namespace Veldazo
 			}
 			catch(Exception ex)
 			{
+				dataGridViewBase1.DataSource=null;	// no rows of the database chosen before are left to mark or charge
 				StatusStripText=ex.Message;
 			}
 		}
@@ -558,7 +559,7 @@ namespace Veldazo
 
 				// NOW WRITE IT
 				// Get rate for that day
-				decimal rate = cService.GetCurrencyExchangeRate(ourReceivableAccountDR.Currency,payableInvoiceDR.InvoiceDate);
+				decimal rate = cService.GetCurrencyExchangeRate(ourPayableAccountForOtherCompanyDR.Currency,payableInvoiceDR.InvoiceDate);
 				// write it
 				pService.SetPayableInvoiceDataSet(ClientApplicationManager.Instance.StaffOid,payableInvoiceDataSet,null,rate,false,salesOrderDR.Code,otherSystemYourReference0,upperCaseEdit_OtherDatabaseReceivableAccountForUs.Text,DateTime.MinValue,0,"");
 				// mark it as transferred in the other system

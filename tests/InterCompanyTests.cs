@@ -59,6 +59,9 @@ namespace Veldazo.Tests
 		[Fact]
 		public void ChargesTheOtherDatabasesInvoiceAtOurPricesAndTheirs()
 		{
+			// Our payable account for them is in another currency than the customer's: its rate is used.
+			TestDatabase.Execute("INSERT INTO Currency (Oid, Code) VALUES (2, 'AUD'); INSERT INTO CurrencyExchangeRate (Currency, [Date], Rate) VALUES (2, @Date, 0.9); UPDATE Account SET Currency = 2 WHERE Oid = 20",
+				"@Date", DateTime.Today.AddDays(-1));
 			ChargeOurInterCompanyCustomersForm form = OpenForm();
 			Assert.Equal("US", TestDatabase.Field<UpperCaseEdit>(form, "upperCaseEdit_OtherDatabaseReceivableAccountForUs").Text);
 			Assert.Equal("THEM-S", TestDatabase.Field<UpperCaseEdit>(form, "upperCaseEdit_OtherBranchPayableAccountForUs").Text);
@@ -68,6 +71,7 @@ namespace Veldazo.Tests
 			TestDatabase.Field<SalesOrderLookUp>(form, "salesOrderLookUp1").IntValue = 30;
 			form.HandleAccept();
 			Assert.Equal("", form.StatusStripText ?? "");
+			Assert.Equal(0.9m, TestDatabase.Scalar("SELECT ExchangeRate FROM PayableInvoice WHERE SupplierInvoiceNo = 'T-500'"));
 			DataRow line = ClientApplicationManager.Instance.Factory.DataAccess.GetDataTable("SELECT * FROM SalesOrderLine WHERE SalesOrder = 30").Rows.Cast<DataRow>().Single();
 			Assert.Equal(60m, line["Price"]);
 			Assert.Equal(45m, line["CostPriceMarginReport"]);
@@ -118,6 +122,22 @@ namespace Veldazo.Tests
 			Assert.Contains("S/O Client Notes: \r\nUrgent", shown);
 			Assert.Contains("Number: S1-1", shown);
 			Assert.Contains("Taken By: Jo", shown);
+		}
+
+		[Fact]
+		public void ADatabaseNotSetUpForUsLeavesNoRowsOfTheOneBefore()
+		{
+			string bare = "bare-" + Guid.NewGuid().ToString("N") + ".db";
+			string folder = AppDomain.CurrentDomain.BaseDirectory;
+			DataAccess.OpenDatabase(Path.Combine(Path.GetDirectoryName(ClientApplicationManager.Instance.Factory.DataAccess.DatabasePath), bare),
+				Path.Combine(folder, "Database", "schema.sql"), Path.Combine(folder, "Database", "seed.sql"));
+			TestDatabase.Execute("UPDATE DatabaseManager SET OtherDatabaseNames = @Names", "@Names", otherName + ";" + bare);
+			ChargeOurInterCompanyCustomersForm form = OpenForm();
+			DataGridViewBase grid = TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase1");
+			Assert.Equal(1, grid.Rows.Count);
+			TestDatabase.Field<BaseCombo>(form, "baseCombo_OtherCompanyDatabase").SelectedItem = bare;
+			Assert.Equal("Our Inter Company Receivable account with a code of [US] not found in other database.", form.StatusStripText);
+			Assert.Equal(0, grid.Rows.Count);
 		}
 
 		[Fact]
