@@ -38,6 +38,7 @@ namespace Veldazo
         private BaseCombo cmbPolicy;
         private Label label6;
         private SwitchEdit switchEdit_MiscStockOnly;
+        private SwitchEdit switchEdit_NotInvoiced;
 
         protected override void Dispose(bool disposing)
         {
@@ -85,6 +86,7 @@ namespace Veldazo
             this.cmbPolicy = new Veldazo.BaseCombo();
             this.label6 = new Label();
             this.switchEdit_MiscStockOnly = new Veldazo.SwitchEdit();
+            this.switchEdit_NotInvoiced = new Veldazo.SwitchEdit();
             this.SuspendLayout();
 
             this.button_Cancel.Location = new System.Drawing.Point(478, 389);
@@ -295,9 +297,17 @@ namespace Veldazo
             this.switchEdit_MiscStockOnly.Text = "Show Misc Stock Only";
             this.switchEdit_MiscStockOnly.UseVisualStyleBackColor = true;
 
+            this.switchEdit_NotInvoiced.Location = new System.Drawing.Point(330, 363);
+            this.switchEdit_NotInvoiced.Name = "switchEdit_NotInvoiced";
+            this.switchEdit_NotInvoiced.Size = new System.Drawing.Size(100, 20);
+            this.switchEdit_NotInvoiced.TabIndex = 117;
+            this.switchEdit_NotInvoiced.Text = "Not Invoiced";
+            this.switchEdit_NotInvoiced.UseVisualStyleBackColor = true;
+
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(590, 436);
+            this.Controls.Add(this.switchEdit_NotInvoiced);
             this.Controls.Add(this.switchEdit_MiscStockOnly);
             this.Controls.Add(this.label6);
             this.Controls.Add(this.baseCombo_StockPurchaseControl);
@@ -411,7 +421,7 @@ namespace Veldazo
                 report.ReceivedInByStaffOid = this.staffLookup_ReceivedByStaff.IntValue;
                 report.StockOid = this.lkupStock.IntValue;
 
-                report.NotInvoiced = this.switchEdit_CreatedPackingSlips.Checked;
+                report.NotInvoiced = this.switchEdit_NotInvoiced.Checked;
                 report.flow_Inwards = this.switchEdit_GoodsInwards.Checked;
                 report.flow_Returned = this.switchEdit_Returns.Checked;
                 report.freight = this.switchEdit_Freight.Checked;

@@ -275,10 +275,14 @@ namespace Veldazo.Tests
 			report.CreateDocument();
 			Assert.Contains("Widgets", report.DocumentText);
 			Assert.DoesNotContain("Returned", report.DocumentText);
+			// Created Packing Slips alone keeps an invoiced note that has the supplier's number.
+			TestDatabase.Execute("UPDATE DeliveryNote SET SupplierDeliveryNote = 'SD1', PayableInvoice = 1");
 			PayableDeliveryNoteAnalysisEdit form = new PayableDeliveryNoteAnalysisEdit();
 			form.Show();
+			TestDatabase.Field<SwitchEdit>(form, "switchEdit_CreatedPackingSlips").Checked = true;
 			Assert.False(form.HandleAccept());
 			Assert.True(string.IsNullOrEmpty(form.StatusStripText), form.StatusStripText);
+			Assert.Contains("Widgets", Application.OpenForms.Cast<Form>().Last(f => f.Controls.Count == 1 && f.Controls[0] is TextBox).Controls[0].Text);
 			form.Close();
 		}
 
