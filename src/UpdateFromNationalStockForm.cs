@@ -1246,11 +1246,9 @@ where
 						changed = true;
 					}
 
-					// The supplier category is compared and set from the discount group code, not
-					// from a category code.
-					if (payableStockDR.SupplierStockCategory != nationalStockDR.NationalStockDiscountGroupCode)
+					if (payableStockDR.SupplierStockCategory != nationalStockDR.NationalStockCategoryCode)
 					{
-						payableStockDR.SupplierStockCategory = nationalStockDR.NationalStockDiscountGroupCode;
+						payableStockDR.SupplierStockCategory = nationalStockDR.NationalStockCategoryCode;
 						changed = true;
 					}
 

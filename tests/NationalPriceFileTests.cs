@@ -133,6 +133,7 @@ namespace Veldazo.Tests
 			Assert.Equal("Pipe elbow 20mm", StockValue(inside, "DescriptionLineOne"));
 			Assert.Equal("AC-PIPE", TestDatabase.Scalar("SELECT G.Code FROM Stock S INNER JOIN StockGroup G ON G.Oid = S.StockGroup WHERE S.Oid = @Oid AND G.Active = 1", "@Oid", inside));
 			Assert.Equal("9400000000011", TestDatabase.Scalar("SELECT Code FROM StockBarcode WHERE Stock = @Oid", "@Oid", inside));
+			Assert.Equal("AC-FIT", TestDatabase.Scalar("SELECT SupplierStockCategory FROM PayableStock WHERE Stock = @Oid", "@Oid", inside));
 			Assert.Equal(20m, StockValue(outside, "SellingPrice"));
 			Assert.Equal(0L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM PayableStock WHERE Stock = @Oid", "@Oid", stale)));
 			Assert.Equal(1, Convert.ToInt32(StockValue(inside, "IsLinkedToNationalStockFile")));

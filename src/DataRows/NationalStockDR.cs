@@ -27,6 +27,7 @@ namespace Veldazo
 		public DateTime InitialAvailabilityDate { get { return GetDateTime("InitialAvailabilityDate"); } }
 		public DateTime LastSignificantChangeDateTime { get { return GetDateTime("LastSignificantChangeDateTime"); } }
 		public string ManufactureMarking { get { return GetString("ManufactureMarking"); } }
+		public string NationalStockCategoryCode { get { return GetString("NationalStockCategoryCode"); } }
 		public string NationalStockDiscountGroupCode { get { return GetString("NationalStockDiscountGroupCode"); } }
 		public string NationalStockGroupCode { get { return GetString("NationalStockGroupCode"); } }
 		public int NationalSupplier { get { return GetInt("NationalSupplier"); } }
