@@ -883,6 +883,7 @@ namespace Veldazo
 			{
 				foreach (DataRow dataRow in this.DataSet.Tables["SalesQuoteLine"].Rows)
 				{
+					if (dataRow.RowState == DataRowState.Deleted) continue;
 					SalesQuoteLineDR salesQuoteLineDR = new SalesQuoteLineDR(dataRow);
 					salesQuoteLineDR.CostPriceMarginReport = ClientApplicationManager.Instance.Factory.GetStockService().StockGetCostPriceMarginReport(salesQuoteLineDR.Stock, this.branchLookUp_Branch.IntValue);
 				}
@@ -1636,12 +1637,11 @@ namespace Veldazo
 		private void quantityEdit_Quantity_Leave(object sender, EventArgs e)
 		{
 			decimal quantity = quantityEdit_Quantity.DecimalValue;
-			// This check runs outside the try, so an out-of-range quantity throws out of the Leave
-			// handler instead of only setting the status text.
 			if (quantity > 1000000.0m || quantity < -1000000.0m)
 			{
 				quantityEdit_Quantity.Focus();
-				throw new Exception("Quantity must not be more than one million units");
+				StatusStripText = "Quantity must not be more than one million units";
+				return;
 			}
 			try
 			{
@@ -2004,6 +2004,7 @@ namespace Veldazo
 				// the won options are.
 				foreach (DataRow dataRow in DataSet.Tables["SalesQuoteLine"].Rows)
 				{
+					if (dataRow.RowState == DataRowState.Deleted) continue;
 					SalesOrderLineDR salesOrderLineDR = new SalesOrderLineDR(primaryDataSet.Tables["SalesOrderLine"].NewRow());
 					SalesQuoteLineDR salesQuoteLineDR = new SalesQuoteLineDR(dataRow);
 

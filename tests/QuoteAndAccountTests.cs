@@ -127,6 +127,9 @@ namespace Veldazo.Tests
 			Assert.Equal(0, Count("SELECT COUNT(*) FROM SalesQuote WHERE Oid = @Oid AND EditLockByUser = 1", "@Oid", oid));
 			SalesQuoteEdit form = OpenQuote(oid);
 			Assert.Equal(1, Count("SELECT EditLockByUser FROM SalesQuote WHERE Oid = @Oid", "@Oid", oid));
+			TestDatabase.Field<QuantityEdit>(form, "quantityEdit_Quantity").DecimalValue = 2000000;
+			TestDatabase.Call(form, "quantityEdit_Quantity_Leave", null, EventArgs.Empty);
+			Assert.Equal("Quantity must not be more than one million units", form.StatusStripText);
 			Close(form);
 			form.Dispose();
 			Assert.Equal(0, Count("SELECT COUNT(*) FROM SalesQuote WHERE Oid = @Oid AND EditLockByUser = 1", "@Oid", oid));
@@ -379,7 +382,7 @@ namespace Veldazo.Tests
 			}
 		}
 
-		/// <summary>Every quote line is appended to an existing order after its own lines.</summary>
+		/// <summary>Every quote line left on the screen is appended to an existing order after its own lines.</summary>
 		[Fact]
 		public void QuoteLinesAreCopiedIntoExistingSalesOrder()
 		{
@@ -387,11 +390,16 @@ namespace Veldazo.Tests
 			TestDatabase.Execute("INSERT INTO SalesOrder (Oid, Code, ReceivableAccount) VALUES (5, 'S5', 10)");
 			TestDatabase.Execute("INSERT INTO SalesOrderLine (SalesOrder, SortOrder, Stock, Quantity, Price, Tax) VALUES (5, 10, 1, 1, 10, 1)");
 			SalesQuoteEdit form = OpenQuote(oid);
+			// A line deleted on the screen is left out of the cost reset and of the copy.
+			form.DataSet.Tables["SalesQuoteLine"].Select("Stock = 1")[0].Delete();
+			TestDatabase.Execute("UPDATE Stock SET StandardCostPrice = 0.7 WHERE Oid = 3");
+			TestDatabase.Call(form, "button_ResetCostPrice_Click", null, EventArgs.Empty);
+			Assert.Equal(0.7m, new SalesQuoteLineDR(form.DataSet.Tables["SalesQuoteLine"].Select("Stock = 3")[0]).CostPriceMarginReport);
 			TestDatabase.Field<SalesOrderLookUp>(form, "salesOrderLookUp1").IntValue = 5;
 			TestDatabase.Call(form, "button_CopyToSalesOrder_Click", null, EventArgs.Empty);
 			SalesOrderEdit order = Application.OpenForms.OfType<SalesOrderEdit>().Single();
 			Close(order);
-			Assert.Equal(4, order.DataSet.Tables["SalesOrderLine"].Rows.Count);
+			Assert.Equal(3, order.DataSet.Tables["SalesOrderLine"].Rows.Count);
 			Assert.Equal(oid, new SalesOrderDR(order.DataSet).SalesQuote);
 		}
 
