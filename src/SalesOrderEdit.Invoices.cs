@@ -372,9 +372,7 @@ namespace Veldazo
 
 		private void quantityEdit_Quantity_Leave(object sender, System.EventArgs e)
 		{
-			// Exactly 1 is skipped; that is taken as the untouched value, so resetting a quantity
-			// back to 1 is not passed on.
-			if( this.quantityEdit_Quantity.DecimalValue != 1.0M )
+			if( stockAndNationalStockLineHelper.Quantity != this.quantityEdit_Quantity.DecimalValue )
 			{
 				stockAndNationalStockLineHelper.SetQuantity(this.quantityEdit_Quantity.DecimalValue);
 			}

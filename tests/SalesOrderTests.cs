@@ -190,6 +190,25 @@ namespace Veldazo.Tests
 			Assert.Contains("must be in current Receivable Month", form.StatusStripText);
 		}
 
+		/// <summary>A quantity typed back to one is priced for one, not for the quantity typed before it.</summary>
+		[Fact]
+		public void AQuantityChangedBackToOneIsPricedForOne()
+		{
+			TestDatabase.Execute("INSERT INTO ReceivableContract (ReceivableAccount, Stock, Price, DiscountPercent, MinimumInvoiceQuantity, ContractRef) VALUES (50, 1, 7, 0, 5, 'C-FIVE')");
+			SalesOrderEdit form = NewOrderFromBrowse();
+			TestDatabase.Field<ReceivableAccountLookUp>(form, "receivableAccountLookUp_ReceivableAccount").IntValue = Account;
+			TestDatabase.Call(form, "receivableAccountLookUp_ReceivableAccount_Leave_1", form, EventArgs.Empty);
+			TestDatabase.Field<StockLookUp>(form, "stockLookUp_Stock").IntValue = 1;
+			TestDatabase.Call(form, "stockLookUp_Stock_Leave", form, EventArgs.Empty);
+			foreach (decimal quantity in new[] { 5m, 1m })
+			{
+				TestDatabase.Field<QuantityEdit>(form, "quantityEdit_Quantity").DecimalValue = quantity;
+				TestDatabase.Call(form, "quantityEdit_Quantity_Leave", form, EventArgs.Empty);
+			}
+			TestDatabase.Call(form, "button_AddSupplied_Click", form, EventArgs.Empty);
+			Assert.Equal(10m, new SalesOrderLineDR(form.DataSet.Tables["SalesOrderLine"].Rows[0]).Price);
+		}
+
 		[Fact]
 		public void SupplyAvailableDeliversToFollowLinesFromStockOnHand()
 		{
