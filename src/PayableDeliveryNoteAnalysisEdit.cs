@@ -297,7 +297,7 @@ namespace Veldazo
             this.switchEdit_MiscStockOnly.Text = "Show Misc Stock Only";
             this.switchEdit_MiscStockOnly.UseVisualStyleBackColor = true;
 
-            this.switchEdit_NotInvoiced.Location = new System.Drawing.Point(330, 363);
+            this.switchEdit_NotInvoiced.Location = new System.Drawing.Point(232, 305);
             this.switchEdit_NotInvoiced.Name = "switchEdit_NotInvoiced";
             this.switchEdit_NotInvoiced.Size = new System.Drawing.Size(100, 20);
             this.switchEdit_NotInvoiced.TabIndex = 117;

@@ -1831,6 +1831,7 @@ namespace Veldazo
 				// end up with both a supplier and a supplier price, or no purchase order is made.
 				foreach (DataRow row in quoteLineDT.Rows)
 				{
+					if (row.RowState == DataRowState.Deleted) continue;
 					SalesQuoteLineDR salesQuoteLineDR = new SalesQuoteLineDR(row);
 					if (salesQuoteLineDR.SupplierPayableAccount == 0)
 					{
@@ -1855,6 +1856,7 @@ namespace Veldazo
 				List<int> payableAccountOids = new List<int>();
 				foreach (DataRow row in quoteLineDT.Rows)
 				{
+					if (row.RowState == DataRowState.Deleted) continue;
 					SalesQuoteLineDR sqlRow = new SalesQuoteLineDR(row);
 					int payableAccountOid = sqlRow.SupplierPayableAccount;
 

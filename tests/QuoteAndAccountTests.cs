@@ -224,7 +224,7 @@ namespace Veldazo.Tests
 			Assert.Contains("Made sales order", HelperObject.ObjectToString(TestDatabase.Scalar("SELECT InternalNotes FROM SalesQuote WHERE Oid = @Oid", "@Oid", oid)));
 		}
 
-		/// <summary>The lines with a supplier go on one purchase order per supplier.</summary>
+		/// <summary>The lines with a supplier go on one purchase order per supplier; a line deleted on the screen goes on none.</summary>
 		[Fact]
 		public void QuoteMakesOnePurchaseOrderPerSupplier()
 		{
@@ -232,11 +232,12 @@ namespace Veldazo.Tests
 			TestDatabase.Execute("UPDATE SalesQuoteLine SET SupplierOverridePrice = 5 WHERE SalesQuote = @Oid", "@Oid", oid);
 			TestDatabase.Execute("UPDATE SalesQuoteLine SET SupplierPayableAccount = 20 WHERE SalesQuote = @Oid", "@Oid", oid);
 			SalesQuoteEdit form = OpenQuote(oid);
+			form.DataSet.Tables["SalesQuoteLine"].Select("Stock = 3")[0].Delete();
 			TestDatabase.Call(form, "button_MakePurchaseOrder_Click", null, EventArgs.Empty);
 			PurchaseOrderEdit order = Application.OpenForms.OfType<PurchaseOrderEdit>().Single();
 			Close(order);
 			Assert.Equal(20, new PurchaseOrderDR(order.DataSet).PayableAccount);
-			Assert.Equal(3, order.DataSet.Tables["PurchaseOrderLine"].Rows.Count);
+			Assert.Equal(2, order.DataSet.Tables["PurchaseOrderLine"].Rows.Count);
 			Assert.Equal(5m, new PurchaseOrderLineDR(order.DataSet.Tables["PurchaseOrderLine"].Rows[0]).Price);
 			Assert.Equal(1, order.DataSet.Tables["PurchaseOrderLine"].Select("StockCode = 'BOLT'").Length);
 		}
