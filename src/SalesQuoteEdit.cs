@@ -2002,8 +2002,8 @@ namespace Veldazo
 
 				TaxDR taxDR = null;
 
-				// Unlike MakeSalesOrder, every row is copied here, option lines included, whatever
-				// the won options are.
+				// Unlike MakeSalesOrder, every line not deleted is copied here, option lines
+				// included, whatever the won options are.
 				foreach (DataRow dataRow in DataSet.Tables["SalesQuoteLine"].Rows)
 				{
 					if (dataRow.RowState == DataRowState.Deleted) continue;
