@@ -282,7 +282,7 @@ namespace Veldazo.Tests
 			TestDatabase.Field<SwitchEdit>(form, "switchEdit_CreatedPackingSlips").Checked = true;
 			Assert.False(form.HandleAccept());
 			Assert.True(string.IsNullOrEmpty(form.StatusStripText), form.StatusStripText);
-			Assert.Contains("Widgets", Application.OpenForms.Cast<Form>().Last(f => f.Controls.Count == 1 && f.Controls[0] is TextBox).Controls[0].Text);
+			Assert.Contains("Widgets", TestDatabase.TakePreview(form));
 			form.Close();
 		}
 

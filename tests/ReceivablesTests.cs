@@ -50,16 +50,6 @@ namespace Veldazo.Tests
 				"@Oid", oid, "@Stock", stock, "@Qty", quantity, "@Price", price, "@Amount", quantity * price, "@Cost", cost);
 		}
 
-		/// <summary>The text of the report preview that is open, which is then closed.</summary>
-		private static string TakePreview(BaseForm form)
-		{
-			Form preview = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Controls.Count == 1 && f.Controls[0] is TextBox);
-			Assert.True(preview != null, form.StatusStripText);
-			string text = preview.Controls[0].Text;
-			preview.Close();
-			return text;
-		}
-
 		private static T Show<T>(T form) where T : Form
 		{
 			form.Show();
@@ -111,7 +101,7 @@ namespace Veldazo.Tests
 			DataGridViewBase grid = TestDatabase.Field<DataGridViewBase>(browse, "dataGridViewBase1");
 			Select(grid, 0);
 			browse.button_PreviewHighlighted.PerformClick();
-			Assert.Contains("INV-100", TakePreview(browse));
+			Assert.Contains("INV-100", TestDatabase.TakePreview(browse));
 			TestDatabase.Field<ReceivableAccountLookUp>(browse, "receivableAccountLookUp_BillTo").IntValue = 11;
 			TestDatabase.Call(browse, "button_SendHighlighted_Click", null, EventArgs.Empty);
 			Assert.Equal("Selected Invoice is not for this Bill-To Receivable Account", browse.StatusStripText);
@@ -274,7 +264,7 @@ namespace Veldazo.Tests
 			ReceivableOverdueAccountReportEdit form = Show(new ReceivableOverdueAccountReportEdit());
 			TestDatabase.Field<BaseCombo>(form, "cmbOverdue").SelectedValue = enumAccountOverdueSelection.OverdueAmountWorseThan30Days;
 			form.HandleAccept();
-			string text = TakePreview(form);
+			string text = TestDatabase.TakePreview(form);
 			Assert.Contains("ACME", text);
 			Assert.DoesNotContain("BETA", text);
 		}
@@ -285,7 +275,7 @@ namespace Veldazo.Tests
 			ReceivableStockConfidentialReportEdit form = Show(new ReceivableStockConfidentialReportEdit());
 			TestDatabase.Field<ReceivableAccountLookUp>(form, "lkupReceivableAccount").IntValue = 11;
 			form.HandleAccept();
-			string text = TakePreview(form);
+			string text = TestDatabase.TakePreview(form);
 			Assert.Contains("NUT", text);
 			Assert.Contains("30.00", text);
 			Assert.DoesNotContain("BOLT", text);
@@ -298,7 +288,7 @@ namespace Veldazo.Tests
 			TestDatabase.Field<DateMonthEndEdit>(form, "edtMonthEndDate").DateTimeValue = lastMonthEnd;
 			TestDatabase.Field<ReceivableAccountLookUp>(form, "lkupReceivableAccount").IntValue = 10;
 			form.HandleAccept();
-			string text = TakePreview(form);
+			string text = TestDatabase.TakePreview(form);
 			Assert.Contains("INV-100", text);
 			Assert.DoesNotContain("INV-101", text);
 		}
@@ -310,7 +300,7 @@ namespace Veldazo.Tests
 			TestDatabase.Field<StockLookUp>(form, "lkupStartStockCode").IntValue = 11;
 			TestDatabase.Field<SwitchEdit>(form, "swedtSummaryOnly").Checked = true;
 			form.HandleAccept();
-			string text = TakePreview(form);
+			string text = TestDatabase.TakePreview(form);
 			Assert.Contains("Total INV-101", text);
 			Assert.DoesNotContain("INV-100", text);
 		}
@@ -324,7 +314,7 @@ namespace Veldazo.Tests
 			Assert.False(TestDatabase.Field<TruckLookUp>(form, "truckLookUp1").Visible);
 			TestDatabase.Field<UpperCaseEdit>(form, "upperCaseEdit_PricingReference").Text = "CON%";
 			form.HandleAccept();
-			string text = TakePreview(form);
+			string text = TestDatabase.TakePreview(form);
 			Assert.Contains("INV-101", text);
 			Assert.DoesNotContain("INV-100", text);
 		}
@@ -345,7 +335,7 @@ namespace Veldazo.Tests
 			AddPackingSlip(2, 11, 11, 5, 0);
 			InvoicedPackingSlipAnalysisReportEdit form = Show(new InvoicedPackingSlipAnalysisReportEdit());
 			form.HandleAccept();
-			string text = TakePreview(form);
+			string text = TestDatabase.TakePreview(form);
 			Assert.Contains("SO1", text);
 			Assert.DoesNotContain("SO2", text);
 		}
@@ -358,7 +348,7 @@ namespace Veldazo.Tests
 			PackingSlipAnalysisReportEdit form = Show(new PackingSlipAnalysisReportEdit());
 			TestDatabase.Field<SwitchEdit>(form, "switchEdit_ReturnsOnly").Checked = true;
 			form.HandleAccept();
-			string text = TakePreview(form);
+			string text = TestDatabase.TakePreview(form);
 			Assert.Contains("SO2", text);
 			Assert.DoesNotContain("SO1", text);
 		}
@@ -370,7 +360,7 @@ namespace Veldazo.Tests
 			MarginSummaryReportEdit form = Show(new MarginSummaryReportEdit());
 			TestDatabase.Field<StockGroupLookUp>(form, "stockGroupLookUp1").IntValue = 2;
 			form.HandleAccept();
-			string text = TakePreview(form);
+			string text = TestDatabase.TakePreview(form);
 			Assert.Contains("NUT", text);
 			Assert.Contains("40.00", text);
 			Assert.DoesNotContain("BOLT", text);

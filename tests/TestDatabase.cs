@@ -41,5 +41,16 @@ namespace Veldazo.Tests
 		{
 			return owner.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(owner, arguments);
 		}
+
+		/// <summary>The text of the report preview that is open, which is then closed.</summary>
+		public static string TakePreview(BaseForm form)
+		{
+			System.Windows.Forms.Form preview = System.Linq.Enumerable.LastOrDefault(System.Linq.Enumerable.Cast<System.Windows.Forms.Form>(System.Windows.Forms.Application.OpenForms),
+				f => f.Controls.Count == 1 && f.Controls[0] is System.Windows.Forms.TextBox);
+			Xunit.Assert.True(preview != null, form.StatusStripText);
+			string text = preview.Controls[0].Text;
+			preview.Close();
+			return text;
+		}
 	}
 }
