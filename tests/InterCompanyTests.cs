@@ -16,9 +16,7 @@ namespace Veldazo.Tests
 		public InterCompanyTests()
 		{
 			TestDatabase.Start();
-			string folder = AppDomain.CurrentDomain.BaseDirectory;
-			other = DataAccess.OpenDatabase(Path.Combine(Path.GetDirectoryName(ClientApplicationManager.Instance.Factory.DataAccess.DatabasePath), otherName),
-				Path.Combine(folder, "Database", "schema.sql"), Path.Combine(folder, "Database", "seed.sql"));
+			other = NewDatabaseBesideOurs(otherName);
 			other.ExecuteNonQuery("UPDATE DatabaseManager SET ThisDatabaseAccountPrefixForTransfers = 'THEM'");
 			other.ExecuteNonQuery("INSERT INTO Account (Oid, Code, Description) VALUES (5, 'US', 'Sister company')");
 			other.ExecuteNonQuery("INSERT INTO AccountTransactionType (Oid, Code) VALUES (1, 'INV')");
@@ -41,6 +39,14 @@ namespace Veldazo.Tests
 			TestDatabase.Execute("INSERT INTO Account (Oid, Code, Description, AccountType, Branch, MainEntity) VALUES (21, 'CUST', 'Customer', 900, 1, 21)");
 			TestDatabase.Execute("INSERT INTO ReceivableAccount (Oid) VALUES (21)");
 			TestDatabase.Execute("INSERT INTO SalesOrder (Oid, Code, ReceivableAccount, Branch) VALUES (30, 'SO30', 21, 1)");
+		}
+
+		/// <summary>A database of that name made from schema.sql and seed.sql in our database's folder, as the other databases are found.</summary>
+		private static DataAccess NewDatabaseBesideOurs(string name)
+		{
+			string folder = AppDomain.CurrentDomain.BaseDirectory;
+			return DataAccess.OpenDatabase(Path.Combine(Path.GetDirectoryName(ClientApplicationManager.Instance.Factory.DataAccess.DatabasePath), name),
+				Path.Combine(folder, "Database", "schema.sql"), Path.Combine(folder, "Database", "seed.sql"));
 		}
 
 		private ChargeOurInterCompanyCustomersForm OpenForm()
@@ -128,9 +134,7 @@ namespace Veldazo.Tests
 		public void ADatabaseNotSetUpForUsLeavesNoRowsOfTheOneBefore()
 		{
 			string bare = "bare-" + Guid.NewGuid().ToString("N") + ".db";
-			string folder = AppDomain.CurrentDomain.BaseDirectory;
-			DataAccess.OpenDatabase(Path.Combine(Path.GetDirectoryName(ClientApplicationManager.Instance.Factory.DataAccess.DatabasePath), bare),
-				Path.Combine(folder, "Database", "schema.sql"), Path.Combine(folder, "Database", "seed.sql"));
+			NewDatabaseBesideOurs(bare);
 			TestDatabase.Execute("UPDATE DatabaseManager SET OtherDatabaseNames = @Names", "@Names", otherName + ";" + bare);
 			ChargeOurInterCompanyCustomersForm form = OpenForm();
 			DataGridViewBase grid = TestDatabase.Field<DataGridViewBase>(form, "dataGridViewBase1");
